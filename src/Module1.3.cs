@@ -1,0 +1,997 @@
+internal partial class Module1
+{
+    internal static unsafe std.TreeIteratorState* DereferenceAndAssign(std.TreeIteratorState* iterator)
+    {
+        *(long*)iterator = *(long*)vuf(*(long*)iterator);
+        std.TreeIteratorState* result = iterator;
+        return result;
+    }
+
+    internal static unsafe std.ListNodeAllocatorBase* ReturnSelfAfterCast(std.ListNodeAllocatorBase* allocator)
+    {
+        ReturnSameAllocator((std.ListNodeAllocator*)allocator); return allocator;
+    }
+
+    internal static unsafe std.ListValueArg* CastToNodeHeader(std.ListHeaderBase* header)
+    {
+        std.ListValueArg* result = CastToHeaderPointer((std.ListContainerBase*)header); return result;
+    }
+
+    internal static unsafe std.ListIteratorState* AssignNodeValue(std.TreeContainerBase* container, std.ListIteratorState* result, boost.exception_detail.type_info_* _Keyval)
+    {
+        vto(result, vxz(container, _Keyval), ailt((std.ListHeaderBase*)container)); std.ListIteratorState* value = result; return value;
+    }
+
+    internal static unsafe std.PointerBlock* ReadPointerValue(std.SpanIterator* iterator)
+    {
+        std.PointerBlock* value = (std.PointerBlock*)*(long*)iterator; return value;
+    }
+
+    internal static unsafe std.TreeNode* ReadLongValue(std.TreeIteratorState* iterator)
+    {
+        std.TreeNode* value = (std.TreeNode*)*(long*)iterator; return value;
+    }
+
+    internal static unsafe std.ListValueArg* CastToHeaderPointer(std.ListContainerBase* container)
+    {
+        std.ListValueArg* result = (std.ListValueArg*)container; return result;
+    }
+
+    internal static unsafe std.ListNodeAllocator* ReturnSameAllocator(std.ListNodeAllocator* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe sbyte** ReturnSamePointer(sbyte** _Arg)
+    {
+        sbyte** result = _Arg; return result;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointer(boost.detail.sp_any_pointer* pointer, boost.ExceptionTraits* source)
+    {
+        return pointer;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForErrorInfo(boost.detail.sp_any_pointer* pointer, boost.exception_detail.error_info_base* source)
+    {
+        return pointer;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForAbf(boost.detail.sp_any_pointer* pointer, boost.abf* source)
+    {
+        return pointer;
+    }
+
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoA(boost.exception_detail.yq* x, boost.aaj* v)
+    {
+        boost.exception_detail.yq* result = AddErrorInfoAToYq(x, ReturnSameErrorA(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoB(boost.exception_detail.yq* x, boost.aak* v)
+    {
+        boost.exception_detail.yq* result = AddErrorInfoBToYq(x, ReturnSameErrorB(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoC(boost.exception_detail.yq* x, boost.aal* v)
+    {
+        boost.exception_detail.yq* result = AddErrorInfoCToYq(x, ReturnSameErrorC(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoA(boost.exception_detail.yp* x, boost.aaj* v)
+    {
+        boost.exception_detail.yp* result = SetErrorInfoAToYp(x, ReturnSameErrorA(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoB(boost.exception_detail.yp* x, boost.aak* v)
+    {
+        boost.exception_detail.yp* result = SetErrorInfoBToYp(x, ReturnSameErrorB(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoC(boost.exception_detail.yp* x, boost.aal* v)
+    {
+        boost.exception_detail.yp* result = SetErrorInfoCToYp(x, ReturnSameErrorC(v)); return result;
+    }
+
+    internal static unsafe Allplan.Geometry.Arc2D* ReturnArcSource(Allplan.Geometry.Arc2D* _Src)
+    {
+        Allplan.Geometry.Arc2D* result = _Src; return result;
+    }
+
+    internal static unsafe Allplan.Geometry.Arc2D** AssignArcPointer(Allplan.Geometry.Arc2D** _Dest, Allplan.Geometry.Arc2D* _Src)
+    {
+        *(long*)_Dest = (long)_Src; Allplan.Geometry.Arc2D** result = _Dest; return result;
+    }
+
+    internal static unsafe Allplan.Geometry.Point3D** AssignPoint3DPointer(Allplan.Geometry.Point3D** _Dest, Allplan.Geometry.Point3D* _Src)
+    {
+        *(long*)_Dest = (long)_Src; Allplan.Geometry.Point3D** result = _Dest; return result;
+    }
+
+    internal static unsafe Allplan.Geometry.Point2D** AssignPoint2DPointer(Allplan.Geometry.Point2D** _Dest, Allplan.Geometry.Point2D* _Src)
+    {
+        *(long*)_Dest = (long)_Src; Allplan.Geometry.Point2D** result = _Dest; return result;
+    }
+
+    internal static unsafe std.VectorBase* ConstructWithOneArg(std.VectorBase* vector, std._One_then_variadic_args_t tag, std.PointerVectorBase* _Val1)
+    {
+        AssignFromRight((std.PointerVectorBase*)vector, wct(_Val1)); wav((std.TreeNodeHeader*)vector); return vector;
+    }
+
+    internal static unsafe std.AllocatorCoreBase* ConstructWithOneArgAlt(std.AllocatorCoreBase* core, std._One_then_variadic_args_t tag, std.TreeNodeAllocatorBase* _Val1)
+    {
+        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, wcw(_Val1)); waz((std.TreeNodeList*)core); return core;
+    }
+
+    internal static unsafe std.apm* AssignTypeInfo(std.apm* tuple, boost.exception_detail.type_info_* typeInfo)
+    {
+        wnw(tuple, wce(typeInfo)); std.apm* result = tuple; return result;
+    }
+
+    internal static unsafe std.cq* FinalizeAndReturn(std.cq* tuple)
+    {
+        PassThroughCq(tuple); std.cq* result = tuple; return result;
+    }
+
+    internal static unsafe std.ListIteratorState* InsertNodeWithArgs(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    {
+        std.ListNode* node = woa((std.ListHeaderBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); wob(container, result, _Where, vsc(node), node); std.ListIteratorState* value = result; return value;
+    }
+
+    internal static unsafe void NoOpPointerInit(std.PointerVectorAllocator* allocator, std.PointerBlock** _Ptr)
+    {
+    }
+
+    internal static unsafe void NoOpPointerInitAlt(std.TreeNodeAllocator* allocator, std.TreeNode** _Ptr)
+    {
+    }
+
+    internal static unsafe void NoOpNodePointerInit(std.ListNodeAllocator* allocator, std.ListNode** _Ptr)
+    {
+    }
+
+    internal static unsafe void NoOpCurvePointerInit(std.PointerVectorAllocator* allocator, Allplan.Geometry.ICurve** _Ptr)
+    {
+    }
+
+    internal static unsafe void NoOpContextInit(std.TreeNodeAllocator* allocator, Allplan.Diagnostic.ExceptionContext* _Ptr)
+    {
+    }
+
+    internal static unsafe void DeallocateNoFree(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr)
+    {
+        DestroyAndFreeBuffer(_Ptr, 0);
+    }
+
+    internal static unsafe void AllocateAndCopyPointer(std.PointerVectorAllocator* allocator, std.PointerBlock** _Ptr, std.PointerBlock** source)
+    {
+        std.PointerBlock** memory = (std.PointerBlock**)@new(8ul, (void*)_Ptr);
+        std.PointerBlock** constructed;
+        if (memory != (void*)0) { *(long*)memory = *(long*)wef(source); constructed = memory; }
+        else { constructed = null; }
+    }
+
+    internal static unsafe void AllocateAndCopyPointerAlt(std.TreeNodeAllocator* allocator, std.TreeNode** _Ptr, std.TreeNode** source)
+    {
+        std.TreeNode** memory = (std.TreeNode**)@new(8ul, (void*)_Ptr);
+        std.TreeNode** constructed;
+        if (memory != (void*)0) { *(long*)memory = *(long*)weh(source); constructed = memory; }
+        else { constructed = null; }
+    }
+
+    internal static unsafe void AllocateAndCopyNodePointer(std.ListNodeAllocator* allocator, std.ListNode** _Ptr, std.ListNode** source)
+    {
+        std.ListNode** memory = (std.ListNode**)@new(8ul, (void*)_Ptr);
+        std.ListNode** constructed;
+        if (memory != (void*)0) { *(long*)memory = *(long*)wej(source); constructed = memory; }
+        else { constructed = null; }
+    }
+
+    internal static unsafe std.SizeTraitsAllocator* ReturnSameAgc(std.SizeTraitsAllocator* _Arg)
+    {
+        std.SizeTraitsAllocator* result = _Arg; return result;
+    }
+
+    internal static unsafe std.Point3DTraits* ReturnSameAgm(std.Point3DTraits* _Arg)
+    {
+        std.Point3DTraits* result = _Arg; return result;
+    }
+
+    internal static unsafe std.Point2DTraits* ReturnSameAgr(std.Point2DTraits* _Arg)
+    {
+        std.Point2DTraits* result = _Arg; return result;
+    }
+
+    internal static unsafe void* DestroyAndFreeBuffer(std.TypeInfoNode* node, uint flags)
+    {
+        wlp(node);
+        if ((flags & 1U) != 0) { delete((void*)node, 24ul); }
+        void* result = (void*)node; return result;
+    }
+
+    internal static unsafe void* ReturnNullPointer(boost.detail.app* counter)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullPointerForType(boost.detail.app* counter, type_info* type)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullPointerForTypeAlt(boost.detail.app* counter, type_info* type)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe Allplan.Geometry.Arc2D* ReadArcPointer(std.NarrowNativeRecord01* record)
+    {
+        Allplan.Geometry.Arc2D* value = (Allplan.Geometry.Arc2D*)*(long*)record; return value;
+    }
+
+    internal static unsafe Allplan.Geometry.Point3D* ReadPoint3DPointer(std.NarrowNativeRecord03* record)
+    {
+        Allplan.Geometry.Point3D* value = (Allplan.Geometry.Point3D*)*(long*)record; return value;
+    }
+
+    internal static unsafe Allplan.Geometry.Point2D* ReadPoint2DPointer(std.NarrowNativeRecord02* record)
+    {
+        Allplan.Geometry.Point2D* value = (Allplan.Geometry.Point2D*)*(long*)record; return value;
+    }
+
+    internal static unsafe std.PointerVectorBase* AssignFromRight(std.PointerVectorBase* target, std.PointerVectorBase* _Right)
+    {
+        vtc((std.PointerVectorAllocator*)target, (std.PointerVectorAllocator*)ReturnAgxPointer(_Right)); return target;
+    }
+
+    internal static unsafe std.TreeNodeAllocatorBase* AssignFromRightAlt(std.TreeNodeAllocatorBase* target, std.TreeNodeAllocatorBase* _Right)
+    {
+        vtj((std.TreeNodeAllocator*)target, (std.TreeNodeAllocator*)ReturnAhcPointer(_Right)); return target;
+    }
+
+    internal static unsafe std.ListIteratorState* ClearAndReturn(std.ListIteratorState* iterator)
+    {
+        ResetNodeHead((std.ListIteratorBase*)iterator); std.ListIteratorState* result = iterator; return result;
+    }
+
+    internal static unsafe void DetachNodeFromTree(std.ListHeaderBase* header, std.ListNode* _Pnode)
+    {
+        vym((vtr(header)), vyl(vsd(_Pnode))); vym((vtr(header)), vyl(vtu(_Pnode))); vym((vtr(header)), vyl(vtt(_Pnode))); vtq((vtr(header)), _Pnode, 1ul);
+    }
+
+    internal static unsafe void AttachNodeToTree(std.TreeContainerBase* container, std.ListNode* _Newnode)
+    {
+        vyt(vtr((std.ListHeaderBase*)container), vyd(vsc(_Newnode))); vtq(vtr((std.ListHeaderBase*)container), _Newnode, 1ul);
+    }
+
+    internal static unsafe void ReleaseSharedCount(boost.detail.app* counter)
+    {
+        vhb((boost.detail.sp_counted_base*)counter);
+    }
+
+    internal static unsafe std.aks* AssignOperator(std.aks* target, std.aks* source)
+    {
+        return target;
+    }
+
+    internal static unsafe ulong ComputeMaxSizeA(std.acu* container)
+    {
+        ulong result; std._Nil nil; result = MaxSizeFromAgx(vnw((std.PointerVectorAllocatorBase*)container), nil); return result;
+    }
+
+    internal static unsafe ulong ComputeMaxSizeB(std.acy* container)
+    {
+        ulong result; std._Nil nil; result = MaxSizeFromAhc(voi((std.TreeAllocatorBase*)container), nil); return result;
+    }
+
+    internal static unsafe std.ListIteratorBase* ResetNodeHead(std.ListIteratorBase* iterator)
+    {
+        AdvanceToLeftmostNode((std.ahe*)iterator); std.ListIteratorBase* result = iterator; return result;
+    }
+
+    internal static unsafe ulong MaxSizeFromAgx(std.PointerVectorBase* allocator, std._Nil nil)
+    {
+        ulong result = MaxSizeForAllocator((std.PointerVectorAllocator*)allocator); return result;
+    }
+
+    internal static unsafe ulong MaxSizeFromAhc(std.TreeNodeAllocatorBase* allocator, std._Nil nil)
+    {
+        ulong result = MaxSizeForAllocatorAlt((std.TreeNodeAllocator*)allocator); return result;
+    }
+
+    internal static unsafe std.ahe* AdvanceToLeftmostNode(std.ahe* iterator)
+    {
+        std.ListNode* parent;
+        if (*vrz(*(long*)iterator) != 0)
+        { *(long*)iterator = *(long*)vrx(*(long*)iterator); }
+        else if (*vrz(*(long*)vtp(*(long*)iterator)) == 0)
+        { *(long*)iterator = (long)vvc(*(long*)vtp(*(long*)iterator)); }
+        else
+         {
+            while (true)
+            {
+                parent = (std.ListNode*)*(long*)vry(*(long*)iterator);
+                if (*vrz(parent) != 0 || *(long*)iterator != *(long*)vtp(parent)) { break; }
+                *(long*)iterator = (long)parent;
+            }
+            if (*vrz(*(long*)iterator) == 0) { *(long*)iterator = (long)parent; }
+        }
+
+        std.ahe* result = iterator; return result;
+    }
+
+    internal static unsafe ulong MaxSizeForAllocator(std.PointerVectorAllocator* _Al)
+    {
+        ulong result = MaxAllocatorCount(_Al); return result;
+    }
+
+    internal static unsafe ulong MaxSizeForAllocatorAlt(std.TreeNodeAllocator* _Al)
+    {
+        ulong result = MaxAllocatorCountAlt(_Al); return result;
+    }
+
+    internal static unsafe ulong MaxAllocatorCount(std.PointerVectorAllocator* allocator)
+    {
+        ulong result = 0x0aaaaaaaaaaaaaaaul; return result;
+    }
+
+    internal static unsafe ulong MaxAllocatorCountAlt(std.TreeNodeAllocator* allocator)
+    {
+        ulong result = 0x666666666666666ul; return result;
+    }
+
+    internal static unsafe void ConstructBuffer(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
+    {
+        ConstructBufferAlt((std.ListNodeAllocator*)allocator, _Ptr, wch(key));
+    }
+
+    internal static unsafe std.TypeInfoNode* ReturnSameBuffer(std.TypeInfoNode* _Arg)
+    {
+        std.TypeInfoNode* result = _Arg; return result;
+    }
+
+    internal static unsafe boost.aaj* ReturnSameErrorA(boost.aaj* _Arg)
+    {
+        boost.aaj* result = _Arg; return result;
+    }
+
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoAToYq(boost.exception_detail.yq* x, boost.aaj* v)
+    {
+        boost.exception_detail.yq* result = wox(x, ReturnSameErrorA(v)); return result;
+    }
+
+    internal static unsafe boost.aak* ReturnSameErrorB(boost.aak* _Arg)
+    {
+        boost.aak* result = _Arg; return result;
+    }
+
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoBToYq(boost.exception_detail.yq* x, boost.aak* v)
+    {
+        boost.exception_detail.yq* result = woy(x, ReturnSameErrorB(v)); return result;
+    }
+
+    internal static unsafe boost.aal* ReturnSameErrorC(boost.aal* _Arg)
+    {
+        boost.aal* result = _Arg; return result;
+    }
+
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoCToYq(boost.exception_detail.yq* x, boost.aal* v)
+    {
+        boost.exception_detail.yq* result = woz(x, ReturnSameErrorC(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoAToYp(boost.exception_detail.yp* x, boost.aaj* v)
+    {
+        boost.exception_detail.yp* result = wpc(x, ReturnSameErrorA(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoBToYp(boost.exception_detail.yp* x, boost.aak* v)
+    {
+        boost.exception_detail.yp* result = wpd(x, ReturnSameErrorB(v)); return result;
+    }
+
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoCToYp(boost.exception_detail.yp* x, boost.aal* v)
+    {
+        boost.exception_detail.yp* result = wpe(x, ReturnSameErrorC(v)); return result;
+    }
+
+    internal static unsafe Allplan.Geometry.ICurve** ReturnCurvePointer(Allplan.Geometry.ICurve** _Arg)
+    {
+        Allplan.Geometry.ICurve** result = _Arg; return result;
+    }
+
+    internal static unsafe Allplan.Diagnostic.ExceptionContext* ReturnContextPointer(Allplan.Diagnostic.ExceptionContext* _Arg)
+    {
+        Allplan.Diagnostic.ExceptionContext* result = _Arg; return result;
+    }
+
+    internal static unsafe std.piecewise_construct_t* ReturnPiecewiseTag(std.piecewise_construct_t* _Arg)
+    {
+        std.piecewise_construct_t* result = _Arg; return result;
+    }
+
+    internal static unsafe std.apm* ReturnTupleA(std.apm* _Arg)
+    {
+        std.apm* result = _Arg; return result;
+    }
+
+    internal static unsafe std.cq* ReturnTupleB(std.cq* _Arg)
+    {
+        std.cq* result = _Arg; return result;
+    }
+
+    internal static unsafe std.ListIteratorState* ReturnNodeValue(std.ListIteratorState* _Arg)
+    {
+        std.ListIteratorState* result = _Arg; return result;
+    }
+
+    internal static unsafe bool* ReturnBoolPointer(bool* _Arg)
+    {
+        bool* result = _Arg; return result;
+    }
+
+    internal static unsafe std.ListIteratorState* ReturnNodeValueAlt(std.ListIteratorState* _Arg)
+    {
+        std.ListIteratorState* result = _Arg; return result;
+    }
+
+    internal static unsafe std.PointerVectorBase* ReturnAgxPointer(std.PointerVectorBase* _Arg)
+    {
+        std.PointerVectorBase* result = _Arg; return result;
+    }
+
+    internal static unsafe std.TreeNodeAllocatorBase* ReturnAhcPointer(std.TreeNodeAllocatorBase* _Arg)
+    {
+        std.TreeNodeAllocatorBase* result = _Arg; return result;
+    }
+
+    internal static unsafe std.ListIteratorBase* ResetNodeHeadAndReturn(std.ListIteratorBase* iterator)
+    {
+        ClearLinkToNull((std.ahe*)iterator); return iterator;
+    }
+
+    internal static unsafe ulong ComputeMaxSizeFromContainer(std.TreeContainerBase* container)
+    {
+        ulong result; std._Nil nil; result = MaxSizeFromAllocatorNode(GetNodeAllocator((std.ListHeaderBase*)container), nil); return result;
+    }
+
+    internal static unsafe ulong ReadContainerSize(std.TreeContainerBase* container)
+    {
+        ulong result = (ulong)(*(long*)aimp((std.ListHeaderBase*)container)); return result;
+    }
+
+    internal static unsafe std.ConstPointerHolder* InitStringFromPointer(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr)
+    {
+        std.ConstPointerHolder* result = vsh(target, _Off, _Ptr, GetCStringLength(_Ptr)); return result;
+    }
+
+    internal static unsafe std.ahe* ClearLinkToNull(std.ahe* link)
+    {
+        *(long*)link = 0L; return link;
+    }
+
+    internal static unsafe ulong MaxSizeFromAllocatorNode(std.ListNodeAllocatorBase* allocator, std._Nil nil)
+    {
+        ulong result = MaxSizeForNodeAllocator((std.ListNodeAllocator*)allocator); return result;
+    }
+
+    internal static unsafe std.ListNodeAllocatorBase* GetNodeAllocator(std.ListHeaderBase* header)
+    {
+        std.ListNodeAllocatorBase* result = CastToAllocatorBase(vrr((std.ListContainerBase*)header)); return result;
+    }
+
+    internal static unsafe std.ListNodeAllocatorBase* CastToAllocatorBase(std.ListContainerCore* core)
+    {
+        std.ListNodeAllocatorBase* result = (std.ListNodeAllocatorBase*)core; return result;
+    }
+
+    internal static unsafe ulong MaxSizeForNodeAllocator(std.ListNodeAllocator* _Al)
+    {
+        ulong result = MaxNodeAllocatorCount(_Al); return result;
+    }
+
+    internal static unsafe ulong MaxNodeAllocatorCount(std.ListNodeAllocator* allocator)
+    {
+        ulong result = 0x492492492492492ul; return result;
+    }
+
+    internal static unsafe Allplan.Geometry.Arc2D* ReturnArcPointerAlt(Allplan.Geometry.Arc2D* _Ptr)
+    {
+        Allplan.Geometry.Arc2D* result = _Ptr; return result;
+    }
+
+    internal static unsafe void ConstructBufferAlt(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
+    {
+        AllocateAndConstructBuffer(_Al, _Ptr, wch(key));
+    }
+
+    internal static unsafe std.ListNode* ReturnNodeFromContainer(std.TreeContainerBase* container, std.ListNode* _Node, std.TypeInfoNode* buffer)
+    {
+        std.ListNode* result = _Node; return result;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForYq(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yq* source)
+    {
+        return pointer;
+    }
+
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForYp(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yp* source)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void ConstructArcElement(std.SizeTraitsAllocator* allocator, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
+    {
+        ConstructArcAtAllocator((std.SizeTraitsBits*)allocator, _Ptr, ReturnArcArgument(source));
+    }
+
+    internal static unsafe void ConstructCurveElements(std.PointerVectorBase* allocator, Allplan.Geometry.ICurve** _Ptr, Allplan.Geometry.ICurve** source)
+    {
+        ConstructCurveAtAllocator((std.PointerVectorAllocator*)allocator, _Ptr, ReturnCurvePointer(source));
+    }
+
+    internal static unsafe void ConstructContextElements(std.TreeNodeAllocatorBase* allocator, Allplan.Diagnostic.ExceptionContext* _Ptr, Allplan.Diagnostic.ExceptionContext* source)
+    {
+        ConstructContextAtAllocator((std.TreeNodeAllocator*)allocator, _Ptr, ReturnContextPointer(source));
+    }
+
+    internal static unsafe std.cq* ReturnSameTupleExact(std.cq* tuple, std._Exact_args_t tag)
+    {
+        return tuple;
+    }
+
+    internal static unsafe std.aqc* AssignTypeInfoPointer(std.aqc* holder, boost.exception_detail.type_info_* _Arg)
+    {
+        *(long*)holder = (long)wce(_Arg); return holder;
+    }
+
+    internal static unsafe void ConstructPiecewiseElement(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    {
+        ConstructPiecewiseAtAllocator((std.ListNodeAllocator*)allocator, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
+    }
+
+    internal static unsafe void* ReturnNullAqd(boost.detail.aqd* counter)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullAqdForType(boost.detail.aqd* counter, type_info* type)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullAqdForTypeAlt(boost.detail.aqd* counter, type_info* type)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullAqe(boost.detail.aqe* counter)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullAqeForType(boost.detail.aqe* counter, type_info* type)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void* ReturnNullAqeForTypeAlt(boost.detail.aqe* counter, type_info* type)
+    {
+        void* result = (void*)0; return result;
+    }
+
+    internal static unsafe void ReleaseSharedCountAqd(boost.detail.aqd* counter)
+    {
+        vhb((boost.detail.sp_counted_base*)counter);
+    }
+
+    internal static unsafe void ReleaseSharedCountAqe(boost.detail.aqe* counter)
+    {
+        vhb((boost.detail.sp_counted_base*)counter);
+    }
+
+    internal static unsafe void AllocateAndConstructBuffer(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
+    {
+        std.TypeInfoNode* memory = (std.TypeInfoNode*)@new(24ul, (void*)_Ptr);
+        std.TypeInfoNode* constructed;
+        if (memory != (void*)0) { constructed = wqr(memory, wch(key)); }
+        else { constructed = null; }
+    }
+
+    internal static unsafe Allplan.Geometry.Arc2D* ReturnArcArgument(Allplan.Geometry.Arc2D* _Arg)
+    {
+        Allplan.Geometry.Arc2D* result = _Arg; return result;
+    }
+
+    internal static unsafe void ConstructArcAtAllocator(std.SizeTraitsBits* _Al, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
+    {
+        wqy(_Al, _Ptr, ReturnArcArgument(source));
+    }
+
+    internal static unsafe void ConstructCurveAtAllocator(std.PointerVectorAllocator* _Al, Allplan.Geometry.ICurve** _Ptr, Allplan.Geometry.ICurve** source)
+    {
+        AllocateAndCopyCurvePointer(_Al, _Ptr, ReturnCurvePointer(source));
+    }
+
+    internal static unsafe void ConstructContextAtAllocator(std.TreeNodeAllocator* _Al, Allplan.Diagnostic.ExceptionContext* _Ptr, Allplan.Diagnostic.ExceptionContext* source)
+    {
+        wra(_Al, _Ptr, ReturnContextPointer(source));
+    }
+
+    internal static unsafe void ConstructPiecewiseAtAllocator(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    {
+        wrb(_Al, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
+    }
+
+    internal static unsafe std.ConstPointerHolder* InitStringFromString(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right)
+    {
+        std.ConstPointerHolder* result = vsh(target, _Off, _Right, 0, 0xffffffffffffffff); return result;
+    }
+
+    internal static unsafe void AllocateAndCopyCurvePointer(std.PointerVectorAllocator* allocator, Allplan.Geometry.ICurve** _Ptr, Allplan.Geometry.ICurve** source)
+    {
+        Allplan.Geometry.ICurve** memory = (Allplan.Geometry.ICurve**)@new(8ul, (void*)_Ptr);
+        Allplan.Geometry.ICurve** constructed;
+        if (memory != (void*)0) { *(long*)memory = *(long*)ReturnCurvePointer(source); constructed = memory; }
+        else { constructed = null; }
+    }
+
+    internal static unsafe boost.exception_detail.type_info_* ReturnTypeInfo(boost.exception_detail.type_info_* _Arg)
+    {
+        boost.exception_detail.type_info_* result = _Arg; return result;
+    }
+
+    internal static unsafe boost.ExceptionTraits* ReturnSameAaz(boost.ExceptionTraits* _Arg)
+    {
+        boost.ExceptionTraits* result = _Arg; return result;
+    }
+
+    internal static unsafe std.TypeInfoNode* ConstructBufferFromPiecewise(std.TypeInfoNode* node, std.piecewise_construct_t tag, std.apm* _Val1, std.cq* _Val2)
+    {
+        std.yr secondIndices; std.ys firstIndices; wrn(node, _Val1, _Val2, firstIndices, secondIndices); return node;
+    }
+
+    internal static unsafe std.apm* ReturnTupleC(std.apm* _Arg)
+    {
+        std.apm* result = _Arg; return result;
+    }
+
+    internal static unsafe boost.exception_detail.type_info_* GetTypeInfoFromTuple(std.apm* _Tuple)
+    {
+        boost.exception_detail.type_info_* result = wce((boost.exception_detail.type_info_*)*(long*)_Tuple); return result;
+    }
+
+    internal static unsafe int CompareWideStrings(char* _First1, char* _First2, ulong _Count)
+    {
+        int comparison; if (_Count == 0) { comparison = 0; }
+        else { comparison = wmemcmp(_First1, _First2, _Count); }
+        int result = comparison; return result;
+    }
+
+    internal static unsafe ulong WideStringLength(char* _First)
+    {
+        long length; if (*(ushort*)_First == (ushort)0) { length = 0L; }
+        else { length = (long)wcslen(_First); }
+        ulong result = (ulong)length; return result;
+    }
+
+    internal static unsafe char* FillWideString(char* _First, ulong _Count, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+    {
+        char* result = wmemset(_First, _Ch, _Count); return result;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool WideStringsEqual(char* _Left, char* _Right)
+    {
+        int equal; if (*(ushort*)_Left == *(ushort*)_Right) { equal = 1; }
+        else { equal = 0; }
+        bool result = equal != 0; return result;
+    }
+
+    internal static unsafe int CompareByteStrings(sbyte* _First1, sbyte* _First2, ulong _Count)
+    {
+        int comparison; if (_Count == 0L) { comparison = 0; }
+        else { comparison = memcmp((void*)_First1, (void*)_First2, _Count); }
+        int result = comparison; return result;
+    }
+
+    internal static unsafe int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType)
+    {
+        int result = MessageBoxW(hWnd, lpText, lpCaption, uType); return result;
+    }
+
+    internal static unsafe TACTransformation* ResetTransformation(TACTransformation* transformation)
+    {
+        wvs(transformation); return transformation;
+    }
+
+    internal static unsafe void* DestroyPattern(TACPattern* pattern, uint flags)
+    {
+        wvu(pattern);
+        if ((flags & 1U) != 0) { delete((void*)pattern, 80ul); }
+        void* result = (void*)pattern; return result;
+    }
+
+    internal static unsafe void ReleaseKernelFrame(std.jp* frame)
+    {
+        xbp((std.kf*)frame);
+    }
+
+    internal static unsafe HWND__* GetRootWindow(HWND__* hnd)
+    {
+        HWND__* root;
+        HWND__* parent = GetParent(hnd);
+        if (parent != (void*)0) { root = GetRootWindow(parent); } else { root = hnd; }
+        return root;
+    }
+
+    internal static unsafe int ContainsWindowHandle(std.baw* vec, HWND__* handle)
+    {
+        int index = 0;
+        while ((ulong)(long)index < xbh(vec))
+        {
+            HWND__* current = (HWND__*)*(long*)xbg(vec, (ulong)index);
+            if (current == handle) { return 1; }
+            index = index + 1;
+        }
+        return 0;
+    }
+
+    internal static unsafe TiXmlString* CopyXmlString(TiXmlString* target, TiXmlString* copy)
+    {
+        *(long*)target = 0L;
+        ReserveXmlString(target, wwq(copy));
+        memcpy((void*)GetXmlStringBuffer(target), (void*)GetXmlStringData(copy), wwq(target));
+        return target;
+    }
+
+    internal static unsafe sbyte* GetXmlStringData(TiXmlString* text)
+    {
+        sbyte* result = (sbyte*)(*(long*)text + 16L); return result;
+    }
+
+    internal static unsafe void ReserveXmlString(TiXmlString* text, ulong sz)
+    {
+        wwr(text, sz, sz);
+    }
+
+    internal static unsafe sbyte* GetXmlStringBuffer(TiXmlString* text)
+    {
+        sbyte* result = (sbyte*)(*(long*)text + 16L); return result;
+    }
+
+    internal static unsafe TiXmlDocument* AsDocument(TiXmlNode* node)
+    {
+        TiXmlDocument* result = null; return result;
+    }
+
+    internal static unsafe TiXmlElement* AsElement(TiXmlNode* node)
+    {
+        TiXmlElement* result = null; return result;
+    }
+
+    internal static unsafe TiXmlComment* AsComment(TiXmlNode* node)
+    {
+        TiXmlComment* result = null; return result;
+    }
+
+    internal static unsafe TiXmlUnknown* AsUnknown(TiXmlNode* node)
+    {
+        TiXmlUnknown* result = null; return result;
+    }
+
+    internal static unsafe TiXmlText* AsText(TiXmlNode* node)
+    {
+        TiXmlText* result = null; return result;
+    }
+
+    internal static unsafe TiXmlDeclaration* AsDeclaration(TiXmlNode* node)
+    {
+        TiXmlDeclaration* result = null; return result;
+    }
+
+    internal static unsafe TiXmlDocument* AsDocumentAlt(TiXmlNode* node)
+    {
+        TiXmlDocument* result = null; return result;
+    }
+
+    internal static unsafe TiXmlElement* AsElementAlt(TiXmlNode* node)
+    {
+        TiXmlElement* result = null; return result;
+    }
+
+    internal static unsafe TiXmlComment* AsCommentAlt(TiXmlNode* node)
+    {
+        TiXmlComment* result = null; return result;
+    }
+
+    internal static unsafe TiXmlUnknown* AsUnknownAlt(TiXmlNode* node)
+    {
+        TiXmlUnknown* result = null; return result;
+    }
+
+    internal static unsafe TiXmlText* AsTextAlt(TiXmlNode* node)
+    {
+        TiXmlText* result = null; return result;
+    }
+
+    internal static unsafe TiXmlDeclaration* AsDeclarationAlt(TiXmlNode* node)
+    {
+        TiXmlDeclaration* result = null; return result;
+    }
+
+    internal static unsafe TiXmlText* ReturnSameText(TiXmlText* text)
+    {
+        TiXmlText* result = text; return result;
+    }
+
+    internal static unsafe TiXmlText* ReturnSameTextAlt(TiXmlText* text)
+    {
+        TiXmlText* result = text; return result;
+    }
+
+    internal static unsafe TiXmlUnknown* ReturnSameUnknown(TiXmlUnknown* unknown)
+    {
+        TiXmlUnknown* result = unknown; return result;
+    }
+
+    internal static unsafe TiXmlUnknown* ReturnSameUnknownAlt(TiXmlUnknown* unknown)
+    {
+        TiXmlUnknown* result = unknown; return result;
+    }
+
+    internal static unsafe TiXmlHandle* AssignHandle(TiXmlHandle* target, TiXmlHandle* @ref)
+    {
+        *(long*)target = *(long*)@ref; return target;
+    }
+
+    internal static unsafe TACBoundingBox* ResetBoundingBox(TACBoundingBox* box)
+    {
+        ucm((AABB*)box); return box;
+    }
+
+    internal static unsafe void* DestroyFileProcessor(FileProcessor* processor, uint flags)
+    {
+        wza(processor);
+        if ((flags & 1U) != 0) { delete((void*)processor, 88ul); }
+        void* result = (void*)processor; return result;
+    }
+
+    internal static unsafe void* DestroyDatabaseAccess(CDBAccess* access, uint flags)
+    {
+        advd(access);
+        if ((flags & 1U) != 0) { delete((void*)access, 48ul); }
+        void* result = (void*)access; return result;
+    }
+
+    internal static unsafe void NoOpAddonInit(Addon* addon)
+    {
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool AddonReturnsTrue(Addon* addon)
+    {
+        bool result = true; return result;
+    }
+
+    internal static unsafe void ReleaseFileProcessResult(FileProcessor.FileProcessResult* processResult)
+    {
+        ufw((std.CrElement*)processResult);
+    }
+
+    internal static unsafe void NoOpAddonHandlers(Addon* addon, std.bax* aHandlers)
+    {
+    }
+
+    internal static unsafe AttributeHandlerBase* GetNullAttributeHandler(Addon* addon)
+    {
+        AttributeHandlerBase* handler = null; return handler;
+    }
+
+    internal static unsafe ElementHandlerBase* GetNullElementHandler(Addon* addon)
+    {
+        ElementHandlerBase* handler = null; return handler;
+    }
+
+    internal static unsafe void NoOpAddonShutdown(Addon* addon)
+    {
+    }
+
+    internal static unsafe void ShowAddonDocumentMessage(Addon* addon, CACDocument* aDocument)
+    {
+        aduc((AddonBase*)addon, AddonBase.UserMessage._11, 0, (void*)aDocument);
+    }
+
+    internal static unsafe void ReleaseBtException(BTException* exception)
+    {
+        adwb((BTThrowable*)exception);
+    }
+
+    internal static unsafe void* DestroyCacDocument(CACDocument* document, uint flags)
+    {
+        wvv(document);
+        if ((flags & 1U) != 0) { delete((void*)document, 112ul); }
+        void* result = (void*)document; return result;
+    }
+
+    internal static unsafe void ShowAddonMessageByCode(Addon* addon, std.CrElement* aText, LocalizedStringCode aTitle)
+    {
+        adtx((AddonBase*)addon, aText, aTitle);
+    }
+
+    internal static unsafe void ShowAddonMessageByText(Addon* addon, std.CrElement* aText, std.CrElement* aTitle)
+    {
+        adtx((AddonBase*)addon, aText, aTitle);
+    }
+
+    internal static unsafe void ShutdownAddon(Addon* addon)
+    {
+        NoOpAddonShutdown(addon);
+        wyd(addon);
+    }
+
+    internal static unsafe CTBoundingBox* ResetCtBoundingBox(CTBoundingBox* box)
+    {
+        wyy(box); return box;
+    }
+
+    internal static unsafe void ReleaseBayNode(std.bay* node)
+    {
+        xah((std.bbf*)node);
+    }
+
+    internal static unsafe void ReleaseBazNode(std.baz* node)
+    {
+        xad((std.bbd*)node);
+    }
+
+    internal static unsafe void ReleaseBbaNode(std.bba* node)
+    {
+        xaf((std.bbe*)node);
+    }
+
+    internal static unsafe void ReleaseBbbNode(std.bbb* node)
+    {
+        xab((std.bbc*)node);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool ReturnFalse()
+    {
+        bool result = false; return result;
+    }
+
+    internal static unsafe void ReleaseBbgNode(std.bbg* node)
+    {
+        xdx(node);
+    }
+
+    internal static unsafe std.bbg* ResetBbgNode(std.bbg* node)
+    {
+        xdw((std.WideNativeRecord14*)node); return node;
+    }
+
+    internal static unsafe void ReleaseBbhNode(std.bbh* node)
+    {
+        xdy(node);
+    }
+
+    internal static unsafe std.bbh* ResetBbhNode(std.bbh* node)
+    {
+        xdh((std.WideNativeRecord13*)node); return node;
+    }
+
+    internal static unsafe void ReleaseBbiNode(std.bbi* node)
+    {
+        xdz(node);
+    }
+
+    internal static unsafe std.bbi* ResetBbiNode(std.bbi* node)
+    {
+        xdi((std.WideNativeRecord11*)node); return node;
+    }
+
+    internal static unsafe void ReleaseBbjNode(std.bbj* node)
+    {
+        xea(node);
+    }
+}

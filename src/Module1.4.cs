@@ -1,0 +1,1010 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+    internal static unsafe void ReleaseTextureImageInfo(std.bem* a, TTextureImageInfo* _Ptr)
+    {
+        DeleteTextureImageInfo(_Ptr, 0U);
+    }
+
+    internal static unsafe void ReleaseSpecificPolyline(std.bec* a, CTSpecificPolyline* _Ptr)
+    {
+        DeleteSpecificPolyline(_Ptr, 0U);
+    }
+
+    internal static unsafe void ReleasePolyline(std.bed* a, CTPolyline* _Ptr)
+    {
+        DeletePolyline(_Ptr, 0U);
+    }
+
+    internal static unsafe void ReleaseBorderPolyLine(std.bee* a, CTBorderPolyLine* _Ptr)
+    {
+        DeleteBorderPolyLine(_Ptr, 0U);
+    }
+
+    internal static unsafe void ReleaseTextDefinition(std.bei* a, CTTextDefinition* _Ptr)
+    {
+        DeleteTextDefinition(_Ptr, 0U);
+    }
+
+    internal static unsafe void ReleaseCr(std.ajp* a, std.CrElement* _Ptr)
+    {
+        DeleteCr(_Ptr, 0U);
+    }
+
+    internal static unsafe void* DeleteTextureImageInfo(TTextureImageInfo* a, uint A_0)
+    {
+        yfm(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 88uL);
+        }
+        return a;
+    }
+
+    internal static unsafe void* DeleteSpecificPolyline(CTSpecificPolyline* a, uint A_0)
+    {
+        ResetSpecificPolyline(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 40uL);
+        }
+        return a;
+    }
+
+    internal static unsafe void* DeletePolyline(CTPolyline* a, uint A_0)
+    {
+        ResetPolyline(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 32uL);
+        }
+        return a;
+    }
+
+    internal static unsafe void* DeleteBorderPolyLine(CTBorderPolyLine* a, uint A_0)
+    {
+        yfp(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 104uL);
+        }
+        return a;
+    }
+
+    internal static unsafe void* DeleteTextDefinition(CTTextDefinition* a, uint A_0)
+    {
+        yel(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 64uL);
+        }
+        return a;
+    }
+
+    internal static unsafe void* DeleteCr(std.CrElement* a, uint A_0)
+    {
+        ufw(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 32uL);
+        }
+        return a;
+    }
+
+    internal static unsafe void ResetSpecificPolyline(CTSpecificPolyline* a)
+    {
+        ResetPolyline((CTPolyline*)a);
+    }
+
+    internal static unsafe void ResetPolyline(CTPolyline* a)
+    {
+        xci((std.FixedBlock24Q*)a);
+    }
+
+    internal static unsafe void SetColorComponent(ColorStruct* a, int val)
+    {
+        *(double*)a = val / 255d;
+    }
+
+    internal static unsafe int GetColorComponent(ColorStruct* a)
+    {
+        int num = (int)(*(double*)a * 255.0);
+        return num;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsSkinNotEqual(SkinStruct* a, SkinStruct* aRight)
+    {
+        bool flag = default(bool);
+        if (!yfx(a, aRight))
+        {
+            flag = true;
+        }
+        else
+        {
+            flag = false;
+        }
+        var obj = flag;
+        return obj;
+    }
+
+    internal static unsafe MaterialStruct* FindMaterial(std.MaterialRange* materialVector, int index)
+    {
+        for (int num = 0; (ulong)num < GetMaterialCount(materialVector); num++)
+        {
+            MaterialStruct* ptr = GetMaterialAt(materialVector, (ulong)num);
+            if (*(short*)ptr == index)
+            {
+                return ptr;
+            }
+        }
+        return null;
+    }
+
+    internal static void OnBnClickedSaveSurfaceDlg()
+    {
+    }
+
+    internal static unsafe void SetDetailFlag(CMaterialDetailDialog* a, [MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+    }
+
+    internal static unsafe void SetDialogSize(CMaterialDetailDialog* a, double A_0, double A_1)
+    {
+    }
+
+    internal static unsafe void SetDialogColor(CMaterialDetailDialog* a, ColorStruct A_0)
+    {
+    }
+
+    internal static unsafe CDBAccess* GetDatabaseAccess(CMaterialDetailDialog* a)
+    {
+        var result = adjh();
+        return result;
+    }
+
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CMaterialDetailDialog* a)
+    {
+        var result = yia();
+        return result;
+    }
+
+    internal static unsafe void PreInitDialogBase(CMaterialDetailDialog* a)
+    {
+        adzu((CDialog*)a);
+    }
+
+    internal static unsafe void PostInitDialogBase(CMaterialDetailDialog* a)
+    {
+        adzt((CDialog*)a);
+    }
+
+    internal static unsafe int CreateDialogFromId(CMaterialDetailDialog* a, uint nIDTemplate, CWnd* pParentWnd)
+    {
+        int num;
+        var ptr = (char*)(nIDTemplate & 65535u);
+        num = (int)acjo((CDialog*)a, ptr, pParentWnd);
+        return num;
+    }
+
+    internal static unsafe int OnCreateDialog(CMaterialDetailDialog* a, tagCREATESTRUCTW* lpCreateStruct)
+    {
+        int result;
+        if (HandleCreate((CWnd*)a, lpCreateStruct) == -1)
+        {
+            result = -1;
+            return result;
+        }
+        result = 0;
+        return result;
+    }
+
+    internal static unsafe int GetDialogWidth(CMaterialDetailDialog* a)
+    {
+        uint num = (uint)GetSystemMetrics(0);
+        uint num2 = (uint)GetSystemMetrics(1);
+        double num3 = num / 1920.0;
+        num3 = 2.0 * num3 / 3.0;
+        if (num3 <= 1.0)
+        {
+            num3 = 1.0;
+        }
+        return (int)(660.0 * num3);
+    }
+
+    internal static unsafe int GetDialogHeight(CMaterialDetailDialog* a)
+    {
+        uint num = (uint)GetSystemMetrics(1);
+        double num2 = num / 1080.0;
+        num2 = 5.0 * num2 / 6.0;
+        if (num2 <= 1.0)
+        {
+            num2 = 1.0;
+        }
+        return (int)(630.0 * num2);
+    }
+
+    internal static unsafe void DoDataExchangeDialog(CMaterialDetailDialog* a, CDataExchange* pDX)
+    {
+        DoDataExchange((CWnd*)a, pDX);
+    }
+
+    internal static unsafe void* DeletePaneControls(TMaterialDetailPaneControls* a, uint A_0)
+    {
+        yip(a);
+        if ((A_0 & 1U) != 0U)
+        {
+            delete(a, 216uL);
+        }
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.Grid GetGridFromHandle(bhs* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.Grid)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeGridHandle(bhs* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe bhs* SetGridHandle(bhs* a, System.Windows.Controls.Grid t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    internal static unsafe INemWpfDialogFactory* GetDialogFactory(bht* a)
+    {
+        var result = *(INemWpfDialogFactory**)a;
+        return result;
+    }
+
+    internal static unsafe void ReleaseDialogFactory(bht* a)
+    {
+        adzj(*(long*)a, zzq());
+    }
+
+    internal static unsafe bht* ClearDialogFactory(bht* a)
+    {
+        *(long*)a = 0L;
+        zmb((INemWpfDialogFactory**)a);
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe EventHandlerHelperMaterial GetMaterialHelperFromHandle(bhu* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (EventHandlerHelperMaterial)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe bhu* SetMaterialHelperHandle(bhu* a, EventHandlerHelperMaterial t)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Target = t;
+        return a;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeMaterialHelperHandle(bhu* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe bhu* AllocMaterialHelperHandle(bhu* a)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe AllplanWpfControls.AllplanComboBox GetComboBoxFromHandle(bhv* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (AllplanWpfControls.AllplanComboBox)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeComboBoxHandle(bhv* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe bhv* SetComboBoxHandle(bhv* a, AllplanWpfControls.AllplanComboBox t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.DockPanel GetDockPanel(bhw* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.DockPanel)handle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.DockPanel GetDockPanelTarget(bhw* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.DockPanel)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe bhw* SetDockPanelTarget(bhw* a, System.Windows.Controls.DockPanel t)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Target = t;
+        return a;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeDockPanelHandle(bhw* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe bhw* AllocDockPanelHandle(bhw* a, System.Windows.Controls.DockPanel t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.StackPanel GetStackPanel(bhx* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.StackPanel)handle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.StackPanel GetStackPanelTarget(bhx* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.StackPanel)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe bhx* SetStackPanelTarget(bhx* a, System.Windows.Controls.StackPanel t)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Target = t;
+        return a;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeStackPanelHandle(bhx* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe bhx* AllocStackPanelHandle(bhx* a, System.Windows.Controls.StackPanel t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.Border GetBorder(BorderHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.Border)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeBorderHandle(BorderHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe void ResetStdStorage(std.FixedBlock24O* a)
+    {
+        ClearBhz(a);
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe AllplanWpfControls.AllplanButton GetButton(AllocHandleBase* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (AllplanWpfControls.AllplanButton)handle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe AllplanWpfControls.AllplanButton GetButtonTarget(AllocHandleBase* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (AllplanWpfControls.AllplanButton)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe AllocHandleBase* SetButtonTarget(AllocHandleBase* a, AllplanWpfControls.AllplanButton t)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Target = t;
+        return a;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeButtonHandle(AllocHandleBase* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe AllocHandleBase* AllocButtonHandle(AllocHandleBase* a, AllplanWpfControls.AllplanButton t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.CheckBox GetCheckBox(CheckBoxHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.CheckBox)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeCheckBoxHandle(CheckBoxHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Controls.TextBox GetTextBox(ElementPointer* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Controls.TextBox)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeTextBoxHandle(ElementPointer* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeToggleHandle(FillingComboBoxHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeMenuHandle(FaceStyleTreeHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeTimerHandle(PatternComboBoxHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeIconHandle(big* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeImageHandle(bih* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe AllplanWpfControls.AllplanLabel GetLabel(LabelHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (AllplanWpfControls.AllplanLabel)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeLabelHandle(LabelHandle* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe LabelHandle* SetLabelHandle2(LabelHandle* a, AllplanWpfControls.AllplanLabel t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeListHandle(bij* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Setter GetSetter(bik* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Setter)handle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Setter GetSetterTarget(bik* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Setter)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeSetterHandle(bik* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe bik* SetSetterHandle(bik* a, System.Windows.Setter t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Style GetStyle(bil* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Style)handle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe System.Windows.Style GetStyleTarget(bil* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        return (System.Windows.Style)handle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeStyleHandle(bil* a)
+    {
+        System.IntPtr intPtr = new IntPtr(*(long*)a);
+        var handle = (GCHandle)intPtr;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal static unsafe bil* SetStyleHandle(bil* a, System.Windows.Style t)
+    {
+        System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
+        *(long*)a = (long)intPtr.ToPointer();
+        return a;
+    }
+
+    internal static unsafe void ResetBioContainer(std.bio* a)
+    {
+        ClearBio(a);
+    }
+
+    internal static unsafe MaterialStruct* GetMaterialAt(std.MaterialRange* a, ulong _Pos)
+    {
+        var result = *(long*)GetBldMaterialSlots((std.WideNativeRecord26*)a) + (long)(_Pos * 216UL);
+        return (MaterialStruct*)result;
+    }
+
+    internal static unsafe ulong GetMaterialCount(std.MaterialRange* a)
+    {
+        var result = (ulong)((*(long*)yty((std.WideNativeRecord26*)a) - *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a)) / 216L);
+        return result;
+    }
+
+    internal static unsafe std.ElementBuffer* GetEntryAt(std.FixedBlock24U* a, ulong _Pos)
+    {
+        var result = *(long*)GetBknBipSlots((std.WideNativeRecord52*)a) + (long)(_Pos * 24UL);
+        return (std.ElementBuffer*)result;
+    }
+
+    internal static unsafe ulong GetEntryCount(std.FixedBlock24U* a)
+    {
+        var result = (ulong)((*(long*)ytc((std.WideNativeRecord52*)a) - *(long*)GetBknBipPointers((std.WideNativeRecord52*)a)) / 24L);
+        return result;
+    }
+
+    internal static unsafe BuildingMaterialStructDefinition* GetBuildingMaterialAt(std.MaterialMap* a, ulong _Pos)
+    {
+        var result = *(long*)GetLdDefinitionSlots((std.MaterialCore*)a) + (long)(_Pos * 648UL);
+        return (BuildingMaterialStructDefinition*)result;
+    }
+
+    internal static unsafe ulong GetBuildingMaterialCount(std.MaterialMap* a)
+    {
+        var result = (ulong)((*(long*)yub((std.MaterialCore*)a) - *(long*)GetLdDefinitionPointers((std.MaterialCore*)a)) / 648L);
+        return result;
+    }
+
+    internal static unsafe SkinFaceLineStruct* GetSkinFaceLineAt(std.FixedBlock24D* a, ulong _Pos)
+    {
+        var result = *(long*)GetLhFaceLineSlots((std.WideNativeRecord35*)a) + (long)(_Pos * 32UL);
+        return (SkinFaceLineStruct*)result;
+    }
+
+    internal static unsafe ulong GetSkinFaceLineCount(std.FixedBlock24D* a)
+    {
+        var result = (ulong)((*(long*)yud((std.WideNativeRecord35*)a) - *(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a)) >> 5);
+        return result;
+    }
+
+    internal static unsafe SkinStruct* GetSkinAt(std.FixedBlock24E* a, ulong _Pos)
+    {
+        var result = *(long*)GetLiSkinSlots((std.WideNativeRecord36*)a) + (long)(_Pos * 32UL);
+        return (SkinStruct*)result;
+    }
+
+    internal static unsafe ulong GetSkinCount2(std.FixedBlock24E* a)
+    {
+        var result = (ulong)((*(long*)yuf((std.WideNativeRecord36*)a) - *(long*)GetLiSkinPointers((std.WideNativeRecord36*)a)) >> 5);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsIteratorNotEqual(std.NarrowNativeRecord20* a, std.NarrowNativeRecord20* _Right)
+    {
+        bool flag = default(bool);
+        if (!IsBiqEqual(a, _Right))
+        {
+            flag = true;
+        }
+        else
+        {
+            flag = false;
+        }
+        var obj = flag;
+        return obj;
+    }
+
+    internal static unsafe std.NarrowNativeRecord20* IncrementIterator(std.NarrowNativeRecord20* a)
+    {
+        *(long*)a = *(long*)a + 168L;
+        return a;
+    }
+
+    internal static unsafe FreeAttribute* GetAttribute(std.NarrowNativeRecord20* a)
+    {
+        FreeAttribute* result = *(FreeAttribute**)a;
+        return result;
+    }
+
+    internal static unsafe std.NarrowNativeRecord20* GetBeginIterator(std.FreeAttributeSet* a, std.NarrowNativeRecord20* b)
+    {
+        ConstructBiqFromFreeAttribute(b, *(FreeAttribute**)yuj((std.WideNativeRecord20*)a), (std._Container_base0*)GetLjNode((std.WideNativeRecord20*)a));
+        return b;
+    }
+
+    internal static unsafe std.NarrowNativeRecord20* GetEndIterator(std.FreeAttributeSet* a, std.NarrowNativeRecord20* b)
+    {
+        ConstructBiqFromFreeAttribute(b, *(FreeAttribute**)GetLjFreePointers((std.WideNativeRecord20*)a), (std._Container_base0*)GetLjNode((std.WideNativeRecord20*)a));
+        return b;
+    }
+
+    internal static unsafe void ReleaseBir(bir* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe void ReleaseBis(bis* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe void ReleaseBit(bit* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsTreeIteratorNotEqual(std.NarrowNativeRecord16* a, std.NarrowNativeRecord16* _Right)
+    {
+        bool flag = default(bool);
+        if (!IsBiuEqual(a, _Right))
+        {
+            flag = true;
+        }
+        else
+        {
+            flag = false;
+        }
+        var obj = flag;
+        return obj;
+    }
+
+    internal static unsafe std.NarrowNativeRecord46* IncrementTreeIterator(std.NarrowNativeRecord46* a)
+    {
+        IncrementBiu((std.NarrowNativeRecord16*)a);
+        return a;
+    }
+
+    internal static unsafe biw* GetTreeNode(std.NarrowNativeRecord46* a)
+    {
+        biw* result = GetBiuValue((std.NarrowNativeRecord16*)a);
+        return result;
+    }
+
+    internal static unsafe void ReleaseBix(bix* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe std.NarrowNativeRecord46* CopyBeginTree(std.biy* a, std.NarrowNativeRecord46* b)
+    {
+        ConstructBivFromBiw(b, *(biw**)yut((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
+        return b;
+    }
+
+    internal static unsafe std.NarrowNativeRecord46* CopyEndTree(std.biy* a, std.NarrowNativeRecord46* b)
+    {
+        ConstructBivFromBiw(b, *(biw**)GetBlfPointers((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
+        return b;
+    }
+
+    internal static unsafe void ResetTree(std.biy* a)
+    {
+        ClearBiy(a);
+    }
+
+    internal static unsafe void ReleaseBiw(biw* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe void ReleaseBiz(biz* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe void ReleaseBja(bja* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HasHandle(bjb* a)
+    {
+        bool flag = default(bool);
+        if (*(long*)a != 0L)
+        {
+            flag = true;
+        }
+        else
+        {
+            flag = false;
+        }
+        var obj = flag;
+        return obj;
+    }
+
+    internal static unsafe void ReleaseBjb(bjb* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe bje* GetListItemAt(std.bjd* a, ulong _Pos)
+    {
+        var result = *(long*)GetBlhSlots((std.WideNativeRecord08*)a) + (long)(_Pos * 8UL);
+        return (bje*)result;
+    }
+
+    internal static unsafe ulong GetListCount(std.bjd* a)
+    {
+        var result = (ulong)((*(long*)yuz((std.WideNativeRecord08*)a) - *(long*)GetBlhPointers((std.WideNativeRecord08*)a)) >> 3);
+        return result;
+    }
+
+    internal static unsafe void ClearList(std.bjd* a)
+    {
+        ClearBjd(a);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HasValue(bje* a)
+    {
+        bool flag = default(bool);
+        if (*(long*)a != 0L)
+        {
+            flag = true;
+        }
+        else
+        {
+            flag = false;
+        }
+        var obj = flag;
+        return obj;
+    }
+
+    [SpecialName]
+    internal static unsafe bje* AssignPointer(bje* a, bje* other)
+    {
+        *(long*)a = 0L;
+        SetBjeFromResourceFreeAttribute(a, *(CNOI_ResourceFreeAttribute**)other);
+        return a;
+    }
+
+    internal static unsafe void ReleaseBje(bje* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe void ReleaseBjf(bjf* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+    }
+
+    internal static unsafe std.NarrowNativeRecord63* CopyVectorBegin(std.FixedBlock24X* a, std.NarrowNativeRecord63* b)
+    {
+        zan(b, *(long*)yvn((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
+        return b;
+    }
+
+    internal static unsafe std.NarrowNativeRecord63* CopyVectorEnd(std.FixedBlock24X* a, std.NarrowNativeRecord63* b)
+    {
+        zan(b, *(long*)yvo((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
+        return b;
+    }
+
+    internal static unsafe void ClearVector(std.FixedBlock24X* a)
+    {
+        yvq(a);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsVectorIteratorNotEqual(std.NarrowNativeRecord15* a, std.NarrowNativeRecord15* _Right)
+    {
+        bool flag = default(bool);
+        if (!yvx(a, _Right))
+        {
+            flag = true;
+        }
+        else
+        {
+            flag = false;
+        }
+        var obj = flag;
+        return obj;
+    }
+}

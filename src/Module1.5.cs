@@ -1,0 +1,1112 @@
+/*
+ * Static helpers that work directly on raw native memory: every handle type is read and written as
+ * one 64-bit address stored at offset zero, and every container is reached by recasting its
+ * address as a storage, allocator, proxy or iterator view. Handle replacement calls keep on the
+ * incoming pointer, then keep2 on the outgoing one, then stores the new address. The matching null
+ * tests just compare that slot with zero. Iterator helpers store an element address plus a
+ * container link and step that address by a fixed byte count. Size and tidy helpers turn byte
+ * differences into element counts by shifting right by 3. Teardown and move helpers make their
+ * native calls before they zero the fields those calls read, and leave those fields zeroed
+ * afterwards.
+ */
+using System;
+
+/// <summary>
+/// Holds no fields of its own; every method gets the native object through `self` and reinterprets
+/// that address, so each cast here assumes the target record starts with the layout being read.
+/// </summary>
+internal class Module1
+{
+  /// <summary>
+  /// Reads the first 8 bytes at self as the stored handle address and returns true only when that
+  /// address is zero; the U1 marshalling returns the result as a single byte.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBkbNull(bkb* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Swaps the handle address held in the first 8 bytes of self. The incoming pointer goes to keep
+  /// before the old one goes to keep2, so when other_pRep equals the current value, keep runs on
+  /// that object before keep2 does. The slot is overwritten only after both calls.
+  /// </summary>
+  internal static unsafe void ReplaceBhgRef(bhg* self, CNOI_HeightDefinitionStyle* other_pRep)
+  {
+    // A null replacement is accepted: keep is skipped and the slot ends up zero, which IsBhgNull
+    // then reports as true.
+    if ((IntPtr)other_pRep != IntPtr.Zero)
+      keep((CNOI_BaseRefCount*)other_pRep);
+    // Testing the current slot first means an empty handle never passes zero to keep2, for example
+    // on the first assignment into a zeroed slot.
+    if (*(long*)self != 0L)
+      keep2((CNOI_BaseRefCount*)*(long*)self);
+    *(long*)self = (long)other_pRep;
+  }
+
+  /// <summary>
+  /// Same slot that ReplaceBhgRef writes, so it returns true after a replacement with null or
+  /// before any replacement into zeroed memory.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBhgNull(bhg* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Same 8-byte zero test as the other null checks, applied to a bha handle.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBhaNull(bha* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Same keep-then-keep2-then-store sequence as ReplaceBhgRef, here for a file handle; a null
+  /// other_pRep clears the slot without calling keep.
+  /// </summary>
+  internal static unsafe void ReplaceBhcRef(bhc* self, CNOI_FileHandle* other_pRep)
+  {
+    if ((IntPtr)other_pRep != IntPtr.Zero)
+      keep((CNOI_BaseRefCount*)other_pRep);
+    if (*(long*)self != 0L)
+      keep2((CNOI_BaseRefCount*)*(long*)self);
+    *(long*)self = (long)other_pRep;
+  }
+
+  /// <summary>
+  /// Zero test on the slot that ReplaceBhcRef writes.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBhcNull(bhc* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Same reference swap as ReplaceBhgRef, for a paint style pointer; the order keeps a
+  /// self-assignment from reaching keep2 before keep.
+  /// </summary>
+  internal static unsafe void ReplaceBhdRef(bhd* self, CNOI_ArchAreaPaintStyle* other_pRep)
+  {
+    if ((IntPtr)other_pRep != IntPtr.Zero)
+      keep((CNOI_BaseRefCount*)other_pRep);
+    if (*(long*)self != 0L)
+      keep2((CNOI_BaseRefCount*)*(long*)self);
+    *(long*)self = (long)other_pRep;
+  }
+
+  /// <summary>
+  /// Zero test on the slot that ReplaceBhdRef writes.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBhdNull(bhd* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Zero test on the first 8 bytes of a bkc handle.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBkcNull(bkc* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Zero test on the first 8 bytes of a bkd handle.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBkdNull(bkd* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Takes a PointHandle pointer and applies the same zero test to its first 8 bytes.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBkeNull(PointHandle* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Same reference swap as the other Replace methods, for a database pointer; self always holds
+  /// the new address afterwards, including zero.
+  /// </summary>
+  internal static unsafe void ReplaceBgwRef(bgw* self, CNOI_Database* other_pRep)
+  {
+    if ((IntPtr)other_pRep != IntPtr.Zero)
+      keep((CNOI_BaseRefCount*)other_pRep);
+    if (*(long*)self != 0L)
+      keep2((CNOI_BaseRefCount*)*(long*)self);
+    *(long*)self = (long)other_pRep;
+  }
+
+  /// <summary>
+  /// Zero test on the slot that ReplaceBgwRef writes.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBgwNull(bgw* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Iterator equality compares only the element addresses stored at offset zero; the container
+  /// link written at construction plays no part, so two iterators on the same element compare
+  /// equal.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBkfEqual(std.NarrowNativeRecord14* self, std.NarrowNativeRecord14* _Right)
+  {
+    CopyConstructBkf(self, _Right);
+    return (nint)(*(long*)self) == (nint)(*(long*)_Right);
+  }
+
+  /// <summary>
+  /// Returns the stored element address unchanged; it points at a valid element only while the
+  /// iterator sits inside its range.
+  /// </summary>
+  internal static unsafe BufferHandle* GetBkfPointer(std.NarrowNativeRecord14* self) => (BufferHandle*)*(long*)self;
+
+  /// <summary>
+  /// Recasts self to the narrower record and steps it with AdvanceBkfIterator, so both iterator
+  /// kinds move by the same 8 bytes; returning self allows chained use like a prefix increment.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord44* AdvanceBkgIterator(std.NarrowNativeRecord44* self)
+  {
+    AdvanceBkfIterator((std.NarrowNativeRecord14*) self);
+    return self;
+  }
+
+  /// <summary>
+  /// Delegates to zgm through the narrower record type, which relies on both iterator records
+  /// sharing the same start layout.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord44* ConstructBkgFromPointer(std.NarrowNativeRecord44* self, BufferHandle* _Parg, std._Container_base0* _Pvector)
+  {
+    zgm((std.NarrowNativeRecord14*) self, _Parg, _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// The storage view starts at the same address, so its first 8 bytes are the first-element
+  /// pointer; returning BufferHandle** lets TidyRangeView both read it and reset it to zero.
+  /// </summary>
+  internal static unsafe BufferHandle** GetBlyFirst(std.WideNativeRecord02* self) => (BufferHandle**) GetBlyStorage(self);
+
+  /// <summary>
+  /// Storage and allocator views below are both plain casts of the same address, so they overlap
+  /// rather than occupying separate fields.
+  /// </summary>
+  internal static unsafe std.blz* GetBlyStorage(std.WideNativeRecord02* self) => CastToBlz((std.bod*) self);
+
+  /// <summary>
+  /// Allocator view used by TidyRangeView when handing the element block to zgn.
+  /// </summary>
+  internal static unsafe std.bma* GetBlyAllocator(std.WideNativeRecord02* self) => CastToBma((std.bod*) self);
+
+  /// <summary>
+  /// Builds the storage in place by passing a default tag value to ConstructZeroThenVariadicMap;
+  /// the tag holds no data and only selects the overload.
+  /// </summary>
+  internal static unsafe std.WideNativeRecord02* ConstructBly(std.WideNativeRecord02* self)
+  {
+    std._Zero_then_variadic_args_t _Alval = default;
+    ConstructZeroThenVariadicMap((std.bod*) self, _Alval);
+    return self;
+  }
+
+  /// <summary>
+  /// Zero test on the first 8 bytes of a bhe handle.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBheNull(bhe* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// Zero test on the first 8 bytes of a bkh handle.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBkhNull(bkh* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  internal static unsafe void OrphanRange(std.RangeView* self, BufferHandle* first, BufferHandle* last)
+  {
+  }
+
+  /// <summary>
+  /// Tears down the element block in four steps and then zeroes the first, yzy and yzx pointer
+  /// fields, so a later call sees a zero first pointer and returns at once.
+  /// </summary>
+  internal static unsafe void TidyRangeView(std.RangeView* self)
+  {
+    // An empty view or one already tidied has a zero first pointer, and nothing else is read or
+    // called in that case.
+    if (!((nint)(*GetBlyFirst((std.WideNativeRecord02*) self)) != 0))
+      return;
+    // zgo runs before the pointer fields are read for the range call, and the fields are reloaded
+    // afterwards rather than cached.
+    zgo((std.WideNativeRecord02*) self);
+    // The range handed to zgs runs from the first pointer to the value stored at yzy.
+    zgs(self, (BufferHandle*)*(long*)GetBlyFirst((std.WideNativeRecord02*) self), (BufferHandle*)*(long*)yzy((std.WideNativeRecord02*) self));
+    // The count is the byte distance from first to the value at yzx shifted right by 3, i.e.
+    // divided by 8; for first 0x1000 and yzx 0x1040 that is 0x40 >> 3 = 8. zgn gets that count
+    // together with the allocator view.
+    zgn(GetBlyAllocator((std.WideNativeRecord02*) self), (BufferHandle*)*(long*)GetBlyFirst((std.WideNativeRecord02*) self), (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - *(long*)GetBlyFirst((std.WideNativeRecord02*) self) >> 3));
+    *(long*)GetBlyFirst((std.WideNativeRecord02*) self) = 0L;
+    *(long*)yzy((std.WideNativeRecord02*) self) = 0L;
+    *(long*)yzx((std.WideNativeRecord02*) self) = 0L;
+  }
+
+  /// <summary>
+  /// Returns early when zgv already reaches _Count, so asking for no more than that is a no-op.
+  /// Otherwise it calls zgp when needed and then passes zgq the value that zgr derives from zgu
+  /// plus _Count.
+  /// </summary>
+  internal static unsafe void ReserveRangeView(std.RangeView* self, ulong _Count)
+  {
+    if (zgv(self) >= _Count)
+      return;
+    // The comparison is done as zgt minus zgu, against _Count, rather than as zgu plus _Count
+    // against zgt, so the addition is not made before the check; zgp runs only when that
+    // difference is smaller than _Count.
+    if (zgt(self) - zgu(self) < _Count)
+      zgp(self);
+    // Example: with zgu 10 and _Count 5, zgr receives 15 and its result goes to zgq.
+    zgq(self, zgr(self, zgu(self) + _Count));
+  }
+
+  /// <summary>
+  /// True only when begin &lt;= _Ptr &lt; end, with both bounds read through znb from the aiqo and
+  /// aiqn fields; a pointer equal to the end bound counts as outside.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool ContainsPointer(std.RangeView* self, BufferHandle* _Ptr)
+  {
+    int inside;
+    // Unsigned comparison against the end bound first; anything at or past it returns false
+    // without reading the begin bound.
+    if ((nuint) (nint) _Ptr < (nuint) (nint) znb(*(long*)aiqn((std.WideNativeRecord02*) self)))
+    {
+      nint begin = (nint) znb(*(long*)aiqo((std.WideNativeRecord02*) self));
+      nuint pointer = (nuint) (nint) _Ptr;
+      // Example: with begin 0x2000 and end 0x2040, 0x2038 is inside, while 0x2040 and 0x1FF8 are
+      // both outside.
+      inside = (nuint) begin <= pointer ? 1 : 0;
+    }
+    else
+      inside = 0;
+    return inside != 0;
+  }
+
+  /// <summary>
+  /// Applies the same zero test to the first 8 bytes of a BufferHandle element.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsAcbNull(BufferHandle* self)
+  {
+    return *(long*)self == 0L;
+  }
+
+  /// <summary>
+  /// zgx is called first with both iterators; the result then depends only on whether their stored
+  /// addresses are equal.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsJaEqual(std.NarrowNativeRecord39* self, std.NarrowNativeRecord39* _Right)
+  {
+    zgx(self, _Right);
+    return (nint)(*(long*)self) == (nint)(*(long*)_Right);
+  }
+
+  /// <summary>
+  /// Steps by 4 bytes, the size of one uint, matching the uint* that GetJaPointer returns; for
+  /// example 0x3000 becomes 0x3004.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord39* AdvanceJaIterator(std.NarrowNativeRecord39* self)
+  {
+    *(long*)self = *(long*)self + 4L;
+    return self;
+  }
+
+  /// <summary>
+  /// Returns the current uint address; valid to read only while the iterator is inside its range.
+  /// </summary>
+  internal static unsafe uint* GetJaPointer(std.NarrowNativeRecord39* self) => (uint*)*(long*)self;
+
+  /// <summary>
+  /// Delegates to zgy through the narrower record, relying on both records sharing their first
+  /// field.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord63* ConstructRoFromPointer(std.NarrowNativeRecord63* self, uint* _Parg, std._Container_base0* _Pvector)
+  {
+    zgy((std.NarrowNativeRecord39*) self, _Parg, _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// The first 8 bytes of a bmc hold the node address.
+  /// </summary>
+  internal static unsafe std.bmd* GetBmcNode(std.bmc* self) => (std.bmd*)*(long*)self;
+
+  /// <summary>
+  /// Forwards the element pointer and count unchanged to zhw through a recast of self.
+  /// </summary>
+  internal static unsafe void FillAttributeDefs(std.bme* self, FreeAttributeDef* _Ptr, ulong _Count) => zhw((std.bom*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Reinterprets what zhg returns as the slot holding the first FreeAttributeDef pointer.
+  /// </summary>
+  internal static unsafe FreeAttributeDef** GetBmgFirst(std.WideNativeRecord21* self) => (FreeAttributeDef**) zhg(self);
+
+  /// <summary>
+  /// Proxy used by AssignAttributeRange as the third argument for the range call.
+  /// </summary>
+  internal static unsafe std.bme* GetBmgProxy(std.WideNativeRecord21* self) => zhf((std.NodeBase*) self);
+
+  /// <summary>
+  /// Resets the container base found through zhg; the element pointers are not touched here.
+  /// </summary>
+  internal static unsafe void ClearBmg(std.WideNativeRecord21* self) => ResetContainerBase0((std._Container_base0*) zhg(self));
+
+  /// <summary>
+  /// Forwards pointer and count unchanged to zhj through the storage view.
+  /// </summary>
+  internal static unsafe void FillBmhItems(std.TableCoreBase* self, ElementPointer* _Ptr, ulong _Count) => zhj((std.TableCoreStorage*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Reinterprets what zhi returns as the slot holding the first ElementPointer pointer.
+  /// </summary>
+  internal static unsafe ElementPointer** GetBmjFirst(std.WideNativeRecord46* self) => (ElementPointer**) zhi(self);
+
+  /// <summary>
+  /// Proxy used by AssignBhzRange for the range call.
+  /// </summary>
+  internal static unsafe std.TableCoreBase* GetBmjProxy(std.WideNativeRecord46* self) => zhh((std.TableCore*) self);
+
+  /// <summary>
+  /// Resets the container base found through zhi.
+  /// </summary>
+  internal static unsafe void ClearBmj(std.WideNativeRecord46* self) => ResetContainerBase0((std._Container_base0*) zhi(self));
+
+  /// <summary>
+  /// Passes the two element bounds to DeallocateRangeBic together with the proxy that GetBmjProxy
+  /// returns for the same address.
+  /// </summary>
+  internal static unsafe void AssignBhzRange(std.FixedBlock24O* self, ElementPointer* _First, ElementPointer* _Last) => DeallocateRangeBic(_First, _Last, GetBmjProxy((std.WideNativeRecord46*) self));
+
+  /// <summary>
+  /// Proxy view reached through zhk on the node storage.
+  /// </summary>
+  internal static unsafe std.bmk* GetBknProxy(std.WideNativeRecord52* self) => zhk((std.NodeStorage*) self);
+
+  /// <summary>
+  /// Same storage, reached through aisj instead.
+  /// </summary>
+  internal static unsafe std.bmk* GetBknIterator(std.WideNativeRecord52* self) => aisj((std.NodeStorage*) self);
+
+  /// <summary>
+  /// Plain pointer recast; no data moves.
+  /// </summary>
+  internal static unsafe std.bko* CastToBko(std.bml* self) => (std.bko*) self;
+
+  /// <summary>
+  /// Writes the element address into the first 8 bytes, then hands the container pointer to
+  /// SetIteratorBase0; IsBgsEqual-style comparisons only ever read that first field.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord11* ConstructBgoFromPointer(std.NarrowNativeRecord11* self, bhk* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// Passes both allocators to ReturnSelf and returns self so the result can be used where a
+  /// constructed object is expected.
+  /// </summary>
+  internal static unsafe std.bmn* CopyConstructBmn(std.bmn* self, std.bmn* _Al)
+  {
+    ReturnSelf(self, _Al);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zjl through the allocator recast.
+  /// </summary>
+  internal static unsafe void FillBkoItems(std.bko* self, bhk* _Ptr, ulong _Count) => zjl((std.bmn*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Forwards the count to zjk and returns the bhk address it yields.
+  /// </summary>
+  internal static unsafe bhk* AllocateBkoItems(std.bko* self, ulong _Count) => zjk((std.bmn*) self, _Count);
+
+  /// <summary>
+  /// Proxy reached through zhl on the storage recast.
+  /// </summary>
+  internal static unsafe std.bmo* GetBkqProxy(std.TableVectorStorage* self) => zhl((std.bml*) self);
+
+  /// <summary>
+  /// Iterator-side view reached through aisk; ClearBkq resets the container base found here.
+  /// </summary>
+  internal static unsafe std.bmo* GetBkqIterator(std.TableVectorStorage* self) => aisk((std.bml*) self);
+
+  /// <summary>
+  /// First-element view used by AssignBhpRange.
+  /// </summary>
+  internal static unsafe std.bko* GetBkqFirst(std.TableVectorStorage* self) => aiqy((std.bml*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBkqIterator.
+  /// </summary>
+  internal static unsafe void ClearBkq(std.TableVectorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBkqIterator(self));
+
+  internal static unsafe std.bkr* CastToBkr(std.bmp* self) => (std.bkr*) self;
+
+  /// <summary>
+  /// Same two-step build as the other ConstructFromPointer helpers: address first, then the
+  /// container link.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord10* ConstructBgpFromPointer(std.NarrowNativeRecord10* self, bju* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// Passes both allocators to ReturnSelf and returns self.
+  /// </summary>
+  internal static unsafe std.bmr* CopyConstructBmr(std.bmr* self, std.bmr* _Al)
+  {
+    ReturnSelf(self, _Al);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zjo.
+  /// </summary>
+  internal static unsafe void FillBkrItems(std.bkr* self, bju* _Ptr, ulong _Count) => zjo((std.bmr*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Forwards the count to zjn and returns the bju address it yields.
+  /// </summary>
+  internal static unsafe bju* AllocateBkrItems(std.bkr* self, ulong _Count) => zjn((std.bmr*) self, _Count);
+
+  internal static unsafe std.bmt* GetBktProxy(std.TableSetStorage* self) => zhn((std.bmp*) self);
+
+  internal static unsafe std.bmt* GetBktIterator(std.TableSetStorage* self) => aisl((std.bmp*) self);
+
+  /// <summary>
+  /// First-element view used by AssignBhoRange.
+  /// </summary>
+  internal static unsafe std.bkr* GetBktFirst(std.TableSetStorage* self) => airb((std.bmp*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBktIterator.
+  /// </summary>
+  internal static unsafe void ClearBkt(std.TableSetStorage* self) => ResetContainerBase0((std._Container_base0*) GetBktIterator(self));
+
+  internal static unsafe std.bku* CastToBku(std.bmu* self) => (std.bku*) self;
+
+  /// <summary>
+  /// Stores the bjv address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord09* ConstructBgqFromPointer(std.NarrowNativeRecord09* self, bjv* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  internal static unsafe std.bmw* CopyConstructBmw(std.bmw* self, std.bmw* _Al)
+  {
+    ReturnSelf(self, _Al);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zjr.
+  /// </summary>
+  internal static unsafe void FillBkuItems(std.bku* self, bjv* _Ptr, ulong _Count) => zjr((std.bmw*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Forwards the count to zjq and returns the bjv address it yields.
+  /// </summary>
+  internal static unsafe bjv* AllocateBkuItems(std.bku* self, ulong _Count) => zjq((std.bmw*) self, _Count);
+
+  internal static unsafe std.bmx* GetBkwProxy(std.TableMapStorage* self) => zhp((std.bmu*) self);
+
+  internal static unsafe std.bmx* GetBkwIterator(std.TableMapStorage* self) => aism((std.bmu*) self);
+
+  /// <summary>
+  /// First-element view used by AssignBhnRange.
+  /// </summary>
+  internal static unsafe std.bku* GetBkwFirst(std.TableMapStorage* self) => aire((std.bmu*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBkwIterator.
+  /// </summary>
+  internal static unsafe void ClearBkw(std.TableMapStorage* self) => ResetContainerBase0((std._Container_base0*) GetBkwIterator(self));
+
+  internal static unsafe std.bkx* CastToBkx(std.bmy* self) => (std.bkx*) self;
+
+  /// <summary>
+  /// Stores the bgy address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord13* ConstructBgmFromPointer(std.NarrowNativeRecord13* self, bgy* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  internal static unsafe std.bna* CopyConstructBna(std.bna* self, std.bna* _Al)
+  {
+    ReturnSelf(self, _Al);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zjf.
+  /// </summary>
+  internal static unsafe void FillBkxItems(std.bkx* self, bgy* _Ptr, ulong _Count) => zjf((std.bna*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Forwards the count to zje and returns the bgy address it yields.
+  /// </summary>
+  internal static unsafe bgy* AllocateBkxItems(std.bkx* self, ulong _Count) => zje((std.bna*) self, _Count);
+
+  internal static unsafe std.bnb* GetBkzProxy(std.TableDequeStorage* self) => zhr((std.bmy*) self);
+
+  internal static unsafe std.bnb* GetBkzIterator(std.TableDequeStorage* self) => aisn((std.bmy*) self);
+
+  /// <summary>
+  /// First-element view used by AssignBhjRange.
+  /// </summary>
+  internal static unsafe std.bkx* GetBkzFirst(std.TableDequeStorage* self) => airh((std.bmy*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBkzIterator.
+  /// </summary>
+  internal static unsafe void ClearBkz(std.TableDequeStorage* self) => ResetContainerBase0((std._Container_base0*) GetBkzIterator(self));
+
+  internal static unsafe std.bla* CastToBla(std.bnc* self) => (std.bla*) self;
+
+  /// <summary>
+  /// Stores the bjt address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord12* ConstructBgnFromPointer(std.NarrowNativeRecord12* self, bjt* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  internal static unsafe std.bne* CopyConstructBne(std.bne* self, std.bne* _Al)
+  {
+    ReturnSelf(self, _Al);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zji.
+  /// </summary>
+  internal static unsafe void FillBlaItems(std.bla* self, bjt* _Ptr, ulong _Count) => zji((std.bne*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Forwards the count to zjh and returns the bjt address it yields.
+  /// </summary>
+  internal static unsafe bjt* AllocateBlaItems(std.bla* self, ulong _Count) => zjh((std.bne*) self, _Count);
+
+  internal static unsafe std.bnf* GetBlcProxy(std.TableListStorage* self) => zht((std.bnc*) self);
+
+  internal static unsafe std.bnf* GetBlcIterator(std.TableListStorage* self) => aiso((std.bnc*) self);
+
+  /// <summary>
+  /// First-element view used by AssignBhfRange.
+  /// </summary>
+  internal static unsafe std.bla* GetBlcFirst(std.TableListStorage* self) => airk((std.bnc*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBlcIterator.
+  /// </summary>
+  internal static unsafe void ClearBlc(std.TableListStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlcIterator(self));
+
+  internal static unsafe std.bng* GetBldProxy(std.WideNativeRecord26* self) => zhv((std.bok*) self);
+
+  internal static unsafe std.bng* GetBldIterator(std.WideNativeRecord26* self) => aisp((std.bok*) self);
+
+  /// <summary>
+  /// Passes the attribute bounds to DeallocateRangeAttributeDef with the proxy that GetBmgProxy
+  /// returns for the same address.
+  /// </summary>
+  internal static unsafe void AssignAttributeRange(std.bio* self, FreeAttributeDef* _First, FreeAttributeDef* _Last) => DeallocateRangeAttributeDef(_First, _Last, GetBmgProxy((std.WideNativeRecord21*) self));
+
+  /// <summary>
+  /// Material storage is viewed as an object array representation; the proxy comes from zhx and the
+  /// iterator view below from aisq.
+  /// </summary>
+  internal static unsafe std.WideNativeRecord67* GetLdProxy(std.MaterialCore* self) => zhx((std.ObjectArrayRep*) self);
+
+  internal static unsafe std.WideNativeRecord67* GetLdIterator(std.MaterialCore* self) => aisq((std.ObjectArrayRep*) self);
+
+  /// <summary>
+  /// Skin face line storage viewed through zhy here and through aisr below.
+  /// </summary>
+  internal static unsafe std.qs* GetLhProxy(std.WideNativeRecord35* self) => zhy((std.SkinFaceLineRep*) self);
+
+  internal static unsafe std.qs* GetLhIterator(std.WideNativeRecord35* self) => aisr((std.SkinFaceLineRep*) self);
+
+  /// <summary>
+  /// Skin list storage viewed through zhz here and through aiss below.
+  /// </summary>
+  internal static unsafe std.qv* GetLiProxy(std.WideNativeRecord36* self) => zhz((std.SkinListRep*) self);
+
+  internal static unsafe std.qv* GetLiIterator(std.WideNativeRecord36* self) => aiss((std.SkinListRep*) self);
+
+  internal static unsafe std.FreeAttributeCore* CastToOg(std.FreeAttributeBase* self) => (std.FreeAttributeCore*) self;
+
+  internal static unsafe void CopyConstructBiq(std.NarrowNativeRecord20* self, std.NarrowNativeRecord20* other)
+  {
+  }
+
+  internal static unsafe std.blg* CastToBlg(std.bnk* self) => (std.blg*) self;
+
+  internal static unsafe void CopyConstructBiu(std.NarrowNativeRecord16* self, std.NarrowNativeRecord16* other)
+  {
+  }
+
+  /// <summary>
+  /// Stores the biw address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord16* ConstructBiuFromPointer(std.NarrowNativeRecord16* self, biw* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zib through the bon recast.
+  /// </summary>
+  internal static unsafe void FillBnlItems(std.bnl* self, biw* _Ptr, ulong _Count) => zib((std.bon*) self, _Ptr, _Count);
+
+  internal static unsafe std.bnl* GetBlfProxy(std.WideNativeRecord10* self) => zia((std.bnk*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBlfNode.
+  /// </summary>
+  internal static unsafe void ClearBlf(std.WideNativeRecord10* self) => ResetContainerBase0((std._Container_base0*) GetBlfNode(self));
+
+  /// <summary>
+  /// Passes the biw bounds to DeallocateRangeBiw with the proxy that GetBlfProxy returns.
+  /// </summary>
+  internal static unsafe void AssignBiyRange(std.biy* self, biw* _First, biw* _Last) => DeallocateRangeBiw(_First, _Last, GetBlfProxy((std.WideNativeRecord10*) self));
+
+  /// <summary>
+  /// Forwards pointer and count to zir through the bos recast.
+  /// </summary>
+  internal static unsafe void FillBnnItems(std.bnn* self, bje* _Ptr, ulong _Count) => zir((std.bos*) self, _Ptr, _Count);
+
+  internal static unsafe std.bnp* GetBlhProxy(std.WideNativeRecord08* self) => zic((std.boo*) self);
+
+  internal static unsafe std.bnp* GetBlhIterator(std.WideNativeRecord08* self) => aist((std.boo*) self);
+
+  /// <summary>
+  /// First-element view used by AssignBjdRange.
+  /// </summary>
+  internal static unsafe std.bnn* GetBlhFirst(std.WideNativeRecord08* self) => zid((std.boo*) self);
+
+  internal static unsafe void ClearBlh(std.WideNativeRecord08* self) => ResetContainerBase0((std._Container_base0*) GetBlhIterator(self));
+
+  /// <summary>
+  /// Compares only the node addresses stored at offset zero, so two positions are equal exactly
+  /// when they refer to the same node.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsBgsEqual(std.bgs* self, std.bgs* _Right)
+  {
+    return (nint)(*(long*)self) == (nint)(*(long*)_Right);
+  }
+
+  /// <summary>
+  /// Lets zhe fill self from the node and its list through the bmc view, then returns self so
+  /// InsertBljKeyValue can return it as its result.
+  /// </summary>
+  internal static unsafe std.bgs* InsertBgsNode(std.bgs* self, std.bmd* _Pnode, std.bnq* _Plist)
+  {
+    zhe((std.bmc*) self, _Pnode, _Plist);
+    return self;
+  }
+
+  internal static unsafe std.bmd** GetBnrFirst(std.bnr* self) => (std.bmd**) GetBnrHead(self);
+
+  /// <summary>
+  /// The head comes from zig applied to what zie returns for the bop recast; GetBnrFirst reads the
+  /// same address as a node-pointer slot.
+  /// </summary>
+  internal static unsafe std.bnq* GetBnrHead(std.bnr* self) => zig(zie((std.bop*) self));
+
+  internal static unsafe std.bns* GetBnrProxy(std.bnr* self) => zif((std.bop*) self);
+
+  /// <summary>
+  /// Passes zii the value stored at airt.
+  /// </summary>
+  internal static unsafe void ClearBnr(std.bnr* self) => zii(self, *(long*)airt(self));
+
+  /// <summary>
+  /// Looks up the value zij takes from the node and passes it to zik.
+  /// </summary>
+  internal static unsafe std.CrElement* FindBljNode(std.blj* self, std.bmd* _Pnode)
+  {
+    return zik(self, zij(_Pnode));
+  }
+
+  /// <summary>
+  /// Finds the lower-bound node for _Keyval, pairs it with the list head, and writes the outcome
+  /// into the caller-supplied result.
+  /// </summary>
+  internal static unsafe std.bgs* InsertBljKeyValue(std.blj* self, std.bgs* result, std.CrElement* _Keyval)
+  {
+    InsertBgsNode(result, FindLowerBoundNode(self, _Keyval), GetBnrHead((std.bnr*) self));
+    return result;
+  }
+
+  /// <summary>
+  /// zio gets the value stored at zil before that field is overwritten; reversing the order would
+  /// lose the only copy. Afterwards zil, zin and zim all hold the value stored at airt and zih is
+  /// zero.
+  /// </summary>
+  internal static unsafe void ResetBlj(std.blj* self)
+  {
+    zio(self, *(long*)zil(self));
+    *(long*)zil(self) = *(long*)airt((std.bnr*) self);
+    *(long*)zin(self) = *(long*)airt((std.bnr*) self);
+    *(long*)zim(self) = *(long*)airt((std.bnr*) self);
+    *(long*)zih((std.bnr*) self) = 0L;
+  }
+
+  /// <summary>
+  /// Passes the bje bounds to DeallocateRangeBje with the first-element view from GetBlhFirst.
+  /// </summary>
+  internal static unsafe void AssignBjdRange(std.bjd* self, bje* _First, bje* _Last) => DeallocateRangeBje(_First, _Last, GetBlhFirst((std.WideNativeRecord08*) self));
+
+  internal static unsafe std.so* GetBlkProxy(std.WideNativeRecord55* self) => zkc((std.te*) self);
+
+  internal static unsafe void ClearBlk(std.WideNativeRecord55* self) => ResetContainerBase0((std._Container_base0*) GetBlockProxy(self));
+
+  /// <summary>
+  /// Passes the uint bounds to DeallocateRangeUInt with the proxy from GetBlkProxy.
+  /// </summary>
+  internal static unsafe void AssignBjhRange(std.FixedBlock24X* self, uint* _First, uint* _Last) => DeallocateRangeUInt(_First, _Last, GetBlkProxy((std.WideNativeRecord55*) self));
+
+  internal static unsafe std.blm* CastToBlm(std.bnu* self) => (std.blm*) self;
+
+  /// <summary>
+  /// Forwards pointer and count to zix through the AllocatorBase recast.
+  /// </summary>
+  internal static unsafe void FillBlmItems(std.blm* self, CompositeRecord* _Ptr, ulong _Count) => zix((std.AllocatorBase*) self, _Ptr, _Count);
+
+  internal static unsafe std.bnv* GetBllProxy(std.WideNativeRecord04* self) => zis((std.bnu*) self);
+
+  internal static unsafe std.bnv* GetBllIterator(std.WideNativeRecord04* self) => aisw((std.bnu*) self);
+
+  /// <summary>
+  /// Resets the container base reached through GetBllIterator.
+  /// </summary>
+  internal static unsafe void ClearBll(std.WideNativeRecord04* self) => ResetContainerBase0((std._Container_base0*) GetBllIterator(self));
+
+  internal static unsafe std.blp* CastToBlp(std.bnw* self) => (std.blp*) self;
+
+  internal static unsafe std.blq* CastToBlq(std.bnw* self) => (std.blq*) self;
+
+  internal static unsafe void CopyConstructBji(std.NarrowNativeRecord15* self, std.NarrowNativeRecord15* other)
+  {
+  }
+
+  /// <summary>
+  /// Steps the stored address by 8 bytes, e.g. 0x5000 to 0x5008.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord15* AdvanceBjiIterator(std.NarrowNativeRecord15* self)
+  {
+    *(long*)self = *(long*)self + 8L;
+    return self;
+  }
+
+  /// <summary>
+  /// Stores the bjk address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord15* ConstructBjiFromPointer(std.NarrowNativeRecord15* self, bjk* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to ziy through the bou recast.
+  /// </summary>
+  internal static unsafe void FillBlqItems(std.blq* self, bjk* _Ptr, ulong _Count) => ziy((std.bou*) self, _Ptr, _Count);
+
+  internal static unsafe std.blp* GetBloFirst(std.WideNativeRecord03* self) => airx((std.bnw*) self);
+
+  internal static unsafe void ClearBlo(std.WideNativeRecord03* self) => ResetContainerBase0((std._Container_base0*) GetDequeProxy(self));
+
+  /// <summary>
+  /// Grows by half the value ziw returns, but never below _Count; GetBhmCapacity serves as the
+  /// upper limit. Example: ziw 10 gives 15, and with _Count 20 the result is 20.
+  /// </summary>
+  internal static unsafe ulong GrowBhmCapacity(std.bhm* self, ulong _Count)
+  {
+    ulong oldCapacity = ziw(self);
+    // The limit check is done as a subtraction so that adding half never wraps; past the limit the
+    // candidate is 0, and the next step then falls back to _Count.
+    ulong newCapacity = oldCapacity > GetBhmCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    if (newCapacity < _Count)
+      newCapacity = _Count;
+    return newCapacity;
+  }
+
+  /// <summary>
+  /// Passes the CompositeRecord bounds to DeallocateRangeBgu with the proxy from GetVectorProxy.
+  /// </summary>
+  internal static unsafe void AssignBhmRange(std.bhm* self, CompositeRecord* _First, CompositeRecord* _Last) => DeallocateRangeBgu(_First, _Last, GetVectorProxy((std.WideNativeRecord04*) self));
+
+  /// <summary>
+  /// Returns what zit yields for the aiqb field; the default _Nil value is the second argument zit
+  /// takes.
+  /// </summary>
+  internal static unsafe ulong GetBhmCapacity(std.bhm* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zit(aiqb((std.WideNativeRecord04*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Byte distance from the value at yvs to the value at aipy, shifted right by 3; for 0x100 and
+  /// 0x130 that is 0x30 &gt;&gt; 3 = 6.
+  /// </summary>
+  internal static unsafe ulong GetBhmSize(std.bhm* self) => (ulong) (*(long*)aipy((std.WideNativeRecord04*) self) - *(long*)yvs((std.WideNativeRecord04*) self) >> 3);
+
+  /// <summary>
+  /// After ziv runs, copies the three pointer fields from _Right into self and then zeroes them in
+  /// _Right, so the block ends up referenced by self alone. The copies happen before the zeroing.
+  /// </summary>
+  internal static unsafe void MoveAssignBhm(std.bhm* self, std.bhm* _Right, std.AllocatorTag tag)
+  {
+    ziv((std.WideNativeRecord04*) self, (std.WideNativeRecord04*) _Right);
+    *(long*)GetVectorFirstRaw((std.WideNativeRecord04*) self) = *(long*)GetVectorFirstRaw((std.WideNativeRecord04*) _Right);
+    *(long*)aipz((std.WideNativeRecord04*) self) = *(long*)aipz((std.WideNativeRecord04*) _Right);
+    *(long*)yvr((std.WideNativeRecord04*) self) = *(long*)yvr((std.WideNativeRecord04*) _Right);
+    *(long*)GetVectorFirstRaw((std.WideNativeRecord04*) _Right) = 0L;
+    *(long*)aipz((std.WideNativeRecord04*) _Right) = 0L;
+    *(long*)yvr((std.WideNativeRecord04*) _Right) = 0L;
+  }
+
+  internal static unsafe void AssignBgxRange(std.bgx* self, bjk* _First, bjk* _Last) => DeallocateRangeBjk(_First, _Last, GetDequeMapProxy((std.WideNativeRecord03*) self));
+
+  /// <summary>
+  /// Ordering depends only on IsLessThan of the two elements; self is not read.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool CompareBnsKeys(std.bns* self, std.CrElement* _Left, std.CrElement* _Right)
+  {
+    return IsLessThan(_Left, _Right);
+  }
+
+  internal static unsafe std.blt* CastToBlt(std.bnx* self) => (std.blt*) self;
+
+  /// <summary>
+  /// Forwards pointer and count to zjd through the AllocatorBov recast.
+  /// </summary>
+  internal static unsafe void FillBltItems(std.blt* self, MaterialHandle* _Ptr, ulong _Count) => zjd((std.AllocatorBov*) self, _Ptr, _Count);
+
+  internal static unsafe std.bny* GetBlsProxy(std.bls* self) => ziz((std.bnx*) self);
+
+  internal static unsafe std.bny* GetBlsIterator(std.bls* self) => aisx((std.bnx*) self);
+
+  /// <summary>
+  /// Same growth rule as GrowBhmCapacity: zjc's value plus half, limited by GetBjoCapacity, and
+  /// never below _Count; 8 with _Count 3 gives 12.
+  /// </summary>
+  internal static unsafe ulong GrowBjoCapacity(std.bjo* self, ulong _Count)
+  {
+    ulong oldCapacity = zjc(self);
+    // Past the limit the candidate is 0, so the result becomes _Count.
+    ulong newCapacity = oldCapacity > GetBjoCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    if (newCapacity < _Count)
+      newCapacity = _Count;
+    return newCapacity;
+  }
+
+  /// <summary>
+  /// Returns what zja yields for the aiqi field.
+  /// </summary>
+  internal static unsafe ulong GetBjoCapacity(std.bjo* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zja(aiqi((std.bls*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Element count as the byte distance from the value at ywy to the value at aiqf, divided by 8.
+  /// </summary>
+  internal static unsafe ulong GetBjoSize(std.bjo* self) => (ulong) (*(long*)aiqf((std.bls*) self) - *(long*)ywy((std.bls*) self) >> 3);
+
+  /// <summary>
+  /// Passes the bgy bounds to DeallocateRangeBgy with the first-element view from GetBkzFirst.
+  /// </summary>
+  internal static unsafe void AssignBhjRange(std.TableDequeBase* self, bgy* _First, bgy* _Last) => DeallocateRangeBgy(_First, _Last, GetBkzFirst((std.TableDequeStorage*) self));
+
+  /// <summary>
+  /// Returns what zhs yields for the node that GetBkzNode reaches.
+  /// </summary>
+  internal static unsafe ulong GetBhjCapacity(std.TableDequeBase* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zhs(GetBkzNode((std.TableDequeStorage*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Passes the bjt bounds to DeallocateRangeBjt with the first-element view from GetBlcFirst.
+  /// </summary>
+  internal static unsafe void AssignBhfRange(std.TableListBase* self, bjt* _First, bjt* _Last) => DeallocateRangeBjt(_First, _Last, GetBlcFirst((std.TableListStorage*) self));
+
+  internal static unsafe ulong GetBhfCapacity(std.TableListBase* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zhu(GetBlcNode((std.TableListStorage*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Passes the bhk bounds to DeallocateRangeBhk with the first-element view from GetBkqFirst.
+  /// </summary>
+  internal static unsafe void AssignBhpRange(std.TableVectorBase* self, bhk* _First, bhk* _Last) => DeallocateRangeBhk(_First, _Last, GetBkqFirst((std.TableVectorStorage*) self));
+
+  internal static unsafe ulong GetBhpCapacity(std.TableVectorBase* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zhm(GetBkqNode((std.TableVectorStorage*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Passes the bju bounds to DeallocateRangeBju with the first-element view from GetBktFirst.
+  /// </summary>
+  internal static unsafe void AssignBhoRange(std.TableSetBase* self, bju* _First, bju* _Last) => DeallocateRangeBju(_First, _Last, GetBktFirst((std.TableSetStorage*) self));
+
+  internal static unsafe ulong GetBhoCapacity(std.TableSetBase* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zho(GetBktNode((std.TableSetStorage*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Passes the bjv bounds to DeallocateRangeBjv with the first-element view from GetBkwFirst.
+  /// </summary>
+  internal static unsafe void AssignBhnRange(std.TableMapBase* self, bjv* _First, bjv* _Last) => DeallocateRangeBjv(_First, _Last, GetBkwFirst((std.TableMapStorage*) self));
+
+  internal static unsafe ulong GetBhnCapacity(std.TableMapBase* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zhq(GetBkwNode((std.TableMapStorage*) self), _At_least_one_param);
+  }
+
+  internal static unsafe std.blv* CastToBlv(std.bnz* self) => (std.blv*) self;
+
+  /// <summary>
+  /// Stores the bjx address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord08* ConstructBgrFromPointer(std.NarrowNativeRecord08* self, bjx* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  internal static unsafe std.bob* CopyConstructBob(std.bob* self, std.bob* _Al)
+  {
+    ReturnSelf(self, _Al);
+    return self;
+  }
+
+  /// <summary>
+  /// Forwards pointer and count to zjw.
+  /// </summary>
+  internal static unsafe void FillBlvItems(std.blv* self, bjx* _Ptr, ulong _Count) => zjw((std.bob*) self, _Ptr, _Count);
+
+  /// <summary>
+  /// Forwards the count to zjv and returns the bjx address it yields.
+  /// </summary>
+  internal static unsafe bjx* AllocateBlvItems(std.blv* self, ulong _Count) => zjv((std.bob*) self, _Count);
+
+  internal static unsafe std.boc* GetBlxProxy(std.TableIteratorStorage* self) => zjt((std.bnz*) self);
+
+  internal static unsafe std.boc* GetBlxIterator(std.TableIteratorStorage* self) => aisy((std.bnz*) self);
+
+  internal static unsafe std.blv* GetBlxFirst(std.TableIteratorStorage* self) => aisa((std.bnz*) self);
+
+  internal static unsafe void ClearBlx(std.TableIteratorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlxIterator(self));
+
+  /// <summary>
+  /// Passes the bjx bounds to DeallocateRangeBjx with the first-element view from GetBlxFirst.
+  /// </summary>
+  internal static unsafe void AssignBipRange(std.ElementBuffer* self, bjx* _First, bjx* _Last) => DeallocateRangeBjx(_First, _Last, GetBlxFirst((std.TableIteratorStorage*) self));
+
+  /// <summary>
+  /// Returns what zju yields for the view that GetRingProxy reaches.
+  /// </summary>
+  internal static unsafe ulong GetBipCapacity(std.ElementBuffer* self)
+  {
+    std._Nil _At_least_one_param = default;
+    return zju(GetRingProxy((std.TableIteratorStorage*) self), _At_least_one_param);
+  }
+
+  /// <summary>
+  /// Used by GetBlyStorage; the same address is also read as the allocator below.
+  /// </summary>
+  internal static unsafe std.blz* CastToBlz(std.bod* self) => (std.blz*) self;
+
+  internal static unsafe std.bma* CastToBma(std.bod* self) => (std.bma*) self;
+
+  internal static unsafe void CopyConstructBkf(std.NarrowNativeRecord14* self, std.NarrowNativeRecord14* other)
+  {
+  }
+
+  /// <summary>
+  /// Steps by 8 bytes; AdvanceBkgIterator reuses it, and TidyRangeView counts its elements in the
+  /// same 8-byte unit.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord14* AdvanceBkfIterator(std.NarrowNativeRecord14* self)
+  {
+    *(long*)self = *(long*)self + 8L;
+    return self;
+  }
+
+  /// <summary>
+  /// Native cdecl import called by every Replace method on a non-null incoming pointer.
+  /// </summary>
+  [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+  [System.Security.SuppressUnmanagedCodeSecurity]
+  internal static extern unsafe void keep(CNOI_BaseRefCount* pointer);
+
+  /// <summary>
+  /// Native cdecl import called by every Replace method on the non-null pointer being replaced.
+  /// </summary>
+  [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+  [System.Security.SuppressUnmanagedCodeSecurity]
+  internal static extern unsafe void keep2(CNOI_BaseRefCount* pointer);
+}

@@ -1,0 +1,823 @@
+using AllplanWpfControls;
+using System;
+using System.Runtime.InteropServices;
+internal partial class Module1
+{
+    internal static unsafe void ConstructAt(std.AllocatorBase* _Al, CompositeRecord* _Ptr, CompositeRecord* source)
+    {
+        ConstructCompositeAt(_Al, _Ptr, PassThroughComposite(source));
+        return;
+    }
+    internal static unsafe MaterialHandle* PassThroughPointer(MaterialHandle* _Arg)
+    {
+        MaterialHandle* result;
+        result = (_Arg);
+        return result;
+    }
+    internal static unsafe void ConstructAtBov(std.AllocatorBov* _Al, MaterialHandle* _Ptr, MaterialHandle* source)
+    {
+        ConstructMaterialAt(_Al, _Ptr, PassThroughPointer(source));
+        return;
+    }
+    internal static unsafe BufferHandle* PassThroughAcb(BufferHandle* _Arg)
+    {
+        BufferHandle* result;
+        result = (_Arg);
+        return result;
+    }
+    internal static unsafe void ConstructAtBox(std.AllocatorBox* _Al, BufferHandle* _Ptr, BufferHandle* source)
+    {
+        ConstructBufferAt(_Al, _Ptr, PassThroughAcb(source));
+        return;
+    }
+
+    internal static unsafe void DumpObject(CObject* self, CDumpContext* dc)
+    {
+    }
+    internal static unsafe void ValidateObject(CObject* self)
+    {
+    }
+    internal static unsafe void SerializeObject(CObject* self, CArchive* ar)
+    {
+    }
+    internal static unsafe void ReleaseIfSet(BufferHandle* self)
+    {
+        if (*(long*)self != 0L)
+        {
+            keep2((CNOI_BaseRefCount*)*(long*)self);
+        }
+        return;
+    }
+    internal static unsafe std.AppendTarget* AppendRange(std.AppendTarget* self, std.ValueWrapper* _Right)
+    {
+        AssignAllocatorSelf((std.ValueWrapper*)self, PassThroughEs(_Right));
+        return self;
+    }
+    internal static unsafe std.AppendTargetBase* AppendOneThenVariadic(std.AppendTargetBase* self, std._One_then_variadic_args_t tag, std.ValueWrapper* _Val1)
+    {
+        AppendRange((std.AppendTarget*)self, PassThroughEs(_Val1));
+        InitAppendSource((std.AppendSource*)self);
+        return self;
+    }
+    internal static unsafe std.ValueWrapper* PassThroughEs(std.ValueWrapper* _Arg)
+    {
+        std.ValueWrapper* result;
+        result = (_Arg);
+        return result;
+    }
+    internal static unsafe std.AppendResult* AppendWithDefault(std.AppendResult* self, std.ValueWrapper* _Al)
+    {
+        std._One_then_variadic_args_t tag;
+        AppendOneThenVariadic((std.AppendTargetBase*)self, tag, PassThroughEs(_Al));
+        return self;
+    }
+    internal static unsafe ushort NormalizeWChar(ushort* _Meta)
+    {
+        int result;
+        result = GetWCharSentinel() != *(ushort*)_Meta ? ((int)*(ushort*)_Meta) : (GetWCharSentinel() == 0 ? 1 : 0);
+        return (ushort)result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U2)]
+    internal static unsafe char ToChar(ushort* _Meta)
+    {
+        char result;
+        result = (char)(*(ushort*)_Meta);
+        return result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool AreWCharsEqual(ushort* _Left, ushort* _Right)
+    {
+        bool result;
+        result = *(ushort*)_Left == *(ushort*)_Right;
+        return result;
+    }
+    internal static unsafe ushort ReadUShort(char* _Ch)
+    {
+        ushort* result;
+        result = (ushort*)(_Ch);
+        return *result;
+    }
+    internal static ushort GetWCharSentinel()
+    {
+        ushort result;
+        result = 65535;
+        return result;
+    }
+    internal static unsafe void DoDataExchange(CWnd* self, CDataExchange* pDX)
+    {
+    }
+    internal static unsafe int HandleCreate(CWnd* self, tagCREATESTRUCTW* lpCreateStruct)
+    {
+        return (int)DefaultOnCreate(self);
+    }
+    internal static unsafe void DeleteRaw(void* p)
+    {
+        delete(p);
+    }
+    internal static unsafe long SendMessage(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
+    {
+        return SendMessageW(hWnd, Msg, wParam, lParam);
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqualCompare(std.CrElement* _Left, std.CrElement* _Right)
+    {
+        return !EqualTo(_Left, _Right);
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool EqualTo(std.CrElement* _Left, std.CrElement* _Right)
+    {
+        return CompareRanges(_Left, _Right) == 0;
+    }
+    internal static unsafe int CompareRanges(std.CrElement* self, std.CrElement* _Right)
+    {
+        return CompareBuffers(GetRangeData((std.RangeIteratorBase*)self), (ulong)(*(long*)GetRangeSize((std.RangeIteratorBase*)self)), GetRangeData((std.RangeIteratorBase*)_Right), (ulong)(*(long*)GetRangeSize((std.RangeIteratorBase*)_Right)));
+    }
+    internal static unsafe std.StringBuilderBase* BuildStringFromRange(std.CrElement* self, std.StringBuilderBase* output)
+    {
+        std.ContainerHandle* container;
+        std.StringBuilderBase* result;
+        container = GetRangeContainer((std.RangeIteratorBase*)self);
+        ConstructStringBuilder(output, GetCharPointer(GetRangeCharProxy((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
+        result = (output);
+        return result;
+    }
+    internal static unsafe char* ForwardCharPointer(char* _Val)
+    {
+        return _Val;
+    }
+    internal static unsafe char* ForwardCharPointerAlt(char* _Val)
+    {
+        return ForwardCharPointer(_Val);
+    }
+    internal static unsafe char* GetCharPointer(std.CharProxy* self, char* _Val)
+    {
+        return ForwardCharPointerAlt(_Val);
+    }
+    internal static unsafe void GetDpi(int* outDpiX, int* outDpiY)
+    {
+        HDC__* dc;
+        dc = GetDC(null);
+        *(int*)outDpiX = GetDeviceCaps(dc, 88);
+        *(int*)outDpiY = GetDeviceCaps(dc, 90);
+        ReleaseDC(null, dc);
+        return;
+    }
+    internal static unsafe int CreateDocumentElement(CAllplanDocumentCreator* self, TACTransformation* transformation, CACDimension* dimension, int index, short flags, TACDrawAttributes* drawAttributes, void* context)
+    {
+        return 0;
+    }
+    internal static unsafe CBIMTec_AllplanInput* GetInputSingleton()
+    {
+        CBIMTec_AllplanInput* result;
+        result = allplanInput;
+        return result;
+    }
+    internal static unsafe int ProcessDocument(FileProcessor* self, CACDocument* aDocument)
+    {
+        return 0;
+    }
+    internal static unsafe void ResetDocumentCreator(CAllplanDocumentCreator* self)
+    {
+        ResetCreatorBase((CDocumentCreatorBase*)self);
+    }
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CSimpleSelectDialog* self)
+    {
+        return GetThisMessageMap();
+    }
+    internal static unsafe void SetItemByte(CSimpleSelectDialog* self, int id, byte val)
+    {
+        CWnd* item;
+        item = GetDialogItem((CWnd*)self, id);
+        if (item != null)
+        {
+            SetWindowByte(item, val);
+        }
+        return;
+    }
+    internal static unsafe void InitDialog(CSimpleSelectDialog* self)
+    {
+        InitDialogBase((CDialog*)self);
+    }
+    internal static unsafe void PreCreateDialog(CSimpleSelectDialog* self)
+    {
+        PreCreateWindowBase((CWnd*)self);
+    }
+    internal static unsafe int CreateDialogFromTemplate(CSimpleSelectDialog* self, uint nIDTemplate, CWnd* pParentWnd)
+    {
+        return CreateDialogBase((CDialog*)self, (char*)(ulong)(nIDTemplate & 65535), pParentWnd);
+    }
+    internal static unsafe int OnCreateDialog(CSimpleSelectDialog* self, tagCREATESTRUCTW* lpCreateStruct)
+    {
+        return HandleCreate((CWnd*)self, (tagCREATESTRUCTW*)(lpCreateStruct)) != -1 ? 0 : -1;
+    }
+    internal static unsafe int GetDialogScaleWidth(CSimpleSelectDialog* self)
+    {
+        double result;
+        uint screenWidth;
+        int result2;
+        screenWidth = (uint)GetSystemMetrics(0);
+        result = (double)screenWidth / 1920d;
+        result /= 2d;
+        if (result <= 1d)
+        {
+            result = 1d;
+        }
+        result2 = (int)(620d * result);
+        return result2;
+    }
+    internal static unsafe void DoDialogDataExchange(CSimpleSelectDialog* self, CDataExchange* pDX)
+    {
+        DoDataExchange((CWnd*)self, (CDataExchange*)(pDX));
+    }
+    [global::System.Security.SecuritySafeCritical]
+    internal static unsafe SimpleSelectDialogEventHandlerHelper GetHelperFromHandle(HelperHandle* self)
+    {
+        return (SimpleSelectDialogEventHandlerHelper)GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self)).Target;
+    }
+    [global::System.Security.SecurityCritical]
+    [global::System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe HelperHandle* SetHelperHandle(HelperHandle* self, SimpleSelectDialogEventHandlerHelper t)
+    {
+        GCHandle handle = GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self));
+        handle.Target = t;
+        return self;
+    }
+    [global::System.Diagnostics.DebuggerStepThrough]
+    [global::System.Security.SecurityCritical]
+    internal static unsafe void FreeHelperHandle(HelperHandle* self)
+    {
+        GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self)).Free();
+        *(long*)self = 0L;
+        return;
+    }
+    [global::System.Diagnostics.DebuggerStepThrough]
+    [global::System.Security.SecuritySafeCritical]
+    internal static unsafe HelperHandle* AllocHelperHandle(HelperHandle* self)
+    {
+        *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToInt64();
+        return self;
+    }
+    [global::System.Security.SecuritySafeCritical]
+    internal static unsafe AllplanEditBox GetEditBoxFromHandle(EditBoxHandle* self)
+    {
+        return (AllplanEditBox)GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self)).Target;
+    }
+    [global::System.Security.SecuritySafeCritical]
+    internal static unsafe AllplanEditBox ReadEditBoxHandle(EditBoxHandle* self)
+    {
+        return (AllplanEditBox)GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self)).Target;
+    }
+    [global::System.Diagnostics.DebuggerStepThrough]
+    [global::System.Security.SecurityCritical]
+    internal static unsafe EditBoxHandle* SetEditBoxHandle(EditBoxHandle* self, AllplanEditBox t)
+    {
+        GCHandle handle = GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self));
+        handle.Target = t;
+        return self;
+    }
+    [global::System.Diagnostics.DebuggerStepThrough]
+    [global::System.Security.SecurityCritical]
+    internal static unsafe void FreeEditBoxHandle(EditBoxHandle* self)
+    {
+        GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self)).Free();
+        *(long*)self = 0L;
+        return;
+    }
+    internal static unsafe EditBoxHandle* AllocEditBoxHandle(EditBoxHandle* self, AllplanEditBox t)
+    {
+        *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)t)).ToInt64();
+        return self;
+    }
+    internal static unsafe TSimpleSelectDialogParam* GetParamAt(std.FixedBlock24K* self, ulong _Pos)
+    {
+        return (TSimpleSelectDialogParam*)(*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) + (long)(_Pos * 72ul));
+    }
+    internal static unsafe ulong GetParamCount(std.FixedBlock24K* self)
+    {
+        return (ulong)((*(long*)GetParamLastPtr((std.WideNativeRecord42*)self) - *(long*)GetParamEndPtr((std.WideNativeRecord42*)self)) / 72L);
+    }
+    internal static unsafe void ClearParams(std.FixedBlock24K* self)
+    {
+        ClearParamStorage(self);
+    }
+    internal static unsafe std.FixedBlock24K* InitParamVector(std.FixedBlock24K* self)
+    {
+        ResetParamProxy((std.WideNativeRecord42*)self);
+        return self;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqualComposite(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* _Right)
+    {
+        return !CompositeEquals(self, _Right);
+    }
+    internal static unsafe CompositeStruct* GetCompositeData(std.NarrowNativeRecord17* self)
+    {
+        return *(CompositeStruct**)self;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqualBuildingMaterial(std.NarrowNativeRecord04* self, std.NarrowNativeRecord04* _Right)
+    {
+        return !BuildingEquals(self, _Right);
+    }
+    internal static unsafe BuildingMaterialStruct* GetBuildingMaterialData(std.NarrowNativeRecord04* self)
+    {
+        return *(BuildingMaterialStruct**)self;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqualMaterial(std.NarrowNativeRecord26* self, std.NarrowNativeRecord26* _Right)
+    {
+        return !MaterialEquals(self, _Right);
+    }
+    internal static unsafe MaterialStruct* GetMaterialData(std.NarrowNativeRecord26* self)
+    {
+        return *(MaterialStruct**)self;
+    }
+    internal static unsafe ulong CountCompositeElements(std.CompositeVectorRange* self)
+    {
+        return (ulong)((*(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self) - *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self)) / 472L);
+    }
+    internal static unsafe std.NarrowNativeRecord17* GetCompositeBegin(std.CompositeVectorRange* self, std.NarrowNativeRecord17* output)
+    {
+        std.WideNativeRecord16* range;
+        long position;
+        std.NarrowNativeRecord17* result;
+        range = (std.WideNativeRecord16*)(self);
+        position = *(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self);
+        InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
+        result = (output);
+        return result;
+    }
+    internal static unsafe std.NarrowNativeRecord17* GetCompositeEnd(std.CompositeVectorRange* self, std.NarrowNativeRecord17* output)
+    {
+        std.WideNativeRecord16* range;
+        long position;
+        std.NarrowNativeRecord17* result;
+        range = (std.WideNativeRecord16*)(self);
+        position = *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self);
+        InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
+        result = (output);
+        return result;
+    }
+    [global::System.Security.SecuritySafeCritical]
+    [global::System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe AllocHandleBase* AllocHandle(AllocHandleBase* self)
+    {
+        *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)null)).ToInt64();
+        return self;
+    }
+    [global::System.Security.SecuritySafeCritical]
+    internal static unsafe AllplanLabel GetLabelFromHandle(LabelHandle* self)
+    {
+        return (AllplanLabel)GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self)).Target;
+    }
+    [global::System.Security.SecurityCritical]
+    [global::System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe LabelHandle* SetLabelHandle(LabelHandle* self, AllplanLabel t)
+    {
+        GCHandle handle = GCHandle.FromIntPtr(new global::System.IntPtr(*(long*)self));
+        handle.Target = t;
+        return self;
+    }
+    internal static unsafe std.NarrowNativeRecord26* GetMaterialBegin(std.MaterialRange* self, std.NarrowNativeRecord26* output)
+    {
+        std.WideNativeRecord26* range;
+        long position;
+        std.NarrowNativeRecord26* result;
+        range = (std.WideNativeRecord26*)(self);
+        position = *(long*)GetBldMaterialLast((std.WideNativeRecord26*)self);
+        InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
+        result = (output);
+        return result;
+    }
+    internal static unsafe std.NarrowNativeRecord26* GetMaterialEnd(std.MaterialRange* self, std.NarrowNativeRecord26* output)
+    {
+        std.WideNativeRecord26* range;
+        long position;
+        std.NarrowNativeRecord26* result;
+        range = (std.WideNativeRecord26*)(self);
+        position = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)self);
+        InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
+        result = (output);
+        return result;
+    }
+    internal static unsafe ulong CountBuildingElements(std.BuildingVectorRange* self)
+    {
+        return (ulong)((*(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self) - *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self)) / 392L);
+    }
+    internal static unsafe std.NarrowNativeRecord04* GetBuildingBegin(std.BuildingVectorRange* self, std.NarrowNativeRecord04* output)
+    {
+        std.BuildingVectorProxy* range;
+        long position;
+        std.NarrowNativeRecord04* result;
+        range = (std.BuildingVectorProxy*)(self);
+        position = *(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self);
+        InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
+        result = (output);
+        return result;
+    }
+    internal static unsafe std.NarrowNativeRecord04* GetBuildingEnd(std.BuildingVectorRange* self, std.NarrowNativeRecord04* output)
+    {
+        std.BuildingVectorProxy* range;
+        long position;
+        std.NarrowNativeRecord04* result;
+        range = (std.BuildingVectorProxy*)(self);
+        position = *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self);
+        InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
+        result = (output);
+        return result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqualFill(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* _Right)
+    {
+        return !FillEquals(self, _Right);
+    }
+    internal static unsafe FillStruct** GetFillData(std.NarrowNativeRecord19* self)
+    {
+        return *(FillStruct***)self;
+    }
+    internal static unsafe std.NarrowNativeRecord19* GetFillBegin(std.FillVectorRange* self, std.NarrowNativeRecord19* output)
+    {
+        std.WideNativeRecord19* range;
+        long position;
+        std.NarrowNativeRecord19* result;
+        range = (std.WideNativeRecord19*)(self);
+        position = *(long*)GetFillLastPtr((std.WideNativeRecord19*)self);
+        InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
+        result = (output);
+        return result;
+    }
+    internal static unsafe std.NarrowNativeRecord19* GetFillEnd(std.FillVectorRange* self, std.NarrowNativeRecord19* output)
+    {
+        std.WideNativeRecord19* range;
+        long position;
+        std.NarrowNativeRecord19* result;
+        range = (std.WideNativeRecord19*)(self);
+        position = *(long*)GetFillEndPtr((std.WideNativeRecord19*)self);
+        InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
+        result = (output);
+        return result;
+    }
+    internal static unsafe void DestroyRange(std.ParamAllocatorBase* self, TSimpleSelectDialogParam* _Ptr, ulong _Count)
+    {
+        DeallocateParams((std.AllocatorHandle*)self, _Ptr, _Count);
+        return;
+    }
+    internal static unsafe TSimpleSelectDialogParam** GetParamEndPtr(std.WideNativeRecord42* self)
+    {
+        return (TSimpleSelectDialogParam**)GetParamProxy(self);
+    }
+    internal static unsafe TSimpleSelectDialogParam** GetParamBeginPtr(std.WideNativeRecord42* self)
+    {
+        return (TSimpleSelectDialogParam**)GetParamProxyBegin(self);
+    }
+    internal static unsafe std.ParamAllocatorBase* GetParamAlloc(std.WideNativeRecord42* self)
+    {
+        return CastToParamVector((std.ParamVectorCore*)self);
+    }
+    internal static unsafe std.ParamAllocatorBase* GetParamAllocator(std.WideNativeRecord42* self)
+    {
+        return CastToParamBase((std.ParamVectorCore*)self);
+    }
+    internal static unsafe void ReleaseParams(std.WideNativeRecord42* self)
+    {
+        ResetContainerBase0((std._Container_base0*)GetParamProxyBegin(self));
+        return;
+    }
+    internal static unsafe void SwapParamStorage(std.WideNativeRecord42* self, std.ParamAllocatorBase* _Al)
+    {
+        PropagateAllocator(GetParamAllocator(self), _Al);
+        return;
+    }
+    internal static unsafe std.WideNativeRecord42* ResetParamProxy(std.WideNativeRecord42* self)
+    {
+        std._Zero_then_variadic_args_t tag;
+        ResetParamBuffer((std.ParamVectorCore*)self, tag);
+        return self;
+    }
+    internal static unsafe void ClearParamStorage(std.FixedBlock24K* self)
+    {
+        if (*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) != 0L)
+        {
+            ReleaseParams((std.WideNativeRecord42*)self);
+            DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamEndSlot((std.WideNativeRecord42*)self));
+            DestroyRange(GetParamAllocator((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (ulong)((*(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) - *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self)) / 72L));
+            *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = 0L;
+            *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = 0L;
+            *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = 0L;
+        }
+        return;
+    }
+    internal static unsafe void DestroyParamRange(std.FixedBlock24K* self, TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last)
+    {
+        DestroyParamRangeFrom(_First, _Last, GetParamAllocator((std.WideNativeRecord42*)self));
+        return;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ReserveParams(std.FixedBlock24K* self, ulong _Capacity)
+    {
+        *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = 0L;
+        *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = 0L;
+        *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = 0L;
+        bool result;
+        if (_Capacity != 0ul)
+        {
+            if (GetParamCapacity(self) < _Capacity)
+            {
+                RaiseLengthError(self);
+            }
+            else
+            {
+                *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = (long)AllocateParams(GetParamAllocator((std.WideNativeRecord42*)self), _Capacity);
+                *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
+                *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) + (long)_Capacity * 72L;
+            }
+            result = true;
+        }
+        else
+        {
+            result = false;
+        }
+        return result;
+    }
+    internal static unsafe void ResetParamEnd(std.FixedBlock24K* self)
+    {
+        ReleaseParams((std.WideNativeRecord42*)self);
+        DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamEndSlot((std.WideNativeRecord42*)self));
+        *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
+        return;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ParamsEmpty(std.FixedBlock24K* self)
+    {
+        int isEmpty = *(long*)GetParamEndPtr((std.WideNativeRecord42*)self) == *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) ? 1 : 0;
+        bool result = isEmpty == 1;
+        return result;
+    }
+    internal static unsafe ulong CountParams(std.FixedBlock24K* self)
+    {
+        return (ulong)((*(long*)GetParamSizeEnd((std.WideNativeRecord42*)self) - *(long*)GetParamEndPtr((std.WideNativeRecord42*)self)) / 72L);
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool CompositeEquals(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* _Right)
+    {
+        AssignComposite(self, _Right);
+        return *(long*)self == *(long*)_Right;
+    }
+    internal static unsafe std.NarrowNativeRecord17* AdvanceComposite(std.NarrowNativeRecord17* self)
+    {
+        *(long*)self = *(long*)self + 472L;
+        return self;
+    }
+    internal static unsafe std.NarrowNativeRecord17* InitComposite(std.NarrowNativeRecord17* self, CompositeStruct* _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)self = (long)_Parg;
+        SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
+        return self;
+    }
+    internal static unsafe CompositeStruct** GetCompositeEndPtr(std.WideNativeRecord16* self)
+    {
+        return (CompositeStruct**)GetCompositeProxy(self);
+    }
+    internal static unsafe std.CompositeIteratorBase* GetCompositeProxy(std.WideNativeRecord16* self)
+    {
+        return CastToCompositeBase((std.CompositeIteratorBase2*)self);
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool BuildingEquals(std.NarrowNativeRecord04* self, std.NarrowNativeRecord04* _Right)
+    {
+        AssignBuilding(self, _Right);
+        return *(long*)self == *(long*)_Right;
+    }
+    internal static unsafe std.NarrowNativeRecord04* AdvanceBuilding(std.NarrowNativeRecord04* self)
+    {
+        *(long*)self = *(long*)self + 392L;
+        return self;
+    }
+    internal static unsafe std.NarrowNativeRecord04* InitBuilding(std.NarrowNativeRecord04* self, BuildingMaterialStruct* _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)self = (long)_Parg;
+        SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
+        return self;
+    }
+    internal static unsafe BuildingMaterialStruct** GetBuildingEndPtr(std.BuildingVectorProxy* self)
+    {
+        return (BuildingMaterialStruct**)GetBuildingProxy(self);
+    }
+    internal static unsafe std.WideNativeRecord66* GetBuildingProxy(std.BuildingVectorProxy* self)
+    {
+        return CastToBuildingBase((std.BuildingIteratorBase2*)self);
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool MaterialEquals(std.NarrowNativeRecord26* self, std.NarrowNativeRecord26* _Right)
+    {
+        AssignMaterial(self, _Right);
+        return *(long*)self == *(long*)_Right;
+    }
+    internal static unsafe std.NarrowNativeRecord26* AdvanceMaterial(std.NarrowNativeRecord26* self)
+    {
+        *(long*)self = *(long*)self + 216L;
+        return self;
+    }
+    internal static unsafe std.NarrowNativeRecord26* InitMaterial(std.NarrowNativeRecord26* self, MaterialStruct* _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)self = (long)_Parg;
+        SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
+        return self;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool FillEquals(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* _Right)
+    {
+        AssignFill(self, _Right);
+        return *(long*)self == *(long*)_Right;
+    }
+    internal static unsafe std.NarrowNativeRecord19* AdvanceFill(std.NarrowNativeRecord19* self)
+    {
+        *(long*)self = *(long*)self + 8L;
+        return self;
+    }
+    internal static unsafe std.NarrowNativeRecord19* InitFill(std.NarrowNativeRecord19* self, FillStruct** _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)self = (long)_Parg;
+        SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
+        return self;
+    }
+    internal static unsafe FillStruct*** GetFillEndPtr(std.WideNativeRecord19* self)
+    {
+        return (FillStruct***)GetFillProxy(self);
+    }
+    internal static unsafe std.FillIteratorBase* GetFillProxy(std.WideNativeRecord19* self)
+    {
+        return CastToFillBase((std.FillIteratorBase2*)self);
+    }
+    internal static unsafe std.ParamAllocatorBase* CastToParamVector(std.ParamVectorCore* self)
+    {
+        return (std.ParamAllocatorBase*)(self);
+    }
+    internal static unsafe std.ParamAllocatorBase* CastToParamBase(std.ParamVectorCore* self)
+    {
+        return (std.ParamAllocatorBase*)(self);
+    }
+    internal static unsafe TSimpleSelectDialogParam* AllocateParams(std.ParamAllocatorBase* self, ulong _Count)
+    {
+        return AllocateRaw((std.AllocatorHandle*)self, _Count);
+    }
+    internal static unsafe std.ParamStorage* GetParamProxy(std.WideNativeRecord42* self)
+    {
+        return CastToParamRange((std.ParamVectorCore*)self);
+    }
+    internal static unsafe std.ParamStorage* GetParamProxyBegin(std.WideNativeRecord42* self)
+    {
+        return CastToParamRangeAlt((std.ParamVectorCore*)self);
+    }
+    internal static unsafe ulong GetParamCapacity(std.FixedBlock24K* self)
+    {
+        std._Nil nil;
+        return GetParamMaxSize(GetParamAlloc((std.WideNativeRecord42*)self), nil);
+    }
+    internal static unsafe void DeallocateParams(std.AllocatorHandle* self, TSimpleSelectDialogParam* _Ptr, ulong _Count)
+    {
+        DeallocateBytes((void*)_Ptr, _Count, 72ul);
+        return;
+    }
+    internal static unsafe std.CompositeIteratorBase* CastToCompositeBase(std.CompositeIteratorBase2* self)
+    {
+        return (std.CompositeIteratorBase*)(self);
+    }
+    internal static unsafe void AssignComposite(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* other)
+    {
+    }
+    internal static unsafe std.WideNativeRecord66* CastToBuildingBase(std.BuildingIteratorBase2* self)
+    {
+        return (std.WideNativeRecord66*)(self);
+    }
+    internal static unsafe void AssignBuilding(std.NarrowNativeRecord04* self, std.NarrowNativeRecord04* other)
+    {
+    }
+    internal static unsafe void AssignMaterial(std.NarrowNativeRecord26* self, std.NarrowNativeRecord26* other)
+    {
+    }
+    internal static unsafe std.FillIteratorBase* CastToFillBase(std.FillIteratorBase2* self)
+    {
+        return (std.FillIteratorBase*)(self);
+    }
+    internal static unsafe void AssignFill(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* other)
+    {
+    }
+    internal static unsafe std.ParamStorage* CastToParamRange(std.ParamVectorCore* self)
+    {
+        return (std.ParamStorage*)(self);
+    }
+    internal static unsafe std.ParamStorage* CastToParamRangeAlt(std.ParamVectorCore* self)
+    {
+        return (std.ParamStorage*)(self);
+    }
+    internal static unsafe ulong GetParamMaxSize(std.ParamAllocatorBase* self, std._Nil nil)
+    {
+        return GetMaxSizeFromAllocator((std.AllocatorHandle*)self);
+    }
+    internal static unsafe TSimpleSelectDialogParam* AllocateRaw(std.AllocatorHandle* self, ulong _Count)
+    {
+        return (TSimpleSelectDialogParam*)AllocateBytes(_Count, 72ul, true);
+    }
+    internal static unsafe ulong GetMaxSizeFromAllocator(std.AllocatorHandle* _Al)
+    {
+        return GetMaxParamCount(_Al);
+    }
+    internal static unsafe ulong GetMaxParamCount(std.AllocatorHandle* self)
+    {
+        return 256204778801521550ul;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqualParamRange(std.ParamAllocatorBase* _Left, std.ParamAllocatorBase* _Right)
+    {
+        return !ParamVectorEquals(_Left, _Right);
+    }
+    internal static unsafe TSimpleSelectDialogParam* FindParamInRange(std.FixedBlock24K* self, TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last, TSimpleSelectDialogParam* _Ptr)
+    {
+        return TransferParamRange(_First, _Last, _Ptr, GetParamAllocator((std.WideNativeRecord42*)self));
+    }
+    internal static unsafe void PropagateAllocator(std.ParamAllocatorBase* _Left, std.ParamAllocatorBase* _Right)
+    {
+        std.IteratorTag tag;
+        PropagateAllocator(_Left, _Right, tag);
+        return;
+    }
+    internal static unsafe std.ParamVectorCore* ResetParamBuffer(std.ParamVectorCore* self, std._Zero_then_variadic_args_t tag)
+    {
+        ClearAllocator((std.ParamAllocatorBase*)(self));
+        InitParamStorage((std.ParamStorage*)(self));
+        return self;
+    }
+    internal static unsafe void DestroyParamRangeFrom(TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last, std.ParamAllocatorBase* _Al)
+    {
+        std.IteratorTag tag;
+        DestroyParamRangeTagged(_First, _Last, _Al, tag);
+        return;
+    }
+    internal static unsafe std.ParamAllocatorBase* ClearAllocator(std.ParamAllocatorBase* self)
+    {
+        GetAllocatorSelf((std.AllocatorHandle*)(self));
+        return self;
+    }
+    internal static unsafe std.AllocatorHandle* GetAllocatorSelf(std.AllocatorHandle* self)
+    {
+        return self;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ParamVectorEquals(std.ParamAllocatorBase* _Left, std.ParamAllocatorBase* _Right)
+    {
+        return AllocatorEquals((std.AllocatorHandle*)(_Left), (std.AllocatorHandle*)(_Right));
+    }
+    internal static unsafe void PropagateAllocator(std.ParamAllocatorBase* left, std.ParamAllocatorBase* right, std.IteratorTag tag)
+    {
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool AllocatorEquals(std.AllocatorHandle* left, std.AllocatorHandle* right)
+    {
+        return true;
+    }
+    internal static unsafe TSimpleSelectDialogParam* GetParamSource(TSimpleSelectDialogParam* _Src)
+    {
+        return _Src;
+    }
+    internal static unsafe TSimpleSelectDialogParam** AssignParamPointer(TSimpleSelectDialogParam** _Dest, TSimpleSelectDialogParam* _Src)
+    {
+        *(long*)_Dest = (long)_Src;
+        return _Dest;
+    }
+    internal static unsafe TSimpleSelectDialogParam* GetParamPointer(TSimpleSelectDialogParam* _Ptr)
+    {
+        return _Ptr;
+    }
+    internal static unsafe void DeallocateParam(std.ParamAllocatorBase* self, TSimpleSelectDialogParam* _Ptr)
+    {
+        DeallocateOne((std.AllocatorHandle*)self, _Ptr);
+        return;
+    }
+    internal static unsafe void DeallocateOne(std.AllocatorHandle* _Al, TSimpleSelectDialogParam* _Ptr)
+    {
+        DeallocateSingle(_Al, _Ptr);
+        return;
+    }
+    internal static unsafe void ConstructParamAt(std.ParamAllocatorBase* self, TSimpleSelectDialogParam* _Ptr, TSimpleSelectDialogParam* source)
+    {
+        InitSelectDialogParam((std.AllocatorHandle*)self, _Ptr, PassDialogParam(source));
+        return;
+    }
+    internal static unsafe void DeallocateSingle(std.AllocatorHandle* self, TSimpleSelectDialogParam* _Ptr)
+    {
+        FreeParamBlock(_Ptr, 0u);
+        return;
+    }
+    internal static unsafe void* FreeParamBlock(TSimpleSelectDialogParam* param, uint flags)
+    {
+        void* result;
+        DestroyParam(param);
+        if (0 != (int)(flags & 1u))
+        {
+            delete((void*)param, 72ul);
+        }
+        result = (param);
+        return result;
+    }
+}

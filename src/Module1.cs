@@ -1,0 +1,1083 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Json;
+using std;
+
+internal partial class Module1
+{
+    internal static unsafe void DestroyExceptionPtr(exception_ptr* self) => __ExceptionPtrDestroy(self);
+
+    [SpecialName]
+    internal static unsafe exception_ptr* CopyExceptionPtr(exception_ptr* self, exception_ptr* _Rhs)
+    {
+        __ExceptionPtrCopy(self, _Rhs);
+        return self;
+    }
+
+    internal static unsafe void* @new(ulong _Size, void* _Where)
+    {
+        void* result = _Where;
+        return result;
+    }
+
+    internal static unsafe sbyte* CopyBytes(sbyte* _First1, sbyte* _First2, ulong _Count)
+    {
+        sbyte* result = ((_Count == 0) ? _First1 : ((sbyte*)memcpy(_First1, _First2, _Count)));
+        return result;
+    }
+
+    internal static unsafe sbyte* MoveBytes(sbyte* _First1, sbyte* _First2, ulong _Count)
+    {
+        sbyte* result = ((_Count == 0) ? _First1 : ((sbyte*)memmove(_First1, _First2, _Count)));
+        return result;
+    }
+
+    internal static unsafe void CopyByte(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+
+    [SpecialName]
+    internal static unsafe _Container_base12* ClearContainerBase(_Container_base12* self, _Container_base12* other)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    internal static unsafe void SetIteratorParent(_Iterator_base12* self, _Container_base12* _Parent)
+    {
+        if (!(_Parent == null))
+        {
+            _Container_proxy* value = *(_Container_proxy**)_Parent;
+            *(_Container_proxy**)self = value;
+        }
+    }
+
+    [SpecialName]
+    internal static unsafe StatelessTypeF* AssignCf(StatelessTypeF* self, StatelessTypeF* other)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroyRuntimeError(runtime_error* self)
+    {
+        DestroyException((exception*)self);
+    }
+
+    internal static unsafe void DestroyBadCast(bad_cast* self)
+    {
+        DestroyException((exception*)self);
+    }
+
+    internal static unsafe void DestroySystemErrorBase(_System_error* self)
+    {
+        DestroyRuntimeError((runtime_error*)self);
+    }
+
+    internal static unsafe void DestroySystemError(system_error* self)
+    {
+        DestroySystemErrorBase((_System_error*)self);
+    }
+
+    internal static unsafe void DestroyIosFailure(ios_base.failure* self)
+    {
+        DestroySystemError((system_error*)self);
+    }
+
+    [SpecialName]
+    internal static unsafe StatelessTypeQ* AssignCq(StatelessTypeQ* self, StatelessTypeQ* other)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroyAddonCustomDataHandler(AddonCustomDataHandler* self)
+    {
+        DestroyCustomDataHandler((CustomDataHandler*)self);
+    }
+
+    internal static unsafe void ForwardCustomDataRequest(AddonCustomDataHandler* self, HTTPRequest* aRequest, CrElement* aType, CrElement* aModule, ConstPointerHolder* aDataToSet)
+    {
+        if (!IsRequestHandled(aRequest))
+        {
+            HandleCustomDataRequest((CustomDataHandler*)self, aRequest, aType, aModule, aDataToSet);
+        }
+    }
+
+    internal static unsafe void ForwardCustomDataResponse(AddonCustomDataHandler* self, HTTPRequest* aRequest, CrElement* aType, CrElement* aModule, ConstPointerHolder* aDataToSet)
+    {
+        if (!IsRequestHandled(aRequest))
+        {
+            HandleCustomDataResponse((CustomDataHandler*)self, aRequest, aType, aModule, aDataToSet);
+        }
+    }
+
+    internal static unsafe void DestroyStringBase(AppendResult* self)
+    {
+        DestroyStringBaseLayer((AppendTargetBase*)self);
+    }
+
+    internal static unsafe void DestroyStringBaseLayer(AppendTargetBase* self)
+    {
+        DestroyStringBuffer((AppendSource*)self);
+    }
+
+    internal static unsafe void DestroyStringBuffer(AppendSource* self)
+    {
+        DestroyStringBxty((AppendSource._Bxty*)self);
+    }
+
+    internal static unsafe void DestroyStringBxty(AppendSource._Bxty* self)
+    {
+    }
+
+    internal static unsafe AppendTarget* GetStringProxy(AppendResult* self)
+    {
+        AppendTarget* result = CastToStringProxy((AppendTargetBase*)self);
+        return result;
+    }
+
+    internal static unsafe AppendTarget* GetStringAllocView(AppendResult* self)
+    {
+        AppendTarget* result = CastToStringAlloc((AppendTargetBase*)self);
+        return result;
+    }
+
+    internal static unsafe sbyte* GetStringData(AppendResult* self)
+    {
+        sbyte* result = GetBufferData(GetStringBuffer(self));
+        return result;
+    }
+
+    internal static unsafe sbyte* GetStringDataView(AppendResult* self)
+    {
+        sbyte* result = GetBufferDataAlt(GetStringBufferAlt(self));
+        return result;
+    }
+
+    internal static unsafe void TidyString(ConstPointerHolder* self, [MarshalAs(UnmanagedType.U1)] bool _Built, ulong _Newsize)
+    {
+        if (_Built)
+        {
+            if (16uL <= (ulong)(*(long*)GetStringReserved((AppendResult*)self)))
+            {
+                sbyte* pData = (sbyte*)(*(long*)GetStringBxty((AppendResult*)self));
+                DeallocatePtrs(GetStringAllocView((AppendResult*)self), CopyBytePtr((sbyte**)GetStringBxty((AppendResult*)self)));
+                if (0uL < _Newsize)
+                {
+                    CopyBytes((sbyte*)GetStringBxty((AppendResult*)self), CopyBytePointer(pData), _Newsize);
+                }
+                DeallocateStringPtr(GetStringAllocView((AppendResult*)self), pData, (ulong)((*(long*)GetStringReserved((AppendResult*)self)) + 1));
+            }
+        }
+        *(long*)GetStringReserved((AppendResult*)self) = 15L;
+        SetStringSize(self, _Newsize);
+    }
+
+    internal static unsafe AppendTarget* CastToStringProxy(AppendTargetBase* self)
+    {
+        AppendTarget* result = (AppendTarget*)self;
+        return result;
+    }
+
+    internal static unsafe AppendTarget* CastToStringAlloc(AppendTargetBase* self)
+    {
+        AppendTarget* result = (AppendTarget*)self;
+        return result;
+    }
+
+    internal static unsafe ValueWrapper* AssignAllocator(ValueWrapper* self, ValueWrapper* _Al)
+    {
+        AssignAllocatorSelf(self, _Al);
+        ValueWrapper* result = self;
+        return result;
+    }
+
+    internal static unsafe void DeallocateStringPtr(AppendTarget* self, sbyte* _Ptr, ulong _Count)
+    {
+        DeallocateBytes((ValueWrapper*)self, _Ptr, _Count);
+    }
+
+    internal static unsafe AppendSource._Bxty* GetStringBxty(AppendResult* self)
+    {
+        AppendSource._Bxty* result = (AppendSource._Bxty*)GetStringBufferAlt(self);
+        return result;
+    }
+
+    internal static unsafe AppendSource* GetStringBuffer(AppendResult* self)
+    {
+        AppendSource* result = CastToStringBuffer((AppendTargetBase*)self);
+        return result;
+    }
+
+    internal static unsafe AppendSource* GetStringBufferAlt(AppendResult* self)
+    {
+        AppendSource* result = CastToStringBufferAlt((AppendTargetBase*)self);
+        return result;
+    }
+
+    internal static unsafe void ThrowIfOffsetOutOfRange(ConstPointerHolder* self, ulong _Off)
+    {
+        if ((ulong)(*(long*)GetStringSize((AppendResult*)self)) < _Off)
+        {
+            ThrowOutOfRange(self);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ResizeString(ConstPointerHolder* self, ulong _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
+    {
+        if (GetStringMaxSize(self) < _Newsize)
+        {
+            ThrowLengthError(self);
+        }
+        if ((ulong)(*(long*)GetStringReserved((AppendResult*)self)) < _Newsize)
+        {
+            GrowString(self, _Newsize, (ulong)(*(long*)GetStringSizeAlt((AppendResult*)self)));
+        }
+        else if (_Trim && _Newsize < 16)
+        {
+            TidyString(self, _Built: true, (_Newsize < (ulong)(*(long*)GetStringSizeAlt((AppendResult*)self))) ? _Newsize : ((ulong)(*(long*)GetStringSizeAlt((AppendResult*)self))));
+        }
+        else if (_Newsize == 0L)
+        {
+            SetStringSize(self, 0uL);
+        }
+        bool result = 0uL < _Newsize;
+        return result;
+    }
+
+    internal static unsafe ulong ClampStringCount(ConstPointerHolder* self, ulong _Off, ulong _Size)
+    {
+        ulong num = (ulong)(*(long*)GetStringSize((AppendResult*)self)) - _Off;
+        ulong result = ((_Size <= num) ? _Size : num);
+        return result;
+    }
+
+    internal static unsafe ConstPointerHolder* EraseStringFrom(ConstPointerHolder* self, ulong _Off)
+    {
+        ThrowIfOffsetOutOfRange(self, _Off);
+        SetStringSize(self, _Off);
+        ConstPointerHolder* result = self;
+        return result;
+    }
+
+    internal static unsafe AppendSource* CastToStringBuffer(AppendTargetBase* self)
+    {
+        AppendSource* result = (AppendSource*)self;
+        return result;
+    }
+
+    internal static unsafe AppendSource* CastToStringBufferAlt(AppendTargetBase* self)
+    {
+        AppendSource* result = (AppendSource*)self;
+        return result;
+    }
+
+    internal static unsafe ulong GetStringMaxSize(ConstPointerHolder* self)
+    {
+        ulong num = GetAllocatorMaxSize(GetStringProxy((AppendResult*)self), default(_Nil));
+        ulong result = ((1 < num) ? (num - 1) : 1uL);
+        return result;
+    }
+
+    [SpecialName]
+    internal static unsafe StatelessTypeT* AssignEt(StatelessTypeT* self, StatelessTypeT* other)
+    {
+        return self;
+    }
+
+    internal static unsafe void DeallocateBytes(ValueWrapper* self, sbyte* _Ptr, ulong _Count)
+    {
+        FreeMemory(_Ptr, _Count, 1uL);
+    }
+
+    [SpecialName]
+    internal static unsafe ValueWrapper* AssignAllocatorSelf(ValueWrapper* self, ValueWrapper* other)
+    {
+        return self;
+    }
+
+    internal static unsafe ulong GetAllocatorMaxSize(AppendTarget* self, _Nil unused)
+    {
+        ulong result = GetMaxAllocSize((ValueWrapper*)self);
+        return result;
+    }
+
+    internal static unsafe sbyte* AllocateStringBytes(AppendTarget* self, ulong _Count)
+    {
+        sbyte* result = AllocateBytes((ValueWrapper*)self, _Count);
+        return result;
+    }
+
+    internal static unsafe ulong GetMaxAllocSize(ValueWrapper* _Al)
+    {
+        ulong result = GetMaxAllocCount(_Al);
+        return result;
+    }
+
+    internal static unsafe sbyte* AllocateBytes(ValueWrapper* self, ulong _Count)
+    {
+        sbyte* result = (sbyte*)AllocateMemory(_Count, 1uL, true);
+        return result;
+    }
+
+    internal static unsafe ulong GetMaxAllocCount(ValueWrapper* self)
+    {
+        ulong result = ulong.MaxValue;
+        return result;
+    }
+
+    internal static unsafe AppendTarget* CopyAllocatorArg(AppendTarget* _Arg)
+    {
+        AppendTarget* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe AppendResult* ConstructStringFromAlloc(AppendResult* self, AppendTarget* _Al)
+    {
+        _One_then_variadic_args_t tag = default(_One_then_variadic_args_t);
+        ConstructStringLayer((AppendTargetBase*)self, tag, CopyAllocRef(_Al));
+        return self;
+    }
+
+    internal static unsafe AppendTarget* AssignAllocatorFrom(AppendTarget* self, ValueWrapper* _Right)
+    {
+        AssignAllocatorSelf((ValueWrapper*)self, CopyAllocArg(_Right));
+        return self;
+    }
+
+    internal static unsafe sbyte** CopyBytePtr(sbyte** _Val)
+    {
+        sbyte** result = _Val;
+        return result;
+    }
+
+    internal static unsafe void DeallocatePtrs(AppendTarget* self, sbyte** _Ptr)
+    {
+        DeallocatePointers((ValueWrapper*)self, _Ptr);
+    }
+
+    internal static unsafe sbyte* CopyBytePointer(sbyte* _Ptr)
+    {
+        sbyte* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void SwapAllocatedPointers(AppendTarget* self, sbyte** _Ptr, sbyte** _Oldptr)
+    {
+        SwapPointers((ValueWrapper*)self, _Ptr, CopyBytePtrArg(_Oldptr));
+    }
+
+    internal static unsafe AppendSource._Bxty* CopyBxty(AppendSource._Bxty* self)
+    {
+        return self;
+    }
+
+    internal static unsafe AppendTarget* CopyAllocRef(AppendTarget* _Arg)
+    {
+        AppendTarget* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe AppendTargetBase* ConstructStringLayer(AppendTargetBase* self, _One_then_variadic_args_t tag, AppendTarget* _Val1)
+    {
+        AssignAllocatorSource((AppendTarget*)self, CopyAllocRef(_Val1));
+        InitStringBuffer((AppendSource*)self);
+        return self;
+    }
+
+    internal static unsafe ValueWrapper* CopyAllocArg(ValueWrapper* _Arg)
+    {
+        ValueWrapper* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void DeallocatePointers(ValueWrapper* _Al, sbyte** _Ptr)
+    {
+        FreePointers(_Al, _Ptr);
+    }
+
+    internal static unsafe sbyte** CopyBytePtrArg(sbyte** _Arg)
+    {
+        sbyte** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void SwapPointers(ValueWrapper* _Al, sbyte** _Ptr, sbyte** _Oldptr)
+    {
+        AllocatePointers(_Al, _Ptr, CopyBytePtrArg(_Oldptr));
+    }
+
+    internal static unsafe AppendTarget* AssignAllocatorSource(AppendTarget* self, AppendTarget* _Right)
+    {
+        AssignAllocatorSelf((ValueWrapper*)self, (ValueWrapper*)CopyAllocatorArg(_Right));
+        return self;
+    }
+
+    internal static unsafe void FreePointers(ValueWrapper* self, sbyte** _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocatePointers(ValueWrapper* self, sbyte** _Ptr, sbyte** _Oldptr)
+    {
+        sbyte** ptr = (sbyte**)@new(8uL, _Ptr);
+        if (ptr != null)
+        {
+            *ptr = *CopyBytePtrArg(_Oldptr);
+        }
+    }
+
+    internal static unsafe char* wmemcpy(char* _S1, char* _S2, ulong _N)
+    {
+        char* result = (char*)memcpy(_S1, _S2, 2 * _N);
+        return result;
+    }
+
+    internal static unsafe char* wmemmove(char* _S1, char* _S2, ulong _N)
+    {
+        char* result = (char*)memmove(_S1, _S2, 2 * _N);
+        return result;
+    }
+
+    internal static unsafe void delete(void* pointer, void* place)
+    {
+    }
+
+    internal static unsafe char* CopyWideChars(char* _First1, char* _First2, ulong _Count)
+    {
+        char* result = ((_Count == 0) ? _First1 : wmemcpy(_First1, _First2, _Count));
+        return result;
+    }
+
+    internal static unsafe char* MoveWideChars(char* _First1, char* _First2, ulong _Count)
+    {
+        char* result = ((_Count == 0) ? _First1 : wmemmove(_First1, _First2, _Count));
+        return result;
+    }
+
+    internal static unsafe void CopyWideChar(char* _Left, char* _Right)
+    {
+        *(ushort*)_Left = *(ushort*)_Right;
+    }
+
+    internal static unsafe ulong GetCStringLength(sbyte* _First)
+    {
+        ulong result = ((*_First != 0) ? ((ulong)strlen(_First)) : 0uL);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool AreIntsEqual(int* _Left, int* _Right)
+    {
+        bool result = *_Left == *_Right;
+        return result;
+    }
+
+    internal static int NoPosition()
+    {
+        int result = -1;
+        return result;
+    }
+
+    internal static unsafe void ResetContainerBase0(_Container_base0* self)
+    {
+    }
+
+    internal static unsafe void AssignContainerBase0(_Container_base0* self, _Container_base0* other)
+    {
+    }
+
+    internal static unsafe void SetIteratorBase0(_Iterator_base0* self, void* container)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsValueIteratorNotEqual(ValueIteratorBase* self, ValueIteratorBase* other)
+    {
+        bool result = !IsIteratorEqual(self, other);
+        return result;
+    }
+
+    internal static unsafe ValueConstIterator* IncrementValueConstIterator(ValueConstIterator* self)
+    {
+        IncrementIterator((ValueIteratorBase*)self);
+        ValueConstIterator* result = self;
+        return result;
+    }
+
+    internal static unsafe Value* GetValueFromIterator(ValueConstIterator* self)
+    {
+        Value* result = DerefIterator((ValueIteratorBase*)self);
+        return result;
+    }
+
+    internal static unsafe Value* GetValueFromIteratorAlt(ValueConstIterator* self)
+    {
+        Value* result = DerefIterator((ValueIteratorBase*)self);
+        return result;
+    }
+
+    internal static unsafe void SwapPointAxes(Point3DBT* self, int aAxis1, int aAxis2)
+    {
+        SwapDoubles(GetAxisRef(self, aAxis1), GetAxisRef(self, aAxis2));
+    }
+
+    internal static unsafe void NegatePointAxis(Point3DBT* self, int aAxis)
+    {
+        *GetAxisRef(self, aAxis) = -*GetAxisRef(self, aAxis);
+    }
+
+    internal static unsafe void DestroyJnObject(SharedPointerHolder* self)
+    {
+        DestroySharedPointer((SharedPointer*)self);
+    }
+
+    internal static unsafe void* DeleteDrawAttributes(TACDrawAttributes* self, uint flags)
+    {
+        DestroyDrawAttributesMembers(self);
+        if ((flags & 1) != 0)
+        {
+            delete(self, 72uL);
+        }
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void* DeleteLineType(TACLineType* self, uint flags)
+    {
+        DestroyLineTypeMembers(self);
+        if ((flags & 1) != 0)
+        {
+            delete(self, 64uL);
+        }
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void DestroySubPath(TACSubPath* self)
+    {
+        DestroyKq((FixedBlock24G*)self);
+    }
+
+    internal static unsafe void DestroyStatusHandler(StatusHandler* self)
+    {
+        DestroyStatusHandlerBase((StatusHandlerBase*)self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ProcessStatusOutput(StatusHandler* self, Value* aOutputValue, [MarshalAs(UnmanagedType.U1)] bool aWithDetails)
+    {
+        bool result = ProcessBaseStatusOutput((StatusHandlerBase*)self, aOutputValue, aWithDetails);
+        return result;
+    }
+
+    internal static unsafe void ProcessStatusInput(StatusHandler* self, Value* aInputValue)
+    {
+        ProcessBaseStatusInput((StatusHandlerBase*)self, aInputValue);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ReadStatusOutput(StatusHandler* self, Value* aOutputValue)
+    {
+        bool result = ReadBaseStatusOutput((StatusHandlerBase*)self, aOutputValue);
+        return result;
+    }
+
+    internal static unsafe void ResetStatusHandler(StatusHandler* self)
+    {
+        ResetBaseStatusHandler((StatusHandlerBase*)self);
+    }
+
+    internal static unsafe void DestroyKm(FixedBlock24J* self)
+    {
+        ClearKm(self);
+    }
+
+    internal static unsafe FixedBlock24J* ResetKm(FixedBlock24J* self)
+    {
+        ConstructLy((WideNativeRecord41*)self);
+        return self;
+    }
+
+    internal static unsafe void ReleaseKnStorage(FixedBlock24I* self)
+    {
+        ResetSubPathStorage((WideNativeRecord40*)self);
+        DestroySubPathRange(self, *GetSubPathStorage((WideNativeRecord40*)self), *GetSubPathLast((WideNativeRecord40*)self));
+        *(long*)GetSubPathLast((WideNativeRecord40*)self) = *(long*)GetSubPathStorage((WideNativeRecord40*)self);
+    }
+
+    internal static unsafe void DestroyKn(FixedBlock24I* self)
+    {
+        ClearKn(self);
+    }
+
+    internal static unsafe FixedBlock24I* ResetKn(FixedBlock24I* self)
+    {
+        ConstructLz((WideNativeRecord40*)self);
+        return self;
+    }
+
+    internal static unsafe void DestroyKq(FixedBlock24G* self)
+    {
+        ClearKq(self);
+    }
+
+    internal static unsafe void DestroyJo(FixedBlock24N* self)
+    {
+        ClearJo(self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsImNotEqual(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right)
+    {
+        bool result = !IsImEqual(self, _Right);
+        return result;
+    }
+
+    internal static unsafe Edge3D* GetEdgeFromIm(NarrowNativeRecord18* self)
+    {
+        Edge3D* result = CloneEdge3D(DerefIm(self));
+        return result;
+    }
+
+    internal static unsafe ulong GetJlCount(EdgeVector* self)
+    {
+        ulong result = (ulong)((*(long*)GetEdgeLast((WideNativeRecord18*)self) - (*(long*)GetEdgeStorage((WideNativeRecord18*)self))) / 56L);
+        return result;
+    }
+
+    internal static unsafe NarrowNativeRecord18* GetJlBegin(EdgeVector* self, NarrowNativeRecord18* iterator)
+    {
+        InitIm(iterator, *GetEdgeLast((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
+        return iterator;
+    }
+
+    internal static unsafe NarrowNativeRecord18* GetJlEnd(EdgeVector* self, NarrowNativeRecord18* iterator)
+    {
+        InitIm(iterator, *GetEdgeStorage((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
+        return iterator;
+    }
+
+    internal static unsafe void DestroyJl(EdgeVector* self)
+    {
+        TidyJl(self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsIiNotEqual(NarrowNativeRecord29* self, NarrowNativeRecord29* _Right)
+    {
+        bool result = !IsIiEqual(self, _Right);
+        return result;
+    }
+
+    internal static unsafe Poly3D* GetPolyFromIi(NarrowNativeRecord29* self)
+    {
+        Poly3D* result = ClonePoly3D(DerefIi(self));
+        return result;
+    }
+
+    internal static unsafe Poly3D* GetJkAt(PolyVector* self, ulong _Pos)
+    {
+        Poly3D* result = (Poly3D*)((*(long*)GetPolyFirstAlt((WideNativeRecord31*)self)) + ((long)_Pos * 152L));
+        return result;
+    }
+
+    internal static unsafe ulong GetJkCount(PolyVector* self)
+    {
+        ulong result = (ulong)((*(long*)GetPolyLast((WideNativeRecord31*)self) - (*(long*)GetPolyFirst((WideNativeRecord31*)self))) / 152L);
+        return result;
+    }
+
+    internal static unsafe NarrowNativeRecord29* GetJkBegin(PolyVector* self, NarrowNativeRecord29* iterator)
+    {
+        InitIi(iterator, *GetPolyLast((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
+        return iterator;
+    }
+
+    internal static unsafe NarrowNativeRecord29* GetJkEnd(PolyVector* self, NarrowNativeRecord29* iterator)
+    {
+        InitIi(iterator, *GetPolyFirst((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
+        return iterator;
+    }
+
+    internal static unsafe void DestroyJk(PolyVector* self)
+    {
+        TidyJk(self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsItNotEqual(NarrowNativeRecord27* self, NarrowNativeRecord27* _Right)
+    {
+        bool result = !IsItEqual(self, _Right);
+        return result;
+    }
+
+    internal static unsafe Path3D* GetPathFromIt(NarrowNativeRecord27* self)
+    {
+        Path3D* result = ClonePath3D(DerefIt(self));
+        return result;
+    }
+
+    internal static unsafe void DestroyJh(PathVector* self)
+    {
+        OrphanPaths((WideNativeRecord28*)self);
+        DestroyPathRange(self, *GetPathFirstAlt((WideNativeRecord28*)self), *GetPathLastAlt((WideNativeRecord28*)self));
+        *(long*)GetPathLastAlt((WideNativeRecord28*)self) = *(long*)GetPathFirstAlt((WideNativeRecord28*)self);
+    }
+
+    internal static unsafe Path3D* GetJhAt(PathVector* self, ulong _Pos)
+    {
+        Path3D* result = (Path3D*)((*(long*)GetPathFirstAlt((WideNativeRecord28*)self)) + ((long)_Pos * 88L));
+        return result;
+    }
+
+    internal static unsafe ulong GetJhCount(PathVector* self)
+    {
+        ulong result = (ulong)((*(long*)GetPathLast((WideNativeRecord28*)self) - (*(long*)GetPathFirst((WideNativeRecord28*)self))) / 88L);
+        return result;
+    }
+
+    internal static unsafe NarrowNativeRecord27* GetJhBegin(PathVector* self, NarrowNativeRecord27* iterator)
+    {
+        InitIt(iterator, *GetPathLast((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
+        return iterator;
+    }
+
+    internal static unsafe NarrowNativeRecord27* GetJhEnd(PathVector* self, NarrowNativeRecord27* iterator)
+    {
+        InitIt(iterator, *GetPathFirst((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
+        return iterator;
+    }
+
+    internal static unsafe void ClearJh(PathVector* self)
+    {
+        TidyJh(self);
+    }
+
+    internal static unsafe PathVector* ResetJh(PathVector* self)
+    {
+        ConstructPathVector((WideNativeRecord28*)self);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsIgNotEqual(NarrowNativeRecord28* self, NarrowNativeRecord28* _Right)
+    {
+        bool result = !IsIgEqual(self, _Right);
+        return result;
+    }
+
+    internal static unsafe Point3DBT* GetPointFromIg(NarrowNativeRecord28* self)
+    {
+        Point3DBT* result = ClonePoint3D(DerefIg(self));
+        return result;
+    }
+
+    internal static unsafe void DestroyJi(PointVector* self)
+    {
+        OrphanPoints((WideNativeRecord30*)self);
+        DestroyPointRange(self, *GetPointFirstAlt((WideNativeRecord30*)self), *GetPointLastAlt((WideNativeRecord30*)self));
+        *(long*)GetPointLastAlt((WideNativeRecord30*)self) = *(long*)GetPointFirstAlt((WideNativeRecord30*)self);
+    }
+
+    internal static unsafe Point3DBT* GetJiAt(PointVector* self, ulong _Pos)
+    {
+        Point3DBT* result = (Point3DBT*)((*(long*)GetPointFirstAlt((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
+        return result;
+    }
+
+    internal static unsafe Point3DBT* GetJiAtAlt(PointVector* self, ulong _Pos)
+    {
+        Point3DBT* result = (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
+        return result;
+    }
+
+    internal static unsafe ulong GetJiCount(PointVector* self)
+    {
+        ulong result = (ulong)((*(long*)GetPointLast((WideNativeRecord30*)self) - (*(long*)GetPointFirst((WideNativeRecord30*)self))) / 24L);
+        return result;
+    }
+
+    internal static unsafe NarrowNativeRecord28* GetJiBegin(PointVector* self, NarrowNativeRecord28* iterator)
+    {
+        InitIg(iterator, *GetPointLast((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
+        return iterator;
+    }
+
+    internal static unsafe NarrowNativeRecord28* GetJiEnd(PointVector* self, NarrowNativeRecord28* iterator)
+    {
+        InitIg(iterator, *GetPointFirst((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
+        return iterator;
+    }
+
+    internal static unsafe void ClearJi(PointVector* self)
+    {
+        TidyJi(self);
+    }
+
+    internal static unsafe PointVector* AssignJi(PointVector* self, PointVector* _Right)
+    {
+        AssignPointAllocator((WideNativeRecord30*)self, SelectAllocatorOnCopy(GetPointAllocatorAlt((WideNativeRecord30*)_Right)));
+        AllocatorTag tag = default(AllocatorTag);
+        AssignPointRange(self, GetPointRange(_Right), tag);
+        return self;
+    }
+
+    internal static unsafe PointVector* ResetJi(PointVector* self)
+    {
+        ConstructPointVector((WideNativeRecord30*)self);
+        return self;
+    }
+
+    internal static unsafe CrElement* AssignCr(CrElement* self, CrElement* _Right)
+    {
+        if ((nint)self != (nint)_Right)
+        {
+            CompareAllocators(GetCrAllocatorAlt((RangeIteratorBase*)self), GetCrAllocator((RangeIteratorBase*)_Right));
+            CopyCrContents(self, _Right);
+        }
+        CrElement* result = self;
+        return result;
+    }
+
+    internal static unsafe sbyte* GetStringPointer(ConstPointerHolder* self)
+    {
+        sbyte* result = GetStringData((AppendResult*)self);
+        return result;
+    }
+
+    internal static unsafe ConstPointerHolder* AssignStringFromCStr(ConstPointerHolder* self, sbyte* _Ptr)
+    {
+        ConstPointerHolder* result = AssignStringFromCStr(self, _Ptr, GetCStringLength(_Ptr));
+        return result;
+    }
+
+    internal static unsafe ConstPointerHolder* AssignString(ConstPointerHolder* self, ConstPointerHolder* _Right)
+    {
+        if ((nint)self != (nint)_Right)
+        {
+            CompareStringAllocators(GetStringAllocView((AppendResult*)self), GetStringProxy((AppendResult*)_Right));
+            CopyStringContents(self, _Right);
+        }
+        ConstPointerHolder* result = self;
+        return result;
+    }
+
+    internal static unsafe ValueWrapper* PassThroughAllocator(ValueWrapper* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroyDw(RangeIteratorBase* self)
+    {
+        DestroyEa((RangeIteratorLayer*)self);
+    }
+
+    internal static unsafe void DestroyEa(RangeIteratorLayer* self)
+    {
+        DestroyEe((ContainerHandle*)self);
+    }
+
+    internal static unsafe void DestroyEe(ContainerHandle* self)
+    {
+        DestroyContainerBxty((ContainerHandle._Bxty*)self);
+    }
+
+    internal static unsafe Point3DBT* ClonePoint3D(Point3DBT* _Val)
+    {
+        Point3DBT* result = AddressOfPoint(_Val);
+        return result;
+    }
+
+    internal static unsafe Path3D* ClonePath3D(Path3D* _Val)
+    {
+        Path3D* result = AddressOfPath(_Val);
+        return result;
+    }
+
+    internal static unsafe Poly3D* ClonePoly3D(Poly3D* _Val)
+    {
+        Poly3D* result = AddressOfPoly(_Val);
+        return result;
+    }
+
+    internal static unsafe Edge3D* CloneEdge3D(Edge3D* _Val)
+    {
+        Edge3D* result = AddressOfEdge(_Val);
+        return result;
+    }
+
+    internal static unsafe WideNativeRecord41* ConstructLy(WideNativeRecord41* self)
+    {
+        _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
+        ConstructVectorPairJ((VectorPairBase*)self, tag);
+        return self;
+    }
+
+    internal static unsafe void ClearKm(FixedBlock24J* self)
+    {
+        if (0 != (*(long*)GetKmFirst((WideNativeRecord41*)self)))
+        {
+            OrphanKmIterators((WideNativeRecord41*)self);
+            DestroyKmRange(self, *GetKmFirst((WideNativeRecord41*)self), *GetKmLast((WideNativeRecord41*)self));
+            DeallocateKm(GetKmAllocator((WideNativeRecord41*)self), *GetKmFirst((WideNativeRecord41*)self), (ulong)((*(long*)GetKmEnd((WideNativeRecord41*)self) - (*(long*)GetKmFirst((WideNativeRecord41*)self))) / 72L));
+            *(long*)GetKmFirst((WideNativeRecord41*)self) = 0L;
+            *(long*)GetKmLast((WideNativeRecord41*)self) = 0L;
+            *(long*)GetKmEnd((WideNativeRecord41*)self) = 0L;
+        }
+    }
+
+    internal static unsafe TACSubPath** GetSubPathStorage(WideNativeRecord40* self)
+    {
+        TACSubPath** result = (TACSubPath**)GetSubPathPair(self);
+        return result;
+    }
+
+    internal static unsafe void ResetSubPathStorage(WideNativeRecord40* self)
+    {
+        ResetContainerBase0((_Container_base0*)GetSubPathPair(self));
+    }
+
+    internal static unsafe WideNativeRecord40* ConstructLz(WideNativeRecord40* self)
+    {
+        _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
+        ConstructSubPathBase((SubPathBase*)self, tag);
+        return self;
+    }
+
+    internal static unsafe void ClearKn(FixedBlock24I* self)
+    {
+        if (0 != (*(long*)GetSubPathStorage((WideNativeRecord40*)self)))
+        {
+            ResetSubPathStorage((WideNativeRecord40*)self);
+            DestroySubPathRange(self, *GetSubPathStorage((WideNativeRecord40*)self), *GetSubPathLast((WideNativeRecord40*)self));
+            DeallocateSubPaths(GetSubPathAllocator((WideNativeRecord40*)self), *GetSubPathStorage((WideNativeRecord40*)self), (ulong)((*(long*)GetSubPathEnd((WideNativeRecord40*)self) - (*(long*)GetSubPathStorage((WideNativeRecord40*)self))) >> 5));
+            *(long*)GetSubPathStorage((WideNativeRecord40*)self) = 0L;
+            *(long*)GetSubPathLast((WideNativeRecord40*)self) = 0L;
+            *(long*)GetSubPathEnd((WideNativeRecord40*)self) = 0L;
+        }
+    }
+
+    internal static unsafe void DestroySubPathRange(FixedBlock24I* self, TACSubPath* _First, TACSubPath* _Last)
+    {
+        DestroySubPathElements(_First, _Last, GetSubPathAllocator((WideNativeRecord40*)self));
+    }
+
+    internal static unsafe TACPathSegment** GetPathSegmentStorage(WideNativeRecord38* self)
+    {
+        TACPathSegment** result = (TACPathSegment**)GetPathSegmentPair(self);
+        return result;
+    }
+
+    internal static unsafe PathSegmentAllocator* GetPathSegmentAlloc(WideNativeRecord38* self)
+    {
+        PathSegmentAllocator* result = GetSegmentBaseAllocator((SegmentBase*)self);
+        return result;
+    }
+
+    internal static unsafe void ClearKq(FixedBlock24G* self)
+    {
+        if (0 != (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self)))
+        {
+            OrphanPathSegments((WideNativeRecord38*)self);
+            DestroyPathSegmentRange(self, *GetPathSegmentStorage((WideNativeRecord38*)self), *GetPathSegmentLast((WideNativeRecord38*)self));
+            DeallocatePathSegments(GetPathSegmentAlloc((WideNativeRecord38*)self), *GetPathSegmentStorage((WideNativeRecord38*)self), (ulong)((*(long*)GetPathSegmentEnd((WideNativeRecord38*)self) - (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self))) / 40L));
+            *(long*)GetPathSegmentStorage((WideNativeRecord38*)self) = 0L;
+            *(long*)GetPathSegmentLast((WideNativeRecord38*)self) = 0L;
+            *(long*)GetPathSegmentEnd((WideNativeRecord38*)self) = 0L;
+        }
+    }
+
+    internal static unsafe void DestroyMf(SharedPointerStorage* self)
+    {
+        ReleaseStoredPointer(self, *GetStoredPointer(self));
+    }
+
+    internal static unsafe SharedPointer* ConstructKr(SharedPointer* self, PairIterator* _Parg)
+    {
+        ConstructSharedPointerStorage((SharedPointerStorage*)self, _Parg);
+        return self;
+    }
+
+    internal static unsafe double** GetDoubleStorage(WideNativeRecord45* self)
+    {
+        double** result = (double**)GetDoublePair(self);
+        return result;
+    }
+
+    internal static unsafe DoubleAllocator* GetDoubleAlloc(WideNativeRecord45* self)
+    {
+        DoubleAllocator* result = GetDoubleBaseAllocator((DoubleVectorBase*)self);
+        return result;
+    }
+
+    internal static unsafe void ClearJo(FixedBlock24N* self)
+    {
+        if (0 != (*(long*)GetDoubleStorage((WideNativeRecord45*)self)))
+        {
+            OrphanDoubles((WideNativeRecord45*)self);
+            DestroyDoubleRange(self, *GetDoubleStorage((WideNativeRecord45*)self), *GetDoubleLast((WideNativeRecord45*)self));
+            DeallocateDoubles(GetDoubleAlloc((WideNativeRecord45*)self), *GetDoubleStorage((WideNativeRecord45*)self), (ulong)((*(long*)GetDoubleEnd((WideNativeRecord45*)self) - (*(long*)GetDoubleStorage((WideNativeRecord45*)self))) >> 3));
+            *(long*)GetDoubleStorage((WideNativeRecord45*)self) = 0L;
+            *(long*)GetDoubleLast((WideNativeRecord45*)self) = 0L;
+            *(long*)GetDoubleEnd((WideNativeRecord45*)self) = 0L;
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsImEqual(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right)
+    {
+        VerifyImCompatible(self, _Right);
+        return *(long*)self == *(long*)_Right;
+    }
+
+    internal static unsafe NarrowNativeRecord18* IncrementIm(NarrowNativeRecord18* self)
+    {
+        *(long*)self += 56L;
+        return self;
+    }
+
+    internal static unsafe Edge3D* DerefIm(NarrowNativeRecord18* self)
+    {
+        Edge3D* result = *(Edge3D**)self;
+        return result;
+    }
+
+    internal static unsafe NarrowNativeRecord18* InitIm(NarrowNativeRecord18* self, Edge3D* _Parg, _Container_base0* _Pvector)
+    {
+        *(Edge3D**)self = _Parg;
+        SetIteratorBase0((_Iterator_base0*)self, _Pvector);
+        return self;
+    }
+
+    internal static unsafe Edge3D** GetEdgeStorage(WideNativeRecord18* self)
+    {
+        Edge3D** result = (Edge3D**)GetEdgeAlloc(self);
+        return result;
+    }
+
+    internal static unsafe Edge3D** GetEdgeStorageAlt(WideNativeRecord18* self)
+    {
+        Edge3D** result = (Edge3D**)GetEdgeAllocAlt(self);
+        return result;
+    }
+
+    internal static unsafe EdgeVectorData* GetEdgeAlloc(WideNativeRecord18* self)
+    {
+        EdgeVectorData* result = GetEdgeVectorData((EdgeVectorBase*)self);
+        return result;
+    }
+
+    internal static unsafe EdgeVectorData* GetEdgeAllocAlt(WideNativeRecord18* self)
+    {
+        EdgeVectorData* result = GetEdgeVectorDataAlt((EdgeVectorBase*)self);
+        return result;
+    }
+
+    internal static unsafe EdgeAllocator* GetEdgeHeadNode(WideNativeRecord18* self)
+    {
+        EdgeAllocator* result = GetEdgeVectorAllocator((EdgeVectorBase*)self);
+        return result;
+    }
+}
