@@ -10,6 +10,7 @@
  * first eight bytes.
  */
 using System.Runtime.CompilerServices;
+using std;
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
@@ -958,7 +959,7 @@ internal unsafe partial class Module1
     internal static unsafe CharProxy* AssignStringAllocator(CharProxy* self, std.et* _Right)
     {
         // Assigns through AssignEt and returns self.
-        AssignEt((std.et*)self, ReturnCharAllocatorArg(_Right));
+        AssignEt((StatelessTypeT*)self, (StatelessTypeT*)ReturnCharAllocatorArg(_Right));
         return self;
     }
 

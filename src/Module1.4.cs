@@ -181,14 +181,14 @@ internal partial class Module1
 
     internal static unsafe void PostInitDialogBase(CMaterialDetailDialog* a)
     {
-        adzt((CDialog*)a);
+        InitDialogBase((CDialog*)a);
     }
 
     internal static unsafe int CreateDialogFromId(CMaterialDetailDialog* a, uint nIDTemplate, CWnd* pParentWnd)
     {
         int num;
         var ptr = (char*)(nIDTemplate & 65535u);
-        num = (int)acjo((CDialog*)a, ptr, pParentWnd);
+        num = (int)CreateDialogBase((CDialog*)a, ptr, pParentWnd);
         return num;
     }
 
@@ -288,16 +288,16 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe EventHandlerHelperMaterial GetMaterialHelperFromHandle(bhu* a)
+    internal static unsafe MaterialListDialogEventHandlerHelper GetMaterialHelperFromHandle(bhu* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
-        return (EventHandlerHelperMaterial)handle.Target;
+        return (MaterialListDialogEventHandlerHelper)handle.Target;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe bhu* SetMaterialHelperHandle(bhu* a, EventHandlerHelperMaterial t)
+    internal static unsafe bhu* SetMaterialHelperHandle(bhu* a, MaterialListDialogEventHandlerHelper t)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;

@@ -15,7 +15,7 @@ using System;
 /// Holds no fields of its own; every method gets the native object through `self` and reinterprets
 /// that address, so each cast here assumes the target record starts with the layout being read.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
   /// <summary>
   /// Reads the first 8 bytes at self as the stored handle address and returns true only when that
@@ -1097,16 +1097,10 @@ internal class Module1
   /// <summary>
   /// Native cdecl import called by every Replace method on a non-null incoming pointer.
   /// </summary>
-  [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-  [System.Security.SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void keep(CNOI_BaseRefCount* pointer);
+  internal static unsafe partial void keep(CNOI_BaseRefCount* pointer);
 
   /// <summary>
   /// Native cdecl import called by every Replace method on the non-null pointer being replaced.
   /// </summary>
-  [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-  [System.Security.SuppressUnmanagedCodeSecurity]
-  internal static extern unsafe void keep2(CNOI_BaseRefCount* pointer);
+  internal static unsafe partial void keep2(CNOI_BaseRefCount* pointer);
 }

@@ -676,7 +676,7 @@ internal partial class Module1
     }
     internal static unsafe void DeallocateParams(std.AllocatorHandle* self, TSimpleSelectDialogParam* _Ptr, ulong _Count)
     {
-        DeallocateBytes((void*)_Ptr, _Count, 72ul);
+        tyc((void*)_Ptr, _Count, 72ul);
         return;
     }
     internal static unsafe std.CompositeIteratorBase* CastToCompositeBase(std.CompositeIteratorBase2* self)
@@ -717,7 +717,7 @@ internal partial class Module1
     }
     internal static unsafe TSimpleSelectDialogParam* AllocateRaw(std.AllocatorHandle* self, ulong _Count)
     {
-        return (TSimpleSelectDialogParam*)AllocateBytes(_Count, 72ul, true);
+        return (TSimpleSelectDialogParam*)tyb(_Count, 72ul, true);
     }
     internal static unsafe ulong GetMaxSizeFromAllocator(std.AllocatorHandle* _Al)
     {

@@ -160,7 +160,7 @@ internal partial class Module1
     {
         CDBAccess* _Retval;
 
-        _Retval = GetDatabaseAccess();
+        _Retval = adjh();
 
         return _Retval;
     }
@@ -398,7 +398,7 @@ internal partial class Module1
     {
         CDBAccess* _Retval;
 
-        _Retval = GetDatabaseAccess();
+        _Retval = adjh();
 
         return _Retval;
     }

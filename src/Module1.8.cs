@@ -1,3 +1,4 @@
+using std;
 internal partial class Module1 {
     internal static unsafe void* DestroyBuildingMaterialStructDefinition(BuildingMaterialStructDefinition* self, uint flags) { aajb(self); if ((flags & 1u) != 0u) { delete(self, 648ul); }; return self; }
     internal static unsafe void* DestroyFreeAttribute(FreeAttribute* self, uint flags) { acfe(self); if ((flags & 1u) != 0u) { delete(self, 168ul); }; return self; }
@@ -91,12 +92,12 @@ internal partial class Module1 {
     internal static unsafe void ConstructTyAt(std.tx* _Al, std.ty* _Ptr, std.ty* source) { acjk(_Al, _Ptr, ForwardTy(source)); }
     internal static unsafe std._One_then_variadic_args_t* ForwardArgsTag(std._One_then_variadic_args_t* _Arg) { var result = _Arg; return result; }
     internal static unsafe int CompareStrings(ConstPointerHolder* self, ConstPointerHolder* _Right) { var result = xgx(GetStringData((AppendResult*)self), (ulong)(*(long*)tzg((AppendResult*)self)), GetStringData((AppendResult*)_Right), (ulong)(*(long*)tzg((AppendResult*)_Right))); return result; }
-    internal static unsafe int CreateDialogFromTemplate(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd) { var result = acjo(dialog, (ulong)(ushort)nIDTemplate, pParentWnd); return result; }
+    internal static unsafe int CreateDialogFromTemplate(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd) { var result = CreateDialogBase(dialog, (char*)(ushort)nIDTemplate, pParentWnd); return result; }
     internal static unsafe int LoadBitmapResource(CBitmap* bitmap, uint nIDResource) { var result = aejo((CGdiObject*)bitmap, (void*)LoadBitmapW(AfxFindResourceHandle((ulong)(ushort)nIDResource, 2), (ulong)(ushort)nIDResource)); return result; }
     internal static unsafe CObject* GetObjectSelf(CObject* self) { return self; }
     internal static unsafe void DestroyObject(CObject* self) { }
     internal static unsafe long ForwardWindowMessage(CWnd* window, uint message, ulong wParam, long lParam) { var result = acjy(window, message, wParam, lParam); return result; }
-    internal static unsafe void HandleCommand(CWnd* window, uint nID, long lParam) { adzq(window); }
+    internal static unsafe void HandleCommand(CWnd* window, uint nID, long lParam) { DefaultOnCreate(window); }
     internal static unsafe int ShowMessageBox(CWnd* window, char* lpszText, char* lpszCaption, uint nType) { var result = aekf(window, lpszText, lpszCaption, nType); return result; }
     internal static int GetQuadrant(double pX, double pY, double c_x, double c_y) { var quadrant = 1; if (pX < c_x) { if (pY < c_y) { quadrant = 3; } else { quadrant = 2; }; } else { if (pY < c_y) { quadrant = 4; } else { quadrant = 1; }; }; var result = quadrant; return result; }
     internal static double AdjustAngleForQuadrant(double angle, int quadrant) { var adjusted = angle; if (quadrant == 2 || quadrant == 4) { adjusted = 1.570796326795 * quadrant - angle; } else if (quadrant == 3) { adjusted = angle + 1.570796326795 * (quadrant - 1); }; var result = adjusted; return result; }
@@ -118,7 +119,7 @@ internal partial class Module1 {
     internal static unsafe ulong GetSubPathCount(FixedBlock24I* subPaths) { var result = (ulong)(*(long*)aijc((WideNativeRecord40*)subPaths) - *(long*)GetSubPathBegin((WideNativeRecord40*)subPaths) >> 5); return result; }
     internal static unsafe TACPathSegment* GetSegmentAt(FixedBlock24G* segments, ulong _Pos) { var result = (TACPathSegment*)(*(long*)GetSegmentBegin((WideNativeRecord38*)segments) + (long)(_Pos * 40)); return result; }
     internal static unsafe ulong GetSegmentCount(FixedBlock24G* segments) { var result = (ulong)((*(long*)aije((WideNativeRecord38*)segments) - *(long*)GetSegmentBegin((WideNativeRecord38*)segments)) / 40); return result; }
-    internal static unsafe Point3DBT* GetPointAtChecked(std.ji* points, ulong _Pos) { if (GetJiCount(points) <= _Pos) { acqr(points); }; var result = (Point3DBT*)(*(long*)ujf((WideNativeRecord30*)points) + (long)(_Pos * 24)); return result; }
+    internal static unsafe Point3DBT* GetPointAtChecked(std.ji* points, ulong _Pos) { if (GetJiCount((PointVector*)points) <= _Pos) { acqr(points); }; var result = (Point3DBT*)(*(long*)ujf((WideNativeRecord30*)points) + (long)(_Pos * 24)); return result; }
     internal static unsafe void ReleaseBva(bva* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     internal static unsafe void ReleaseBvb(RefHandleBvb* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -289,7 +289,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateBytes(ValueWrapper* self, sbyte* _Ptr, ulong _Count)
     {
-        FreeMemory(_Ptr, _Count, 1uL);
+        tyc(_Ptr, _Count, 1uL);
     }
 
     [SpecialName]
@@ -318,7 +318,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* AllocateBytes(ValueWrapper* self, ulong _Count)
     {
-        sbyte* result = (sbyte*)AllocateMemory(_Count, 1uL, true);
+        sbyte* result = (sbyte*)tyb(_Count, 1uL, true);
         return result;
     }
 

@@ -1,0 +1,562 @@
+// Native records of the add-on itself and of the libraries compiled into it (std, boost, Json, TinyXML).
+// Each is only an address to the code, which reads and writes its fields through raw offsets.
+
+internal struct Addon { }
+internal struct AddonCustomDataHandler { }
+internal struct AllocHandleBase { }
+internal struct BasisArc2DHandle { }
+internal struct BasisLine2DHandle { }
+internal struct BitmapImageHandle { }
+internal struct BorderHandle { }
+internal struct BoundaryCondition { }
+internal struct BufferHandle { }
+internal struct BuildingMaterialStruct { }
+internal struct BuildingMaterialStructDefinition { }
+internal struct CAllplanDocumentCreator { }
+internal struct CMaterialDetailDialog { }
+internal struct CMaterialListDialog { }
+internal struct CSandwichSelectionDialog { }
+internal struct CSimpleSelectDialog { }
+internal struct CheckBoxHandle { }
+internal struct ColorStruct { }
+internal struct CompositeRecord { }
+internal struct CompositeStruct { }
+internal struct CompositeStructDefinition { }
+internal struct CompositeStructWrapper { }
+internal struct CountAccessor { }
+internal struct DoubleAllocator { }
+internal struct DoubleVectorBase { }
+internal struct Edge3D { }
+internal struct EdgeAllocator { }
+internal struct EdgeVector { }
+internal struct EdgeVectorBase { }
+internal struct EdgeVectorData { }
+internal struct EditBoxHandle { }
+internal struct ElementPointer { }
+internal struct EventHandlerHandle { }
+internal struct FaceStyleTreeHandle { }
+internal struct FillStruct { }
+internal struct FillingComboBoxHandle { }
+internal struct FixedBlock24G { }
+internal struct FixedBlock24I { }
+internal struct FixedBlock24J { }
+internal struct FixedBlock24L { }
+internal struct FixedBlock24N { }
+internal struct FixedBlock24Y { }
+internal struct FreeAttribute { }
+internal struct FreeAttributeDef { }
+internal struct FreeAttributeNode { }
+internal struct FreeAttributeStorage { }
+internal struct HelperHandle { }
+internal struct ImageAttributesStruct { }
+internal struct ImageHandle { }
+internal struct LabelHandle { }
+internal struct ListOfPairsBase { }
+internal struct MaterialHandle { }
+internal struct MaterialStruct { }
+internal struct NarrowNativeRecord18 { }
+internal struct NarrowNativeRecord27 { }
+internal struct NarrowNativeRecord28 { }
+internal struct NarrowNativeRecord29 { }
+internal struct NativeReference { }
+internal struct ObjectStorage { }
+internal struct PairAllocatorRef { }
+internal struct PairIterator { }
+internal struct PairList { }
+internal struct PairRep { }
+internal struct PairRepBase { }
+internal struct Path3D { }
+internal struct PathSegmentAllocator { }
+internal struct PathVector { }
+internal struct PatternComboBoxHandle { }
+internal struct PatternStyleHandle { }
+internal struct Point3DBT { }
+internal struct PointHandle { }
+internal struct PointVector { }
+internal struct Poly3D { }
+internal struct PolyVector { }
+internal struct Polyhedron3DHandle { }
+internal struct RangeIteratorLayer { }
+internal struct RefHandleBvb { }
+internal struct RefHandleBvc { }
+internal struct RefHandleBvd { }
+internal struct RefHandleBve { }
+internal struct RefHandleBvg { }
+internal struct RefHandleBvh { }
+internal struct RefHandleBvj { }
+internal struct RefHandleBvk { }
+internal struct RefHandleBvl { }
+internal struct RefHandleBvm { }
+internal struct RefHandleBvo { }
+internal struct RefHandleBvp { }
+internal struct RefHandleBvq { }
+internal struct RefHandleBvr { }
+internal struct RefHandleBvs { }
+internal struct RefHandleBvt { }
+internal struct RefHandleBvu { }
+internal struct RefHandleBvv { }
+internal struct RefHandleBvw { }
+internal struct SandwichAnchor { }
+internal struct SandwichEventHandle { }
+internal struct SandwichStorage { }
+internal struct SegmentBase { }
+internal struct SegmentBlock { }
+internal struct SharedPointer { }
+internal struct SharedPointerHolder { }
+internal struct SharedPointerStorage { }
+internal struct SkinFaceLineStorage { }
+internal struct SkinFaceLineStruct { }
+internal struct SkinListStorage { }
+internal struct SkinStruct { }
+internal struct StatelessTypeF { }
+internal struct StatelessTypeQ { }
+internal struct StatelessTypeT { }
+internal struct StatusHandler { }
+internal struct StringHandle { }
+internal struct SubPathBase { }
+internal struct SubPathBlock { }
+internal struct TMaterialDetailPaneControls { }
+internal struct TPatternData { }
+internal struct TSimpleSelectDialogParam { }
+internal struct TTextureImageInfo { }
+internal struct ThermalCondition { }
+internal struct TiXmlComment { }
+internal struct TiXmlDeclaration { }
+internal struct TiXmlDocument { }
+internal struct TiXmlElement { }
+internal struct TiXmlHandle { }
+internal struct TiXmlNode { }
+internal struct TiXmlString { }
+internal struct TiXmlText { }
+internal struct TiXmlUnknown { }
+internal struct TriangleVector { }
+internal struct VectorPairBase { }
+internal struct WideNativeRecord07 { }
+internal struct WideNativeRecord09 { }
+internal struct WideNativeRecord18 { }
+internal struct WideNativeRecord28 { }
+internal struct WideNativeRecord30 { }
+internal struct WideNativeRecord31 { }
+internal struct WideNativeRecord38 { }
+internal struct WideNativeRecord40 { }
+internal struct WideNativeRecord41 { }
+internal struct WideNativeRecord45 { }
+internal struct WideNativeRecord56 { }
+internal struct _Container_base12 { }
+internal struct _Container_proxy { }
+internal struct _Iterator_base12 { }
+internal struct _System_error { }
+internal struct bad_cast { }
+internal struct bgw { }
+internal struct bgy { }
+internal struct bha { }
+internal struct bhc { }
+internal struct bhd { }
+internal struct bhe { }
+internal struct bhg { }
+internal struct bhk { }
+internal struct bhs { }
+internal struct bht { }
+internal struct bhu { }
+internal struct bhv { }
+internal struct bhw { }
+internal struct bhx { }
+internal struct big { }
+internal struct bih { }
+internal struct bij { }
+internal struct bik { }
+internal struct bil { }
+internal struct bir { }
+internal struct bis { }
+internal struct bit { }
+internal struct biw { }
+internal struct bix { }
+internal struct biz { }
+internal struct bja { }
+internal struct bjb { }
+internal struct bje { }
+internal struct bjf { }
+internal struct bjk { }
+internal struct bjt { }
+internal struct bju { }
+internal struct bjv { }
+internal struct bjx { }
+internal struct bkb { }
+internal struct bkc { }
+internal struct bkd { }
+internal struct bkh { }
+internal struct bto { }
+internal struct bva { }
+internal struct exception { }
+internal struct exception_ptr { }
+internal struct runtime_error { }
+internal struct system_error { }
+internal struct type_info { }
+
+namespace Json
+{
+    internal struct Value { }
+    internal struct ValueConstIterator { }
+    internal struct ValueIteratorBase { }
+}
+
+namespace boost
+{
+    internal struct ExceptionTraits { }
+    internal struct aaj { }
+    internal struct aak { }
+    internal struct aal { }
+    internal struct abf { }
+}
+
+namespace boost.detail
+{
+    internal struct app { }
+    internal struct aqd { }
+    internal struct aqe { }
+    internal struct sp_any_pointer { }
+    internal struct sp_counted_base { }
+}
+
+namespace boost.exception_detail
+{
+    internal struct error_info_base { }
+    internal struct type_info_ { }
+    internal struct yp { }
+    internal struct yq { }
+}
+
+namespace std
+{
+    internal struct AllocatorBase { }
+    internal struct AllocatorBov { }
+    internal struct AllocatorBox { }
+    internal struct AllocatorCoreBase { }
+    internal struct AllocatorHandle { }
+    internal struct AllocatorTag { }
+    internal struct AppendResult { }
+    internal struct AppendSource
+    {
+        internal struct _Bxty { }
+    }
+    internal struct AppendTarget { }
+    internal struct AppendTargetBase { }
+    internal struct BoundaryConditionBase { }
+    internal struct BoundaryConditionReleaser { }
+    internal struct BuildingIteratorBase2 { }
+    internal struct BuildingVectorProxy { }
+    internal struct BuildingVectorRange { }
+    internal struct CharProxy { }
+    internal struct CompositeIteratorBase { }
+    internal struct CompositeIteratorBase2 { }
+    internal struct CompositeVectorRange { }
+    internal struct ConstPointerHolder { }
+    internal struct ContainerBase { }
+    internal struct ContainerHandle
+    {
+        internal struct _Bxty { }
+    }
+    internal struct CrElement { }
+    internal struct ElementBuffer { }
+    internal struct EntryRange { }
+    internal struct EntryResult { }
+    internal struct FillIteratorBase { }
+    internal struct FillIteratorBase2 { }
+    internal struct FillVectorRange { }
+    internal struct FixedBlock24D { }
+    internal struct FixedBlock24E { }
+    internal struct FixedBlock24K { }
+    internal struct FixedBlock24O { }
+    internal struct FixedBlock24Q { }
+    internal struct FixedBlock24U { }
+    internal struct FixedBlock24X { }
+    internal struct FreeAttributeBase { }
+    internal struct FreeAttributeCore { }
+    internal struct FreeAttributeSet { }
+    internal struct IteratorTag { }
+    internal struct ListContainerBase { }
+    internal struct ListContainerCore { }
+    internal struct ListHeaderBase { }
+    internal struct ListIteratorBase { }
+    internal struct ListIteratorState { }
+    internal struct ListNode { }
+    internal struct ListNodeAllocator { }
+    internal struct ListNodeAllocatorBase { }
+    internal struct ListValueArg { }
+    internal struct MapBase { }
+    internal struct MaterialCore { }
+    internal struct MaterialMap { }
+    internal struct MaterialRange { }
+    internal struct NarrowNativeRecord01 { }
+    internal struct NarrowNativeRecord02 { }
+    internal struct NarrowNativeRecord03 { }
+    internal struct NarrowNativeRecord04 { }
+    internal struct NarrowNativeRecord08 { }
+    internal struct NarrowNativeRecord09 { }
+    internal struct NarrowNativeRecord10 { }
+    internal struct NarrowNativeRecord11 { }
+    internal struct NarrowNativeRecord12 { }
+    internal struct NarrowNativeRecord13 { }
+    internal struct NarrowNativeRecord14 { }
+    internal struct NarrowNativeRecord15 { }
+    internal struct NarrowNativeRecord16 { }
+    internal struct NarrowNativeRecord17 { }
+    internal struct NarrowNativeRecord19 { }
+    internal struct NarrowNativeRecord20 { }
+    internal struct NarrowNativeRecord21 { }
+    internal struct NarrowNativeRecord26 { }
+    internal struct NarrowNativeRecord39 { }
+    internal struct NarrowNativeRecord44 { }
+    internal struct NarrowNativeRecord46 { }
+    internal struct NarrowNativeRecord63 { }
+    internal struct NodeBase { }
+    internal struct NodeStorage { }
+    internal struct ObjectArrayRep { }
+    internal struct ObserverSlot { }
+    internal struct PairMap { }
+    internal struct ParamAllocatorBase { }
+    internal struct ParamStorage { }
+    internal struct ParamVectorCore { }
+    internal struct Point2DTraits { }
+    internal struct Point3DTraits { }
+    internal struct PointerBlock { }
+    internal struct PointerVectorAllocator { }
+    internal struct PointerVectorAllocatorBase { }
+    internal struct PointerVectorBase { }
+    internal struct RangeIteratorBase { }
+    internal struct RangeView { }
+    internal struct ReleaseTarget { }
+    internal struct SizeTraitsAllocator { }
+    internal struct SizeTraitsBits { }
+    internal struct SkinFaceLineRep { }
+    internal struct SkinListRep { }
+    internal struct SlotBase { }
+    internal struct SpanIterator { }
+    internal struct StringBuilderBase { }
+    internal struct TableCore { }
+    internal struct TableCoreBase { }
+    internal struct TableCoreStorage { }
+    internal struct TableDequeBase { }
+    internal struct TableDequeStorage { }
+    internal struct TableIteratorStorage { }
+    internal struct TableListBase { }
+    internal struct TableListStorage { }
+    internal struct TableMapBase { }
+    internal struct TableMapStorage { }
+    internal struct TableSetBase { }
+    internal struct TableSetStorage { }
+    internal struct TableVectorBase { }
+    internal struct TableVectorStorage { }
+    internal struct TreeAllocatorBase { }
+    internal struct TreeContainerBase { }
+    internal struct TreeIteratorState { }
+    internal struct TreeNode { }
+    internal struct TreeNodeAllocator { }
+    internal struct TreeNodeAllocatorBase { }
+    internal struct TreeNodeHeader { }
+    internal struct TreeNodeList { }
+    internal struct TypeInfoKey { }
+    internal struct TypeInfoNode { }
+    internal struct UuidSlot { }
+    internal struct ValueWrapper { }
+    internal struct VectorBase { }
+    internal struct WideNativeRecord02 { }
+    internal struct WideNativeRecord03 { }
+    internal struct WideNativeRecord04 { }
+    internal struct WideNativeRecord08 { }
+    internal struct WideNativeRecord10 { }
+    internal struct WideNativeRecord11 { }
+    internal struct WideNativeRecord13 { }
+    internal struct WideNativeRecord14 { }
+    internal struct WideNativeRecord16 { }
+    internal struct WideNativeRecord19 { }
+    internal struct WideNativeRecord20 { }
+    internal struct WideNativeRecord21 { }
+    internal struct WideNativeRecord26 { }
+    internal struct WideNativeRecord35 { }
+    internal struct WideNativeRecord36 { }
+    internal struct WideNativeRecord42 { }
+    internal struct WideNativeRecord46 { }
+    internal struct WideNativeRecord52 { }
+    internal struct WideNativeRecord55 { }
+    internal struct WideNativeRecord66 { }
+    internal struct WideNativeRecord67 { }
+    internal struct _Container_base0 { }
+    internal struct _Exact_args_t { }
+    internal struct _Iterator_base0 { }
+    internal struct _Nil { }
+    internal struct _One_then_variadic_args_t { }
+    internal struct _Trivially_copyable_ptr_iterator_tag { }
+    internal struct _Zero_then_variadic_args_t { }
+    internal struct acu { }
+    internal struct acy { }
+    internal struct ahe { }
+    internal struct ajp { }
+    internal struct aks { }
+    internal struct apm { }
+    internal struct aqc { }
+    internal struct baw { }
+    internal struct bax { }
+    internal struct bay { }
+    internal struct baz { }
+    internal struct bba { }
+    internal struct bbb { }
+    internal struct bbc { }
+    internal struct bbd { }
+    internal struct bbe { }
+    internal struct bbf { }
+    internal struct bbg { }
+    internal struct bbh { }
+    internal struct bbi { }
+    internal struct bbj { }
+    internal struct bec { }
+    internal struct bed { }
+    internal struct bee { }
+    internal struct bei { }
+    internal struct bem { }
+    internal struct bgs { }
+    internal struct bgx { }
+    internal struct bhm { }
+    internal struct bio { }
+    internal struct biy { }
+    internal struct bjd { }
+    internal struct bjo { }
+    internal struct bko { }
+    internal struct bkr { }
+    internal struct bku { }
+    internal struct bkx { }
+    internal struct bla { }
+    internal struct blg { }
+    internal struct blj { }
+    internal struct blm { }
+    internal struct blp { }
+    internal struct blq { }
+    internal struct bls { }
+    internal struct blt { }
+    internal struct blv { }
+    internal struct blz { }
+    internal struct bma { }
+    internal struct bmc { }
+    internal struct bmd { }
+    internal struct bme { }
+    internal struct bmk { }
+    internal struct bml { }
+    internal struct bmn { }
+    internal struct bmo { }
+    internal struct bmp { }
+    internal struct bmr { }
+    internal struct bmt { }
+    internal struct bmu { }
+    internal struct bmw { }
+    internal struct bmx { }
+    internal struct bmy { }
+    internal struct bna { }
+    internal struct bnb { }
+    internal struct bnc { }
+    internal struct bne { }
+    internal struct bnf { }
+    internal struct bng { }
+    internal struct bnk { }
+    internal struct bnl { }
+    internal struct bnn { }
+    internal struct bnp { }
+    internal struct bnq { }
+    internal struct bnr { }
+    internal struct bns { }
+    internal struct bnu { }
+    internal struct bnv { }
+    internal struct bnw { }
+    internal struct bnx { }
+    internal struct bny { }
+    internal struct bnz { }
+    internal struct bob { }
+    internal struct boc { }
+    internal struct bod { }
+    internal struct bok { }
+    internal struct bom { }
+    internal struct bon { }
+    internal struct boo { }
+    internal struct bop { }
+    internal struct bos { }
+    internal struct bou { }
+    internal struct btr { }
+    internal struct buz { }
+    internal struct bvf { }
+    internal struct cq { }
+    internal struct ea { }
+    internal struct et { }
+    internal struct ios_base
+    {
+        internal struct failure { }
+    }
+    internal struct iz { }
+    internal struct jh { }
+    internal struct ji { }
+    internal struct jk { }
+    internal struct jl { }
+    internal struct jp { }
+    internal struct kf { }
+    internal struct kr { }
+    internal struct md { }
+    internal struct mf { }
+    internal struct mh { }
+    internal struct nc { }
+    internal struct nf { }
+    internal struct ng { }
+    internal struct nj { }
+    internal struct nk { }
+    internal struct nn { }
+    internal struct no { }
+    internal struct ns { }
+    internal struct ox { }
+    internal struct oz { }
+    internal struct pf { }
+    internal struct pg { }
+    internal struct ph { }
+    internal struct pi { }
+    internal struct piecewise_construct_t { }
+    internal struct pt { }
+    internal struct pv { }
+    internal struct pw { }
+    internal struct pz { }
+    internal struct qa { }
+    internal struct qc { }
+    internal struct qd { }
+    internal struct qf { }
+    internal struct qs { }
+    internal struct qv { }
+    internal struct rj { }
+    internal struct rk { }
+    internal struct rl { }
+    internal struct rn { }
+    internal struct rq { }
+    internal struct rr { }
+    internal struct rs { }
+    internal struct rt { }
+    internal struct sb { }
+    internal struct sh { }
+    internal struct si { }
+    internal struct sl { }
+    internal struct sm { }
+    internal struct so { }
+    internal struct sr { }
+    internal struct st { }
+    internal struct su { }
+    internal struct sv { }
+    internal struct te { }
+    internal struct tn { }
+    internal struct to
+    {
+        internal struct _Copy_tag { }
+    }
+    internal struct tp { }
+    internal struct tq { }
+    internal struct ts { }
+    internal struct tt { }
+    internal struct tv { }
+    internal struct tw { }
+    internal struct tx { }
+    internal struct ty { }
+    internal struct yr { }
+    internal struct ys { }
+}
