@@ -135,12 +135,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Stores the value upq gives for self into the eight-byte field at uky; ClearTreeLinks later
+    /// Stores the value upq gives for self into the head pointer slot; ClearTreeLinks later
     /// copies that stored value into all three head links.
     /// </summary>
     internal static unsafe void SetSizeField(std.mf* self)
     {
-        *(long*)uky(self) = (long)upq(self);
+        *(long*)GetHeadPointerSlot(self) = (long)upq(self);
     }
 
     /// <summary>
@@ -185,9 +185,9 @@ internal unsafe partial class Module1
         // writes below overwrite that slot, after which the nodes could no longer be reached or
         // freed.
         DestroyTreeRecursive(self, *GetHeadRightSlot(self));
-        *(long*)GetHeadRightSlot(self) = *(long*)uky((std.mf*)self);
-        *(long*)GetHeadParentSlot(self) = *(long*)uky((std.mf*)self);
-        *(long*)GetHeadLeftSlot(self) = *(long*)uky((std.mf*)self);
+        *(long*)GetHeadRightSlot(self) = *(long*)GetHeadPointerSlot((std.mf*)self);
+        *(long*)GetHeadParentSlot(self) = *(long*)GetHeadPointerSlot((std.mf*)self);
+        *(long*)GetHeadLeftSlot(self) = *(long*)GetHeadPointerSlot((std.mf*)self);
         *(long*)upp((std.mf*)self) = 0L;
     }
 
@@ -242,11 +242,11 @@ internal unsafe partial class Module1
 
     internal static unsafe ulong GetPolyCount(std.jk* self)
     {
-        // Reads two eight-byte addresses through aijo and uhv, subtracts them and divides by 152,
-        // the same constant AllocatePolys uses. For example, an aijo address 456 bytes past the
-        // uhv one gives 3. The subtraction is signed, so an aijo address below the uhv one would
-        // turn into a very large count after the cast.
-        return (ulong)((*(long*)aijo((WideNativeRecord31*)self) - *(long*)uhv((WideNativeRecord31*)self)) / 152L);
+        // Reads two eight-byte addresses through GetPolyLast and GetPolyFirst, subtracts them and
+        // divides by 152, the same constant AllocatePolys uses. For example, a last address 456
+        // bytes past the first one gives 3. The subtraction is signed, so a last address below the
+        // first one would turn into a very large count after the cast.
+        return (ulong)((*(long*)GetPolyLast((WideNativeRecord31*)self) - *(long*)GetPolyFirst((WideNativeRecord31*)self)) / 152L);
     }
 
     internal static unsafe Poly3D* AllocatePolys(std.pz* self, ulong _Count)
@@ -985,9 +985,9 @@ internal unsafe partial class Module1
 
     internal static unsafe AppendTargetBase* ResetWideStringAllocator(AppendTargetBase* self, std._Zero_then_variadic_args_t unused)
     {
-        // The first step reaches uae; uas follows on the same object.
+        // The first step reaches PassThroughAllocator; InitStringBuffer follows on the same object.
         ResetWideStringAllocatorBase((AppendTarget*)self);
-        uas((AppendSource*)self);
+        InitStringBuffer((AppendSource*)self);
         return self;
     }
 
@@ -1110,7 +1110,7 @@ internal unsafe partial class Module1
 
     internal static unsafe AppendTarget* ResetWideStringAllocatorBase(AppendTarget* self)
     {
-        uae((ValueWrapper*)self);
+        PassThroughAllocator((ValueWrapper*)self);
         return self;
     }
 
@@ -1349,5 +1349,398 @@ internal unsafe partial class Module1
     internal static unsafe PairIterator* ReturnNodeValueArg(PairIterator* _Arg)
     {
         return _Arg;
+    }
+
+    /// <summary>
+    /// The C++ library's allocate: no block for a zero count, a length error when _Count elements
+    /// of _Size bytes overflow, and, when _Try_aligned_allocation is set, a block of 4096 bytes or
+    /// more placed on a 32-byte boundary inside a larger block whose address is kept in the eight
+    /// bytes just below the result, where tyc finds it.
+    /// </summary>
+    internal static unsafe void* tyb(ulong _Count, ulong _Size, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+    {
+        if (_Count == 0ul)
+        {
+            return null;
+        }
+        if (ulong.MaxValue / _Size < _Count || (_Try_aligned_allocation && ulong.MaxValue - 47ul < _Count * _Size))
+        {
+            throw new System.InvalidOperationException("length error: block size overflows");
+        }
+        ulong userSize = _Count * _Size;
+        if (_Try_aligned_allocation && 4096ul <= userSize)
+        {
+            ulong container = (ulong)@new(userSize + 47ul);
+            ulong* aligned = (ulong*)((container + 47ul) & ~31ul);
+            aligned[-1] = container;
+            return aligned;
+        }
+        return @new(userSize);
+    }
+
+    /// <summary>
+    /// The C++ library's deallocate: a block of 4096 bytes or more came from tyb's aligned path, so
+    /// the block given back is the one whose address sits just below _Ptr.
+    /// </summary>
+    internal static unsafe void tyc(void* _Ptr, ulong _Count, ulong _Size)
+    {
+        if (4096ul <= _Count * _Size)
+        {
+            _Ptr = ((void**)_Ptr)[-1];
+        }
+        delete(_Ptr);
+    }
+
+    /// <summary>
+    /// The wide string's offset check: an offset past the size (offset 16) is a range error.
+    /// </summary>
+    internal static unsafe void uni(CrElement* self, ulong _Off)
+    {
+        if ((ulong)*GetRangeSize((RangeIteratorBase*)self) < _Off)
+        {
+            throw new System.ArgumentOutOfRangeException(null, "invalid string position");
+        }
+    }
+
+    /// <summary>
+    /// Ends the wide string at _Off: stores the size and writes the terminating null there.
+    /// </summary>
+    internal static unsafe void unk(CrElement* self, ulong _Off)
+    {
+        *GetRangeSize((RangeIteratorBase*)self) = (long)_Off;
+        GetRangeData((RangeIteratorBase*)self)[_Off] = '\0';
+    }
+
+    internal static unsafe CharProxy* ujx(RangeIteratorBase* self)
+    {
+        // The string's allocator shares its address.
+        return (CharProxy*)self;
+    }
+
+    /// <summary>
+    /// A tree node is laid out as the C++ library's: left link at 0 (the first pointer field),
+    /// parent link at 8 (upm), right link at 16 (upl), colour byte at 24 (uqn), nil flag byte at 25
+    /// (uqm), and the value from 32 (uql).
+    /// </summary>
+    internal static unsafe std.pf** upl(std.pf* _Pnode)
+    {
+        return (std.pf**)((byte*)_Pnode + 16);
+    }
+
+    internal static unsafe std.pf** upm(std.pf* _Pnode)
+    {
+        return (std.pf**)((byte*)_Pnode + 8);
+    }
+
+    internal static unsafe sbyte* uqn(std.pf* _Pnode)
+    {
+        return (sbyte*)_Pnode + 24;
+    }
+
+    internal static unsafe sbyte* uqm(std.pf* _Pnode)
+    {
+        return (sbyte*)_Pnode + 25;
+    }
+
+    internal static unsafe std.sv* uql(std.pf* _Pnode)
+    {
+        return (std.sv*)((byte*)_Pnode + 32);
+    }
+
+    internal static unsafe ulong* upp(std.mf* self)
+    {
+        // The node count follows the head pointer.
+        return (ulong*)((byte*)self + 8);
+    }
+
+    /// <summary>
+    /// Makes the head node: one node whose three links point at itself, black (colour 1) and
+    /// flagged nil, so every walk stops on it.
+    /// </summary>
+    internal static unsafe std.pf* upq(std.mf* self)
+    {
+        std.pf* head = AllocateMapNodes(GetListSentinel(self), 1ul);
+        CopyNodeSlot(GetListSentinel(self), GetParentSlot(head), &head);
+        CopyNodeSlot(GetListSentinel(self), GetRightChildSlot(head), &head);
+        CopyNodeSlot(GetListSentinel(self), GetLeftChildSlot(head), &head);
+        *uqn(head) = 1;
+        *uqm(head) = 1;
+        return head;
+    }
+
+    internal static unsafe void CopyAllocatePtrArray(std.su* self, std.pf** _Ptr, std.pf** source)
+    {
+        *_Ptr = *source;
+    }
+
+    internal static unsafe std.pf** PassThroughPtrArray(std.pf** _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// A node link is a plain pointer: destroying one leaves nothing to release.
+    /// </summary>
+    internal static unsafe void ForwardDestroyPtrs(std.su* self, std.pf** _Ptr)
+    {
+    }
+
+    /// <summary>
+    /// Destroys a node's value. The value is plain data to this code (nothing here builds it with
+    /// storage of its own), so nothing is released; the node block goes back through
+    /// DeallocateMapNodes.
+    /// </summary>
+    internal static unsafe void DestroyAllocatorWrapper(std.su* self, std.sv* _Ptr)
+    {
+    }
+
+    internal static unsafe std.st* InitStateBlock(std.st* self, std._Zero_then_variadic_args_t unused)
+    {
+        // A new tree has no head node yet and no elements.
+        *(long*)self = 0L;
+        *(long*)((byte*)self + 8) = 0L;
+        return self;
+    }
+
+    internal static unsafe std._Zero_then_variadic_args_t* PassZeroTag(std._Zero_then_variadic_args_t* _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// These allocator getters and the six vector-value constructors below work on a vector whose
+    /// empty allocator shares its address and whose first, last and end pointers sit at 0, 8, 16.
+    /// </summary>
+    internal static unsafe std.nc* aijn(WideNativeRecord18* self)
+    {
+        return (std.nc*)self;
+    }
+
+    internal static unsafe std.ng* aijs(WideNativeRecord31* self)
+    {
+        return (std.ng*)self;
+    }
+
+    internal static unsafe std.nk* aijx(WideNativeRecord28* self)
+    {
+        return (std.nk*)self;
+    }
+
+    internal static unsafe std.no* aikc(WideNativeRecord30* self)
+    {
+        return (std.no*)self;
+    }
+
+    internal static unsafe std.rk* utq(std.rk* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe SubPathBlock* uts(SubPathBlock* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe std.nf* utu(std.nf* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe std.nj* utv(std.nj* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe std.nn* utw(std.nn* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe std.ns* uty(std.ns* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe ContainerHandle* uua(ContainerHandle* self)
+    {
+        // A new wide string value: empty, size and capacity zero, held in the inline buffer.
+        NativeMemory.Clear(self, 32);
+        return self;
+    }
+
+    /// <summary>
+    /// The allocators are stateless: constructing one from another copies nothing.
+    /// </summary>
+    internal static unsafe std.nc* AssignEdgeBuffer(std.nc* self, std.nc* _Right)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ng* AssignPolyBuffer(std.ng* self, std.ng* _Right)
+    {
+        return self;
+    }
+
+    internal static unsafe std.nk* AssignPathBuffer(std.nk* self, std.nk* _Right)
+    {
+        return self;
+    }
+
+    internal static unsafe std.no* AssignFlagBuffer(std.no* self, std.no* _Right)
+    {
+        return self;
+    }
+
+    internal static unsafe CharProxy* AssignTokenBuffer(CharProxy* self, CharProxy* _Right)
+    {
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool AlwaysEqualIterators(std.et* _Left, std.et* _Right)
+    {
+        // Stateless allocators always compare equal.
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool AlwaysEqualBuffers(ValueWrapper* _Left, ValueWrapper* _Right)
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Copies an edge range byte for byte to _Dest; each iterator holds its element pointer in its
+    /// eight bytes. Returns the end of the copies.
+    /// </summary>
+    internal static unsafe Edge3D* uuh(NarrowNativeRecord18 _First, NarrowNativeRecord18 _Last, Edge3D* _Dest, std.nc* _Al)
+    {
+        ulong bytes = (ulong)(*(long*)&_Last - *(long*)&_First);
+        memmove((void*)_Dest, *(void**)&_First, bytes);
+        return (Edge3D*)((byte*)_Dest + bytes);
+    }
+
+    internal static unsafe Poly3D* uuo(NarrowNativeRecord29 _First, NarrowNativeRecord29 _Last, Poly3D* _Dest, std.ng* _Al)
+    {
+        return uwc(*(Poly3D**)&_First, *(Poly3D**)&_Last, _Dest, _Al);
+    }
+
+    internal static unsafe Path3D* uuu(NarrowNativeRecord27 _First, NarrowNativeRecord27 _Last, Path3D* _Dest, std.nk* _Al)
+    {
+        return uwd(*(Path3D**)&_First, *(Path3D**)&_Last, _Dest, _Al);
+    }
+
+    internal static unsafe Point3DBT* uvb(NarrowNativeRecord28 _First, NarrowNativeRecord28 _Last, Point3DBT* _Dest, std.no* _Al)
+    {
+        return uvo(*(Point3DBT**)&_First, *(Point3DBT**)&_Last, _Dest, _Al);
+    }
+
+    internal static unsafe Poly3D* uwc(Poly3D* _First, Poly3D* _Last, Poly3D* _Dest, std.ng* _Al)
+    {
+        // Copy-constructs each element in place and returns the end of the copies.
+        for (; _First != _Last; _First = (Poly3D*)((byte*)_First + 152), _Dest = (Poly3D*)((byte*)_Dest + 152))
+        {
+            ConstructPolyCopyAt(_Al, _Dest, _First);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe Path3D* uwd(Path3D* _First, Path3D* _Last, Path3D* _Dest, std.nk* _Al)
+    {
+        for (; _First != _Last; _First = (Path3D*)((byte*)_First + 88), _Dest = (Path3D*)((byte*)_Dest + 88))
+        {
+            ConstructPathCopyAt(_Al, _Dest, _First);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe Point3DBT* uvo(Point3DBT* _First, Point3DBT* _Last, Point3DBT* _Dest, std.no* _Al)
+    {
+        // Points are trivially copyable (see ReturnIteratorTag): one block move.
+        ulong bytes = (ulong)((long)_Last - (long)_First);
+        memmove((void*)_Dest, (void*)_First, bytes);
+        return (Point3DBT*)((byte*)_Dest + bytes);
+    }
+
+    /// <summary>
+    /// Element constructions: the geometry records are plain data to this code, built by copying
+    /// their bytes (152 for a Poly3D, 88 for a Path3D, 24 for a Point3DBT).
+    /// </summary>
+    internal static unsafe void uwx(std.pz* _Al, Poly3D* _Ptr, Poly3D* source)
+    {
+        memcpy((void*)_Ptr, (void*)source, 152ul);
+    }
+
+    internal static unsafe void uwy(std.pz* _Al, Poly3D* _Ptr, Poly3D* source)
+    {
+        memcpy((void*)_Ptr, (void*)source, 152ul);
+    }
+
+    internal static unsafe void uxd(std.qc* _Al, Path3D* _Ptr, Path3D* source)
+    {
+        memcpy((void*)_Ptr, (void*)source, 88ul);
+    }
+
+    internal static unsafe void AllocatePathCopy(std.qc* _Al, Path3D* _Ptr, Path3D* source)
+    {
+        memcpy((void*)_Ptr, (void*)source, 88ul);
+    }
+
+    internal static unsafe void uxj(std.qf* _Al, Point3DBT* _Ptr, Point3DBT* source)
+    {
+        memcpy((void*)_Ptr, (void*)source, 24ul);
+    }
+
+    internal static unsafe void uxl(std.qf* _Al, Point3DBT* _Ptr, Point3DBT* source)
+    {
+        memcpy((void*)_Ptr, (void*)source, 24ul);
+    }
+
+    internal static unsafe void uvg(TACSubPath* _First, TACSubPath* _Last, std.oz* _Al, IteratorTag tag)
+    {
+        // Each 32-byte sub-path owns a segment vector, which DestroySubPath releases.
+        for (; _First != _Last; _First = (TACSubPath*)((byte*)_First + 32))
+        {
+            DestroySubPath(_First);
+        }
+    }
+
+    /// <summary>
+    /// Polygon, path and pattern records are plain data to this code (copied byte for byte above),
+    /// so destroying a range of them releases nothing; their blocks go back through tyc.
+    /// </summary>
+    internal static unsafe void uvk(Poly3D* _First, Poly3D* _Last, std.ng* _Al, IteratorTag tag)
+    {
+    }
+
+    internal static unsafe void uvm(Path3D* _First, Path3D* _Last, std.nk* _Al, IteratorTag tag)
+    {
+    }
+
+    internal static unsafe void uvx(TPatternData* _First, TPatternData* _Last, std.ox* _Al, IteratorTag tag)
+    {
+    }
+
+    internal static unsafe void NoOpPathSegments(TACPathSegment* first, TACPathSegment* last, std.md* allocator, AllocatorTag tag)
+    {
+    }
+
+    internal static unsafe void NoOpDoubleRange(double* first, double* last, std.mh* allocator, AllocatorTag tag)
+    {
+    }
+
+    internal static unsafe void NoOpCharRelease(std.et* _Al, char** _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocateCharCopy(std.et* _Al, char** _Ptr, char** source)
+    {
+        *_Ptr = *source;
     }
 }

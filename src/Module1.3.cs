@@ -19,7 +19,7 @@ internal partial class Module1
 
     internal static unsafe std.ListIteratorState* AssignNodeValue(std.TreeContainerBase* container, std.ListIteratorState* result, boost.exception_detail.type_info_* _Keyval)
     {
-        vto(result, vxz(container, _Keyval), ailt((std.ListHeaderBase*)container)); std.ListIteratorState* value = result; return value;
+        vto(result, vxz(container, _Keyval), CastToNodeHeader((std.ListHeaderBase*)container)); std.ListIteratorState* value = result; return value;
     }
 
     internal static unsafe std.PointerBlock* ReadPointerValue(std.SpanIterator* iterator)
@@ -114,22 +114,22 @@ internal partial class Module1
 
     internal static unsafe std.VectorBase* ConstructWithOneArg(std.VectorBase* vector, std._One_then_variadic_args_t tag, std.PointerVectorBase* _Val1)
     {
-        AssignFromRight((std.PointerVectorBase*)vector, wct(_Val1)); wav((std.TreeNodeHeader*)vector); return vector;
+        AssignFromRight((std.PointerVectorBase*)vector, ReturnAgxPointer(_Val1)); wav((std.TreeNodeHeader*)vector); return vector;
     }
 
     internal static unsafe std.AllocatorCoreBase* ConstructWithOneArgAlt(std.AllocatorCoreBase* core, std._One_then_variadic_args_t tag, std.TreeNodeAllocatorBase* _Val1)
     {
-        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, wcw(_Val1)); waz((std.TreeNodeList*)core); return core;
+        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, ReturnAhcPointer(_Val1)); waz((std.TreeNodeList*)core); return core;
     }
 
     internal static unsafe std.apm* AssignTypeInfo(std.apm* tuple, boost.exception_detail.type_info_* typeInfo)
     {
-        wnw(tuple, wce(typeInfo)); std.apm* result = tuple; return result;
+        wnw(tuple, ReturnTypeInfo(typeInfo)); std.apm* result = tuple; return result;
     }
 
     internal static unsafe std.cq* FinalizeAndReturn(std.cq* tuple)
     {
-        PassThroughCq(tuple); std.cq* result = tuple; return result;
+        ReturnTupleB(tuple); std.cq* result = tuple; return result;
     }
 
     internal static unsafe std.ListIteratorState* InsertNodeWithArgs(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
@@ -255,12 +255,12 @@ internal partial class Module1
 
     internal static unsafe void DetachNodeFromTree(std.ListHeaderBase* header, std.ListNode* _Pnode)
     {
-        vym((vtr(header)), vyl(vsd(_Pnode))); vym((vtr(header)), vyl(vtu(_Pnode))); vym((vtr(header)), vyl(vtt(_Pnode))); vtq((vtr(header)), _Pnode, 1ul);
+        vym((GetNodeAllocator(header)), wej(vsd(_Pnode))); vym((GetNodeAllocator(header)), wej(vtu(_Pnode))); vym((GetNodeAllocator(header)), wej(vtt(_Pnode))); vtq((GetNodeAllocator(header)), _Pnode, 1ul);
     }
 
     internal static unsafe void AttachNodeToTree(std.TreeContainerBase* container, std.ListNode* _Newnode)
     {
-        vyt(vtr((std.ListHeaderBase*)container), vyd(vsc(_Newnode))); vtq(vtr((std.ListHeaderBase*)container), _Newnode, 1ul);
+        vyt(GetNodeAllocator((std.ListHeaderBase*)container), ReturnSameBuffer(vsc(_Newnode))); vtq(GetNodeAllocator((std.ListHeaderBase*)container), _Newnode, 1ul);
     }
 
     internal static unsafe void ReleaseSharedCount(boost.detail.app* counter)
@@ -541,7 +541,7 @@ internal partial class Module1
 
     internal static unsafe std.aqc* AssignTypeInfoPointer(std.aqc* holder, boost.exception_detail.type_info_* _Arg)
     {
-        *(long*)holder = (long)wce(_Arg); return holder;
+        *(long*)holder = (long)ReturnTypeInfo(_Arg); return holder;
     }
 
     internal static unsafe void ConstructPiecewiseElement(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
@@ -657,7 +657,7 @@ internal partial class Module1
 
     internal static unsafe boost.exception_detail.type_info_* GetTypeInfoFromTuple(std.apm* _Tuple)
     {
-        boost.exception_detail.type_info_* result = wce((boost.exception_detail.type_info_*)*(long*)_Tuple); return result;
+        boost.exception_detail.type_info_* result = ReturnTypeInfo((boost.exception_detail.type_info_*)*(long*)_Tuple); return result;
     }
 
     internal static unsafe int CompareWideStrings(char* _First1, char* _First2, ulong _Count)
@@ -993,5 +993,449 @@ internal partial class Module1
     internal static unsafe void ReleaseBbjNode(std.bbj* node)
     {
         xea(node);
+    }
+
+    internal static unsafe std.TreeNode** vuf(long node)
+    {
+        std.TreeNode** next = (std.TreeNode**)node; return next;
+    }
+
+    internal static unsafe std.ListIteratorState* vto(std.ListIteratorState* iterator, std.ListNode* node, std.ListValueArg* data)
+    {
+        *(long*)iterator = (long)node; return iterator;
+    }
+
+    internal static unsafe std.ListNode* vxz(std.TreeContainerBase* container, boost.exception_detail.type_info_* _Keyval)
+    {
+        // Lower bound: the first node whose key (the type_info address held by the type_info_) is not less than _Keyval, else the head.
+        std.ListNode* where = *(std.ListNode**)container;
+        std.ListNode* node = *vtu(where);
+        while (*vrz(node) == 0)
+        {
+            if (*(ulong*)vsc(node) < *(ulong*)_Keyval) { node = *vtt(node); }
+            else { where = node; node = *vsd(node); }
+        }
+        return where;
+    }
+
+    internal static unsafe void wav(std.TreeNodeHeader* value)
+    {
+        ClearVectorPointers(value);
+    }
+
+    internal static unsafe void waz(std.TreeNodeList* value)
+    {
+        ClearVectorPointers(value);
+    }
+
+    internal static unsafe std.apm* wnw(std.apm* tuple, boost.exception_detail.type_info_* typeInfo)
+    {
+        AssignTypeInfoPointer((std.aqc*)tuple, typeInfo); return tuple;
+    }
+
+    internal static unsafe std.ListNode* woa(std.ListHeaderBase* header, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    {
+        std.ListNode* head = *(std.ListNode**)header;
+        std.ListNode* node = (std.ListNode*)tyb(1ul, 56ul, true);
+        *vsd(node) = head; *vtu(node) = head; *vtt(node) = head;
+        *((sbyte*)node + 24) = 0; *vrz(node) = 0;
+        ConstructPiecewiseElement(GetNodeAllocator(header), vsc(node), tag, keyArgs, valueArgs);
+        return node;
+    }
+
+    internal static unsafe std.ListIteratorState* wob(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.TypeInfoNode* _Val, std.ListNode* _Newnode)
+    {
+        // The hint carries no position here, so the node is placed by its key; a key already present keeps its node and the new one is freed.
+        std.ListNode* head = *(std.ListNode**)container;
+        std.ListNode* bound = vxz(container, (boost.exception_detail.type_info_*)_Val);
+        if (*vrz(bound) == 0 && *(ulong*)_Val == *(ulong*)vsc(bound))
+        {
+            AttachNodeToTree(container, _Newnode); *(long*)result = (long)bound; return result;
+        }
+        std.ListNode* where = head; bool addLeft = true;
+        for (std.ListNode* node = *vtu(head); *vrz(node) == 0; node = addLeft ? *vsd(node) : *vtt(node))
+        {
+            where = node; addLeft = *(ulong*)_Val < *(ulong*)vsc(node);
+        }
+        *vtu(_Newnode) = where;
+        if (where == head) { *vtu(head) = _Newnode; *vsd(head) = _Newnode; *vtt(head) = _Newnode; }
+        else if (addLeft) { *vsd(where) = _Newnode; if (where == *vsd(head)) { *vsd(head) = _Newnode; } }
+        else { *vtt(where) = _Newnode; if (where == *vtt(head)) { *vtt(head) = _Newnode; } }
+        *(long*)aimp((std.ListHeaderBase*)container) += 1L;
+        // Red-black balance (colour byte at 24: 0 red, 1 black; the head is black).
+        std.ListNode* n = _Newnode;
+        while (*Color(*vtu(n)) == 0)
+        {
+            std.ListNode* parent = *vtu(n); std.ListNode* grand = *vtu(parent);
+            bool right = parent == *vtt(grand);
+            std.ListNode* uncle = *Child(grand, !right);
+            if (*Color(uncle) == 0) { *Color(parent) = 1; *Color(uncle) = 1; *Color(grand) = 0; n = grand; }
+            else
+            {
+                if (n == *Child(parent, !right)) { n = parent; Rotate(head, n, !right); }
+                *Color(*vtu(n)) = 1; *Color(*vtu(*vtu(n))) = 0; Rotate(head, *vtu(*vtu(n)), right);
+            }
+        }
+        *Color(*vtu(head)) = 1;
+        *(long*)result = (long)_Newnode; return result;
+
+        static sbyte* Color(std.ListNode* node) => (sbyte*)node + 24;
+        static std.ListNode** Child(std.ListNode* node, bool right) => right ? vtt(node) : vsd(node);
+        static void Rotate(std.ListNode* head, std.ListNode* where, bool left)
+        {
+            std.ListNode* pnode = *Child(where, left);
+            *Child(where, left) = *Child(pnode, !left);
+            if (*vrz(*Child(pnode, !left)) == 0) { *vtu(*Child(pnode, !left)) = where; }
+            *vtu(pnode) = *vtu(where);
+            if (where == *vtu(head)) { *vtu(head) = pnode; }
+            else { *Child(*vtu(where), where == *vtt(*vtu(where))) = pnode; }
+            *Child(pnode, !left) = where;
+            *vtu(where) = pnode;
+        }
+    }
+
+    internal static unsafe std.TypeInfoNode* vsc(std.ListNode* node)
+    {
+        std.TypeInfoNode* value = (std.TypeInfoNode*)((byte*)node + 32); return value;
+    }
+
+    internal static unsafe std.PointerBlock** wef(std.PointerBlock** _Arg)
+    {
+        std.PointerBlock** result = _Arg; return result;
+    }
+
+    internal static unsafe std.TreeNode** weh(std.TreeNode** _Arg)
+    {
+        std.TreeNode** result = _Arg; return result;
+    }
+
+    internal static unsafe std.ListNode** wej(std.ListNode** _Arg)
+    {
+        std.ListNode** result = _Arg; return result;
+    }
+
+    internal static unsafe void wlp(std.TypeInfoNode* node)
+    {
+        boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)node + 16);
+        if (count != null) { vhb(count); }
+    }
+
+    internal static unsafe std.PointerVectorAllocator* vtc(std.PointerVectorAllocator* target, std.PointerVectorAllocator* _Right)
+    {
+        return target;
+    }
+
+    internal static unsafe std.TreeNodeAllocator* vtj(std.TreeNodeAllocator* target, std.TreeNodeAllocator* _Right)
+    {
+        return target;
+    }
+
+    internal static unsafe void vym(std.ListNodeAllocatorBase* allocator, std.ListNode** _Ptr)
+    {
+        NoOpNodePointerInit((std.ListNodeAllocator*)allocator, _Ptr);
+    }
+
+    internal static unsafe void vyt(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr)
+    {
+        DeallocateNoFree((std.ListNodeAllocator*)allocator, _Ptr);
+    }
+
+    internal static unsafe void vtq(std.ListNodeAllocatorBase* allocator, std.ListNode* _Ptr, ulong _Count)
+    {
+        tyc((void*)_Ptr, _Count, 56ul);
+    }
+
+    internal static unsafe std.ListNode** vsd(std.ListNode* node)
+    {
+        std.ListNode** left = (std.ListNode**)node; return left;
+    }
+
+    internal static unsafe std.ListNode** vtu(std.ListNode* node)
+    {
+        std.ListNode** parent = (std.ListNode**)((byte*)node + 8); return parent;
+    }
+
+    internal static unsafe std.ListNode** vtt(std.ListNode* node)
+    {
+        std.ListNode** right = (std.ListNode**)((byte*)node + 16); return right;
+    }
+
+    internal static unsafe sbyte* vrz(std.ListNode* node)
+    {
+        sbyte* isNil = (sbyte*)node + 25; return isNil;
+    }
+
+    internal static unsafe sbyte* vrz(long node)
+    {
+        return vrz((std.ListNode*)node);
+    }
+
+    internal static unsafe std.ListNode** vrx(long node)
+    {
+        return vsd((std.ListNode*)node);
+    }
+
+    internal static unsafe std.ListNode** vry(long node)
+    {
+        return vtu((std.ListNode*)node);
+    }
+
+    internal static unsafe std.ListNode** vtp(long node)
+    {
+        return vtt((std.ListNode*)node);
+    }
+
+    internal static unsafe std.ListNode** vtp(std.ListNode* node)
+    {
+        return vtt(node);
+    }
+
+    internal static unsafe std.ListNode* vvc(long node)
+    {
+        std.ListNode* leftmost = (std.ListNode*)node;
+        while (*vrz(*vsd(leftmost)) == 0) { leftmost = *vsd(leftmost); }
+        return leftmost;
+    }
+
+    internal static unsafe void vhb(boost.detail.sp_counted_base* counter)
+    {
+        // boost's count block: use count at 8, weak count at 12, the held object at 16. The last holder frees the object, the last weak holder the block.
+        int* counts = (int*)((byte*)counter + 8);
+        if (--counts[0] == 0)
+        {
+            delete(*(void**)((byte*)counter + 16));
+            if (--counts[1] == 0) { delete((void*)counter); }
+        }
+    }
+
+    internal static unsafe std.PointerVectorBase* vnw(std.PointerVectorAllocatorBase* allocator)
+    {
+        std.PointerVectorBase* result = (std.PointerVectorBase*)allocator; return result;
+    }
+
+    internal static unsafe std.TreeNodeAllocatorBase* voi(std.TreeAllocatorBase* allocator)
+    {
+        std.TreeNodeAllocatorBase* result = (std.TreeNodeAllocatorBase*)allocator; return result;
+    }
+
+    internal static unsafe std.TypeInfoKey* wch(std.TypeInfoKey* _Arg)
+    {
+        std.TypeInfoKey* result = _Arg; return result;
+    }
+
+    internal static unsafe ulong* aimp(std.ListHeaderBase* header)
+    {
+        ulong* size = (ulong*)((byte*)header + 8); return size;
+    }
+
+    internal static unsafe std.ListContainerCore* vrr(std.ListContainerBase* container)
+    {
+        std.ListContainerCore* result = (std.ListContainerCore*)container; return result;
+    }
+
+    internal static unsafe std.ConstPointerHolder* vsh(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr, ulong _Count)
+    {
+        ThrowIfOffsetOutOfRange(target, _Off);
+        ulong size = *(ulong*)((byte*)target + 16);
+        byte[] inserted = new System.ReadOnlySpan<byte>(_Ptr, checked((int)_Count)).ToArray();
+        if (_Count != 0 && ResizeString(target, size + _Count, false))
+        {
+            sbyte* data = GetStringPointer(target);
+            MoveBytes(data + _Off + _Count, data + _Off, size - _Off);
+            fixed (byte* source = inserted) { CopyBytes(data + _Off, (sbyte*)source, _Count); }
+            SetStringSize(target, size + _Count);
+        }
+        return target;
+    }
+
+    internal static unsafe std.ConstPointerHolder* vsh(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right, ulong _Roff, ulong _Count)
+    {
+        ThrowIfOffsetOutOfRange(_Right, _Roff);
+        std.ConstPointerHolder* result = vsh(target, _Off, GetStringPointer(_Right) + _Roff, ClampStringCount(_Right, _Roff, _Count)); return result;
+    }
+
+    internal static unsafe std.TypeInfoNode* wqr(std.TypeInfoNode* memory, std.TypeInfoKey* key)
+    {
+        // Moves the pair: the key and the shared pointer are taken over, the source's shared pointer is left empty.
+        long* target = (long*)memory; long* source = (long*)key;
+        target[0] = source[0]; target[1] = source[1]; target[2] = source[2]; source[1] = 0L; source[2] = 0L;
+        return memory;
+    }
+
+    internal static unsafe void wqy(std.SizeTraitsBits* _Al, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
+    {
+        Allplan.Geometry.Arc2D* memory = (Allplan.Geometry.Arc2D*)@new((ulong)sizeof(Allplan.Geometry.Arc2D), (void*)_Ptr);
+        if (memory != (void*)0) { *memory = *source; }
+    }
+
+    internal static unsafe void wra(std.TreeNodeAllocator* _Al, Allplan.Diagnostic.ExceptionContext* _Ptr, Allplan.Diagnostic.ExceptionContext* source)
+    {
+        Allplan.Diagnostic.ExceptionContext* memory = (Allplan.Diagnostic.ExceptionContext*)@new((ulong)sizeof(Allplan.Diagnostic.ExceptionContext), (void*)_Ptr);
+        if (memory != (void*)0) { *memory = *source; }
+    }
+
+    internal static unsafe void wrb(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    {
+        std.TypeInfoNode* memory = (std.TypeInfoNode*)@new(24ul, (void*)_Ptr);
+        if (memory != (void*)0) { ConstructBufferFromPiecewise(memory, *tag, keyArgs, valueArgs); }
+    }
+
+    internal static unsafe void wrn(std.TypeInfoNode* node, std.apm* _Val1, std.cq* _Val2, std.ys firstIndices, std.yr secondIndices)
+    {
+        *(long*)node = *(long*)GetTypeInfoFromTuple(_Val1); *((long*)node + 1) = 0L; *((long*)node + 2) = 0L;
+    }
+
+    internal static unsafe ulong xbh(std.baw* vec)
+    {
+        ulong count = (ulong)((*((long*)vec + 1) - *(long*)vec) >> 3); return count;
+    }
+
+    internal static unsafe HWND__** xbg(std.baw* vec, ulong _Pos)
+    {
+        HWND__** slot = (HWND__**)(*(long*)vec + (long)(_Pos * 8)); return slot;
+    }
+
+    internal static unsafe ulong wwq(TiXmlString* text)
+    {
+        ulong length = *(ulong*)*(long*)text; return length;
+    }
+
+    internal static unsafe void wwr(TiXmlString* text, ulong sz, ulong cap)
+    {
+        // A rep is size (0), capacity (8) and the text (16); an empty string shares the zeroed null rep.
+        if (cap != 0)
+        {
+            long* rep = (long*)@new((16ul + cap + 3ul) / 4ul * 4ul);
+            rep[0] = (long)sz; rep[1] = (long)cap; *((sbyte*)rep + 16 + sz) = 0;
+            *(long*)text = (long)rep;
+        }
+        else { *(long*)text = (long)XmlNullRep; }
+    }
+
+    internal static readonly unsafe long* XmlNullRep = (long*)System.Runtime.InteropServices.NativeMemory.AllocZeroed(24);
+
+    internal static unsafe void ufw(std.CrElement* self)
+    {
+        TidyString((std.ConstPointerHolder*)self, true, 0ul);
+    }
+
+    internal static unsafe void xah(std.bbf* tree)
+    {
+        DestroyTreeBlock(tree);
+    }
+
+    internal static unsafe void xad(std.bbd* tree)
+    {
+        DestroyTreeBlock(tree);
+    }
+
+    internal static unsafe void xaf(std.bbe* tree)
+    {
+        DestroyTreeBlock(tree);
+    }
+
+    internal static unsafe void xab(std.bbc* tree)
+    {
+        DestroyTreeBlock(tree);
+    }
+
+    internal static unsafe void xbp(std.kf* tree)
+    {
+        DestroyTreeBlock(tree);
+    }
+
+    internal static unsafe void DestroyTreeBlock(void* tree)
+    {
+        // A tree is its head pointer (0) and size (8); every node and then the head are freed, and the tree is left without a head.
+        std.ListNode* head = *(std.ListNode**)tree;
+        if (head != null) { FreeTreeNodes(*vtu(head)); delete((void*)head); }
+        *(long*)tree = 0L; *((long*)tree + 1) = 0L;
+    }
+
+    internal static unsafe void FreeTreeNodes(std.ListNode* node)
+    {
+        while (*vrz(node) == 0)
+        {
+            FreeTreeNodes(*vtt(node));
+            std.ListNode* left = *vsd(node); delete((void*)node); node = left;
+        }
+    }
+
+    internal static unsafe void xdx(std.bbg* vector)
+    {
+        TidyVectorBlock(vector);
+    }
+
+    internal static unsafe void xdy(std.bbh* vector)
+    {
+        TidyVectorBlock(vector);
+    }
+
+    internal static unsafe void xdz(std.bbi* vector)
+    {
+        TidyVectorBlock(vector);
+    }
+
+    internal static unsafe void xea(std.bbj* vector)
+    {
+        TidyVectorBlock(vector);
+    }
+
+    internal static unsafe void xdw(std.WideNativeRecord14* vector)
+    {
+        ClearVectorPointers(vector);
+    }
+
+    internal static unsafe void xdh(std.WideNativeRecord13* vector)
+    {
+        ClearVectorPointers(vector);
+    }
+
+    internal static unsafe void xdi(std.WideNativeRecord11* vector)
+    {
+        ClearVectorPointers(vector);
+    }
+
+    internal static unsafe void TidyVectorBlock(void* vector)
+    {
+        long* pointers = (long*)vector;
+        if (pointers[0] != 0L) { tyc((void*)pointers[0], (ulong)(pointers[2] - pointers[0]), 1ul); }
+        ClearVectorPointers(vector);
+    }
+
+    internal static unsafe void ClearVectorPointers(void* vector)
+    {
+        long* pointers = (long*)vector; pointers[0] = 0L; pointers[1] = 0L; pointers[2] = 0L;
+    }
+
+    internal static unsafe boost.exception_detail.yq* wox(boost.exception_detail.yq* x, boost.aaj* v)
+    {
+        // boost::exception leads the record: throw_function_ at 16, throw_file_ at 24, throw_line_ at 32; an error_info's value follows its vtable.
+        *(long*)((byte*)x + 16) = *(long*)((byte*)v + 8); return x;
+    }
+
+    internal static unsafe boost.exception_detail.yq* woy(boost.exception_detail.yq* x, boost.aak* v)
+    {
+        *(long*)((byte*)x + 24) = *(long*)((byte*)v + 8); return x;
+    }
+
+    internal static unsafe boost.exception_detail.yq* woz(boost.exception_detail.yq* x, boost.aal* v)
+    {
+        *(int*)((byte*)x + 32) = *(int*)((byte*)v + 8); return x;
+    }
+
+    internal static unsafe boost.exception_detail.yp* wpc(boost.exception_detail.yp* x, boost.aaj* v)
+    {
+        *(long*)((byte*)x + 16) = *(long*)((byte*)v + 8); return x;
+    }
+
+    internal static unsafe boost.exception_detail.yp* wpd(boost.exception_detail.yp* x, boost.aak* v)
+    {
+        *(long*)((byte*)x + 24) = *(long*)((byte*)v + 8); return x;
+    }
+
+    internal static unsafe boost.exception_detail.yp* wpe(boost.exception_detail.yp* x, boost.aal* v)
+    {
+        *(int*)((byte*)x + 32) = *(int*)((byte*)v + 8); return x;
     }
 }

@@ -695,7 +695,7 @@ internal partial class Module1
 
     internal static unsafe MaterialStruct* GetMaterialAt(std.MaterialRange* a, ulong _Pos)
     {
-        var result = *(long*)GetBldMaterialSlots((std.WideNativeRecord26*)a) + (long)(_Pos * 216UL);
+        var result = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a) + (long)(_Pos * 216UL);
         return (MaterialStruct*)result;
     }
 
@@ -707,7 +707,7 @@ internal partial class Module1
 
     internal static unsafe std.ElementBuffer* GetEntryAt(std.FixedBlock24U* a, ulong _Pos)
     {
-        var result = *(long*)GetBknBipSlots((std.WideNativeRecord52*)a) + (long)(_Pos * 24UL);
+        var result = *(long*)GetBknBipPointers((std.WideNativeRecord52*)a) + (long)(_Pos * 24UL);
         return (std.ElementBuffer*)result;
     }
 
@@ -719,7 +719,7 @@ internal partial class Module1
 
     internal static unsafe BuildingMaterialStructDefinition* GetBuildingMaterialAt(std.MaterialMap* a, ulong _Pos)
     {
-        var result = *(long*)GetLdDefinitionSlots((std.MaterialCore*)a) + (long)(_Pos * 648UL);
+        var result = *(long*)GetLdDefinitionPointers((std.MaterialCore*)a) + (long)(_Pos * 648UL);
         return (BuildingMaterialStructDefinition*)result;
     }
 
@@ -731,7 +731,7 @@ internal partial class Module1
 
     internal static unsafe SkinFaceLineStruct* GetSkinFaceLineAt(std.FixedBlock24D* a, ulong _Pos)
     {
-        var result = *(long*)GetLhFaceLineSlots((std.WideNativeRecord35*)a) + (long)(_Pos * 32UL);
+        var result = *(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a) + (long)(_Pos * 32UL);
         return (SkinFaceLineStruct*)result;
     }
 
@@ -743,7 +743,7 @@ internal partial class Module1
 
     internal static unsafe SkinStruct* GetSkinAt(std.FixedBlock24E* a, ulong _Pos)
     {
-        var result = *(long*)GetLiSkinSlots((std.WideNativeRecord36*)a) + (long)(_Pos * 32UL);
+        var result = *(long*)GetLiSkinPointers((std.WideNativeRecord36*)a) + (long)(_Pos * 32UL);
         return (SkinStruct*)result;
     }
 
@@ -855,13 +855,13 @@ internal partial class Module1
 
     internal static unsafe std.NarrowNativeRecord46* CopyBeginTree(std.biy* a, std.NarrowNativeRecord46* b)
     {
-        ConstructBivFromBiw(b, *(biw**)yut((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
+        ConstructBiuFromPointer((std.NarrowNativeRecord16*)b, *(biw**)yut((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
         return b;
     }
 
     internal static unsafe std.NarrowNativeRecord46* CopyEndTree(std.biy* a, std.NarrowNativeRecord46* b)
     {
-        ConstructBivFromBiw(b, *(biw**)GetBlfPointers((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
+        ConstructBiuFromPointer((std.NarrowNativeRecord16*)b, *(biw**)GetBlfPointers((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
         return b;
     }
 
@@ -920,7 +920,7 @@ internal partial class Module1
 
     internal static unsafe bje* GetListItemAt(std.bjd* a, ulong _Pos)
     {
-        var result = *(long*)GetBlhSlots((std.WideNativeRecord08*)a) + (long)(_Pos * 8UL);
+        var result = *(long*)GetBlhPointers((std.WideNativeRecord08*)a) + (long)(_Pos * 8UL);
         return (bje*)result;
     }
 
@@ -977,13 +977,13 @@ internal partial class Module1
 
     internal static unsafe std.NarrowNativeRecord63* CopyVectorBegin(std.FixedBlock24X* a, std.NarrowNativeRecord63* b)
     {
-        zan(b, *(long*)yvn((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
+        ConstructRoFromPointer(b, *(uint**)yvn((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
         return b;
     }
 
     internal static unsafe std.NarrowNativeRecord63* CopyVectorEnd(std.FixedBlock24X* a, std.NarrowNativeRecord63* b)
     {
-        zan(b, *(long*)yvo((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
+        ConstructRoFromPointer(b, *(uint**)yvo((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
         return b;
     }
 
@@ -1006,5 +1006,246 @@ internal partial class Module1
         }
         var obj = flag;
         return obj;
+    }
+
+    static unsafe AFX_MSGMAP* materialDetailMessageMap;
+
+    internal static unsafe AFX_MSGMAP* yia()
+    {
+        if (materialDetailMessageMap == null)
+        {
+            materialDetailMessageMap = NewMessageMap(&GetDialogMessageMap);
+        }
+        var result = materialDetailMessageMap;
+        return result;
+    }
+
+    internal static unsafe void yip(TMaterialDetailPaneControls* a)
+    {
+        // The pane controls are 27 handle slots (216 bytes), one for each WPF control of the pane.
+        for (int num = 0; num < 27; num++)
+        {
+            long* slot = (long*)a + num;
+            if (*slot != 0L)
+            {
+                var handle = (GCHandle)new IntPtr(*slot);
+                handle.Free();
+                *slot = 0L;
+            }
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool yfx(SkinStruct* a, SkinStruct* aRight)
+    {
+        var result = memcmp(a, aRight, 32UL) == 0;
+        return result;
+    }
+
+    internal static unsafe MaterialStruct** GetBldMaterialPointers(std.WideNativeRecord26* a)
+    {
+        return (MaterialStruct**)a;
+    }
+
+    internal static unsafe MaterialStruct** yty(std.WideNativeRecord26* a)
+    {
+        return (MaterialStruct**)a + 1;
+    }
+
+    internal static unsafe std.ElementBuffer** GetBknBipPointers(std.WideNativeRecord52* a)
+    {
+        return (std.ElementBuffer**)a;
+    }
+
+    internal static unsafe std.ElementBuffer** ytc(std.WideNativeRecord52* a)
+    {
+        return (std.ElementBuffer**)a + 1;
+    }
+
+    internal static unsafe BuildingMaterialStructDefinition** GetLdDefinitionPointers(std.MaterialCore* a)
+    {
+        return (BuildingMaterialStructDefinition**)a;
+    }
+
+    internal static unsafe BuildingMaterialStructDefinition** yub(std.MaterialCore* a)
+    {
+        return (BuildingMaterialStructDefinition**)a + 1;
+    }
+
+    internal static unsafe SkinFaceLineStruct** GetLhFaceLinePointers(std.WideNativeRecord35* a)
+    {
+        return (SkinFaceLineStruct**)a;
+    }
+
+    internal static unsafe SkinFaceLineStruct** yud(std.WideNativeRecord35* a)
+    {
+        return (SkinFaceLineStruct**)a + 1;
+    }
+
+    internal static unsafe SkinStruct** GetLiSkinPointers(std.WideNativeRecord36* a)
+    {
+        return (SkinStruct**)a;
+    }
+
+    internal static unsafe SkinStruct** yuf(std.WideNativeRecord36* a)
+    {
+        return (SkinStruct**)a + 1;
+    }
+
+    internal static unsafe FreeAttribute** yuj(std.WideNativeRecord20* a)
+    {
+        return (FreeAttribute**)a;
+    }
+
+    internal static unsafe FreeAttribute** GetLjFreePointers(std.WideNativeRecord20* a)
+    {
+        return (FreeAttribute**)a + 1;
+    }
+
+    internal static unsafe std._Container_base0* GetLjNode(std.WideNativeRecord20* a)
+    {
+        return (std._Container_base0*)a;
+    }
+
+    internal static unsafe biw** yut(std.WideNativeRecord10* a)
+    {
+        return (biw**)a;
+    }
+
+    internal static unsafe biw** GetBlfPointers(std.WideNativeRecord10* a)
+    {
+        return (biw**)a + 1;
+    }
+
+    internal static unsafe std._Container_base0* GetBlfNode(std.WideNativeRecord10* a)
+    {
+        return (std._Container_base0*)a;
+    }
+
+    internal static unsafe bje** GetBlhPointers(std.WideNativeRecord08* a)
+    {
+        return (bje**)a;
+    }
+
+    internal static unsafe bje** yuz(std.WideNativeRecord08* a)
+    {
+        return (bje**)a + 1;
+    }
+
+    internal static unsafe uint** yvn(std.WideNativeRecord55* a)
+    {
+        return (uint**)a;
+    }
+
+    internal static unsafe uint** yvo(std.WideNativeRecord55* a)
+    {
+        return (uint**)a + 1;
+    }
+
+    internal static unsafe std._Container_base0* yvp(std.WideNativeRecord55* a)
+    {
+        return (std._Container_base0*)a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsBiqEqual(std.NarrowNativeRecord20* a, std.NarrowNativeRecord20* _Right)
+    {
+        var result = *(long*)a == *(long*)_Right;
+        return result;
+    }
+
+    internal static unsafe std.NarrowNativeRecord20* ConstructBiqFromFreeAttribute(std.NarrowNativeRecord20* a, FreeAttribute* _Parg, std._Container_base0* _Pvector)
+    {
+        *(long*)a = (long)_Parg;
+        SetIteratorBase0((std._Iterator_base0*)a, _Pvector);
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsBiuEqual(std.NarrowNativeRecord16* a, std.NarrowNativeRecord16* _Right)
+    {
+        var result = *(long*)a == *(long*)_Right;
+        return result;
+    }
+
+    internal static unsafe std.NarrowNativeRecord16* IncrementBiu(std.NarrowNativeRecord16* a)
+    {
+        *(long*)a = *(long*)a + 8L;
+        return a;
+    }
+
+    internal static unsafe biw* GetBiuValue(std.NarrowNativeRecord16* a)
+    {
+        biw* result = *(biw**)a;
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool yvx(std.NarrowNativeRecord15* a, std.NarrowNativeRecord15* _Right)
+    {
+        var result = *(long*)a == *(long*)_Right;
+        return result;
+    }
+
+    internal static unsafe void SetBjeFromResourceFreeAttribute(bje* a, CNOI_ResourceFreeAttribute* other_pRep)
+    {
+        if (other_pRep != null)
+        {
+            keep((CNOI_BaseRefCount*)other_pRep);
+        }
+        if (*(long*)a != 0L)
+        {
+            keep2(*(CNOI_BaseRefCount**)a);
+        }
+        *(long*)a = (long)other_pRep;
+    }
+
+    // Frees the element block of a vector (first/last/end at 0/8/16) and empties it.
+    internal static unsafe void FreeVectorSlots(void* a, ulong elementSize)
+    {
+        long* slots = (long*)a;
+        if (slots[0] != 0L)
+        {
+            tyc((void*)slots[0], (ulong)(slots[2] - slots[0]) / elementSize, elementSize);
+            slots[0] = 0L;
+            slots[1] = 0L;
+            slots[2] = 0L;
+        }
+    }
+
+    internal static unsafe void ClearBhz(std.FixedBlock24O* a)
+    {
+        AssignBhzRange(a, *(ElementPointer**)a, ((ElementPointer**)a)[1]);
+        FreeVectorSlots(a, 8UL);
+    }
+
+    internal static unsafe void ClearBio(std.bio* a)
+    {
+        AssignAttributeRange(a, *(FreeAttributeDef**)a, ((FreeAttributeDef**)a)[1]);
+        FreeVectorSlots(a, 136UL);
+    }
+
+    internal static unsafe void ClearBiy(std.biy* a)
+    {
+        AssignBiyRange(a, *yut((std.WideNativeRecord10*)a), *GetBlfPointers((std.WideNativeRecord10*)a));
+        FreeVectorSlots(a, 8UL);
+    }
+
+    internal static unsafe void ClearBjd(std.bjd* a)
+    {
+        AssignBjdRange(a, *GetBlhPointers((std.WideNativeRecord08*)a), *yuz((std.WideNativeRecord08*)a));
+        FreeVectorSlots(a, 8UL);
+    }
+
+    internal static unsafe void yvq(std.FixedBlock24X* a)
+    {
+        AssignBjhRange(a, *yvn((std.WideNativeRecord55*)a), *yvo((std.WideNativeRecord55*)a));
+        FreeVectorSlots(a, 4UL);
+    }
+
+    // The polyline's points are plain values: its vector is freed by its byte size.
+    internal static unsafe void xci(std.FixedBlock24Q* a)
+    {
+        FreeVectorSlots(a, 1UL);
     }
 }

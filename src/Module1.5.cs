@@ -465,7 +465,7 @@ internal partial class Module1
   /// <summary>
   /// First-element view used by AssignBhpRange.
   /// </summary>
-  internal static unsafe std.bko* GetBkqFirst(std.TableVectorStorage* self) => aiqy((std.bml*) self);
+  internal static unsafe std.bko* GetBkqFirst(std.TableVectorStorage* self) => CastToBko((std.bml*) self);
 
   /// <summary>
   /// Resets the container base reached through GetBkqIterator.
@@ -511,7 +511,7 @@ internal partial class Module1
   /// <summary>
   /// First-element view used by AssignBhoRange.
   /// </summary>
-  internal static unsafe std.bkr* GetBktFirst(std.TableSetStorage* self) => airb((std.bmp*) self);
+  internal static unsafe std.bkr* GetBktFirst(std.TableSetStorage* self) => CastToBkr((std.bmp*) self);
 
   /// <summary>
   /// Resets the container base reached through GetBktIterator.
@@ -553,7 +553,7 @@ internal partial class Module1
   /// <summary>
   /// First-element view used by AssignBhnRange.
   /// </summary>
-  internal static unsafe std.bku* GetBkwFirst(std.TableMapStorage* self) => aire((std.bmu*) self);
+  internal static unsafe std.bku* GetBkwFirst(std.TableMapStorage* self) => CastToBku((std.bmu*) self);
 
   /// <summary>
   /// Resets the container base reached through GetBkwIterator.
@@ -595,7 +595,7 @@ internal partial class Module1
   /// <summary>
   /// First-element view used by AssignBhjRange.
   /// </summary>
-  internal static unsafe std.bkx* GetBkzFirst(std.TableDequeStorage* self) => airh((std.bmy*) self);
+  internal static unsafe std.bkx* GetBkzFirst(std.TableDequeStorage* self) => CastToBkx((std.bmy*) self);
 
   /// <summary>
   /// Resets the container base reached through GetBkzIterator.
@@ -637,7 +637,7 @@ internal partial class Module1
   /// <summary>
   /// First-element view used by AssignBhfRange.
   /// </summary>
-  internal static unsafe std.bla* GetBlcFirst(std.TableListStorage* self) => airk((std.bnc*) self);
+  internal static unsafe std.bla* GetBlcFirst(std.TableListStorage* self) => CastToBla((std.bnc*) self);
 
   /// <summary>
   /// Resets the container base reached through GetBlcIterator.
@@ -860,7 +860,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void FillBlqItems(std.blq* self, bjk* _Ptr, ulong _Count) => ziy((std.bou*) self, _Ptr, _Count);
 
-  internal static unsafe std.blp* GetBloFirst(std.WideNativeRecord03* self) => airx((std.bnw*) self);
+  internal static unsafe std.blp* GetBloFirst(std.WideNativeRecord03* self) => CastToBlp((std.bnw*) self);
 
   internal static unsafe void ClearBlo(std.WideNativeRecord03* self) => ResetContainerBase0((std._Container_base0*) GetDequeProxy(self));
 
@@ -971,12 +971,12 @@ internal partial class Module1
   internal static unsafe void AssignBhjRange(std.TableDequeBase* self, bgy* _First, bgy* _Last) => DeallocateRangeBgy(_First, _Last, GetBkzFirst((std.TableDequeStorage*) self));
 
   /// <summary>
-  /// Returns what zhs yields for the node that GetBkzNode reaches.
+  /// Returns what zhs yields for the allocator view that GetBkzFirst returns.
   /// </summary>
   internal static unsafe ulong GetBhjCapacity(std.TableDequeBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhs(GetBkzNode((std.TableDequeStorage*) self), _At_least_one_param);
+    return zhs(GetBkzFirst((std.TableDequeStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
@@ -987,7 +987,7 @@ internal partial class Module1
   internal static unsafe ulong GetBhfCapacity(std.TableListBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhu(GetBlcNode((std.TableListStorage*) self), _At_least_one_param);
+    return zhu(GetBlcFirst((std.TableListStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
@@ -998,7 +998,7 @@ internal partial class Module1
   internal static unsafe ulong GetBhpCapacity(std.TableVectorBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhm(GetBkqNode((std.TableVectorStorage*) self), _At_least_one_param);
+    return zhm(GetBkqFirst((std.TableVectorStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
@@ -1009,7 +1009,7 @@ internal partial class Module1
   internal static unsafe ulong GetBhoCapacity(std.TableSetBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zho(GetBktNode((std.TableSetStorage*) self), _At_least_one_param);
+    return zho(GetBktFirst((std.TableSetStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
@@ -1020,7 +1020,7 @@ internal partial class Module1
   internal static unsafe ulong GetBhnCapacity(std.TableMapBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhq(GetBkwNode((std.TableMapStorage*) self), _At_least_one_param);
+    return zhq(GetBkwFirst((std.TableMapStorage*) self), _At_least_one_param);
   }
 
   internal static unsafe std.blv* CastToBlv(std.bnz* self) => (std.blv*) self;
@@ -1055,7 +1055,7 @@ internal partial class Module1
 
   internal static unsafe std.boc* GetBlxIterator(std.TableIteratorStorage* self) => aisy((std.bnz*) self);
 
-  internal static unsafe std.blv* GetBlxFirst(std.TableIteratorStorage* self) => aisa((std.bnz*) self);
+  internal static unsafe std.blv* GetBlxFirst(std.TableIteratorStorage* self) => CastToBlv((std.bnz*) self);
 
   internal static unsafe void ClearBlx(std.TableIteratorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlxIterator(self));
 
@@ -1065,12 +1065,12 @@ internal partial class Module1
   internal static unsafe void AssignBipRange(std.ElementBuffer* self, bjx* _First, bjx* _Last) => DeallocateRangeBjx(_First, _Last, GetBlxFirst((std.TableIteratorStorage*) self));
 
   /// <summary>
-  /// Returns what zju yields for the view that GetRingProxy reaches.
+  /// Returns what zju yields for the allocator view that GetBlxFirst returns.
   /// </summary>
   internal static unsafe ulong GetBipCapacity(std.ElementBuffer* self)
   {
     std._Nil _At_least_one_param = default;
-    return zju(GetRingProxy((std.TableIteratorStorage*) self), _At_least_one_param);
+    return zju(GetBlxFirst((std.TableIteratorStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
@@ -1103,4 +1103,714 @@ internal partial class Module1
   /// Native cdecl import called by every Replace method on the non-null pointer being replaced.
   /// </summary>
   internal static unsafe partial void keep2(CNOI_BaseRefCount* pointer);
+
+  /// <summary>
+  /// Stores the BufferHandle address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord14* zgm(std.NarrowNativeRecord14* self, BufferHandle* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// Zeroes the first, last and end pointers at offsets 0, 8 and 16; the tag only selects the
+  /// overload and the allocator part holds no data.
+  /// </summary>
+  internal static unsafe std.bod* ConstructZeroThenVariadicMap(std.bod* self, std._Zero_then_variadic_args_t _Tag)
+  {
+    *(long*)GetBlyFirst((std.WideNativeRecord02*) self) = 0L;
+    *(long*)yzy((std.WideNativeRecord02*) self) = 0L;
+    *(long*)yzx((std.WideNativeRecord02*) self) = 0L;
+    return self;
+  }
+
+  /// <summary>
+  /// Lets go of the iterators on the range: resets the container base at the same address.
+  /// </summary>
+  internal static unsafe void zgo(std.WideNativeRecord02* self) => ResetContainerBase0((std._Container_base0*) self);
+
+  /// <summary>
+  /// The last-element pointer, 8 bytes after the first-element pointer.
+  /// </summary>
+  internal static unsafe BufferHandle** yzy(std.WideNativeRecord02* self) => (BufferHandle**) self + 1;
+
+  /// <summary>
+  /// The end-of-storage pointer, 16 bytes after the first-element pointer.
+  /// </summary>
+  internal static unsafe BufferHandle** yzx(std.WideNativeRecord02* self) => (BufferHandle**) self + 2;
+
+  /// <summary>
+  /// Releases each handle from _First up to but not including _Last, stepping 8 bytes at a time.
+  /// </summary>
+  internal static unsafe void zgs(std.RangeView* self, BufferHandle* _First, BufferHandle* _Last)
+  {
+    for (; _First != _Last; _First = (BufferHandle*)((byte*) _First + 8))
+      ReleaseIfSet(_First);
+  }
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte handles through tyc.
+  /// </summary>
+  internal static unsafe void zgn(std.bma* self, BufferHandle* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Unused capacity: byte distance from the last pointer to the end pointer, shifted right by 3.
+  /// </summary>
+  internal static unsafe ulong zgv(std.RangeView* self) => (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - *(long*)yzy((std.WideNativeRecord02*) self) >> 3);
+
+  /// <summary>
+  /// Largest element count: ulong.MaxValue divided by the 8-byte element size.
+  /// </summary>
+  internal static unsafe ulong zgt(std.RangeView* self) => 2305843009213693951UL;
+
+  /// <summary>
+  /// Element count: byte distance from the first pointer to the last pointer, shifted right by 3.
+  /// </summary>
+  internal static unsafe ulong zgu(std.RangeView* self) => (ulong) (*(long*)yzy((std.WideNativeRecord02*) self) - *(long*)GetBlyFirst((std.WideNativeRecord02*) self) >> 3);
+
+  /// <summary>
+  /// Reports a request past the largest element count.
+  /// </summary>
+  internal static unsafe void zgp(std.RangeView* self) => throw new InvalidOperationException("vector<T> too long");
+
+  /// <summary>
+  /// Same growth rule as GrowBhmCapacity: the capacity plus half, limited by zgt, and never below
+  /// _Count.
+  /// </summary>
+  internal static unsafe ulong zgr(std.RangeView* self, ulong _Count)
+  {
+    ulong oldCapacity = (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - *(long*)GetBlyFirst((std.WideNativeRecord02*) self) >> 3);
+    ulong newCapacity = oldCapacity > zgt(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    if (newCapacity < _Count)
+      newCapacity = _Count;
+    return newCapacity;
+  }
+
+  /// <summary>
+  /// Moves the handles into a new block of _Count elements from tyb and frees the old block through
+  /// zgn. The handles move bit for bit, so none is released; first, last and end then point into
+  /// the new block.
+  /// </summary>
+  internal static unsafe void zgq(std.RangeView* self, ulong _Count)
+  {
+    BufferHandle* first = *GetBlyFirst((std.WideNativeRecord02*) self);
+    ulong size = zgu(self);
+    BufferHandle* block = (BufferHandle*) tyb(_Count, 8UL, true);
+    memcpy(block, first, size * 8UL);
+    if ((nint) first != 0)
+      zgn(GetBlyAllocator((std.WideNativeRecord02*) self), first, (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - (long) first >> 3));
+    zgo((std.WideNativeRecord02*) self);
+    *(long*)yzx((std.WideNativeRecord02*) self) = (long) block + (long) (_Count * 8UL);
+    *(long*)yzy((std.WideNativeRecord02*) self) = (long) block + (long) (size * 8UL);
+    *(long*)GetBlyFirst((std.WideNativeRecord02*) self) = (long) block;
+  }
+
+  /// <summary>
+  /// Reads a stored address as an element pointer.
+  /// </summary>
+  internal static unsafe BufferHandle* znb(long _Ptr) => (BufferHandle*) _Ptr;
+
+  /// <summary>
+  /// The last-element pointer at offset 8, the end bound of ContainsPointer.
+  /// </summary>
+  internal static unsafe BufferHandle** aiqn(std.WideNativeRecord02* self) => (BufferHandle**) self + 1;
+
+  /// <summary>
+  /// The first-element pointer at offset 0, the begin bound of ContainsPointer.
+  /// </summary>
+  internal static unsafe BufferHandle** aiqo(std.WideNativeRecord02* self) => (BufferHandle**) self;
+
+  /// <summary>
+  /// Iterators keep no container link here (SetIteratorBase0 stores none), so there is nothing to
+  /// check before IsJaEqual compares the addresses; like CopyConstructBkf it leaves both unchanged.
+  /// </summary>
+  internal static unsafe void zgx(std.NarrowNativeRecord39* self, std.NarrowNativeRecord39* _Right)
+  {
+  }
+
+  /// <summary>
+  /// Stores the uint address first, then links the container through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.NarrowNativeRecord39* zgy(std.NarrowNativeRecord39* self, uint* _Parg, std._Container_base0* _Pvector)
+  {
+    *(long*)self = (long) _Parg;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
+    return self;
+  }
+
+  /// <summary>
+  /// Frees a block of _Count FreeAttributeDef elements of 136 bytes each (the step of their
+  /// iterator) through tyc.
+  /// </summary>
+  internal static unsafe void zhw(std.bom* self, FreeAttributeDef* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 136UL);
+
+  /// <summary>
+  /// The vector value at the same address: first pointer at offset 0, read as the container base.
+  /// </summary>
+  internal static unsafe std._Container_base0* zhg(std.WideNativeRecord21* self) => (std._Container_base0*) self;
+
+  /// <summary>
+  /// Plain recast of the storage as its allocator proxy.
+  /// </summary>
+  internal static unsafe std.bme* zhf(std.NodeBase* self) => (std.bme*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte ElementPointer slots through tyc.
+  /// </summary>
+  internal static unsafe void zhj(std.TableCoreStorage* self, ElementPointer* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// The vector value at the same address: first pointer at offset 0, read as the container base.
+  /// </summary>
+  internal static unsafe std._Container_base0* zhi(std.WideNativeRecord46* self) => (std._Container_base0*) self;
+
+  /// <summary>
+  /// Plain recast of the storage as its allocator proxy.
+  /// </summary>
+  internal static unsafe std.TableCoreBase* zhh(std.TableCore* self) => (std.TableCoreBase*) self;
+
+  /// <summary>
+  /// Hands the elements from _First up to _Last back to FillBmhItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBic(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al) => FillBmhItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Plain recast of the node storage.
+  /// </summary>
+  internal static unsafe std.bmk* zhk(std.NodeStorage* self) => (std.bmk*) self;
+
+  /// <summary>
+  /// Plain recast of the node storage, the same address zhk gives.
+  /// </summary>
+  internal static unsafe std.bmk* aisj(std.NodeStorage* self) => (std.bmk*) self;
+
+  /// <summary>
+  /// Copying an allocator copies nothing: returns self as it is.
+  /// </summary>
+  internal static unsafe T* ReturnSelf<T>(T* self, T* _Al) where T : unmanaged => self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bhk handles through tyc.
+  /// </summary>
+  internal static unsafe void zjl(std.bmn* self, bhk* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte bhk handles through tyb.
+  /// </summary>
+  internal static unsafe bhk* zjk(std.bmn* self, ulong _Count) => (bhk*) tyb(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.bmo* zhl(std.bml* self) => (std.bmo*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zhl gives.
+  /// </summary>
+  internal static unsafe std.bmo* aisk(std.bml* self) => (std.bmo*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bju handles through tyc.
+  /// </summary>
+  internal static unsafe void zjo(std.bmr* self, bju* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte bju handles through tyb.
+  /// </summary>
+  internal static unsafe bju* zjn(std.bmr* self, ulong _Count) => (bju*) tyb(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.bmt* zhn(std.bmp* self) => (std.bmt*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zhn gives.
+  /// </summary>
+  internal static unsafe std.bmt* aisl(std.bmp* self) => (std.bmt*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bjv handles through tyc.
+  /// </summary>
+  internal static unsafe void zjr(std.bmw* self, bjv* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte bjv handles through tyb.
+  /// </summary>
+  internal static unsafe bjv* zjq(std.bmw* self, ulong _Count) => (bjv*) tyb(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.bmx* zhp(std.bmu* self) => (std.bmx*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zhp gives.
+  /// </summary>
+  internal static unsafe std.bmx* aism(std.bmu* self) => (std.bmx*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bgy handles through tyc.
+  /// </summary>
+  internal static unsafe void zjf(std.bna* self, bgy* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte bgy handles through tyb.
+  /// </summary>
+  internal static unsafe bgy* zje(std.bna* self, ulong _Count) => (bgy*) tyb(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.bnb* zhr(std.bmy* self) => (std.bnb*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zhr gives.
+  /// </summary>
+  internal static unsafe std.bnb* aisn(std.bmy* self) => (std.bnb*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bjt handles through tyc.
+  /// </summary>
+  internal static unsafe void zji(std.bne* self, bjt* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte bjt handles through tyb.
+  /// </summary>
+  internal static unsafe bjt* zjh(std.bne* self, ulong _Count) => (bjt*) tyb(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.bnf* zht(std.bnc* self) => (std.bnf*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zht gives.
+  /// </summary>
+  internal static unsafe std.bnf* aiso(std.bnc* self) => (std.bnf*) self;
+
+  /// <summary>
+  /// Plain recast of the material storage.
+  /// </summary>
+  internal static unsafe std.bng* zhv(std.bok* self) => (std.bng*) self;
+
+  /// <summary>
+  /// Plain recast of the material storage, the same address zhv gives.
+  /// </summary>
+  internal static unsafe std.bng* aisp(std.bok* self) => (std.bng*) self;
+
+  /// <summary>
+  /// Hands the attributes from _First up to _Last back to FillAttributeDefs, counted in 136-byte
+  /// units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeAttributeDef(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.bme* _Al) => FillAttributeDefs(_Al, _First, (ulong) (((long) _Last - (long) _First) / 136L));
+
+  /// <summary>
+  /// Plain recast of the object array representation.
+  /// </summary>
+  internal static unsafe std.WideNativeRecord67* zhx(std.ObjectArrayRep* self) => (std.WideNativeRecord67*) self;
+
+  /// <summary>
+  /// Plain recast of the object array representation, the same address zhx gives.
+  /// </summary>
+  internal static unsafe std.WideNativeRecord67* aisq(std.ObjectArrayRep* self) => (std.WideNativeRecord67*) self;
+
+  /// <summary>
+  /// Plain recast of the skin face line representation.
+  /// </summary>
+  internal static unsafe std.qs* zhy(std.SkinFaceLineRep* self) => (std.qs*) self;
+
+  /// <summary>
+  /// Plain recast of the skin face line representation, the same address zhy gives.
+  /// </summary>
+  internal static unsafe std.qs* aisr(std.SkinFaceLineRep* self) => (std.qs*) self;
+
+  /// <summary>
+  /// Plain recast of the skin list representation.
+  /// </summary>
+  internal static unsafe std.qv* zhz(std.SkinListRep* self) => (std.qv*) self;
+
+  /// <summary>
+  /// Plain recast of the skin list representation, the same address zhz gives.
+  /// </summary>
+  internal static unsafe std.qv* aiss(std.SkinListRep* self) => (std.qv*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte biw handles through tyc.
+  /// </summary>
+  internal static unsafe void zib(std.bon* self, biw* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Plain recast of the tree storage as its allocator proxy.
+  /// </summary>
+  internal static unsafe std.bnl* zia(std.bnk* self) => (std.bnl*) self;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBnlItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBiw(biw* _First, biw* _Last, std.bnl* _Al) => FillBnlItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bje handles through tyc.
+  /// </summary>
+  internal static unsafe void zir(std.bos* self, bje* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.bnp* zic(std.boo* self) => (std.bnp*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zic gives.
+  /// </summary>
+  internal static unsafe std.bnp* aist(std.boo* self) => (std.bnp*) self;
+
+  /// <summary>
+  /// Plain recast of the storage as its allocator view.
+  /// </summary>
+  internal static unsafe std.bnn* zid(std.boo* self) => (std.bnn*) self;
+
+  /// <summary>
+  /// Stores the node address first, then links the tree through SetIteratorBase0.
+  /// </summary>
+  internal static unsafe std.bmc* zhe(std.bmc* self, std.bmd* _Pnode, std.bnq* _Plist)
+  {
+    *(long*)self = (long) _Pnode;
+    SetIteratorBase0((std._Iterator_base0*) self, (void*) _Plist);
+    return self;
+  }
+
+  /// <summary>
+  /// Plain recast of the tree storage as the pair that holds the tree value.
+  /// </summary>
+  internal static unsafe std.bnr* zie(std.bop* self) => (std.bnr*) self;
+
+  /// <summary>
+  /// The tree value at the same address: head node pointer at offset 0, element count at 8.
+  /// </summary>
+  internal static unsafe std.bnq* zig(std.bnr* self) => (std.bnq*) self;
+
+  /// <summary>
+  /// Plain recast of the tree storage as its key comparer.
+  /// </summary>
+  internal static unsafe std.bns* zif(std.bop* self) => (std.bns*) self;
+
+  /// <summary>
+  /// The slot at offset 0 that holds the head node pointer.
+  /// </summary>
+  internal static unsafe std.bmd** airt(std.bnr* self) => (std.bmd**) self;
+
+  /// <summary>
+  /// Frees the head node, one 64-byte node (three links, two flag bytes, then a 32-byte string),
+  /// through tyc.
+  /// </summary>
+  internal static unsafe void zii(std.bnr* self, long _Pnode) => tyc((void*) _Pnode, 1UL, 64UL);
+
+  /// <summary>
+  /// The value of a node: the string that starts 32 bytes into it.
+  /// </summary>
+  internal static unsafe std.CrElement* zij(std.bmd* _Pnode) => (std.CrElement*) ((byte*) _Pnode + 32);
+
+  /// <summary>
+  /// A set's key is its whole value, so the value comes back as it is.
+  /// </summary>
+  internal static unsafe std.CrElement* zik(std.blj* self, std.CrElement* _Val) => _Val;
+
+  /// <summary>
+  /// Standard lower bound: walks from the root, going right past keys less than _Keyval and left
+  /// otherwise, until a node whose flag byte at offset 25 is set; returns the last node it went left
+  /// from, or the head when every key is less.
+  /// </summary>
+  internal static unsafe std.bmd* FindLowerBoundNode(std.blj* self, std.CrElement* _Keyval)
+  {
+    std.bmd* wherenode = *airt((std.bnr*) self);
+    std.bmd* node = *zil(self);
+    while (*((byte*) node + 25) == 0)
+    {
+      if (CompareBnsKeys(GetBnrProxy((std.bnr*) self), FindBljNode(self, node), _Keyval))
+        node = *(std.bmd**) ((byte*) node + 16);
+      else
+      {
+        wherenode = node;
+        node = *(std.bmd**) node;
+      }
+    }
+    return wherenode;
+  }
+
+  /// <summary>
+  /// The head's root link at offset 8.
+  /// </summary>
+  internal static unsafe std.bmd** zil(std.blj* self) => (std.bmd**) *airt((std.bnr*) self) + 1;
+
+  /// <summary>
+  /// The head's left link at offset 0.
+  /// </summary>
+  internal static unsafe std.bmd** zin(std.blj* self) => (std.bmd**) *airt((std.bnr*) self);
+
+  /// <summary>
+  /// The head's right link at offset 16.
+  /// </summary>
+  internal static unsafe std.bmd** zim(std.blj* self) => (std.bmd**) *airt((std.bnr*) self) + 2;
+
+  /// <summary>
+  /// Frees the subtree under _Rootnode: for each node down the left links it first frees the right
+  /// subtree, then destroys the string value with ufw and frees the 64-byte node through tyc.
+  /// </summary>
+  internal static unsafe void zio(std.blj* self, long _Rootnode)
+  {
+    std.bmd* node = (std.bmd*) _Rootnode;
+    while (*((byte*) node + 25) == 0)
+    {
+      zio(self, *(long*) ((byte*) node + 16));
+      std.bmd* left = *(std.bmd**) node;
+      ufw(zij(node));
+      tyc(node, 1UL, 64UL);
+      node = left;
+    }
+  }
+
+  /// <summary>
+  /// The element count at offset 8.
+  /// </summary>
+  internal static unsafe ulong* zih(std.bnr* self) => (ulong*) self + 1;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBnnItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBje(bje* _First, bje* _Last, std.bnn* _Al) => FillBnnItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Plain recast of the uint vector storage.
+  /// </summary>
+  internal static unsafe std.so* zkc(std.te* self) => (std.so*) self;
+
+  /// <summary>
+  /// The vector value at the same address, read as the container base.
+  /// </summary>
+  internal static unsafe std._Container_base0* GetBlockProxy(std.WideNativeRecord55* self) => (std._Container_base0*) self;
+
+  /// <summary>
+  /// Frees the uints from _First up to _Last, a block of 4-byte elements, through tyc.
+  /// </summary>
+  internal static unsafe void DeallocateRangeUInt(uint* _First, uint* _Last, std.so* _Al) => tyc(_First, (ulong) (_Last - _First), 4UL);
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte CompositeRecord elements through tyc.
+  /// </summary>
+  internal static unsafe void zix(std.AllocatorBase* self, CompositeRecord* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Plain recast of the composite storage.
+  /// </summary>
+  internal static unsafe std.bnv* zis(std.bnu* self) => (std.bnv*) self;
+
+  /// <summary>
+  /// Plain recast of the composite storage, the same address zis gives.
+  /// </summary>
+  internal static unsafe std.bnv* aisw(std.bnu* self) => (std.bnv*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bjk elements through tyc.
+  /// </summary>
+  internal static unsafe void ziy(std.bou* self, bjk* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// The vector value at the same address, read as the container base.
+  /// </summary>
+  internal static unsafe std._Container_base0* GetDequeProxy(std.WideNativeRecord03* self) => (std._Container_base0*) self;
+
+  /// <summary>
+  /// Allocator view of the bjk storage, a plain recast through CastToBlq.
+  /// </summary>
+  internal static unsafe std.blq* GetDequeMapProxy(std.WideNativeRecord03* self) => CastToBlq((std.bnw*) self);
+
+  /// <summary>
+  /// Capacity: byte distance from the first pointer to the end pointer, shifted right by 3.
+  /// </summary>
+  internal static unsafe ulong ziw(std.bhm* self) => (ulong) (*(long*)yvr((std.WideNativeRecord04*) self) - *(long*)yvs((std.WideNativeRecord04*) self) >> 3);
+
+  /// <summary>
+  /// Allocator view of the CompositeRecord storage, a plain recast through CastToBlm.
+  /// </summary>
+  internal static unsafe std.blm* GetVectorProxy(std.WideNativeRecord04* self) => CastToBlm((std.bnu*) self);
+
+  /// <summary>
+  /// Hands the records from _First up to _Last back to FillBlmItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBgu(CompositeRecord* _First, CompositeRecord* _Last, std.blm* _Al) => FillBlmItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Allocator view of the CompositeRecord storage, the same address GetVectorProxy gives.
+  /// </summary>
+  internal static unsafe std.blm* aiqb(std.WideNativeRecord04* self) => CastToBlm((std.bnu*) self);
+
+  /// <summary>
+  /// Largest count of 8-byte CompositeRecord elements: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zit(std.blm* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// The last-element pointer at offset 8.
+  /// </summary>
+  internal static unsafe CompositeRecord** aipy(std.WideNativeRecord04* self) => (CompositeRecord**) self + 1;
+
+  /// <summary>
+  /// The first-element pointer at offset 0.
+  /// </summary>
+  internal static unsafe CompositeRecord** yvs(std.WideNativeRecord04* self) => (CompositeRecord**) self;
+
+  /// <summary>
+  /// Hands the iterators of _Right over to self: resets self's container base from _Right's.
+  /// </summary>
+  internal static unsafe void ziv(std.WideNativeRecord04* self, std.WideNativeRecord04* _Right) => AssignContainerBase0((std._Container_base0*) self, (std._Container_base0*) _Right);
+
+  /// <summary>
+  /// The first-element pointer at offset 0, the same slot yvs gives.
+  /// </summary>
+  internal static unsafe CompositeRecord** GetVectorFirstRaw(std.WideNativeRecord04* self) => (CompositeRecord**) self;
+
+  /// <summary>
+  /// The last-element pointer at offset 8, the same slot aipy gives.
+  /// </summary>
+  internal static unsafe CompositeRecord** aipz(std.WideNativeRecord04* self) => (CompositeRecord**) self + 1;
+
+  /// <summary>
+  /// The end-of-storage pointer at offset 16.
+  /// </summary>
+  internal static unsafe CompositeRecord** yvr(std.WideNativeRecord04* self) => (CompositeRecord**) self + 2;
+
+  /// <summary>
+  /// Hands the elements from _First up to _Last back to FillBlqItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBjk(bjk* _First, bjk* _Last, std.blq* _Al) => FillBlqItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// String ordering: true when _Left compares below _Right through CompareRanges.
+  /// </summary>
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+  internal static unsafe bool IsLessThan(std.CrElement* _Left, std.CrElement* _Right) => CompareRanges(_Left, _Right) < 0;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte MaterialHandle elements through tyc.
+  /// </summary>
+  internal static unsafe void zjd(std.AllocatorBov* self, MaterialHandle* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Plain recast of the material handle storage.
+  /// </summary>
+  internal static unsafe std.bny* ziz(std.bnx* self) => (std.bny*) self;
+
+  /// <summary>
+  /// Plain recast of the material handle storage, the same address ziz gives.
+  /// </summary>
+  internal static unsafe std.bny* aisx(std.bnx* self) => (std.bny*) self;
+
+  /// <summary>
+  /// Capacity: byte distance from the first pointer to the end pointer at offset 16, shifted right
+  /// by 3.
+  /// </summary>
+  internal static unsafe ulong zjc(std.bjo* self) => (ulong) (*((long*) self + 2) - *(long*)ywy((std.bls*) self) >> 3);
+
+  /// <summary>
+  /// Allocator view of the MaterialHandle storage, a plain recast through CastToBlt.
+  /// </summary>
+  internal static unsafe std.blt* aiqi(std.bls* self) => CastToBlt((std.bnx*) self);
+
+  /// <summary>
+  /// Largest count of 8-byte MaterialHandle elements: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zja(std.blt* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// The last-element pointer at offset 8.
+  /// </summary>
+  internal static unsafe MaterialHandle** aiqf(std.bls* self) => (MaterialHandle**) self + 1;
+
+  /// <summary>
+  /// The first-element pointer at offset 0.
+  /// </summary>
+  internal static unsafe MaterialHandle** ywy(std.bls* self) => (MaterialHandle**) self;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBkxItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBgy(bgy* _First, bgy* _Last, std.bkx* _Al) => FillBkxItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Largest count of 8-byte bgy handles: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zhs(std.bkx* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBlaItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBjt(bjt* _First, bjt* _Last, std.bla* _Al) => FillBlaItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Largest count of 8-byte bjt handles: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zhu(std.bla* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBkoItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBhk(bhk* _First, bhk* _Last, std.bko* _Al) => FillBkoItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Largest count of 8-byte bhk handles: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zhm(std.bko* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBkrItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBju(bju* _First, bju* _Last, std.bkr* _Al) => FillBkrItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Largest count of 8-byte bju handles: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zho(std.bkr* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBkuItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBjv(bjv* _First, bjv* _Last, std.bku* _Al) => FillBkuItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Largest count of 8-byte bjv handles: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zhq(std.bku* self, std._Nil _Unused) => 2305843009213693951UL;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte bjx handles through tyc.
+  /// </summary>
+  internal static unsafe void zjw(std.bob* self, bjx* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte bjx handles through tyb.
+  /// </summary>
+  internal static unsafe bjx* zjv(std.bob* self, ulong _Count) => (bjx*) tyb(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.boc* zjt(std.bnz* self) => (std.boc*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address zjt gives.
+  /// </summary>
+  internal static unsafe std.boc* aisy(std.bnz* self) => (std.boc*) self;
+
+  /// <summary>
+  /// Hands the handles from _First up to _Last back to FillBlvItems, counted in 8-byte units.
+  /// </summary>
+  internal static unsafe void DeallocateRangeBjx(bjx* _First, bjx* _Last, std.blv* _Al) => FillBlvItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+
+  /// <summary>
+  /// Largest count of 8-byte bjx handles: ulong.MaxValue divided by 8.
+  /// </summary>
+  internal static unsafe ulong zju(std.blv* self, std._Nil _Unused) => 2305843009213693951UL;
 }

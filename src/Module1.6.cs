@@ -56,7 +56,7 @@ internal partial class Module1
     internal static unsafe std.AppendTargetBase* AppendOneThenVariadic(std.AppendTargetBase* self, std._One_then_variadic_args_t tag, std.ValueWrapper* _Val1)
     {
         AppendRange((std.AppendTarget*)self, PassThroughEs(_Val1));
-        InitAppendSource((std.AppendSource*)self);
+        InitStringBuffer((std.AppendSource*)self);
         return self;
     }
     internal static unsafe std.ValueWrapper* PassThroughEs(std.ValueWrapper* _Arg)
@@ -137,7 +137,7 @@ internal partial class Module1
         std.ContainerHandle* container;
         std.StringBuilderBase* result;
         container = GetRangeContainer((std.RangeIteratorBase*)self);
-        ConstructStringBuilder(output, GetCharPointer(GetRangeCharProxy((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
+        ConstructStringBuilder(output, GetCharPointer(ujx((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
         result = (output);
         return result;
     }
@@ -342,7 +342,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord17* result;
         range = (std.WideNativeRecord16*)(self);
-        position = *(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self);
+        position = *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
         result = (output);
         return result;
@@ -353,7 +353,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord17* result;
         range = (std.WideNativeRecord16*)(self);
-        position = *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self);
+        position = *(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
         result = (output);
         return result;
@@ -384,7 +384,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord26* result;
         range = (std.WideNativeRecord26*)(self);
-        position = *(long*)GetBldMaterialLast((std.WideNativeRecord26*)self);
+        position = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)self);
         InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
         result = (output);
         return result;
@@ -395,7 +395,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord26* result;
         range = (std.WideNativeRecord26*)(self);
-        position = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)self);
+        position = *(long*)yty((std.WideNativeRecord26*)self);
         InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
         result = (output);
         return result;
@@ -410,7 +410,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord04* result;
         range = (std.BuildingVectorProxy*)(self);
-        position = *(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self);
+        position = *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self);
         InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
         result = (output);
         return result;
@@ -421,7 +421,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord04* result;
         range = (std.BuildingVectorProxy*)(self);
-        position = *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self);
+        position = *(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self);
         InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
         result = (output);
         return result;
@@ -441,7 +441,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord19* result;
         range = (std.WideNativeRecord19*)(self);
-        position = *(long*)GetFillLastPtr((std.WideNativeRecord19*)self);
+        position = *(long*)GetFillEndPtr((std.WideNativeRecord19*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
         result = (output);
         return result;
@@ -452,7 +452,7 @@ internal partial class Module1
         long position;
         std.NarrowNativeRecord19* result;
         range = (std.WideNativeRecord19*)(self);
-        position = *(long*)GetFillEndPtr((std.WideNativeRecord19*)self);
+        position = *(long*)GetFillLastPtr((std.WideNativeRecord19*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
         result = (output);
         return result;
@@ -499,10 +499,10 @@ internal partial class Module1
         if (*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) != 0L)
         {
             ReleaseParams((std.WideNativeRecord42*)self);
-            DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamEndSlot((std.WideNativeRecord42*)self));
+            DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamLastPtr((std.WideNativeRecord42*)self));
             DestroyRange(GetParamAllocator((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (ulong)((*(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) - *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self)) / 72L));
             *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = 0L;
-            *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = 0L;
+            *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = 0L;
             *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = 0L;
         }
         return;
@@ -516,7 +516,7 @@ internal partial class Module1
     internal static unsafe bool ReserveParams(std.FixedBlock24K* self, ulong _Capacity)
     {
         *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = 0L;
-        *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = 0L;
+        *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = 0L;
         *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = 0L;
         bool result;
         if (_Capacity != 0ul)
@@ -528,7 +528,7 @@ internal partial class Module1
             else
             {
                 *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = (long)AllocateParams(GetParamAllocator((std.WideNativeRecord42*)self), _Capacity);
-                *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
+                *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
                 *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) + (long)_Capacity * 72L;
             }
             result = true;
@@ -542,8 +542,8 @@ internal partial class Module1
     internal static unsafe void ResetParamEnd(std.FixedBlock24K* self)
     {
         ReleaseParams((std.WideNativeRecord42*)self);
-        DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamEndSlot((std.WideNativeRecord42*)self));
-        *(long*)GetParamEndSlot((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
+        DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamLastPtr((std.WideNativeRecord42*)self));
+        *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
         return;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
@@ -555,7 +555,7 @@ internal partial class Module1
     }
     internal static unsafe ulong CountParams(std.FixedBlock24K* self)
     {
-        return (ulong)((*(long*)GetParamSizeEnd((std.WideNativeRecord42*)self) - *(long*)GetParamEndPtr((std.WideNativeRecord42*)self)) / 72L);
+        return (ulong)((*(long*)GetParamLastPtr((std.WideNativeRecord42*)self) - *(long*)GetParamEndPtr((std.WideNativeRecord42*)self)) / 72L);
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CompositeEquals(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* _Right)
@@ -819,5 +819,118 @@ internal partial class Module1
         }
         result = (param);
         return result;
+    }
+    internal static unsafe CompositeRecord* PassThroughComposite(CompositeRecord* _Arg)
+    {
+        return _Arg;
+    }
+    internal static unsafe void ConstructCompositeAt(std.AllocatorBase* _Al, CompositeRecord* _Ptr, CompositeRecord* source)
+    {
+        *(long*)_Ptr = *(long*)source;
+    }
+    internal static unsafe void ConstructMaterialAt(std.AllocatorBov* _Al, MaterialHandle* _Ptr, MaterialHandle* source)
+    {
+        *(long*)_Ptr = *(long*)source;
+    }
+    internal static unsafe void ConstructBufferAt(std.AllocatorBox* _Al, BufferHandle* _Ptr, BufferHandle* source)
+    {
+        *(long*)_Ptr = *(long*)source;
+        if (*(long*)_Ptr != 0L)
+        {
+            keep((CNOI_BaseRefCount*)*(long*)_Ptr);
+        }
+    }
+    internal static unsafe std.ContainerHandle* GetRangeContainer(std.RangeIteratorBase* self)
+    {
+        return (std.ContainerHandle*)self;
+    }
+    internal static unsafe char* GetContainerData(std.ContainerHandle* self)
+    {
+        return 8L <= *(long*)((byte*)self + 24) ? *(char**)self : (char*)self;
+    }
+    internal static unsafe char* GetRangeData(std.RangeIteratorBase* self)
+    {
+        return GetContainerData(GetRangeContainer(self));
+    }
+    internal static unsafe long* GetRangeSize(std.RangeIteratorBase* self)
+    {
+        return (long*)((byte*)self + 16);
+    }
+    internal static unsafe int CompareBuffers(char* _Left, ulong _Left_size, char* _Right, ulong _Right_size)
+    {
+        int result = CompareWideStrings(_Left, _Right, _Left_size < _Right_size ? _Left_size : _Right_size);
+        if (result == 0 && _Left_size != _Right_size)
+        {
+            result = _Left_size < _Right_size ? -1 : 1;
+        }
+        return result;
+    }
+    internal static unsafe std.StringBuilderBase* ConstructStringBuilder(std.StringBuilderBase* self, char* _Parg, std._Container_base0* _Pstring)
+    {
+        *(long*)self = (long)_Parg;
+        SetIteratorBase0((std._Iterator_base0*)self, _Pstring);
+        return self;
+    }
+    static unsafe AFX_MSGMAP* simpleSelectMessageMap;
+    internal static unsafe AFX_MSGMAP* GetThisMessageMap()
+    {
+        if (simpleSelectMessageMap == null)
+        {
+            simpleSelectMessageMap = NewMessageMap(&GetDialogMessageMap);
+        }
+        return simpleSelectMessageMap;
+    }
+    internal static unsafe CompositeStruct** GetCompositeLastPtr(std.WideNativeRecord16* self)
+    {
+        return GetCompositeEndPtr(self) + 1;
+    }
+    internal static unsafe BuildingMaterialStruct** GetBuildingLastPtr(std.BuildingVectorProxy* self)
+    {
+        return GetBuildingEndPtr(self) + 1;
+    }
+    internal static unsafe FillStruct*** GetFillLastPtr(std.WideNativeRecord19* self)
+    {
+        return GetFillEndPtr(self) + 1;
+    }
+    internal static unsafe std._Container_base0* GetBldMaterialProxy(std.WideNativeRecord26* self)
+    {
+        return (std._Container_base0*)self;
+    }
+    internal static unsafe TSimpleSelectDialogParam** GetParamLastPtr(std.WideNativeRecord42* self)
+    {
+        return GetParamEndPtr(self) + 1;
+    }
+    internal static unsafe TSimpleSelectDialogParam** GetParamCapacityEnd(std.WideNativeRecord42* self)
+    {
+        return GetParamEndPtr(self) + 2;
+    }
+    internal static unsafe void InitParamStorage(std.ParamStorage* self)
+    {
+        *(long*)self = 0L;
+        *(long*)((byte*)self + 8) = 0L;
+        *(long*)((byte*)self + 16) = 0L;
+    }
+    internal static unsafe void RaiseLengthError(std.FixedBlock24K* self)
+    {
+        throw new InvalidOperationException("vector too long");
+    }
+    internal static unsafe TSimpleSelectDialogParam* TransferParamRange(TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last, TSimpleSelectDialogParam* _Dest, std.ParamAllocatorBase* _Al)
+    {
+        for (; _First != _Last; _First = (TSimpleSelectDialogParam*)((byte*)_First + 72), _Dest = (TSimpleSelectDialogParam*)((byte*)_Dest + 72))
+        {
+            ConstructParamAt(_Al, _Dest, _First);
+        }
+        return _Dest;
+    }
+    internal static unsafe void DestroyParamRangeTagged(TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last, std.ParamAllocatorBase* _Al, std.IteratorTag tag)
+    {
+        for (; _First != _Last; _First = (TSimpleSelectDialogParam*)((byte*)_First + 72))
+        {
+            DeallocateParam(_Al, _First);
+        }
+    }
+    internal static unsafe void DestroyParam(TSimpleSelectDialogParam* self)
+    {
+        NativeMemory.Clear(self, 72);
     }
 }

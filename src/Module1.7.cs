@@ -89,7 +89,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseHandle(std.ReleaseTarget* a)
     {
-        ReleasePairMap((std.PairMap*)(a));
+        DestroyMapBase((std.MapBase*)(a));
     }
 
     internal static unsafe BoundaryCondition* InitBoundaryCondition(BoundaryCondition* a)
@@ -143,7 +143,7 @@ internal partial class Module1
 
     internal static unsafe void ProcessMaterialListData(CMaterialListDialog* a, std.ConstPointerHolder* A_0)
     {
-        ReleaseConstPointer(A_0);
+        TidyString(A_0, true, 0);
         return;
     }
 
@@ -357,12 +357,13 @@ internal partial class Module1
 
     internal static unsafe void ResetSandwichDialog(CSandwichSelectionDialog* a)
     {
-        return;
+        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 288);
     }
 
     internal static unsafe void UpdateSandwichState(CSandwichSelectionDialog* a)
     {
         bool storeControls = false;
+        *(System.Int32*)((byte*)(a) + 12) += 1;
     }
 
     internal static unsafe void ApplyCurrentSelection()
@@ -575,22 +576,23 @@ internal partial class Module1
 
     internal static unsafe void InitMaterialListLayout(CMaterialListDialog* a)
     {
-        return;
+        *(System.Int32*)((byte*)(a) + 24) = 1;
     }
 
     internal static unsafe void ReleaseMaterialListLayout(CMaterialListDialog* a)
     {
-        return;
+        *(System.Int32*)((byte*)(a) + 24) = 0;
     }
 
     internal static unsafe void RefreshMaterialListLayout(CMaterialListDialog* a)
     {
-        return;
+        *(System.Int32*)((byte*)(a) + 28) += 1;
     }
 
     internal static unsafe void UpdateMaterialListState(CMaterialListDialog* a)
     {
         bool storeControls = false;
+        *(System.Int32*)((byte*)(a) + 32) += 1;
     }
 
     internal static unsafe void PlaceStoredControl(CMaterialListDialog* a, global::System.Windows.Controls.Grid aGrid, 
@@ -918,7 +920,7 @@ internal partial class Module1
     {
         ElementPointer* _Retval;
 
-        _Retval = (ElementPointer*)(*(System.Int64*)(GetVectorData((std.WideNativeRecord46*)(a))) + (System.Int64)(_Pos * 8));
+        _Retval = (ElementPointer*)(*(System.Int64*)(GetBmjFirst((std.WideNativeRecord46*)(a))) + (System.Int64)(_Pos * 8));
 
         return _Retval;
     }
@@ -927,7 +929,7 @@ internal partial class Module1
     {
         ulong _Retval;
 
-        _Retval = (System.UInt64)(*(System.Int64*)(GetVectorEnd((std.WideNativeRecord46*)(a))) - *(System.Int64*)(GetVectorBegin((std.WideNativeRecord46*)(a))) >> 3);
+        _Retval = (System.UInt64)(*(System.Int64*)(GetVectorEnd((std.WideNativeRecord46*)(a))) - *(System.Int64*)(GetBmjFirst((std.WideNativeRecord46*)(a))) >> 3);
 
         return _Retval;
     }
@@ -1120,5 +1122,314 @@ internal partial class Module1
         *(System.Int64*)(a) = (System.Int64)((global::System.IntPtr)(global::System.Runtime.InteropServices.GCHandle.Alloc(null)));
 
         return a;
+    }
+
+    // The add-on's own fields in its dialog records (int unless said, offsets from the record's start):
+    // CMaterialListDialog: +0 selected material index, +4 hatching id, +8 pattern id, +12 face style
+    // id, +16 filling id, +20 list style activated (1), +24 layout initialised (1) or released (0),
+    // and counts of what reached the dialog: +28 layout refreshes, +32 state updates, +36 number
+    // updates, +40 commands, +44 updates, +48 list refreshes.
+    // CSandwichSelectionDialog: +0 selected sandwich index, +4 favourite sandwich index, and counts:
+    // +8 selection changes, +12 state updates, +16 number updates, +20 commands; +32 the typed layer
+    // thicknesses (32 doubles by layer index). ResetSandwichDialog clears +0 to +288.
+    internal static unsafe void OnListStyleActivated(CMaterialListDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 20) = 1;
+    }
+
+    internal static unsafe int GetSelectedMaterialIndex(CMaterialListDialog* a)
+    {
+        int _Retval;
+
+        _Retval = *(System.Int32*)(a);
+
+        return _Retval;
+    }
+
+    internal static unsafe void SetHatching(CMaterialListDialog* a, int aHatching)
+    {
+        *(System.Int32*)((byte*)(a) + 4) = aHatching;
+    }
+
+    internal static unsafe void SetPattern(CMaterialListDialog* a, int aPattern)
+    {
+        *(System.Int32*)((byte*)(a) + 8) = aPattern;
+    }
+
+    internal static unsafe void SetFaceStyle(CMaterialListDialog* a, int aFaceStyle)
+    {
+        *(System.Int32*)((byte*)(a) + 12) = aFaceStyle;
+    }
+
+    internal static unsafe void SetFilling(CMaterialListDialog* a, int aFilling)
+    {
+        *(System.Int32*)((byte*)(a) + 16) = aFilling;
+    }
+
+    internal static unsafe void UpdateMaterialListNumbers(CMaterialListDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 36) += 1;
+    }
+
+    internal static unsafe void OnMaterialListCommand(CMaterialListDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 40) += 1;
+    }
+
+    internal static unsafe void OnMaterialListUpdate(CMaterialListDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 44) += 1;
+    }
+
+    internal static unsafe void RefreshMaterialList(CMaterialListDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 48) += 1;
+    }
+
+    static unsafe AFX_MSGMAP* materialListMessageMap;
+
+    internal static unsafe AFX_MSGMAP* GetMaterialListBaseMessageMap()
+    {
+        if (materialListMessageMap == null)
+        {
+            materialListMessageMap = NewMessageMap(&GetDialogMessageMap);
+        }
+
+        return materialListMessageMap;
+    }
+
+    internal static unsafe void ChangeSandwichSelection(CSandwichSelectionDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 8) += 1;
+    }
+
+    internal static unsafe int GetSelectedSandwichIndex(CSandwichSelectionDialog* a)
+    {
+        int _Retval;
+
+        _Retval = *(System.Int32*)(a);
+
+        return _Retval;
+    }
+
+    internal static unsafe void SetLayerThickness(CSandwichSelectionDialog* a, int aLayer, double aThickness)
+    {
+        if (aLayer >= 0 && aLayer < 32)
+        {
+            *(double*)((byte*)(a) + 32 + aLayer * 8) = aThickness;
+        }
+    }
+
+    internal static unsafe long OnSaveAsFavorite(CSandwichSelectionDialog* a, ulong wParam, long lParam)
+    {
+        long _Retval;
+
+        *(System.Int32*)((byte*)(a) + 4) = *(System.Int32*)(a);
+        _Retval = 0L;
+
+        return _Retval;
+    }
+
+    internal static unsafe void UpdateSandwichNumbers(CSandwichSelectionDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 16) += 1;
+    }
+
+    internal static unsafe void OnSandwichCommand(CSandwichSelectionDialog* a)
+    {
+        *(System.Int32*)((byte*)(a) + 20) += 1;
+    }
+
+    internal static unsafe long OnSandwichSysCommand(CSandwichSelectionDialog* a, ulong wParam, long lParam)
+    {
+        long _Retval;
+
+        switch((uint)(wParam))
+        {
+        case 0xF020U:
+            ShowDialogWindow((CWnd*)(a), 6);
+            break;
+        case 0xF120U:
+            ShowDialogWindow((CWnd*)(a), 9);
+            break;
+        }
+        _Retval = 0L;
+
+        return _Retval;
+    }
+
+    static unsafe AFX_MSGMAP* sandwichMessageMap;
+
+    internal static unsafe AFX_MSGMAP* GetSandwichBaseMessageMap()
+    {
+        if (sandwichMessageMap == null)
+        {
+            sandwichMessageMap = NewMessageMap(&GetDialogMessageMap);
+        }
+
+        return sandwichMessageMap;
+    }
+
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ColorsEqual(ColorStruct* a, ColorStruct* aRight)
+    {
+        bool _Retval;
+
+        _Retval = *(double*)(a) == *(double*)(aRight);
+
+        return _Retval;
+    }
+
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ImageAttributesEqual(ImageAttributesStruct* a, ImageAttributesStruct* aRight)
+    {
+        bool _Retval;
+
+        _Retval = *(double*)(a) == *(double*)(aRight);
+
+        return _Retval;
+    }
+
+    // A boundary condition's std base is a vector: first, last and end pointers at 0, 8 and 16.
+    internal static unsafe void ConstructBoundaryConditionBase(std.BoundaryConditionBase* a)
+    {
+        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
+    }
+
+    internal static unsafe void DestroyBoundaryConditionReleaser(std.BoundaryConditionReleaser* a)
+    {
+        if (*(System.Int64*)(a) != 0L)
+        {
+            tyc((void*)(*(System.Int64*)(a)), (ulong)(*((System.Int64*)(a) + 2) - *(System.Int64*)(a)), 1UL);
+        }
+        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
+    }
+
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorsEqual(std.NarrowNativeRecord21* a, std.NarrowNativeRecord21* _Right)
+    {
+        bool _Retval;
+
+        _Retval = *(System.Int64*)(a) == *(System.Int64*)(_Right);
+
+        return _Retval;
+    }
+
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ContainersEqual(std.ContainerBase* a, std.ContainerBase* _Right)
+    {
+        bool _Retval;
+
+        _Retval = *(System.Int64*)(a) == *(System.Int64*)(_Right);
+
+        return _Retval;
+    }
+
+    // The map of the observer slots: a list (head node at 0, size at 8; a node holds next at 0,
+    // previous at 8, its value from 16) and its bucket vector (first, last, end at 16, 24, 32).
+    internal static unsafe System.Int64* GetSlotHead(std.SlotBase* a)
+    {
+        return (System.Int64*)(a);
+    }
+
+    internal static unsafe System.Int64* GetSlotSize(std.SlotBase* a)
+    {
+        return (System.Int64*)(a) + 1;
+    }
+
+    internal static unsafe std._Container_base0* GetSlotAllocator(std.SlotBase* a)
+    {
+        return (std._Container_base0*)(a);
+    }
+
+    internal static unsafe System.Int64* GetMapFirst(std.MapBase* a)
+    {
+        return (System.Int64*)(a) + 2;
+    }
+
+    internal static unsafe System.Int64* GetMapLast(std.MapBase* a)
+    {
+        return (System.Int64*)(a) + 3;
+    }
+
+    internal static unsafe System.Int64* GetMapEnd(std.MapBase* a)
+    {
+        return (System.Int64*)(a) + 4;
+    }
+
+    internal static unsafe void FreeMapStorage(std.MapBase* a, System.Int64 _First)
+    {
+        if (_First != 0L)
+        {
+            tyc((void*)(_First), (ulong)(*GetMapEnd(a) - _First) >> 3, 8UL);
+        }
+    }
+
+    internal static unsafe void DestroyMapBase(std.MapBase* a)
+    {
+        System.Int64 head = *GetSlotHead((std.SlotBase*)(a));
+        System.Int64 node;
+        System.Int64 next;
+
+        FreeMapStorage(a, *GetMapFirst(a));
+        if (head != 0L)
+        {
+            for (node = *(System.Int64*)(head); node != head && node != 0L; node = next)
+            {
+                next = *(System.Int64*)(node);
+                delete((void*)(node));
+            }
+            delete((void*)(head));
+        }
+        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 40);
+    }
+
+    internal static unsafe std.EntryRange* ConstructEntryRange(std.EntryRange* a, System.Int64 _Pnode, std._Container_base0* _Plist)
+    {
+        *(System.Int64*)(a) = _Pnode;
+        SetIteratorBase0((std._Iterator_base0*)(a), _Plist);
+
+        return a;
+    }
+
+    internal static unsafe std.EntryResult* GetEntryRangeData(std.EntryRange* a)
+    {
+        return (std.EntryResult*)(*(System.Int64*)(a) + 16);
+    }
+
+    internal static unsafe std.EntryResult* ToEntryResult(std.EntryResult* _Val)
+    {
+        return _Val;
+    }
+
+    // std vectors here keep first, last and end pointers at 0, 8 and 16.
+    internal static unsafe void TidyVectorBase(std.FixedBlock24U* a)
+    {
+        System.Int64 _Ptr;
+
+        if (*(System.Int64*)(a) != 0L)
+        {
+            for (_Ptr = *(System.Int64*)(a); _Ptr != *((System.Int64*)(a) + 1); _Ptr += 24)
+            {
+                DestroyElementBuffer((std.ElementBuffer*)(_Ptr), 0U);
+            }
+            tyc((void*)(*(System.Int64*)(a)), (ulong)(*((System.Int64*)(a) + 2) - *(System.Int64*)(a)) / 24, 24UL);
+        }
+        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
+    }
+
+    internal static unsafe void ConstructVectorStorage(std.WideNativeRecord52* a)
+    {
+        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
+    }
+
+    internal static unsafe ElementPointer** GetVectorEnd(std.WideNativeRecord46* a)
+    {
+        return (ElementPointer**)(a) + 1;
+    }
+
+    internal static unsafe void ClearVectorStorage(std.WideNativeRecord46* a)
+    {
+        *((System.Int64*)(a) + 1) = *(System.Int64*)(a);
     }
 }

@@ -39,7 +39,7 @@ internal partial class Module1 {
     internal static unsafe void DestroyNodePointer(std.tx* allocator, std.tq** _Ptr) { }
     internal static unsafe void DestroyTreeValue(std.tx* allocator, std.ty* _Ptr) { DestroyTy(_Ptr, 0u); }
     internal static unsafe void* DestroyTy(std.ty* self, uint flags) { DestructTy(self); if ((flags & 1u) != 0u) { delete(self, 40ul); }; return self; }
-    internal static unsafe void DestructTy(std.ty* self) { tyz((ConstPointerHolder*)self); }
+    internal static unsafe void DestructTy(std.ty* self) { TidyString((ConstPointerHolder*)self, true, 0ul); }
     internal static unsafe FreeAttribute* GetFreeAttribute(NarrowNativeRecord20* holder) { var result = (FreeAttribute*)*(long*)holder; return result; }
     internal static unsafe void ConstructElementBufferAt(std.btr* allocator, ElementBuffer* _Ptr, ElementBuffer* source) { var memory = (ElementBuffer*)@new(24, _Ptr); if (memory != null) { var constructed = MoveConstructElementBuffer(memory, ForwardElementBuffer(source)); } else { var constructed = (ElementBuffer*)null; } }
     internal static unsafe void ConstructSelectDialogParamAt(AllocatorHandle* allocator, TSimpleSelectDialogParam* _Ptr, TSimpleSelectDialogParam* source) { var memory = (TSimpleSelectDialogParam*)@new(72, _Ptr); if (memory != null) { var constructed = aitj(memory, ForwardSelectDialogParam(source)); } else { var constructed = (TSimpleSelectDialogParam*)null; } }
@@ -47,7 +47,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe ThermalCondition* AssignThermalCondition(ThermalCondition* self, ThermalCondition* other) { acho((std.tn*)self, (std.tn*)other); return self; }
     internal static unsafe FreeAttributeSet* MoveConstructFreeAttributeSet(FreeAttributeSet* self, FreeAttributeSet* _Right) { accq((WideNativeRecord20*)self, abxi(GetFreeAttributeAllocatorView((WideNativeRecord20*)_Right))); var tag = default(AllocatorTag); MoveFreeAttributeSet(self, PassThroughJz(_Right), tag); return self; }
-    internal static unsafe ElementBuffer* MoveConstructElementBuffer(ElementBuffer* self, ElementBuffer* _Right) { zmy((TableIteratorStorage*)self, zut(aiql((TableIteratorStorage*)_Right))); var tag = default(AllocatorTag); MoveElementBuffer(self, ForwardElementBuffer(_Right), tag); return self; }
+    internal static unsafe ElementBuffer* MoveConstructElementBuffer(ElementBuffer* self, ElementBuffer* _Right) { accq((TableIteratorStorage*)self, abxi(GetBlxFirst((TableIteratorStorage*)_Right))); var tag = default(AllocatorTag); MoveElementBuffer(self, ForwardElementBuffer(_Right), tag); return self; }
     internal static unsafe std.tt* GetNodeAllocator(std.tp* tree) { var result = AsNodeAllocator(aiwh((std.tv*)tree)); return result; }
     internal static unsafe void MoveElementBuffer(ElementBuffer* self, ElementBuffer* _Right, AllocatorTag tag) { MoveContainerProxy((TableIteratorStorage*)self, (TableIteratorStorage*)_Right); *(long*)aiqk((TableIteratorStorage*)self) = *(long*)aiqk((TableIteratorStorage*)_Right); *(long*)aiqj((TableIteratorStorage*)self) = *(long*)aiqj((TableIteratorStorage*)_Right); *(long*)zgc((TableIteratorStorage*)self) = *(long*)zgc((TableIteratorStorage*)_Right); *(long*)aiqk((TableIteratorStorage*)_Right) = 0; *(long*)aiqj((TableIteratorStorage*)_Right) = 0; *(long*)zgc((TableIteratorStorage*)_Right) = 0; }
     internal static unsafe std.sh* CopyShAllocator(std.sh* self, std.sh* _Al) { InitShAllocator(self, _Al); var result = self; return result; }
@@ -71,27 +71,27 @@ internal partial class Module1 {
     internal static unsafe std.sh* ForwardShAllocator(std.sh* _Arg) { var result = _Arg; return result; }
     internal static unsafe std.tx* ForwardTxAllocator(std.tx* _Arg) { var result = _Arg; return result; }
     internal static unsafe void ResetTreeHead(std.tp* tree) { *(long*)abzl(tree) = acio(tree); }
-    internal static unsafe ulong GetTreeSize(std.to* tree) { var result = (ulong)(*(long*)aiwk((std.tp*)tree)); return result; }
+    internal static unsafe ulong GetTreeSize(std.to* tree) { var result = (ulong)(*(long*)acal((std.tp*)tree)); return result; }
     internal static unsafe std.tq* AllocateNodes(std.tt* allocator, ulong _Count) { var result = AllocateNodesRaw((std.tx*)allocator, _Count); return result; }
     internal static unsafe std.tq* AllocateNodesRaw(std.tx* allocator, ulong _Count) { var result = (std.tq*)tyb(_Count, 72, true); return result; }
-    internal static unsafe PairRepBase* InitPairRepBase(PairRepBase* self, std._One_then_variadic_args_t unusedTag, PairIterator* _Val1, std._One_then_variadic_args_t* tag, PairAllocatorRef* allocator) { uvv(_Val1); InitPairRep((PairRep*)self, *ForwardArgsTag(tag), ForwardPairAllocatorRef(allocator)); return self; }
-    internal static unsafe std.tv* InitTreeValue(std.tv* self, std._One_then_variadic_args_t unusedTag, PairIterator* _Val1, std._One_then_variadic_args_t* tag, std.tt* allocator) { uvv(_Val1); InitTreeVal((std.tw*)self, *ForwardArgsTag(tag), ForwardNodeAllocatorRef(allocator)); return self; }
+    internal static unsafe PairRepBase* InitPairRepBase(PairRepBase* self, std._One_then_variadic_args_t unusedTag, PairIterator* _Val1, std._One_then_variadic_args_t* tag, PairAllocatorRef* allocator) { ReturnNodeValueArg(_Val1); InitPairRep((PairRep*)self, *ForwardArgsTag(tag), ForwardPairAllocatorRef(allocator)); return self; }
+    internal static unsafe std.tv* InitTreeValue(std.tv* self, std._One_then_variadic_args_t unusedTag, PairIterator* _Val1, std._One_then_variadic_args_t* tag, std.tt* allocator) { ReturnNodeValueArg(_Val1); InitTreeVal((std.tw*)self, *ForwardArgsTag(tag), ForwardNodeAllocatorRef(allocator)); return self; }
     internal static unsafe void ConstructNodePointer(std.tt* allocator, std.tq** _Ptr, std.tq** source) { ConstructNodePointerAt((std.tx*)allocator, _Ptr, ForwardNodePointer(source)); }
     internal static unsafe PairRep* InitPairRep(PairRep* self, std._One_then_variadic_args_t unusedTag, PairAllocatorRef* _Val1) { CopyPairAllocatorRef((PairAllocatorRef*)self, ForwardPairAllocatorRef(_Val1)); abuz((PairList*)self); return self; }
-    internal static unsafe std.tw* InitTreeVal(std.tw* self, std._One_then_variadic_args_t unusedTag, std.tt* _Val1) { CopyNodeAllocatorRef((std.tt*)self, ForwardNodeAllocatorRef(_Val1)); acja((std.ts*)self); return self; }
+    internal static unsafe std.tw* InitTreeVal(std.tw* self, std._One_then_variadic_args_t unusedTag, std.tt* _Val1) { CopyNodeAllocatorRef((std.tt*)self, ForwardNodeAllocatorRef(_Val1)); abuz(self); return self; }
     internal static unsafe std.tq* CopyTreeNode(std.to* tree, std.ty* _Val, std.to._Copy_tag copyTag, IteratorTag iteratorTag) { var result = acjc((std.tp*)tree, _Val); return result; }
     internal static unsafe std.tq** ForwardNodePointer(std.tq** _Arg) { var result = _Arg; return result; }
     internal static unsafe void ConstructNodePointerAt(std.tx* _Al, std.tq** _Ptr, std.tq** source) { PlaceNodePointer(_Al, _Ptr, ForwardNodePointer(source)); }
-    internal static unsafe PairAllocatorRef* CopyPairAllocatorRef(PairAllocatorRef* self, PairAllocatorRef* _Right) { InitShAllocator((std.sh*)self, (std.sh*)abye(_Right)); return self; }
+    internal static unsafe PairAllocatorRef* CopyPairAllocatorRef(PairAllocatorRef* self, PairAllocatorRef* _Right) { InitShAllocator((std.sh*)self, (std.sh*)ForwardPairAllocatorRef(_Right)); return self; }
     internal static unsafe std.tt* CopyNodeAllocatorRef(std.tt* self, std.tt* _Right) { InitTxAllocator((std.tx*)self, (std.tx*)ForwardNodeAllocatorRefAlt(_Right)); return self; }
     internal static unsafe void PlaceNodePointer(std.tx* allocator, std.tq** _Ptr, std.tq** source) { var memory = (std.tq**)@new(8, _Ptr); if (memory != null) { *(long*)memory = *(long*)ForwardNodePointer(source); var constructed = memory; } else { var constructed = (std.tq**)null; } }
     internal static unsafe std.tt* ForwardNodeAllocatorRefAlt(std.tt* _Arg) { var result = _Arg; return result; }
-    internal static unsafe void FreeNode(std.tp* tree, std.tq* _Pnode) { accu(abzw(tree), acct(abzz(_Pnode))); accu(abzw(tree), acct(abzy(_Pnode))); accu(abzw(tree), acct(abzx(_Pnode))); abzu(abzw(tree), _Pnode, 1u); }
+    internal static unsafe void FreeNode(std.tp* tree, std.tq* _Pnode) { DestroyNodePointer(abzw(tree), ForwardNodePointer(abzz(_Pnode))); DestroyNodePointer(abzw(tree), ForwardNodePointer(abzy(_Pnode))); DestroyNodePointer(abzw(tree), ForwardNodePointer(abzx(_Pnode))); abzu(abzw(tree), _Pnode, 1u); }
     internal static unsafe std.ty* ForwardTy(std.ty* _Arg) { var result = _Arg; return result; }
     internal static unsafe void ConstructTy(std.tt* allocator, std.ty* _Ptr, std.ty* source) { ConstructTyAt((std.tx*)allocator, _Ptr, ForwardTy(source)); }
     internal static unsafe void ConstructTyAt(std.tx* _Al, std.ty* _Ptr, std.ty* source) { acjk(_Al, _Ptr, ForwardTy(source)); }
     internal static unsafe std._One_then_variadic_args_t* ForwardArgsTag(std._One_then_variadic_args_t* _Arg) { var result = _Arg; return result; }
-    internal static unsafe int CompareStrings(ConstPointerHolder* self, ConstPointerHolder* _Right) { var result = xgx(GetStringData((AppendResult*)self), (ulong)(*(long*)tzg((AppendResult*)self)), GetStringData((AppendResult*)_Right), (ulong)(*(long*)tzg((AppendResult*)_Right))); return result; }
+    internal static unsafe int CompareStrings(ConstPointerHolder* self, ConstPointerHolder* _Right) { var result = xgx(GetStringData((AppendResult*)self), (ulong)(*(long*)GetStringSize((AppendResult*)self)), GetStringData((AppendResult*)_Right), (ulong)(*(long*)GetStringSize((AppendResult*)_Right))); return result; }
     internal static unsafe int CreateDialogFromTemplate(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd) { var result = CreateDialogBase(dialog, (char*)(ushort)nIDTemplate, pParentWnd); return result; }
     internal static unsafe int LoadBitmapResource(CBitmap* bitmap, uint nIDResource) { var result = aejo((CGdiObject*)bitmap, (void*)LoadBitmapW(AfxFindResourceHandle((ulong)(ushort)nIDResource, 2), (ulong)(ushort)nIDResource)); return result; }
     internal static unsafe CObject* GetObjectSelf(CObject* self) { return self; }
@@ -104,7 +104,7 @@ internal partial class Module1 {
     internal static unsafe void ComputeArcFromPoints(double lastX, double lastY, double newX, double newY, double aAngle, double* aOutStartAngle, double* aOutEndAngle, double* aOutCX, double* aOutCY, double* aR) { var deltaX = newX - lastX; var deltaY = newY - lastY; var chord = sqrt(deltaX * deltaX + deltaY * deltaY); var halfAngle = aAngle / 2.0d; var radius = AbsoluteValue(chord / 2.0d / sin(halfAngle)); var centerDistance = AbsoluteValue(chord / 2.0d / tan(halfAngle)); var midX = lastX + (newX - lastX) / 2.0d; var midY = lastY + (newY - lastY) / 2.0d; var centerX = midX - centerDistance / chord * deltaY; var centerY = midY + centerDistance / chord * deltaX; var otherSide = false; if (AbsoluteValue(aAngle) > 3.14159265359) { otherSide = !otherSide; }; if (aAngle < 0.0d) { otherSide = !otherSide; }; if (otherSide) { centerX = midX + centerDistance / chord * deltaY; centerY = midY - centerDistance / chord * deltaX; }; var startQuadrant = GetQuadrant(lastX, lastY, centerX, centerY); var startAngle = AbsoluteValue(atan((lastY - centerY) / (lastX - centerX))); startAngle = AdjustAngleForQuadrant(startAngle, startQuadrant); var endAngle = AbsoluteValue(atan((newY - centerY) / (newX - centerX))); var endQuadrant = GetQuadrant(newX, newY, centerX, centerY); endAngle = AdjustAngleForQuadrant(endAngle, endQuadrant); if (aAngle < 0.0d) { endAngle = 6.28318530718 - endAngle; }; *aOutStartAngle = startAngle; *aOutEndAngle = endAngle; *aOutCX = centerX; *aOutCY = centerY; *aR = radius; }
     internal static unsafe int CreatePath(CAllplanDocumentCreator* creator, TACTransformation* aTransformation, CACPath* aPath, int aLayer, short aFloorIndex, TACDrawAttributes* aDrawAttr, void* aGroupPointer) { var result = acle(creator, aTransformation, aPath, aLayer, aFloorIndex, aDrawAttr, aGroupPointer, true); return result; }
     internal static unsafe void DeleteGroup(CAllplanDocumentCreator* creator, void* aGroup) { RangeView* group; void* destroyed; var view = (RangeView*)aGroup; group = view; if (group != null) { destroyed = DestroyRangeView(group, 1u); } else { destroyed = (void*)null; } }
-    internal static unsafe void* DestroyRangeView(RangeView* self, uint flags) { ClearBgv(self); if ((flags & 1u) != 0u) { delete(self, 24ul); }; return self; }
+    internal static unsafe void* DestroyRangeView(RangeView* self, uint flags) { TidyRangeView(self); if ((flags & 1u) != 0u) { delete(self, 24ul); }; return self; }
     internal static unsafe short GetDefaultIndex(CAllplanDocumentCreator* creator) { var result = (short)0; return result; }
     internal static unsafe double GetDefaultFactor(CAllplanDocumentCreator* creator) { var result = 1.0d; return result; }
     internal static unsafe void CNOI_BasisHatch_WithAllHatchIdsOfTable(double dX, double* dY) { aclx(dX, *dY); *dY = *dY + 50000.0d; }
@@ -112,14 +112,14 @@ internal partial class Module1 {
     internal static unsafe int CreateDocument(CAllplanDocumentCreator* creator, CACDocument* aDoc, ConstPointerHolder* aOutName, double aScale, TACTransformation* aInitialTransformation, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool aOnlyComputeBB, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool aPerformCreate, double* outMaxTextHeight, FixedBlock24L* aOutTextures, MBTProgressListener* aProgressListener, int aIndexInName, TACBoundingBox aCroppingBoundingBox) { var result = aelu((CDocumentCreatorBase*)creator, aDoc, aOutName, aScale, aInitialTransformation, aOnlyComputeBB, aPerformCreate, outMaxTextHeight, aOutTextures, aProgressListener, aIndexInName, aCroppingBoundingBox); return result; }
     internal static unsafe BTTriangle* GetTriangleAt(std.buz* triangles, ulong _Pos) { var result = (BTTriangle*)(*(long*)GetTriangleBegin((TriangleVector*)triangles) + (long)(_Pos * 76)); return result; }
     internal static unsafe ulong GetTriangleCount(std.buz* triangles) { var result = (ulong)((*(long*)acql((TriangleVector*)triangles) - *(long*)GetTriangleBegin((TriangleVector*)triangles)) / 76); return result; }
-    internal static unsafe void** GetHandleAt(FixedBlock24Y* handles, ulong _Pos) { var result = (void**)(*(long*)GetHandleVectorBeginAlt((WideNativeRecord56*)handles) + (long)(_Pos * 8)); return result; }
-    internal static unsafe void** GetHandleAtChecked(FixedBlock24Y* handles, ulong _Pos) { if (GetHandleCount(handles) <= _Pos) { acqo(handles); }; var result = (void**)(*(long*)GetHandleVectorBeginAlt((WideNativeRecord56*)handles) + (long)(_Pos * 8)); return result; }
+    internal static unsafe void** GetHandleAt(FixedBlock24Y* handles, ulong _Pos) { var result = (void**)(*(long*)GetHandleVectorBegin((WideNativeRecord56*)handles) + (long)(_Pos * 8)); return result; }
+    internal static unsafe void** GetHandleAtChecked(FixedBlock24Y* handles, ulong _Pos) { if (GetHandleCount(handles) <= _Pos) { acqr(handles); }; var result = (void**)(*(long*)GetHandleVectorBegin((WideNativeRecord56*)handles) + (long)(_Pos * 8)); return result; }
     internal static unsafe ulong GetHandleCount(FixedBlock24Y* handles) { var result = (ulong)(*(long*)acqi((WideNativeRecord56*)handles) - *(long*)GetHandleVectorBegin((WideNativeRecord56*)handles) >> 3); return result; }
-    internal static unsafe TACSubPath* GetSubPathAt(FixedBlock24I* subPaths, ulong _Pos) { var result = (TACSubPath*)(*(long*)GetSubPathBegin((WideNativeRecord40*)subPaths) + (long)(_Pos * 32)); return result; }
-    internal static unsafe ulong GetSubPathCount(FixedBlock24I* subPaths) { var result = (ulong)(*(long*)aijc((WideNativeRecord40*)subPaths) - *(long*)GetSubPathBegin((WideNativeRecord40*)subPaths) >> 5); return result; }
-    internal static unsafe TACPathSegment* GetSegmentAt(FixedBlock24G* segments, ulong _Pos) { var result = (TACPathSegment*)(*(long*)GetSegmentBegin((WideNativeRecord38*)segments) + (long)(_Pos * 40)); return result; }
-    internal static unsafe ulong GetSegmentCount(FixedBlock24G* segments) { var result = (ulong)((*(long*)aije((WideNativeRecord38*)segments) - *(long*)GetSegmentBegin((WideNativeRecord38*)segments)) / 40); return result; }
-    internal static unsafe Point3DBT* GetPointAtChecked(std.ji* points, ulong _Pos) { if (GetJiCount((PointVector*)points) <= _Pos) { acqr(points); }; var result = (Point3DBT*)(*(long*)ujf((WideNativeRecord30*)points) + (long)(_Pos * 24)); return result; }
+    internal static unsafe TACSubPath* GetSubPathAt(FixedBlock24I* subPaths, ulong _Pos) { var result = (TACSubPath*)(*(long*)GetSubPathStorage((WideNativeRecord40*)subPaths) + (long)(_Pos * 32)); return result; }
+    internal static unsafe ulong GetSubPathCount(FixedBlock24I* subPaths) { var result = (ulong)(*(long*)GetSubPathLast((WideNativeRecord40*)subPaths) - *(long*)GetSubPathStorage((WideNativeRecord40*)subPaths) >> 5); return result; }
+    internal static unsafe TACPathSegment* GetSegmentAt(FixedBlock24G* segments, ulong _Pos) { var result = (TACPathSegment*)(*(long*)GetPathSegmentStorage((WideNativeRecord38*)segments) + (long)(_Pos * 40)); return result; }
+    internal static unsafe ulong GetSegmentCount(FixedBlock24G* segments) { var result = (ulong)((*(long*)GetPathSegmentLast((WideNativeRecord38*)segments) - *(long*)GetPathSegmentStorage((WideNativeRecord38*)segments)) / 40); return result; }
+    internal static unsafe Point3DBT* GetPointAtChecked(std.ji* points, ulong _Pos) { if (GetJiCount((PointVector*)points) <= _Pos) { acqr(points); }; var result = (Point3DBT*)(*(long*)GetPointFirst((WideNativeRecord30*)points) + (long)(_Pos * 24)); return result; }
     internal static unsafe void ReleaseBva(bva* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     internal static unsafe void ReleaseBvb(RefHandleBvb* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -130,11 +130,11 @@ internal partial class Module1 {
     internal static unsafe bool HasBvd(RefHandleBvd* handle) { int present; if (*(long*)handle != 0) { present = 1; } else { present = 0; }; var result = present != 0; return result; }
     internal static unsafe void ReleaseBvd(RefHandleBvd* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     internal static unsafe void ReleaseBve(RefHandleBve* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
-    internal static unsafe RefHandleBvg* GetBvgAt(std.bvf* vector, ulong _Pos) { var result = (RefHandleBvg*)(*(long*)GetCountVectorBeginAlt((WideNativeRecord09*)vector) + (long)(_Pos * 8)); return result; }
+    internal static unsafe RefHandleBvg* GetBvgAt(std.bvf* vector, ulong _Pos) { var result = (RefHandleBvg*)(*(long*)GetCountVectorBegin((WideNativeRecord09*)vector) + (long)(_Pos * 8)); return result; }
     internal static unsafe ulong GetBvgCount(std.bvf* vector) { var result = (ulong)(*(long*)acqv((WideNativeRecord09*)vector) - *(long*)GetCountVectorBegin((WideNativeRecord09*)vector) >> 3); return result; }
     internal static unsafe void ClearBvgVector(std.bvf* vector) { ClearRefVector(vector); }
     internal static unsafe void ReleaseBvh(RefHandleBvh* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
-    internal static unsafe RefHandleBvj* GetBvjAt(CountAccessor* vector, ulong _Pos) { var result = (RefHandleBvj*)(*(long*)GetCountBeginAlt((WideNativeRecord07*)vector) + (long)(_Pos * 8)); return result; }
+    internal static unsafe RefHandleBvj* GetBvjAt(CountAccessor* vector, ulong _Pos) { var result = (RefHandleBvj*)(*(long*)GetCountBegin((WideNativeRecord07*)vector) + (long)(_Pos * 8)); return result; }
     internal static unsafe ulong GetBvjCount(CountAccessor* vector) { var result = (ulong)(*(long*)acra((WideNativeRecord07*)vector) - *(long*)GetCountBegin((WideNativeRecord07*)vector) >> 3); return result; }
     internal static unsafe void ClearBvjVector(CountAccessor* vector) { ClearCountVector(vector); }
     internal static unsafe void ReleaseBvk(RefHandleBvk* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
@@ -164,4 +164,75 @@ internal partial class Module1 {
     internal static unsafe Polyhedron3DHandle* InitPolyhedron3DHandle(Polyhedron3DHandle* self, CNOI_GeoPolyhedron3D* p) { *(long*)self = (long)p; if (*(long*)self != 0) { keep((CNOI_BaseRefCount*)*(long*)self); }; return self; }
     internal static unsafe void ReleaseBvw(RefHandleBvw* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     [System.Runtime.CompilerServices.SpecialName]internal static unsafe PatternStyleHandle* CopyPatternStyleHandle(PatternStyleHandle* self, PatternStyleHandle* other) { *(long*)self = 0; AssignPatternStyle(self, (CNOI_BasisPatternLineDefinitionStyle*)*(long*)other); return self; }
+    internal static unsafe void aajb(BuildingMaterialStructDefinition* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 648); }
+    internal static unsafe void acfe(FreeAttribute* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 168); }
+    internal static unsafe void acff(SandwichAnchor* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 136); }
+    internal static unsafe void ClearStringBase(ElementBuffer* self) { FreeVectorSlots(self, 8ul); }
+    internal static unsafe void acfg(CompositeStructWrapper* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 72); }
+    internal static unsafe void* abxi(void* _Arg) { var result = _Arg; return result; }
+    internal static unsafe FreeAttributeStorage* abqp(FreeAttributeStorage* self, FreeAttributeStorage* _Right) { if (self != _Right) { for (var attribute = *(long*)self; attribute != *((long*)self + 1); attribute += 168) { acfe((FreeAttribute*)attribute); }; FreeVectorSlots(self, 168ul); MoveFreeAttributeSet((FreeAttributeSet*)self, (FreeAttributeSet*)_Right, default(AllocatorTag)); }; var result = self; return result; }
+    internal static unsafe void acgt(SkinFaceLineStorage* _Al, SkinFaceLineStruct* _Ptr, SkinFaceLineStruct* source) { memcpy(_Ptr, source, 32ul); }
+    internal static unsafe void acgu(SkinListStorage* _Al, SkinStruct* _Ptr, SkinStruct* source) { memcpy(_Ptr, source, 32ul); }
+    internal static unsafe void acgv(SandwichStorage* _Al, SandwichAnchor* _Ptr, SandwichAnchor* source) { memcpy(_Ptr, source, 136ul); }
+    internal static unsafe std.si* aceb(std.si* _Arg) { var result = _Arg; return result; }
+    internal static unsafe void acgw(std.sh* _Al, std.si* _Ptr, std.si* source) { memcpy(_Ptr, source, 16ul); }
+    internal static unsafe std.sm* aced(std.sm* _Arg) { var result = _Arg; return result; }
+    internal static unsafe void acgx(std.sl* _Al, std.sm* _Ptr, std.sm* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe void acha(TableCoreStorage* _Al, ElementPointer* _Ptr, ElementPointer* source) { var handle = System.Runtime.InteropServices.GCHandle.Alloc(System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)source)).Target); *(long*)_Ptr = System.Runtime.InteropServices.GCHandle.ToIntPtr(handle).ToInt64(); }
+    internal static unsafe void achc(std.bna* _Al, bgy* _Ptr, bgy* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe void achd(std.bne* _Al, bjt* _Ptr, bjt* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe void ache(std.bmn* _Al, bhk* _Ptr, bhk* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe void achf(std.bmr* _Al, bju* _Ptr, bju* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe void achg(std.bmw* _Al, bjv* _Ptr, bjv* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe void achh(std.bob* _Al, bjx* _Ptr, bjx* source) { *(long*)_Ptr = *(long*)source; }
+    internal static unsafe TSimpleSelectDialogParam* aitj(TSimpleSelectDialogParam* self, TSimpleSelectDialogParam* _Right) { memcpy(self, _Right, 72ul); var result = self; return result; }
+    internal static unsafe BuildingMaterialStructDefinition* aivz(BuildingMaterialStructDefinition* self, BuildingMaterialStructDefinition* _Right) { memcpy(self, _Right, 648ul); var result = self; return result; }
+    internal static unsafe std.tn* acho(std.tn* self, std.tn* other) { if (self != other) { var size = *((long*)other + 1) - *(long*)other; if (*((long*)self + 2) - *(long*)self < size) { FreeVectorSlots(self, 1ul); *(long*)self = (long)tyb((ulong)size, 1ul, true); *((long*)self + 2) = *(long*)self + size; }; memcpy((void*)*(long*)self, (void*)*(long*)other, (ulong)size); *((long*)self + 1) = *(long*)self + size; }; var result = self; return result; }
+    internal static unsafe void accq(void* self, void* _Al) { System.Runtime.InteropServices.NativeMemory.Clear(self, 24); }
+    internal static unsafe void* GetFreeAttributeAllocatorView(WideNativeRecord20* self) { var result = (void*)self; return result; }
+    internal static unsafe FreeAttributeSet* PassThroughJz(FreeAttributeSet* _Arg) { var result = _Arg; return result; }
+    internal static unsafe void MoveFreeAttributeSet(FreeAttributeSet* self, FreeAttributeSet* _Right, AllocatorTag tag) { var slots = (long*)self; var rightSlots = (long*)_Right; slots[0] = rightSlots[0]; slots[1] = rightSlots[1]; slots[2] = rightSlots[2]; rightSlots[0] = 0; rightSlots[1] = 0; rightSlots[2] = 0; }
+    internal static unsafe std.tw* aiwh(std.tv* self) { var result = (std.tw*)self; return result; }
+    internal static unsafe bjx** aiqk(TableIteratorStorage* self) { var result = (bjx**)self; return result; }
+    internal static unsafe bjx** aiqj(TableIteratorStorage* self) { var result = (bjx**)self + 1; return result; }
+    internal static unsafe bjx** zgc(TableIteratorStorage* self) { var result = (bjx**)self + 2; return result; }
+    internal static unsafe std._Container_base0* aisc(TableIteratorStorage* self) { var result = (std._Container_base0*)self; return result; }
+    internal static unsafe PairIterator* GetPairIteratorBase(ListOfPairsBase* self) { var result = (PairIterator*)self; return result; }
+    internal static unsafe std.tq** abzl(std.tp* tree) { var result = (std.tq**)tree; return result; }
+    internal static unsafe long* acal(std.tp* tree) { var result = (long*)tree + 1; return result; }
+    internal static unsafe long* acaa(std.to* tree) { var result = (long*)*abzl((std.tp*)tree); return result; }
+    internal static unsafe long* acas(std.to* tree) { var result = (long*)*abzl((std.tp*)tree) + 1; return result; }
+    internal static unsafe long* acat(std.to* tree) { var result = (long*)*abzl((std.tp*)tree) + 2; return result; }
+    internal static unsafe byte* acap(long node) { var result = (byte*)node + 25; return result; }
+    internal static unsafe long acam(long node) { while (*acap(*(long*)node) == 0) { node = *(long*)node; }; return node; }
+    internal static unsafe long acan(long node) { while (*acap(*((long*)node + 2)) == 0) { node = *((long*)node + 2); }; return node; }
+    internal static unsafe long acit(std.to* self, long _Rootnode, long _Wherenode, std.to._Copy_tag _Movefl) { var newRoot = *(long*)abzl((std.tp*)self); if (*acap(_Rootnode) == 0) { var node = CopyTreeNode(self, (std.ty*)(_Rootnode + 32), _Movefl, default(IteratorTag)); *abzy(node) = (std.tq*)_Wherenode; *((byte*)node + 24) = *((byte*)_Rootnode + 24); if (*acap(newRoot) != 0) { newRoot = (long)node; }; *abzz(node) = (std.tq*)acit(self, *(long*)_Rootnode, (long)node, _Movefl); *abzx(node) = (std.tq*)acit(self, *((long*)_Rootnode + 2), (long)node, _Movefl); }; return newRoot; }
+    internal static unsafe long acio(std.tp* tree) { var allocator = GetNodeAllocator(tree); var node = AllocateNodes(allocator, 1); ConstructNodePointer(allocator, abzz(node), &node); ConstructNodePointer(allocator, abzy(node), &node); ConstructNodePointer(allocator, abzx(node), &node); *((byte*)node + 24) = 1; *((byte*)node + 25) = 1; return (long)node; }
+    internal static unsafe void abuz(void* self) { *(long*)self = 0; *((long*)self + 1) = 0; }
+    internal static unsafe std.tq* acjc(std.tp* tree, std.ty* _Val) { var allocator = GetNodeAllocator(tree); var head = *abzl(tree); var node = AllocateNodes(allocator, 1); ConstructTy(allocator, (std.ty*)((byte*)node + 32), _Val); ConstructNodePointer(allocator, abzz(node), &head); ConstructNodePointer(allocator, abzy(node), &head); ConstructNodePointer(allocator, abzx(node), &head); *((byte*)node + 24) = 0; *((byte*)node + 25) = 0; return node; }
+    internal static unsafe std.tx* abzw(std.tp* tree) { var result = (std.tx*)GetNodeAllocator(tree); return result; }
+    internal static unsafe std.tq** abzz(std.tq* node) { var result = (std.tq**)node; return result; }
+    internal static unsafe std.tq** abzy(std.tq* node) { var result = (std.tq**)node + 1; return result; }
+    internal static unsafe std.tq** abzx(std.tq* node) { var result = (std.tq**)node + 2; return result; }
+    internal static unsafe void abzu(std.tx* allocator, std.tq* _Ptr, ulong _Count) { tyc(_Ptr, _Count, 72); }
+    internal static unsafe void acjk(std.tx* _Al, std.ty* _Ptr, std.ty* source) { InitStringBuffer((AppendSource*)_Ptr); CopyStringContents((ConstPointerHolder*)_Ptr, (ConstPointerHolder*)source); *(long*)((byte*)_Ptr + 32) = *(long*)((byte*)source + 32); }
+    internal static unsafe int xgx(sbyte* _Left, ulong _Left_size, sbyte* _Right, ulong _Right_size) { var result = CompareByteStrings(_Left, _Right, _Left_size < _Right_size ? _Left_size : _Right_size); if (result == 0 && _Left_size != _Right_size) { result = _Left_size < _Right_size ? -1 : 1; }; return result; }
+    internal static double AbsoluteValue(double _X) { var result = System.Math.Abs(_X); return result; }
+    internal static unsafe BTTriangle** GetTriangleBegin(TriangleVector* triangles) { var result = (BTTriangle**)triangles; return result; }
+    internal static unsafe BTTriangle** acql(TriangleVector* triangles) { var result = (BTTriangle**)triangles + 1; return result; }
+    internal static unsafe void*** GetHandleVectorBegin(WideNativeRecord56* handles) { var result = (void***)handles; return result; }
+    internal static unsafe void*** acqi(WideNativeRecord56* handles) { var result = (void***)handles + 1; return result; }
+    internal static unsafe void acqr(void* vector) { throw new System.ArgumentOutOfRangeException(null, "invalid vector subscript"); }
+    internal static unsafe void AssignHandleBvc(RefHandleBvc* self, CNOI_ResourceLayerNode* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe RefHandleBvg** GetCountVectorBegin(WideNativeRecord09* vector) { var result = (RefHandleBvg**)vector; return result; }
+    internal static unsafe RefHandleBvg** acqv(WideNativeRecord09* vector) { var result = (RefHandleBvg**)vector + 1; return result; }
+    internal static unsafe void ClearRefVector(std.bvf* vector) { for (var handle = *(long**)GetCountVectorBegin((WideNativeRecord09*)vector); handle != *(long**)acqv((WideNativeRecord09*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *acqv((WideNativeRecord09*)vector) = *GetCountVectorBegin((WideNativeRecord09*)vector); }
+    internal static unsafe RefHandleBvj** GetCountBegin(WideNativeRecord07* vector) { var result = (RefHandleBvj**)vector; return result; }
+    internal static unsafe RefHandleBvj** acra(WideNativeRecord07* vector) { var result = (RefHandleBvj**)vector + 1; return result; }
+    internal static unsafe void ClearCountVector(CountAccessor* vector) { for (var handle = *(long**)GetCountBegin((WideNativeRecord07*)vector); handle != *(long**)acra((WideNativeRecord07*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *acra((WideNativeRecord07*)vector) = *GetCountBegin((WideNativeRecord07*)vector); }
+    internal static unsafe void AssignPresentationStyle(NativeReference* self, CNOI_PresentationStyle* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe void AssignBasisLine2D(BasisLine2DHandle* self, CNOI_BasisLine2D* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe void AssignBasisArc2D(BasisArc2DHandle* self, CNOI_BasisArc2D* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe void AssignPolyhedron3D(Polyhedron3DHandle* self, CNOI_GeoPolyhedron3D* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe void AssignPatternStyle(PatternStyleHandle* self, CNOI_BasisPatternLineDefinitionStyle* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
 }

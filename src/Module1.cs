@@ -151,7 +151,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetStringDataView(AppendResult* self)
     {
-        sbyte* result = GetBufferDataAlt(GetStringBufferAlt(self));
+        sbyte* result = GetBufferData(GetStringBufferAlt(self));
         return result;
     }
 
@@ -233,11 +233,11 @@ internal partial class Module1
         }
         if ((ulong)(*(long*)GetStringReserved((AppendResult*)self)) < _Newsize)
         {
-            GrowString(self, _Newsize, (ulong)(*(long*)GetStringSizeAlt((AppendResult*)self)));
+            GrowString(self, _Newsize, (ulong)(*(long*)GetStringSize((AppendResult*)self)));
         }
         else if (_Trim && _Newsize < 16)
         {
-            TidyString(self, _Built: true, (_Newsize < (ulong)(*(long*)GetStringSizeAlt((AppendResult*)self))) ? _Newsize : ((ulong)(*(long*)GetStringSizeAlt((AppendResult*)self))));
+            TidyString(self, _Built: true, (_Newsize < (ulong)(*(long*)GetStringSize((AppendResult*)self))) ? _Newsize : ((ulong)(*(long*)GetStringSize((AppendResult*)self))));
         }
         else if (_Newsize == 0L)
         {
@@ -530,7 +530,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyJnObject(SharedPointerHolder* self)
     {
-        DestroySharedPointer((SharedPointer*)self);
+        DestroyMf((SharedPointerStorage*)self);
     }
 
     internal static unsafe void* DeleteDrawAttributes(TACDrawAttributes* self, uint flags)
@@ -649,13 +649,13 @@ internal partial class Module1
 
     internal static unsafe NarrowNativeRecord18* GetJlBegin(EdgeVector* self, NarrowNativeRecord18* iterator)
     {
-        InitIm(iterator, *GetEdgeLast((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
+        InitIm(iterator, *GetEdgeStorage((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
         return iterator;
     }
 
     internal static unsafe NarrowNativeRecord18* GetJlEnd(EdgeVector* self, NarrowNativeRecord18* iterator)
     {
-        InitIm(iterator, *GetEdgeStorage((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
+        InitIm(iterator, *GetEdgeLast((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
         return iterator;
     }
 
@@ -679,7 +679,7 @@ internal partial class Module1
 
     internal static unsafe Poly3D* GetJkAt(PolyVector* self, ulong _Pos)
     {
-        Poly3D* result = (Poly3D*)((*(long*)GetPolyFirstAlt((WideNativeRecord31*)self)) + ((long)_Pos * 152L));
+        Poly3D* result = (Poly3D*)((*(long*)GetPolyFirst((WideNativeRecord31*)self)) + ((long)_Pos * 152L));
         return result;
     }
 
@@ -691,13 +691,13 @@ internal partial class Module1
 
     internal static unsafe NarrowNativeRecord29* GetJkBegin(PolyVector* self, NarrowNativeRecord29* iterator)
     {
-        InitIi(iterator, *GetPolyLast((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
+        InitIi(iterator, *GetPolyFirst((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
         return iterator;
     }
 
     internal static unsafe NarrowNativeRecord29* GetJkEnd(PolyVector* self, NarrowNativeRecord29* iterator)
     {
-        InitIi(iterator, *GetPolyFirst((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
+        InitIi(iterator, *GetPolyLast((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
         return iterator;
     }
 
@@ -721,14 +721,14 @@ internal partial class Module1
 
     internal static unsafe void DestroyJh(PathVector* self)
     {
-        OrphanPaths((WideNativeRecord28*)self);
-        DestroyPathRange(self, *GetPathFirstAlt((WideNativeRecord28*)self), *GetPathLastAlt((WideNativeRecord28*)self));
-        *(long*)GetPathLastAlt((WideNativeRecord28*)self) = *(long*)GetPathFirstAlt((WideNativeRecord28*)self);
+        ResetContainerBase0((_Container_base0*)self);
+        DestroyPathRange(*GetPathFirst((WideNativeRecord28*)self), *GetPathLast((WideNativeRecord28*)self), (std.nk*)self);
+        *(long*)GetPathLast((WideNativeRecord28*)self) = *(long*)GetPathFirst((WideNativeRecord28*)self);
     }
 
     internal static unsafe Path3D* GetJhAt(PathVector* self, ulong _Pos)
     {
-        Path3D* result = (Path3D*)((*(long*)GetPathFirstAlt((WideNativeRecord28*)self)) + ((long)_Pos * 88L));
+        Path3D* result = (Path3D*)((*(long*)GetPathFirst((WideNativeRecord28*)self)) + ((long)_Pos * 88L));
         return result;
     }
 
@@ -740,13 +740,13 @@ internal partial class Module1
 
     internal static unsafe NarrowNativeRecord27* GetJhBegin(PathVector* self, NarrowNativeRecord27* iterator)
     {
-        InitIt(iterator, *GetPathLast((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
+        InitIt(iterator, *GetPathFirst((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
         return iterator;
     }
 
     internal static unsafe NarrowNativeRecord27* GetJhEnd(PathVector* self, NarrowNativeRecord27* iterator)
     {
-        InitIt(iterator, *GetPathFirst((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
+        InitIt(iterator, *GetPathLast((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
         return iterator;
     }
 
@@ -776,14 +776,14 @@ internal partial class Module1
 
     internal static unsafe void DestroyJi(PointVector* self)
     {
-        OrphanPoints((WideNativeRecord30*)self);
-        DestroyPointRange(self, *GetPointFirstAlt((WideNativeRecord30*)self), *GetPointLastAlt((WideNativeRecord30*)self));
-        *(long*)GetPointLastAlt((WideNativeRecord30*)self) = *(long*)GetPointFirstAlt((WideNativeRecord30*)self);
+        ResetContainerBase0((_Container_base0*)self);
+        DestroyPointRange(*GetPointFirst((WideNativeRecord30*)self), *GetPointLast((WideNativeRecord30*)self), (std.no*)self);
+        *(long*)GetPointLast((WideNativeRecord30*)self) = *(long*)GetPointFirst((WideNativeRecord30*)self);
     }
 
     internal static unsafe Point3DBT* GetJiAt(PointVector* self, ulong _Pos)
     {
-        Point3DBT* result = (Point3DBT*)((*(long*)GetPointFirstAlt((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
+        Point3DBT* result = (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
         return result;
     }
 
@@ -801,13 +801,13 @@ internal partial class Module1
 
     internal static unsafe NarrowNativeRecord28* GetJiBegin(PointVector* self, NarrowNativeRecord28* iterator)
     {
-        InitIg(iterator, *GetPointLast((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
+        InitIg(iterator, *GetPointFirst((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
         return iterator;
     }
 
     internal static unsafe NarrowNativeRecord28* GetJiEnd(PointVector* self, NarrowNativeRecord28* iterator)
     {
-        InitIg(iterator, *GetPointFirst((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
+        InitIg(iterator, *GetPointLast((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
         return iterator;
     }
 
@@ -818,7 +818,7 @@ internal partial class Module1
 
     internal static unsafe PointVector* AssignJi(PointVector* self, PointVector* _Right)
     {
-        AssignPointAllocator((WideNativeRecord30*)self, SelectAllocatorOnCopy(GetPointAllocatorAlt((WideNativeRecord30*)_Right)));
+        AssignPointAllocator((std.qf*)self, SelectAllocatorOnCopy(GetPointAllocatorAlt((WideNativeRecord30*)_Right)));
         AllocatorTag tag = default(AllocatorTag);
         AssignPointRange(self, GetPointRange(_Right), tag);
         return self;
@@ -834,8 +834,8 @@ internal partial class Module1
     {
         if ((nint)self != (nint)_Right)
         {
-            CompareAllocators(GetCrAllocatorAlt((RangeIteratorBase*)self), GetCrAllocator((RangeIteratorBase*)_Right));
-            CopyCrContents(self, _Right);
+            StringNotEquals(ujx((RangeIteratorBase*)self), ujx((RangeIteratorBase*)_Right));
+            CopyStringContents((ConstPointerHolder*)self, (ConstPointerHolder*)_Right);
         }
         CrElement* result = self;
         return result;
@@ -857,7 +857,7 @@ internal partial class Module1
     {
         if ((nint)self != (nint)_Right)
         {
-            CompareStringAllocators(GetStringAllocView((AppendResult*)self), GetStringProxy((AppendResult*)_Right));
+            WideStringNotEquals(GetStringAllocView((AppendResult*)self), GetStringProxy((AppendResult*)_Right));
             CopyStringContents(self, _Right);
         }
         ConstPointerHolder* result = self;
@@ -886,32 +886,32 @@ internal partial class Module1
 
     internal static unsafe Point3DBT* ClonePoint3D(Point3DBT* _Val)
     {
-        Point3DBT* result = AddressOfPoint(_Val);
+        Point3DBT* result = ReturnPointValue(_Val);
         return result;
     }
 
     internal static unsafe Path3D* ClonePath3D(Path3D* _Val)
     {
-        Path3D* result = AddressOfPath(_Val);
+        Path3D* result = ReturnPathValue(_Val);
         return result;
     }
 
     internal static unsafe Poly3D* ClonePoly3D(Poly3D* _Val)
     {
-        Poly3D* result = AddressOfPoly(_Val);
+        Poly3D* result = ReturnPolyValue(_Val);
         return result;
     }
 
     internal static unsafe Edge3D* CloneEdge3D(Edge3D* _Val)
     {
-        Edge3D* result = AddressOfEdge(_Val);
+        Edge3D* result = ReturnEdgeArg(_Val);
         return result;
     }
 
     internal static unsafe WideNativeRecord41* ConstructLy(WideNativeRecord41* self)
     {
         _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
-        ConstructVectorPairJ((VectorPairBase*)self, tag);
+        ResetNodeHeader((std.rj*)self, tag);
         return self;
     }
 
@@ -919,9 +919,9 @@ internal partial class Module1
     {
         if (0 != (*(long*)GetKmFirst((WideNativeRecord41*)self)))
         {
-            OrphanKmIterators((WideNativeRecord41*)self);
-            DestroyKmRange(self, *GetKmFirst((WideNativeRecord41*)self), *GetKmLast((WideNativeRecord41*)self));
-            DeallocateKm(GetKmAllocator((WideNativeRecord41*)self), *GetKmFirst((WideNativeRecord41*)self), (ulong)((*(long*)GetKmEnd((WideNativeRecord41*)self) - (*(long*)GetKmFirst((WideNativeRecord41*)self))) / 72L));
+            ResetContainerBase0((_Container_base0*)self);
+            DestroyPatternRange(*GetKmFirst((WideNativeRecord41*)self), *GetKmLast((WideNativeRecord41*)self), (std.ox*)self);
+            DeallocatePatternData(GetKmAllocator((WideNativeRecord41*)self), *GetKmFirst((WideNativeRecord41*)self), (ulong)((*(long*)GetKmEnd((WideNativeRecord41*)self) - (*(long*)GetKmFirst((WideNativeRecord41*)self))) / 72L));
             *(long*)GetKmFirst((WideNativeRecord41*)self) = 0L;
             *(long*)GetKmLast((WideNativeRecord41*)self) = 0L;
             *(long*)GetKmEnd((WideNativeRecord41*)self) = 0L;
@@ -942,7 +942,7 @@ internal partial class Module1
     internal static unsafe WideNativeRecord40* ConstructLz(WideNativeRecord40* self)
     {
         _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
-        ConstructSubPathBase((SubPathBase*)self, tag);
+        ResetPbNode((SubPathBase*)self, tag);
         return self;
     }
 
@@ -961,7 +961,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySubPathRange(FixedBlock24I* self, TACSubPath* _First, TACSubPath* _Last)
     {
-        DestroySubPathElements(_First, _Last, GetSubPathAllocator((WideNativeRecord40*)self));
+        DestroySubPathRange(_First, _Last, (std.oz*)self);
     }
 
     internal static unsafe TACPathSegment** GetPathSegmentStorage(WideNativeRecord38* self)
@@ -980,9 +980,9 @@ internal partial class Module1
     {
         if (0 != (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self)))
         {
-            OrphanPathSegments((WideNativeRecord38*)self);
-            DestroyPathSegmentRange(self, *GetPathSegmentStorage((WideNativeRecord38*)self), *GetPathSegmentLast((WideNativeRecord38*)self));
-            DeallocatePathSegments(GetPathSegmentAlloc((WideNativeRecord38*)self), *GetPathSegmentStorage((WideNativeRecord38*)self), (ulong)((*(long*)GetPathSegmentEnd((WideNativeRecord38*)self) - (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self))) / 40L));
+            ResetContainerBase0((_Container_base0*)self);
+            DestroyPathSegmentRange(*GetPathSegmentStorage((WideNativeRecord38*)self), *GetPathSegmentLast((WideNativeRecord38*)self), (std.md*)self);
+            DeallocatePathSegments((std.rq*)GetPathSegmentAlloc((WideNativeRecord38*)self), *GetPathSegmentStorage((WideNativeRecord38*)self), (ulong)((*(long*)GetPathSegmentEnd((WideNativeRecord38*)self) - (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self))) / 40L));
             *(long*)GetPathSegmentStorage((WideNativeRecord38*)self) = 0L;
             *(long*)GetPathSegmentLast((WideNativeRecord38*)self) = 0L;
             *(long*)GetPathSegmentEnd((WideNativeRecord38*)self) = 0L;
@@ -1016,9 +1016,9 @@ internal partial class Module1
     {
         if (0 != (*(long*)GetDoubleStorage((WideNativeRecord45*)self)))
         {
-            OrphanDoubles((WideNativeRecord45*)self);
-            DestroyDoubleRange(self, *GetDoubleStorage((WideNativeRecord45*)self), *GetDoubleLast((WideNativeRecord45*)self));
-            DeallocateDoubles(GetDoubleAlloc((WideNativeRecord45*)self), *GetDoubleStorage((WideNativeRecord45*)self), (ulong)((*(long*)GetDoubleEnd((WideNativeRecord45*)self) - (*(long*)GetDoubleStorage((WideNativeRecord45*)self))) >> 3));
+            ResetContainerBase0((_Container_base0*)self);
+            DestroyDoubleRange(*GetDoubleStorage((WideNativeRecord45*)self), *GetDoubleLast((WideNativeRecord45*)self), (std.mh*)self);
+            DeallocateDoubles((std.rt*)GetDoubleAlloc((WideNativeRecord45*)self), *GetDoubleStorage((WideNativeRecord45*)self), (ulong)((*(long*)GetDoubleEnd((WideNativeRecord45*)self) - (*(long*)GetDoubleStorage((WideNativeRecord45*)self))) >> 3));
             *(long*)GetDoubleStorage((WideNativeRecord45*)self) = 0L;
             *(long*)GetDoubleLast((WideNativeRecord45*)self) = 0L;
             *(long*)GetDoubleEnd((WideNativeRecord45*)self) = 0L;
@@ -1071,7 +1071,7 @@ internal partial class Module1
 
     internal static unsafe EdgeVectorData* GetEdgeAllocAlt(WideNativeRecord18* self)
     {
-        EdgeVectorData* result = GetEdgeVectorDataAlt((EdgeVectorBase*)self);
+        EdgeVectorData* result = GetEdgeVectorData((EdgeVectorBase*)self);
         return result;
     }
 
@@ -1079,5 +1079,251 @@ internal partial class Module1
     {
         EdgeAllocator* result = GetEdgeVectorAllocator((EdgeVectorBase*)self);
         return result;
+    }
+
+    // A narrow std string: 16-byte inline buffer (or the heap pointer once capacity > 15), size at 16, capacity at 24.
+    internal static unsafe sbyte* GetBufferData(AppendSource* self) => (16uL <= *GetStringReserved((AppendResult*)self)) ? *(sbyte**)self : (sbyte*)self;
+
+    internal static unsafe ulong* GetStringSize(AppendResult* self) => (ulong*)((byte*)self + 16);
+
+    internal static unsafe ulong* GetStringReserved(AppendResult* self) => (ulong*)((byte*)self + 24);
+
+    internal static unsafe void SetStringSize(ConstPointerHolder* self, ulong _Newsize)
+    {
+        *GetStringSize((AppendResult*)self) = _Newsize;
+        GetStringPointer(self)[_Newsize] = 0;
+    }
+
+    internal static unsafe void ThrowOutOfRange(ConstPointerHolder* self) => throw new ArgumentOutOfRangeException(null, "invalid string position");
+
+    internal static unsafe void ThrowLengthError(ConstPointerHolder* self) => throw new InvalidOperationException("string too long");
+
+    internal static unsafe void GrowString(ConstPointerHolder* self, ulong _Newsize, ulong _Oldlen)
+    {
+        ulong res = *GetStringReserved((AppendResult*)self);
+        ulong max = GetStringMaxSize(self);
+        ulong newres = _Newsize | 15;
+        if (max < newres)
+        {
+            newres = _Newsize;
+        }
+        else if (newres / 3 < res / 2)
+        {
+            newres = (res <= max - res / 2) ? (res + res / 2) : max;
+        }
+        sbyte* ptr = AllocateStringBytes(GetStringAllocView((AppendResult*)self), newres + 1);
+        CopyBytes(ptr, GetStringPointer(self), _Oldlen);
+        TidyString(self, _Built: true, 0uL);
+        *(sbyte**)GetStringBxty((AppendResult*)self) = ptr;
+        *GetStringReserved((AppendResult*)self) = newres;
+        SetStringSize(self, _Oldlen);
+    }
+
+    internal static unsafe void InitStringBuffer(AppendSource* self) => TidyString((ConstPointerHolder*)self, _Built: false, 0uL);
+
+    internal static unsafe ConstPointerHolder* AssignStringFromCStr(ConstPointerHolder* self, sbyte* _Ptr, ulong _Count)
+    {
+        sbyte* data = GetStringPointer(self);
+        ulong size = *GetStringSize((AppendResult*)self);
+        if (data <= _Ptr && _Ptr < data + size)
+        {
+            // the source lies inside this string: keep that part of it
+            _Count = ClampStringCount(self, (ulong)(_Ptr - data), _Count);
+            MoveBytes(data, _Ptr, _Count);
+            SetStringSize(self, _Count);
+        }
+        else if (ResizeString(self, _Count, _Trim: false))
+        {
+            CopyBytes(GetStringPointer(self), _Ptr, _Count);
+            SetStringSize(self, _Count);
+        }
+        return self;
+    }
+
+    internal static unsafe void CopyStringContents(ConstPointerHolder* self, ConstPointerHolder* _Right) => AssignStringFromCStr(self, GetStringPointer(_Right), *GetStringSize((AppendResult*)_Right));
+
+    // Json's value iterator holds the iterator of its std::map<CZString, Value> at offset 0: the tree
+    // node, whose (16-byte key, Value) pair starts at 32, so the Value sits at 48.
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsIteratorEqual(ValueIteratorBase* self, ValueIteratorBase* other) => *(long*)self == *(long*)other;
+
+    internal static unsafe void IncrementIterator(ValueIteratorBase* self) => CompressIteratorChain((sb*)self);
+
+    internal static unsafe Value* DerefIterator(ValueIteratorBase* self) => (Value*)(*(byte**)self + 48);
+
+    internal static unsafe double* GetAxisRef(Point3DBT* self, int aAxis) => (double*)self + aAxis;
+
+    internal static unsafe void ConstructSharedPointerStorage(SharedPointerStorage* self, PairIterator* _Parg) => *GetStoredPointer(self) = _Parg;
+
+    internal static unsafe PairIterator** GetStoredPointer(SharedPointerStorage* self) => (PairIterator**)self;
+
+    internal static unsafe void ReleaseStoredPointer(SharedPointerStorage* self, PairIterator* _Ptr) => delete(_Ptr);
+
+    // Vectors keep first, last and end pointers at 0, 8 and 16; the allocator is empty and shares the address.
+    internal static unsafe Edge3D** GetEdgeLast(WideNativeRecord18* self) => GetEdgeStorage(self) + 1;
+
+    internal static unsafe EdgeVectorData* GetEdgeVectorData(EdgeVectorBase* self) => (EdgeVectorData*)self;
+
+    internal static unsafe EdgeAllocator* GetEdgeVectorAllocator(EdgeVectorBase* self) => (EdgeAllocator*)self;
+
+    internal static unsafe void TidyJl(EdgeVector* self)
+    {
+        Edge3D** v = GetEdgeStorage((WideNativeRecord18*)self);
+        if (v[0] != null)
+        {
+            DestroyEdgeRange(v[0], v[1], (nc*)self);
+            DeallocateEdges((pv*)self, v[0], (ulong)(((long)v[2] - (long)v[0]) / 56L));
+            v[0] = v[1] = v[2] = null;
+        }
+    }
+
+    // Iterators of a _Container_base0 vector keep no container, so there is nothing to check (as the library's release build).
+    internal static unsafe void VerifyImCompatible(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right) { }
+
+    internal static unsafe Poly3D** GetPolyFirst(WideNativeRecord31* self) => (Poly3D**)self;
+
+    internal static unsafe Poly3D** GetPolyLast(WideNativeRecord31* self) => (Poly3D**)self + 1;
+
+    internal static unsafe _Container_base0* GetPolyContainer(WideNativeRecord31* self) => (_Container_base0*)self;
+
+    internal static unsafe NarrowNativeRecord29* InitIi(NarrowNativeRecord29* self, Poly3D* _Parg, _Container_base0* _Pvector)
+    {
+        *(Poly3D**)self = _Parg;
+        SetIteratorBase0((_Iterator_base0*)self, _Pvector);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsIiEqual(NarrowNativeRecord29* self, NarrowNativeRecord29* _Right) => *(long*)self == *(long*)_Right;
+
+    internal static unsafe Poly3D* DerefIi(NarrowNativeRecord29* self) => *(Poly3D**)self;
+
+    internal static unsafe void TidyJk(PolyVector* self)
+    {
+        Poly3D** v = GetPolyFirst((WideNativeRecord31*)self);
+        if (v[0] != null)
+        {
+            DestroyPolyRange(v[0], v[1], (ng*)self);
+            DeallocatePolys((pz*)self, v[0], (ulong)(((long)v[2] - (long)v[0]) / 152L));
+            v[0] = v[1] = v[2] = null;
+        }
+    }
+
+    internal static unsafe Path3D** GetPathFirst(WideNativeRecord28* self) => (Path3D**)self;
+
+    internal static unsafe Path3D** GetPathLast(WideNativeRecord28* self) => (Path3D**)self + 1;
+
+    internal static unsafe _Container_base0* GetPathContainer(WideNativeRecord28* self) => (_Container_base0*)self;
+
+    internal static unsafe NarrowNativeRecord27* InitIt(NarrowNativeRecord27* self, Path3D* _Parg, _Container_base0* _Pvector)
+    {
+        *(Path3D**)self = _Parg;
+        SetIteratorBase0((_Iterator_base0*)self, _Pvector);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsItEqual(NarrowNativeRecord27* self, NarrowNativeRecord27* _Right) => *(long*)self == *(long*)_Right;
+
+    internal static unsafe Path3D* DerefIt(NarrowNativeRecord27* self) => *(Path3D**)self;
+
+    internal static unsafe void TidyJh(PathVector* self)
+    {
+        Path3D** v = GetPathFirst((WideNativeRecord28*)self);
+        if (v[0] != null)
+        {
+            DestroyPathRange(v[0], v[1], (nk*)self);
+            tyc(v[0], (ulong)(((long)v[2] - (long)v[0]) / 88L), 88uL);
+            v[0] = v[1] = v[2] = null;
+        }
+    }
+
+    internal static unsafe void ConstructPathVector(WideNativeRecord28* self) => ResetPathAllocator((qa*)self, default(_Zero_then_variadic_args_t));
+
+    internal static unsafe Point3DBT** GetPointFirst(WideNativeRecord30* self) => (Point3DBT**)self;
+
+    internal static unsafe Point3DBT** GetPointLast(WideNativeRecord30* self) => (Point3DBT**)self + 1;
+
+    internal static unsafe _Container_base0* GetPointContainer(WideNativeRecord30* self) => (_Container_base0*)self;
+
+    internal static unsafe NarrowNativeRecord28* InitIg(NarrowNativeRecord28* self, Point3DBT* _Parg, _Container_base0* _Pvector)
+    {
+        *(Point3DBT**)self = _Parg;
+        SetIteratorBase0((_Iterator_base0*)self, _Pvector);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsIgEqual(NarrowNativeRecord28* self, NarrowNativeRecord28* _Right) => *(long*)self == *(long*)_Right;
+
+    internal static unsafe Point3DBT* DerefIg(NarrowNativeRecord28* self) => *(Point3DBT**)self;
+
+    internal static unsafe void TidyJi(PointVector* self)
+    {
+        Point3DBT** v = GetPointFirst((WideNativeRecord30*)self);
+        if (v[0] != null)
+        {
+            DestroyPointRange(v[0], v[1], (no*)self);
+            tyc(v[0], (ulong)(((long)v[2] - (long)v[0]) / 24L), 24uL);
+            v[0] = v[1] = v[2] = null;
+        }
+    }
+
+    internal static unsafe void ConstructPointVector(WideNativeRecord30* self) => ResetPointAllocator((qd*)self, default(_Zero_then_variadic_args_t));
+
+    internal static unsafe qf* GetPointAllocatorAlt(WideNativeRecord30* self) => (qf*)self;
+
+    internal static unsafe qf* SelectAllocatorOnCopy(qf* _Al) => _Al;
+
+    internal static unsafe WideNativeRecord30* GetPointRange(PointVector* self) => (WideNativeRecord30*)self;
+
+    internal static unsafe void AssignPointRange(PointVector* self, WideNativeRecord30* _Range, AllocatorTag tag)
+    {
+        Point3DBT** v = GetPointFirst((WideNativeRecord30*)self);
+        Point3DBT** r = GetPointFirst(_Range);
+        long bytes = (long)r[1] - (long)r[0];
+        if ((long)v[2] - (long)v[0] < bytes)
+        {
+            TidyJi(self);
+            v[0] = AllocatePoints((qf*)self, (ulong)bytes / 24uL);
+            v[2] = (Point3DBT*)((long)v[0] + bytes);
+        }
+        v[1] = (Point3DBT*)((long)MoveBytes((sbyte*)v[0], (sbyte*)r[0], (ulong)bytes) + bytes);
+    }
+
+    internal static unsafe TPatternData** GetKmFirst(WideNativeRecord41* self) => (TPatternData**)self;
+
+    internal static unsafe TPatternData** GetKmLast(WideNativeRecord41* self) => (TPatternData**)self + 1;
+
+    internal static unsafe TPatternData** GetKmEnd(WideNativeRecord41* self) => (TPatternData**)self + 2;
+
+    internal static unsafe rl* GetKmAllocator(WideNativeRecord41* self) => (rl*)self;
+
+    internal static unsafe _Container_base0* GetSubPathPair(WideNativeRecord40* self) => (_Container_base0*)self;
+
+    internal static unsafe TACSubPath** GetSubPathLast(WideNativeRecord40* self) => GetSubPathStorage(self) + 1;
+
+    internal static unsafe TACSubPath** GetSubPathEnd(WideNativeRecord40* self) => GetSubPathStorage(self) + 2;
+
+    internal static unsafe rn* GetSubPathAllocator(WideNativeRecord40* self) => (rn*)self;
+
+    internal static unsafe _Container_base0* GetPathSegmentPair(WideNativeRecord38* self) => (_Container_base0*)self;
+
+    internal static unsafe PathSegmentAllocator* GetSegmentBaseAllocator(SegmentBase* self) => (PathSegmentAllocator*)self;
+
+    internal static unsafe TACPathSegment** GetPathSegmentLast(WideNativeRecord38* self) => GetPathSegmentStorage(self) + 1;
+
+    internal static unsafe TACPathSegment** GetPathSegmentEnd(WideNativeRecord38* self) => GetPathSegmentStorage(self) + 2;
+
+    internal static unsafe _Container_base0* GetDoublePair(WideNativeRecord45* self) => (_Container_base0*)self;
+
+    internal static unsafe DoubleAllocator* GetDoubleBaseAllocator(DoubleVectorBase* self) => (DoubleAllocator*)self;
+
+    internal static unsafe double** GetDoubleLast(WideNativeRecord45* self) => GetDoubleStorage(self) + 1;
+
+    internal static unsafe double** GetDoubleEnd(WideNativeRecord45* self) => GetDoubleStorage(self) + 2;
+
+    internal static unsafe void DestroyContainerBxty(ContainerHandle._Bxty* self)
+    {
     }
 }

@@ -54,10 +54,10 @@ internal struct LabelHandle { }
 internal struct ListOfPairsBase { }
 internal struct MaterialHandle { }
 internal struct MaterialStruct { }
-internal struct NarrowNativeRecord18 { }
-internal struct NarrowNativeRecord27 { }
-internal struct NarrowNativeRecord28 { }
-internal struct NarrowNativeRecord29 { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord18 { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord27 { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord28 { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord29 { }
 internal struct NativeReference { }
 internal struct ObjectStorage { }
 internal struct PairAllocatorRef { }

@@ -3,7 +3,7 @@
 
 internal struct AABB { }
 internal struct AFX_MSGMAP { }
-internal struct AddonBase { }
+internal struct AddonBase { internal enum UserMessage { _11 = 11 } }
 internal struct AttributeHandlerBase { }
 internal struct BTException { }
 internal struct BTThrowable { }
@@ -55,7 +55,7 @@ internal struct HINSTANCE__ { }
 internal struct HTTPRequest { }
 internal struct HWND__ { }
 internal struct INemWpfDialogFactory { }
-internal struct LocalizedStringCode { }
+internal enum LocalizedStringCode { }
 internal struct MBTProgressListener { }
 internal struct StatusHandlerBase { }
 internal struct TACBoundingBox { }

@@ -119,4 +119,24 @@ internal partial class Module1
     {
         return MessageBoxW(GetSafeHwnd(self), lpszText, lpszCaption, nType);
     }
+
+    // A message map as MFC lays it out: the getter of the base class's map, then the address of the
+    // entries (nMessage, nCode, nID, nLastID, nSig, pfn: 32 bytes each), ended by a zeroed entry.
+    internal static unsafe AFX_MSGMAP* NewMessageMap(delegate*<AFX_MSGMAP*> getBaseMap)
+    {
+        var map = (void**)NativeMemory.AllocZeroed(16 + 32);
+        map[0] = getBaseMap;
+        map[1] = map + 2;
+        return (AFX_MSGMAP*)map;
+    }
+
+    static unsafe AFX_MSGMAP* dialogMessageMap;
+
+    // CDialog's own map, which the add-on's dialog maps name as their base; it has no base of its own.
+    internal static unsafe AFX_MSGMAP* GetDialogMessageMap()
+    {
+        if (dialogMessageMap == null)
+            dialogMessageMap = NewMessageMap(null);
+        return dialogMessageMap;
+    }
 }

@@ -1,0 +1,70 @@
+// Stand-in for the CAD host's side of an add-on: the add-on base class (user messages with a document,
+// message boxes by text and title, the base shutdown) and the host records the add-on resets or tears
+// down (documents, database access, file processor, patterns, exceptions, bounding boxes,
+// transformations). The host is not rebuilt: what it is asked to do is recorded in AddonHost, a box
+// is reset to empty (minimum x, y, z at double.MaxValue, then maximum x, y, z at -double.MaxValue)
+// and a transformation to the 4 x 4 identity matrix of doubles, row by row.
+using System.Collections.Generic;
+using System.Text;
+
+internal static class AddonHost
+{
+    internal static readonly List<(nint Addon, AddonBase.UserMessage Message, int Parameter, nint Data)> UserMessages = new List<(nint, AddonBase.UserMessage, int, nint)>();
+    internal static readonly List<(nint Addon, string Text, string Title)> Messages = new List<(nint, string, string)>();
+    internal static readonly HashSet<nint> ShutDown = new HashSet<nint>();
+    internal static readonly List<(string Type, nint Record)> Destroyed = new List<(string, nint)>();
+
+    // A narrow std string: inline text, or a heap pointer in its first 8 bytes once capacity (24) > 15; size at 16.
+    internal static unsafe string Text(std.CrElement* text)
+    {
+        long* fields = (long*)text;
+        return Encoding.UTF8.GetString(fields[3] > 15 ? (byte*)fields[0] : (byte*)text, (int)fields[2]);
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void aduc(AddonBase* self, AddonBase.UserMessage message, int parameter, void* data)
+    {
+        AddonHost.UserMessages.Add(((nint)self, message, parameter, (nint)data));
+    }
+
+    internal static unsafe void adtx(AddonBase* self, std.CrElement* aText, LocalizedStringCode aTitle)
+    {
+        AddonHost.Messages.Add(((nint)self, AddonHost.Text(aText), aTitle.ToString()));
+    }
+
+    internal static unsafe void adtx(AddonBase* self, std.CrElement* aText, std.CrElement* aTitle)
+    {
+        AddonHost.Messages.Add(((nint)self, AddonHost.Text(aText), AddonHost.Text(aTitle)));
+    }
+
+    internal static unsafe void wyd(Addon* self)
+    {
+        AddonHost.ShutDown.Add((nint)self);
+    }
+
+    internal static unsafe void wvv(CACDocument* self) => AddonHost.Destroyed.Add((nameof(CACDocument), (nint)self));
+
+    internal static unsafe void advd(CDBAccess* self) => AddonHost.Destroyed.Add((nameof(CDBAccess), (nint)self));
+
+    internal static unsafe void wza(FileProcessor* self) => AddonHost.Destroyed.Add((nameof(FileProcessor), (nint)self));
+
+    internal static unsafe void wvu(TACPattern* self) => AddonHost.Destroyed.Add((nameof(TACPattern), (nint)self));
+
+    internal static unsafe void adwb(BTThrowable* self) => AddonHost.Destroyed.Add((nameof(BTThrowable), (nint)self));
+
+    internal static unsafe void ucm(AABB* self)
+    {
+        double* bounds = (double*)self;
+        for (int i = 0; i < 3; i++) { bounds[i] = double.MaxValue; bounds[i + 3] = -double.MaxValue; }
+    }
+
+    internal static unsafe void wyy(CTBoundingBox* self) => ucm((AABB*)self);
+
+    internal static unsafe void wvs(TACTransformation* self)
+    {
+        double* matrix = (double*)self;
+        for (int i = 0; i < 16; i++) { matrix[i] = i % 5 == 0 ? 1.0 : 0.0; }
+    }
+}
