@@ -1353,9 +1353,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The C++ library's allocate: no block for a zero count, a length error when _Count elements
-    /// of _Size bytes overflow, and, when _Try_aligned_allocation is set, a block of 4096 bytes or
-    /// more placed on a 32-byte boundary inside a larger block whose address is kept in the eight
-    /// bytes just below the result, where tyc finds it.
+    /// of _Size bytes overflow, else a block of that many bytes from @new.
     /// </summary>
     internal static unsafe void* tyb(ulong _Count, ulong _Size, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
     {
@@ -1363,31 +1361,18 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        if (ulong.MaxValue / _Size < _Count || (_Try_aligned_allocation && ulong.MaxValue - 47ul < _Count * _Size))
+        if (ulong.MaxValue / _Size < _Count)
         {
             throw new System.InvalidOperationException("length error: block size overflows");
         }
-        ulong userSize = _Count * _Size;
-        if (_Try_aligned_allocation && 4096ul <= userSize)
-        {
-            ulong container = (ulong)@new(userSize + 47ul);
-            ulong* aligned = (ulong*)((container + 47ul) & ~31ul);
-            aligned[-1] = container;
-            return aligned;
-        }
-        return @new(userSize);
+        return @new(_Count * _Size);
     }
 
     /// <summary>
-    /// The C++ library's deallocate: a block of 4096 bytes or more came from tyb's aligned path, so
-    /// the block given back is the one whose address sits just below _Ptr.
+    /// The C++ library's deallocate: gives a block from tyb back through delete.
     /// </summary>
     internal static unsafe void tyc(void* _Ptr, ulong _Count, ulong _Size)
     {
-        if (4096ul <= _Count * _Size)
-        {
-            _Ptr = ((void**)_Ptr)[-1];
-        }
         delete(_Ptr);
     }
 

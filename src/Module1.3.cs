@@ -1316,7 +1316,11 @@ internal partial class Module1
 
     internal static unsafe void ufw(std.CrElement* self)
     {
-        TidyString((std.ConstPointerHolder*)self, true, 0ul);
+        // A wide string: its text moves to the heap once the capacity (offset 24) passes 7 characters.
+        long capacity = *(long*)((byte*)self + 24);
+        if (capacity >= 8L) { DeallocateChars((std.et*)self, *(char**)self, (ulong)capacity + 1ul); }
+        *(long*)((byte*)self + 24) = 7L;
+        unk(self, 0ul);
     }
 
     internal static unsafe void xah(std.bbf* tree)

@@ -1215,31 +1215,26 @@ internal partial class Module1
 
     internal static unsafe void ClearBhz(std.FixedBlock24O* a)
     {
-        AssignBhzRange(a, *(ElementPointer**)a, ((ElementPointer**)a)[1]);
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearBio(std.bio* a)
     {
-        AssignAttributeRange(a, *(FreeAttributeDef**)a, ((FreeAttributeDef**)a)[1]);
         FreeVectorSlots(a, 136UL);
     }
 
     internal static unsafe void ClearBiy(std.biy* a)
     {
-        AssignBiyRange(a, *yut((std.WideNativeRecord10*)a), *GetBlfPointers((std.WideNativeRecord10*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearBjd(std.bjd* a)
     {
-        AssignBjdRange(a, *GetBlhPointers((std.WideNativeRecord08*)a), *yuz((std.WideNativeRecord08*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void yvq(std.FixedBlock24X* a)
     {
-        AssignBjhRange(a, *yvn((std.WideNativeRecord55*)a), *yvo((std.WideNativeRecord55*)a));
         FreeVectorSlots(a, 4UL);
     }
 

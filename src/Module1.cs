@@ -835,7 +835,7 @@ internal partial class Module1
         if ((nint)self != (nint)_Right)
         {
             StringNotEquals(ujx((RangeIteratorBase*)self), ujx((RangeIteratorBase*)_Right));
-            CopyStringContents((ConstPointerHolder*)self, (ConstPointerHolder*)_Right);
+            CopyCrContents(self, _Right);
         }
         CrElement* result = self;
         return result;
@@ -1325,5 +1325,20 @@ internal partial class Module1
 
     internal static unsafe void DestroyContainerBxty(ContainerHandle._Bxty* self)
     {
+    }
+
+    // A wide string: 8 characters inline, else a heap pointer in the first 8 bytes; size at 16, capacity at 24.
+    internal static unsafe void CopyCrContents(CrElement* self, CrElement* _Right)
+    {
+        ulong count = (ulong)*GetRangeSize((RangeIteratorBase*)_Right);
+        if ((ulong)*(long*)((byte*)self + 24) < count)
+        {
+            char* ptr = AllocateChars(ujx((RangeIteratorBase*)self), count + 1);
+            ufw(self);
+            *(char**)self = ptr;
+            *(long*)((byte*)self + 24) = (long)count;
+        }
+        MoveWideChars(GetRangeData((RangeIteratorBase*)self), GetRangeData((RangeIteratorBase*)_Right), count);
+        unk(self, count);
     }
 }

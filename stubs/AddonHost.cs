@@ -5,7 +5,6 @@
 // is reset to empty (minimum x, y, z at double.MaxValue, then maximum x, y, z at -double.MaxValue)
 // and a transformation to the 4 x 4 identity matrix of doubles, row by row.
 using System.Collections.Generic;
-using System.Text;
 
 internal static class AddonHost
 {
@@ -14,11 +13,10 @@ internal static class AddonHost
     internal static readonly HashSet<nint> ShutDown = new HashSet<nint>();
     internal static readonly List<(string Type, nint Record)> Destroyed = new List<(string, nint)>();
 
-    // A narrow std string: inline text, or a heap pointer in its first 8 bytes once capacity (24) > 15; size at 16.
+    // A wide std string, read through the add-on's own views of its text and size.
     internal static unsafe string Text(std.CrElement* text)
     {
-        long* fields = (long*)text;
-        return Encoding.UTF8.GetString(fields[3] > 15 ? (byte*)fields[0] : (byte*)text, (int)fields[2]);
+        return new string(Module1.GetRangeData((std.RangeIteratorBase*)text), 0, (int)*Module1.GetRangeSize((std.RangeIteratorBase*)text));
     }
 }
 
