@@ -1367,22 +1367,22 @@ internal partial class Module1
 
     internal static unsafe void xdx(std.bbg* vector)
     {
-        TidyVectorBlock(vector);
+        FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xdy(std.bbh* vector)
     {
-        TidyVectorBlock(vector);
+        FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xdz(std.bbi* vector)
     {
-        TidyVectorBlock(vector);
+        FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xea(std.bbj* vector)
     {
-        TidyVectorBlock(vector);
+        FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xdw(std.WideNativeRecord14* vector)
@@ -1397,13 +1397,6 @@ internal partial class Module1
 
     internal static unsafe void xdi(std.WideNativeRecord11* vector)
     {
-        ClearVectorPointers(vector);
-    }
-
-    internal static unsafe void TidyVectorBlock(void* vector)
-    {
-        long* pointers = (long*)vector;
-        if (pointers[0] != 0L) { tyc((void*)pointers[0], (ulong)(pointers[2] - pointers[0]), 1ul); }
         ClearVectorPointers(vector);
     }
 
