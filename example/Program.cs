@@ -64,7 +64,7 @@ internal static unsafe class Program
         // One arc through two points with a sweep angle.
         double startAngle, endAngle, centerX, centerY, radius;
         Module1.ComputeArcFromPoints(Arg(2, 1), Arg(3, 0), Arg(4, 0), Arg(5, 1), Arg(6, Math.PI / 2), &startAngle, &endAngle, &centerX, &centerY, &radius);
-        Console.WriteLine(FormattableString.Invariant($"arc: centre ({centerX + 0.0:0.###}, {centerY + 0.0:0.###}), radius {radius:0.###}, start {startAngle:0.####}, end {endAngle:0.####}"));
+        Console.WriteLine(FormattableString.Invariant($"arc: centre ({Math.Round(centerX, 3) + 0.0}, {Math.Round(centerY, 3) + 0.0}), radius {Math.Round(radius, 3)}, start {Math.Round(startAngle, 4)}, end {Math.Round(endAngle, 4)}"));
 
         Module1.ShutdownAddon(addon);
         Console.WriteLine($"add-on shut down: {AddonHost.ShutDown.Contains((nint)addon)}");
