@@ -1189,15 +1189,7 @@ internal partial class Module1
 
     internal static unsafe void SetBjeFromResourceFreeAttribute(bje* a, CNOI_ResourceFreeAttribute* other_pRep)
     {
-        if (other_pRep != null)
-        {
-            keep((CNOI_BaseRefCount*)other_pRep);
-        }
-        if (*(long*)a != 0L)
-        {
-            keep2(*(CNOI_BaseRefCount**)a);
-        }
-        *(long*)a = (long)other_pRep;
+        ReplaceBhgRef((bhg*)a, (CNOI_HeightDefinitionStyle*)other_pRep);
     }
 
     // Frees the element block of a vector (first/last/end at 0/8/16) and empties it.

@@ -223,16 +223,16 @@ internal partial class Module1 {
     internal static unsafe void*** GetHandleVectorBegin(WideNativeRecord56* handles) { var result = (void***)handles; return result; }
     internal static unsafe void*** acqi(WideNativeRecord56* handles) { var result = (void***)handles + 1; return result; }
     internal static unsafe void acqr(void* vector) { throw new System.ArgumentOutOfRangeException(null, "invalid vector subscript"); }
-    internal static unsafe void AssignHandleBvc(RefHandleBvc* self, CNOI_ResourceLayerNode* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe void AssignHandleBvc(RefHandleBvc* self, CNOI_ResourceLayerNode* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
     internal static unsafe RefHandleBvg** GetCountVectorBegin(WideNativeRecord09* vector) { var result = (RefHandleBvg**)vector; return result; }
     internal static unsafe RefHandleBvg** acqv(WideNativeRecord09* vector) { var result = (RefHandleBvg**)vector + 1; return result; }
     internal static unsafe void ClearRefVector(std.bvf* vector) { for (var handle = *(long**)GetCountVectorBegin((WideNativeRecord09*)vector); handle != *(long**)acqv((WideNativeRecord09*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *acqv((WideNativeRecord09*)vector) = *GetCountVectorBegin((WideNativeRecord09*)vector); }
     internal static unsafe RefHandleBvj** GetCountBegin(WideNativeRecord07* vector) { var result = (RefHandleBvj**)vector; return result; }
     internal static unsafe RefHandleBvj** acra(WideNativeRecord07* vector) { var result = (RefHandleBvj**)vector + 1; return result; }
     internal static unsafe void ClearCountVector(CountAccessor* vector) { for (var handle = *(long**)GetCountBegin((WideNativeRecord07*)vector); handle != *(long**)acra((WideNativeRecord07*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *acra((WideNativeRecord07*)vector) = *GetCountBegin((WideNativeRecord07*)vector); }
-    internal static unsafe void AssignPresentationStyle(NativeReference* self, CNOI_PresentationStyle* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
-    internal static unsafe void AssignBasisLine2D(BasisLine2DHandle* self, CNOI_BasisLine2D* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
-    internal static unsafe void AssignBasisArc2D(BasisArc2DHandle* self, CNOI_BasisArc2D* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
-    internal static unsafe void AssignPolyhedron3D(Polyhedron3DHandle* self, CNOI_GeoPolyhedron3D* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
-    internal static unsafe void AssignPatternStyle(PatternStyleHandle* self, CNOI_BasisPatternLineDefinitionStyle* other_pRep) { if (other_pRep != null) { keep((CNOI_BaseRefCount*)other_pRep); }; if (*(long*)self != 0) { keep2((CNOI_BaseRefCount*)*(long*)self); }; *(long*)self = (long)other_pRep; }
+    internal static unsafe void AssignPresentationStyle(NativeReference* self, CNOI_PresentationStyle* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
+    internal static unsafe void AssignBasisLine2D(BasisLine2DHandle* self, CNOI_BasisLine2D* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
+    internal static unsafe void AssignBasisArc2D(BasisArc2DHandle* self, CNOI_BasisArc2D* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
+    internal static unsafe void AssignPolyhedron3D(Polyhedron3DHandle* self, CNOI_GeoPolyhedron3D* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
+    internal static unsafe void AssignPatternStyle(PatternStyleHandle* self, CNOI_BasisPatternLineDefinitionStyle* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
 }
