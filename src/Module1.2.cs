@@ -1554,8 +1554,9 @@ internal unsafe partial class Module1
 
     internal static unsafe ContainerHandle* uua(ContainerHandle* self)
     {
-        // A new wide string value: empty, size and capacity zero, held in the inline buffer.
+        // A new wide string value: empty, held in the inline buffer of 7 characters and a terminator.
         NativeMemory.Clear(self, 32);
+        *(long*)((byte*)self + 24) = 7L;
         return self;
     }
 

@@ -1331,7 +1331,7 @@ internal partial class Module1
     internal static unsafe void CopyCrContents(CrElement* self, CrElement* _Right)
     {
         ulong count = (ulong)*GetRangeSize((RangeIteratorBase*)_Right);
-        if ((ulong)*(long*)((byte*)self + 24) < count)
+        if (count > 7 && (ulong)*(long*)((byte*)self + 24) < count)
         {
             char* ptr = AllocateChars(ujx((RangeIteratorBase*)self), count + 1);
             ufw(self);
