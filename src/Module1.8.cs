@@ -229,7 +229,7 @@ internal partial class Module1 {
     internal static unsafe void ClearRefVector(std.bvf* vector) { for (var handle = *(long**)GetCountVectorBegin((WideNativeRecord09*)vector); handle != *(long**)acqv((WideNativeRecord09*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *acqv((WideNativeRecord09*)vector) = *GetCountVectorBegin((WideNativeRecord09*)vector); }
     internal static unsafe RefHandleBvj** GetCountBegin(WideNativeRecord07* vector) { var result = (RefHandleBvj**)vector; return result; }
     internal static unsafe RefHandleBvj** acra(WideNativeRecord07* vector) { var result = (RefHandleBvj**)vector + 1; return result; }
-    internal static unsafe void ClearCountVector(CountAccessor* vector) { for (var handle = *(long**)GetCountBegin((WideNativeRecord07*)vector); handle != *(long**)acra((WideNativeRecord07*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *acra((WideNativeRecord07*)vector) = *GetCountBegin((WideNativeRecord07*)vector); }
+    internal static unsafe void ClearCountVector(CountAccessor* vector) { ClearRefVector((std.bvf*)vector); }
     internal static unsafe void AssignPresentationStyle(NativeReference* self, CNOI_PresentationStyle* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
     internal static unsafe void AssignBasisLine2D(BasisLine2DHandle* self, CNOI_BasisLine2D* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
     internal static unsafe void AssignBasisArc2D(BasisArc2DHandle* self, CNOI_BasisArc2D* other_pRep) { ReplaceBhgRef((bhg*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
