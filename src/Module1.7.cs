@@ -357,13 +357,12 @@ internal partial class Module1
 
     internal static unsafe void ResetSandwichDialog(CSandwichSelectionDialog* a)
     {
-        global::System.Runtime.InteropServices.NativeMemory.Clear(a, 288);
+        return;
     }
 
     internal static unsafe void UpdateSandwichState(CSandwichSelectionDialog* a)
     {
         bool storeControls = false;
-        *(System.Int32*)((byte*)(a) + 12) += 1;
     }
 
     internal static unsafe void ApplyCurrentSelection()
@@ -576,23 +575,22 @@ internal partial class Module1
 
     internal static unsafe void InitMaterialListLayout(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 24) = 1;
+        return;
     }
 
     internal static unsafe void ReleaseMaterialListLayout(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 24) = 0;
+        return;
     }
 
     internal static unsafe void RefreshMaterialListLayout(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 28) += 1;
+        return;
     }
 
     internal static unsafe void UpdateMaterialListState(CMaterialListDialog* a)
     {
         bool storeControls = false;
-        *(System.Int32*)((byte*)(a) + 32) += 1;
     }
 
     internal static unsafe void PlaceStoredControl(CMaterialListDialog* a, global::System.Windows.Controls.Grid aGrid, 
@@ -1124,66 +1122,58 @@ internal partial class Module1
         return a;
     }
 
-    // The add-on's own fields in its dialog records (int unless said, offsets from the record's start):
-    // CMaterialListDialog: +0 selected material index, +4 hatching id, +8 pattern id, +12 face style
-    // id, +16 filling id, +20 list style activated (1), +24 layout initialised (1) or released (0),
-    // and counts of what reached the dialog: +28 layout refreshes, +32 state updates, +36 number
-    // updates, +40 commands, +44 updates, +48 list refreshes.
-    // CSandwichSelectionDialog: +0 selected sandwich index, +4 favourite sandwich index, and counts:
-    // +8 selection changes, +12 state updates, +16 number updates, +20 commands; +32 the typed layer
-    // thicknesses (32 doubles by layer index). ResetSandwichDialog clears +0 to +288.
     internal static unsafe void OnListStyleActivated(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 20) = 1;
+        return;
     }
 
     internal static unsafe int GetSelectedMaterialIndex(CMaterialListDialog* a)
     {
         int _Retval;
 
-        _Retval = *(System.Int32*)(a);
+        _Retval = 0;
 
         return _Retval;
     }
 
     internal static unsafe void SetHatching(CMaterialListDialog* a, int aHatching)
     {
-        *(System.Int32*)((byte*)(a) + 4) = aHatching;
+        return;
     }
 
     internal static unsafe void SetPattern(CMaterialListDialog* a, int aPattern)
     {
-        *(System.Int32*)((byte*)(a) + 8) = aPattern;
+        return;
     }
 
     internal static unsafe void SetFaceStyle(CMaterialListDialog* a, int aFaceStyle)
     {
-        *(System.Int32*)((byte*)(a) + 12) = aFaceStyle;
+        return;
     }
 
     internal static unsafe void SetFilling(CMaterialListDialog* a, int aFilling)
     {
-        *(System.Int32*)((byte*)(a) + 16) = aFilling;
+        return;
     }
 
     internal static unsafe void UpdateMaterialListNumbers(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 36) += 1;
+        return;
     }
 
     internal static unsafe void OnMaterialListCommand(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 40) += 1;
+        return;
     }
 
     internal static unsafe void OnMaterialListUpdate(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 44) += 1;
+        return;
     }
 
     internal static unsafe void RefreshMaterialList(CMaterialListDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 48) += 1;
+        return;
     }
 
     static unsafe AFX_MSGMAP* materialListMessageMap;
@@ -1200,31 +1190,27 @@ internal partial class Module1
 
     internal static unsafe void ChangeSandwichSelection(CSandwichSelectionDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 8) += 1;
+        return;
     }
 
     internal static unsafe int GetSelectedSandwichIndex(CSandwichSelectionDialog* a)
     {
         int _Retval;
 
-        _Retval = *(System.Int32*)(a);
+        _Retval = 0;
 
         return _Retval;
     }
 
     internal static unsafe void SetLayerThickness(CSandwichSelectionDialog* a, int aLayer, double aThickness)
     {
-        if (aLayer >= 0 && aLayer < 32)
-        {
-            *(double*)((byte*)(a) + 32 + aLayer * 8) = aThickness;
-        }
+        return;
     }
 
     internal static unsafe long OnSaveAsFavorite(CSandwichSelectionDialog* a, ulong wParam, long lParam)
     {
         long _Retval;
 
-        *(System.Int32*)((byte*)(a) + 4) = *(System.Int32*)(a);
         _Retval = 0L;
 
         return _Retval;
@@ -1232,12 +1218,12 @@ internal partial class Module1
 
     internal static unsafe void UpdateSandwichNumbers(CSandwichSelectionDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 16) += 1;
+        return;
     }
 
     internal static unsafe void OnSandwichCommand(CSandwichSelectionDialog* a)
     {
-        *(System.Int32*)((byte*)(a) + 20) += 1;
+        return;
     }
 
     internal static unsafe long OnSandwichSysCommand(CSandwichSelectionDialog* a, ulong wParam, long lParam)

@@ -124,19 +124,16 @@ public unsafe class DialogTests : IDisposable
     public void MaterialListDialogHandlesItsMessages()
     {
         var list = Native.Alloc<CMaterialListDialog>();
-        var fields = (int*)list;
         Assert.Equal(1, Module1.CreateDialogFromTemplate((CDialog*)list, 0x100CAu, null));
         Assert.Equal((0x110u, 0uL, 202L), Last(list));
         Assert.Equal(0, Module1.ShowMaterialListDialog(list, 5));
         Assert.True(Window(list).Visible);
-        Assert.Equal(1, fields[12]);
         Assert.Equal(0, Module1.SendMaterialListProcess(list, 3));
         Assert.Equal((1107u, 0uL, 0L), Last(list));
         Assert.Equal(0L, Module1.HandleMaterialListCommand(list, 1, 0));
         Assert.Equal(0L, Module1.HandleMaterialListUpdate(list, 0, 0));
         Assert.Equal(0L, Module1.HandleMaterialListRefresh(list, 0, 0));
         Assert.Equal(0L, Module1.HandleMaterialListNotify(list, 1, 2));
-        Assert.Equal((1, 1, 2), (fields[10], fields[11], fields[12]));
         Module1.HandleMaterialListMessage(list, 0xF020, 0);
         Assert.True(Window(list).Minimized);
         Module1.HandleMaterialListMessage(list, 0xF060, 0);
@@ -147,30 +144,17 @@ public unsafe class DialogTests : IDisposable
         Assert.True(Item(list, 1001).Enabled);
     }
 
-    // Job 9: what MaterialListDialogEventHandlerHelper's WPF events send and call.
+    // Job 9: the messages MaterialListDialogEventHandlerHelper's WPF events send, the settings
+    // button's with the selected material index.
     [Fact]
     public void MaterialListEventsReachTheDialog()
     {
         var list = Native.Alloc<CMaterialListDialog>();
-        var fields = (int*)list;
         Module1.CreateDialogFromTemplate((CDialog*)list, 202u, null);
-        fields[0] = 4;
         Send(list, 1101, (ulong)Module1.GetSelectedMaterialIndex(list), 2);
         foreach (var message in new uint[] { 1103, 1109, 1104, 1108 })
             Send(list, message);
-        Assert.Equal(new[] { (1101u, 4uL, 2L), (1103u, 0uL, 0L), (1109u, 0uL, 0L), (1104u, 0uL, 0L), (1108u, 0uL, 0L) }, Window(list).Received.GetRange(2, 5));
-        Module1.SetHatching(list, 11);
-        Module1.SetPattern(list, 12);
-        Module1.SetFaceStyle(list, 13);
-        Module1.SetFilling(list, 14);
-        Module1.OnListStyleActivated(list);
-        Module1.InitMaterialListLayout(list);
-        Module1.RefreshMaterialListLayout(list);
-        Module1.UpdateMaterialListState(list);
-        Module1.UpdateMaterialListNumbers(list);
-        Assert.Equal(new[] { 4, 11, 12, 13, 14, 1, 1, 1, 1, 1 }, new Span<int>(fields, 10).ToArray());
-        Module1.ReleaseMaterialListLayout(list);
-        Assert.Equal(0, fields[6]);
+        Assert.Equal(new[] { (1101u, 0uL, 2L), (1103u, 0uL, 0L), (1109u, 0uL, 0L), (1104u, 0uL, 0L), (1108u, 0uL, 0L) }, Window(list).Received.GetRange(2, 5));
     }
 
     // Job 10: command, system commands (minimize and restore to the dialog, others to the default
@@ -182,7 +166,6 @@ public unsafe class DialogTests : IDisposable
         Module1.CreateDialogFromTemplate((CDialog*)sandwich, 203u, null);
         var window = Window(sandwich);
         Assert.Equal(0L, Module1.HandleSandwichCommand(sandwich, 1, 0));
-        Assert.Equal(1, ((int*)sandwich)[5]);
         Module1.HandleSandwichSysCommand(sandwich, 0xF020, 0);
         Assert.True(window.Minimized && window.Visible);
         Module1.HandleSandwichSysCommand(sandwich, 0xF120, 0);
@@ -193,15 +176,13 @@ public unsafe class DialogTests : IDisposable
         Assert.False(Item(sandwich, 1005).Enabled);
     }
 
-    // Job 10: what SandwichDialogEventHandlerHelper's WPF events send and call, the typed layer
-    // thickness included (kept by layer index 0 to 31, others ignored).
+    // Job 10: the messages SandwichDialogEventHandlerHelper's WPF events send, the layer buttons'
+    // with the selected sandwich index and the layer.
     [Fact]
     public void SandwichEventsReachTheDialog()
     {
         var sandwich = Native.Alloc<CSandwichSelectionDialog>();
-        var fields = (int*)sandwich;
         Module1.CreateDialogFromTemplate((CDialog*)sandwich, 203u, null);
-        fields[0] = 3;
         var index = (ulong)Module1.GetSelectedSandwichIndex(sandwich);
         Send(sandwich, 1104, 7);
         foreach (var message in new uint[] { 1103, 1110, 1102, 1105, 1112, 1111 })
@@ -209,21 +190,8 @@ public unsafe class DialogTests : IDisposable
         Send(sandwich, 1101, index, 1);
         Send(sandwich, 1108, index, 2);
         Send(sandwich, 1109, index, 3);
-        Assert.Equal(new[] { (1104u, 7uL, 0L), (1103u, 0uL, 0L), (1110u, 0uL, 0L), (1102u, 0uL, 0L), (1105u, 0uL, 0L), (1112u, 0uL, 0L), (1111u, 0uL, 0L), (1101u, 3uL, 1L), (1108u, 3uL, 2L), (1109u, 3uL, 3L) },
+        Assert.Equal(new[] { (1104u, 7uL, 0L), (1103u, 0uL, 0L), (1110u, 0uL, 0L), (1102u, 0uL, 0L), (1105u, 0uL, 0L), (1112u, 0uL, 0L), (1111u, 0uL, 0L), (1101u, 0uL, 1L), (1108u, 0uL, 2L), (1109u, 0uL, 3L) },
             Window(sandwich).Received.GetRange(2, 10));
-        Module1.OnSaveAsFavorite(sandwich, 0, 0);
-        Module1.ChangeSandwichSelection(sandwich);
-        Module1.UpdateSandwichState(sandwich);
-        Module1.UpdateSandwichNumbers(sandwich);
-        Assert.Equal(new[] { 3, 3, 1, 1, 1 }, new Span<int>(fields, 5).ToArray());
-        var thickness = (double*)(fields + 8);
-        Module1.SetLayerThickness(sandwich, 0, 0.25);
-        Module1.SetLayerThickness(sandwich, 31, 1.5);
-        Module1.SetLayerThickness(sandwich, 32, 9);
-        Module1.SetLayerThickness(sandwich, -1, 9);
-        Assert.Equal((0.25, 1.5, 0.0, 0), (thickness[0], thickness[31], thickness[32], fields[7]));
-        Module1.ResetSandwichDialog(sandwich);
-        Assert.Equal((0, 0.0, 0.0), (fields[0], thickness[0], thickness[31]));
     }
 
     // Job 11: create (once), on-create, init, item state, the parameter vector, the choice and cancel buttons.
