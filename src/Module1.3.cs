@@ -1172,7 +1172,7 @@ internal partial class Module1
 
     internal static unsafe std.ListNode** vrx(long node)
     {
-        return vsd((std.ListNode*)node);
+        return vtt((std.ListNode*)node);
     }
 
     internal static unsafe std.ListNode** vry(long node)
@@ -1182,19 +1182,19 @@ internal partial class Module1
 
     internal static unsafe std.ListNode** vtp(long node)
     {
-        return vtt((std.ListNode*)node);
+        return vsd((std.ListNode*)node);
     }
 
     internal static unsafe std.ListNode** vtp(std.ListNode* node)
     {
-        return vtt(node);
+        return vsd(node);
     }
 
     internal static unsafe std.ListNode* vvc(long node)
     {
-        std.ListNode* leftmost = (std.ListNode*)node;
-        while (*vrz(*vsd(leftmost)) == 0) { leftmost = *vsd(leftmost); }
-        return leftmost;
+        std.ListNode* rightmost = (std.ListNode*)node;
+        while (*vrz(*vtt(rightmost)) == 0) { rightmost = *vtt(rightmost); }
+        return rightmost;
     }
 
     internal static unsafe void vhb(boost.detail.sp_counted_base* counter)
@@ -1302,10 +1302,11 @@ internal partial class Module1
 
     internal static unsafe void wwr(TiXmlString* text, ulong sz, ulong cap)
     {
-        // A rep is size (0), capacity (8) and the text (16); an empty string shares the zeroed null rep.
+        // A rep is size (0), capacity (8) and the text (16), whose first character lies within its 24 bytes, so
+        // the block has room for the terminator; an empty string shares the zeroed null rep.
         if (cap != 0)
         {
-            long* rep = (long*)@new((16ul + cap + 3ul) / 4ul * 4ul);
+            long* rep = (long*)@new((24ul + cap + 3ul) / 4ul * 4ul);
             rep[0] = (long)sz; rep[1] = (long)cap; *((sbyte*)rep + 16 + sz) = 0;
             *(long*)text = (long)rep;
         }
@@ -1365,24 +1366,26 @@ internal partial class Module1
         }
     }
 
+    // No line names what these four vectors hold: their elements are plain values, with no range to destroy
+    // between the orphan and the block's release by its byte size.
     internal static unsafe void xdx(std.bbg* vector)
     {
-        FreeVectorSlots(vector, 1ul);
+        ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xdy(std.bbh* vector)
     {
-        FreeVectorSlots(vector, 1ul);
+        ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xdz(std.bbi* vector)
     {
-        FreeVectorSlots(vector, 1ul);
+        ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xea(std.bbj* vector)
     {
-        FreeVectorSlots(vector, 1ul);
+        ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
     internal static unsafe void xdw(std.WideNativeRecord14* vector)
@@ -1407,32 +1410,32 @@ internal partial class Module1
 
     internal static unsafe boost.exception_detail.yq* wox(boost.exception_detail.yq* x, boost.aaj* v)
     {
-        // boost::exception leads the record: throw_function_ at 16, throw_file_ at 24, throw_line_ at 32; an error_info's value follows its vtable.
-        *(long*)((byte*)x + 16) = *(long*)((byte*)v + 8); return x;
+        // boost::exception leads the record: throw_function_ at 16, throw_file_ at 24, throw_line_ at 32; a throw_* error_info is its value alone.
+        *(long*)((byte*)x + 16) = *(long*)v; return x;
     }
 
     internal static unsafe boost.exception_detail.yq* woy(boost.exception_detail.yq* x, boost.aak* v)
     {
-        *(long*)((byte*)x + 24) = *(long*)((byte*)v + 8); return x;
+        *(long*)((byte*)x + 24) = *(long*)v; return x;
     }
 
     internal static unsafe boost.exception_detail.yq* woz(boost.exception_detail.yq* x, boost.aal* v)
     {
-        *(int*)((byte*)x + 32) = *(int*)((byte*)v + 8); return x;
+        *(int*)((byte*)x + 32) = *(int*)v; return x;
     }
 
     internal static unsafe boost.exception_detail.yp* wpc(boost.exception_detail.yp* x, boost.aaj* v)
     {
-        *(long*)((byte*)x + 16) = *(long*)((byte*)v + 8); return x;
+        *(long*)((byte*)x + 16) = *(long*)v; return x;
     }
 
     internal static unsafe boost.exception_detail.yp* wpd(boost.exception_detail.yp* x, boost.aak* v)
     {
-        *(long*)((byte*)x + 24) = *(long*)((byte*)v + 8); return x;
+        *(long*)((byte*)x + 24) = *(long*)v; return x;
     }
 
     internal static unsafe boost.exception_detail.yp* wpe(boost.exception_detail.yp* x, boost.aal* v)
     {
-        *(int*)((byte*)x + 32) = *(int*)((byte*)v + 8); return x;
+        *(int*)((byte*)x + 32) = *(int*)v; return x;
     }
 }

@@ -1205,28 +1205,39 @@ internal partial class Module1
         }
     }
 
+    // A vector's teardown: orphan its iterators, destroy its elements, free the block by capacity.
     internal static unsafe void ClearBhz(std.FixedBlock24O* a)
     {
+        ClearBmj((std.WideNativeRecord46*)a);
+        AssignBhzRange(a, *GetBmjFirst((std.WideNativeRecord46*)a), *GetVectorEnd((std.WideNativeRecord46*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearBio(std.bio* a)
     {
+        ClearBmg((std.WideNativeRecord21*)a);
+        AssignAttributeRange(a, *GetBmgFirst((std.WideNativeRecord21*)a), *(GetBmgFirst((std.WideNativeRecord21*)a) + 1));
         FreeVectorSlots(a, 136UL);
     }
 
     internal static unsafe void ClearBiy(std.biy* a)
     {
+        ClearBlf((std.WideNativeRecord10*)a);
+        AssignBiyRange(a, *yut((std.WideNativeRecord10*)a), *GetBlfPointers((std.WideNativeRecord10*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearBjd(std.bjd* a)
     {
+        ClearBlh((std.WideNativeRecord08*)a);
+        AssignBjdRange(a, *GetBlhPointers((std.WideNativeRecord08*)a), *yuz((std.WideNativeRecord08*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void yvq(std.FixedBlock24X* a)
     {
+        ClearBlk((std.WideNativeRecord55*)a);
+        AssignBjhRange(a, *yvn((std.WideNativeRecord55*)a), *yvo((std.WideNativeRecord55*)a));
         FreeVectorSlots(a, 4UL);
     }
 

@@ -1272,9 +1272,13 @@ internal partial class Module1
   internal static unsafe std.TableCoreBase* zhh(std.TableCore* self) => (std.TableCoreBase*) self;
 
   /// <summary>
-  /// Hands the elements from _First up to _Last back to FillBmhItems, counted in 8-byte units.
+  /// Frees the GCHandle of each ElementPointer slot from _First up to _Last, stepping 8 bytes.
   /// </summary>
-  internal static unsafe void DeallocateRangeBic(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al) => FillBmhItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBic(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al)
+  {
+    for (; _First != _Last; _First = (ElementPointer*)((byte*) _First + 8))
+      FreeTextBoxHandle(_First);
+  }
 
   /// <summary>
   /// Plain recast of the node storage.
@@ -1402,10 +1406,11 @@ internal partial class Module1
   internal static unsafe std.bng* aisp(std.bok* self) => (std.bng*) self;
 
   /// <summary>
-  /// Hands the attributes from _First up to _Last back to FillAttributeDefs, counted in 136-byte
-  /// units.
+  /// A FreeAttributeDef is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeAttributeDef(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.bme* _Al) => FillAttributeDefs(_Al, _First, (ulong) (((long) _Last - (long) _First) / 136L));
+  internal static unsafe void DeallocateRangeAttributeDef(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.bme* _Al)
+  {
+  }
 
   /// <summary>
   /// Plain recast of the object array representation.
@@ -1448,9 +1453,13 @@ internal partial class Module1
   internal static unsafe std.bnl* zia(std.bnk* self) => (std.bnl*) self;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBnlItems, counted in 8-byte units.
+  /// Releases each biw handle from _First up to _Last, stepping 8 bytes at a time.
   /// </summary>
-  internal static unsafe void DeallocateRangeBiw(biw* _First, biw* _Last, std.bnl* _Al) => FillBnlItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBiw(biw* _First, biw* _Last, std.bnl* _Al)
+  {
+    for (; _First != _Last; _First = (biw*)((byte*) _First + 8))
+      ReleaseBiw(_First);
+  }
 
   /// <summary>
   /// Frees a block of _Count 8-byte bje handles through tyc.
@@ -1578,9 +1587,13 @@ internal partial class Module1
   internal static unsafe ulong* zih(std.bnr* self) => (ulong*) self + 1;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBnnItems, counted in 8-byte units.
+  /// Releases each bje handle from _First up to _Last, stepping 8 bytes at a time.
   /// </summary>
-  internal static unsafe void DeallocateRangeBje(bje* _First, bje* _Last, std.bnn* _Al) => FillBnnItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBje(bje* _First, bje* _Last, std.bnn* _Al)
+  {
+    for (; _First != _Last; _First = (bje*)((byte*) _First + 8))
+      ReleaseBje(_First);
+  }
 
   /// <summary>
   /// Plain recast of the uint vector storage.
@@ -1593,9 +1606,11 @@ internal partial class Module1
   internal static unsafe std._Container_base0* GetBlockProxy(std.WideNativeRecord55* self) => (std._Container_base0*) self;
 
   /// <summary>
-  /// Frees the uints from _First up to _Last, a block of 4-byte elements, through tyc.
+  /// A uint is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeUInt(uint* _First, uint* _Last, std.so* _Al) => tyc(_First, (ulong) (_Last - _First), 4UL);
+  internal static unsafe void DeallocateRangeUInt(uint* _First, uint* _Last, std.so* _Al)
+  {
+  }
 
   /// <summary>
   /// Frees a block of _Count 8-byte CompositeRecord elements through tyc.
@@ -1638,9 +1653,11 @@ internal partial class Module1
   internal static unsafe std.blm* GetVectorProxy(std.WideNativeRecord04* self) => CastToBlm((std.bnu*) self);
 
   /// <summary>
-  /// Hands the records from _First up to _Last back to FillBlmItems, counted in 8-byte units.
+  /// A CompositeRecord is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBgu(CompositeRecord* _First, CompositeRecord* _Last, std.blm* _Al) => FillBlmItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBgu(CompositeRecord* _First, CompositeRecord* _Last, std.blm* _Al)
+  {
+  }
 
   /// <summary>
   /// Allocator view of the CompositeRecord storage, the same address GetVectorProxy gives.
@@ -1683,9 +1700,11 @@ internal partial class Module1
   internal static unsafe CompositeRecord** yvr(std.WideNativeRecord04* self) => (CompositeRecord**) self + 2;
 
   /// <summary>
-  /// Hands the elements from _First up to _Last back to FillBlqItems, counted in 8-byte units.
+  /// A bjk is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjk(bjk* _First, bjk* _Last, std.blq* _Al) => FillBlqItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBjk(bjk* _First, bjk* _Last, std.blq* _Al)
+  {
+  }
 
   /// <summary>
   /// String ordering: true when _Left compares below _Right through CompareRanges.
@@ -1735,9 +1754,11 @@ internal partial class Module1
   internal static unsafe MaterialHandle** ywy(std.bls* self) => (MaterialHandle**) self;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBkxItems, counted in 8-byte units.
+  /// A bgy is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBgy(bgy* _First, bgy* _Last, std.bkx* _Al) => FillBkxItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBgy(bgy* _First, bgy* _Last, std.bkx* _Al)
+  {
+  }
 
   /// <summary>
   /// Largest count of 8-byte bgy handles: ulong.MaxValue divided by 8.
@@ -1745,9 +1766,11 @@ internal partial class Module1
   internal static unsafe ulong zhs(std.bkx* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBlaItems, counted in 8-byte units.
+  /// A bjt is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjt(bjt* _First, bjt* _Last, std.bla* _Al) => FillBlaItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBjt(bjt* _First, bjt* _Last, std.bla* _Al)
+  {
+  }
 
   /// <summary>
   /// Largest count of 8-byte bjt handles: ulong.MaxValue divided by 8.
@@ -1755,9 +1778,11 @@ internal partial class Module1
   internal static unsafe ulong zhu(std.bla* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBkoItems, counted in 8-byte units.
+  /// A bhk is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBhk(bhk* _First, bhk* _Last, std.bko* _Al) => FillBkoItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBhk(bhk* _First, bhk* _Last, std.bko* _Al)
+  {
+  }
 
   /// <summary>
   /// Largest count of 8-byte bhk handles: ulong.MaxValue divided by 8.
@@ -1765,9 +1790,11 @@ internal partial class Module1
   internal static unsafe ulong zhm(std.bko* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBkrItems, counted in 8-byte units.
+  /// A bju is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBju(bju* _First, bju* _Last, std.bkr* _Al) => FillBkrItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBju(bju* _First, bju* _Last, std.bkr* _Al)
+  {
+  }
 
   /// <summary>
   /// Largest count of 8-byte bju handles: ulong.MaxValue divided by 8.
@@ -1775,9 +1802,11 @@ internal partial class Module1
   internal static unsafe ulong zho(std.bkr* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBkuItems, counted in 8-byte units.
+  /// A bjv is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjv(bjv* _First, bjv* _Last, std.bku* _Al) => FillBkuItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBjv(bjv* _First, bjv* _Last, std.bku* _Al)
+  {
+  }
 
   /// <summary>
   /// Largest count of 8-byte bjv handles: ulong.MaxValue divided by 8.
@@ -1805,9 +1834,11 @@ internal partial class Module1
   internal static unsafe std.boc* aisy(std.bnz* self) => (std.boc*) self;
 
   /// <summary>
-  /// Hands the handles from _First up to _Last back to FillBlvItems, counted in 8-byte units.
+  /// A bjx is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjx(bjx* _First, bjx* _Last, std.blv* _Al) => FillBlvItems(_Al, _First, (ulong) ((long) _Last - (long) _First >> 3));
+  internal static unsafe void DeallocateRangeBjx(bjx* _First, bjx* _Last, std.blv* _Al)
+  {
+  }
 
   /// <summary>
   /// Largest count of 8-byte bjx handles: ulong.MaxValue divided by 8.

@@ -130,7 +130,6 @@ internal struct TiXmlString { }
 internal struct TiXmlText { }
 internal struct TiXmlUnknown { }
 internal struct TriangleVector { }
-internal struct VectorPairBase { }
 internal struct WideNativeRecord07 { }
 internal struct WideNativeRecord09 { }
 internal struct WideNativeRecord18 { }
@@ -551,7 +550,6 @@ namespace std
     }
     internal struct tp { }
     internal struct tq { }
-    internal struct ts { }
     internal struct tt { }
     internal struct tv { }
     internal struct tw { }

@@ -75,7 +75,7 @@ namespace ATL
 
 namespace Allplan.Diagnostic
 {
-    internal struct ExceptionContext { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 40)] internal struct ExceptionContext { }
 }
 
 namespace Allplan.Geometry

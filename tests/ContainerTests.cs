@@ -208,7 +208,7 @@ public unsafe class ContainerTests
     }
 
     [Fact]
-    public void TreeWalk_VisitsKeysInOrder_ThenStaysAtEnd()
+    public void TreeWalk_VisitsKeysInOrder_ThenStaysAtEnd_AndStepsBack()
     {
         Map(out var head);
         var root = (pf*)head[1];
@@ -219,6 +219,10 @@ public unsafe class ContainerTests
         Assert.Equal(new long[] { 10, 20, 30, 40, 60 }, keys);
         NormalizeIterator((iz*)&it);
         Assert.True(IteratorEquals((iz*)&it, (iz*)&end));
+        // Stepping back from the end: the right-most key, then each one before it.
+        keys.Clear();
+        for (it = end; keys.Count < 5; keys.Add(Key(it))) ResetNodeHead((ListIteratorBase*)&it);
+        Assert.Equal(new long[] { 60, 40, 30, 20, 10 }, keys);
     }
 
     [Fact]

@@ -133,6 +133,22 @@ public unsafe class HandleTests
         Assert.Equal(0uL, Module1.GetBvgCount(vector));
     }
 
+    // A vector's teardown destroys its elements before it frees the block: each host handle is released once.
+    [Fact]
+    public void TidyingAHandleVectorReleasesItsElementsOnce()
+    {
+        var p = HostObject(3);
+        var list = Native.Vector<std.bjd>(2, 8);
+        (*(long**)list)[0] = (long)p;
+        (*(long**)list)[1] = 0;
+        Module1.ClearList(list);
+        Assert.Equal((2L, 0L, 0L), (p[1], ((long*)list)[0], ((long*)list)[2]));
+        var tree = Native.Vector<std.biy>(1, 8);
+        **(long**)tree = (long)p;
+        Module1.ResetTree(tree);
+        Assert.Equal((1L, 0L), (p[1], *(long*)tree));
+    }
+
     [Fact]
     public void DialogHelperSlotsHoldTheirHelper()
     {

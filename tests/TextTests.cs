@@ -184,20 +184,20 @@ public unsafe class TextTests
     [Fact]
     public void BoostErrorInfo_SetsThrowSite_SharedCountReleases()
     {
-        // error_info records hold their value after the vtable
-        var function = Native.Alloc<long>(16);
-        function[1] = (long)Native.CString("ComputeArc");
-        var file = Native.Alloc<long>(16);
-        file[1] = (long)Native.CString("arc.cpp");
-        var line = Native.Alloc<long>(16);
-        *(int*)(line + 1) = 42;
+        // the throw_* error_info records are their value alone
+        var function = Native.Alloc<long>(8);
+        function[0] = (long)Native.CString("ComputeArc");
+        var file = Native.Alloc<long>(8);
+        file[0] = (long)Native.CString("arc.cpp");
+        var line = Native.Alloc<long>(8);
+        *(int*)line = 42;
         var x = Native.Alloc<boost.exception_detail.yq>(40);
 
         Assert.True(AddErrorInfoA(x, (boost.aaj*)function) == x);
         AddErrorInfoB(x, (boost.aak*)file);
         AddErrorInfoC(x, (boost.aal*)line);
-        Assert.Equal(function[1], ((long*)x)[2]);
-        Assert.Equal(file[1], ((long*)x)[3]);
+        Assert.Equal(function[0], ((long*)x)[2]);
+        Assert.Equal(file[0], ((long*)x)[3]);
         Assert.Equal(42, *(int*)((long*)x + 4));
 
         // count block: use count at 8, weak count at 12, held object at 16
