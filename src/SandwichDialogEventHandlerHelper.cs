@@ -131,9 +131,9 @@ internal class SandwichDialogEventHandlerHelper
       string s = textBox.Name.Substring(1);
       int index = int.Parse(s);
       input = textBox.Text;
-      input = input.Replace('.', ',');
+      input = input.Replace(',', '.');
       result = 32231.321323;
-      if (!double.TryParse(input, out result))
+      if (!double.TryParse(input, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result))
         return;
       if (result == 32231.321323)
         return;

@@ -99,10 +99,10 @@ public unsafe class ContainerTests
         var hb = Native.Alloc<NarrowNativeRecord27>(8); var he = Native.Alloc<NarrowNativeRecord27>(8);
         GetJhBegin(h, hb); GetJhEnd(h, he);
         Assert.Equal(new[] { (nint)GetJhAt(h, 0), (nint)GetJhAt(h, 3) }, new[] { (nint)GetPathFromIt(hb), (nint)DerefIt(he) });
-        var k = Native.Vector<PolyVector>(0, 152);
+        var k = Native.Vector<PolyVector>(3, 152);
         var kb = Native.Alloc<NarrowNativeRecord29>(8); var ke = Native.Alloc<NarrowNativeRecord29>(8);
         GetJkBegin(k, kb); GetJkEnd(k, ke);
-        Assert.False(IsIiNotEqual(kb, ke));
+        Assert.Equal(new[] { (nint)GetJkAt(k, 0), (nint)GetJkAt(k, 3) }, new[] { (nint)GetPolyFromIi(kb), (nint)DerefIi(ke) });
     }
 
     [Fact]
