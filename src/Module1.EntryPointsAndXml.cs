@@ -3,8 +3,7 @@ internal partial class Module1
     internal static unsafe std.TreeIteratorState* DereferenceAndAssign(std.TreeIteratorState* iterator)
     {
         *(long*)iterator = *(long*)vuf(*(long*)iterator);
-        std.TreeIteratorState* result = iterator;
-        return result;
+        return iterator;
     }
 
     internal static unsafe std.ListNodeAllocatorBase* ReturnSelfAfterCast(std.ListNodeAllocatorBase* allocator)
@@ -14,27 +13,27 @@ internal partial class Module1
 
     internal static unsafe std.ListValueArg* CastToNodeHeader(std.ListHeaderBase* header)
     {
-        std.ListValueArg* result = CastToHeaderPointer((std.ListContainerBase*)header); return result;
+        return CastToHeaderPointer((std.ListContainerBase*)header);
     }
 
     internal static unsafe std.ListIteratorState* AssignNodeValue(std.TreeContainerBase* container, std.ListIteratorState* result, boost.exception_detail.type_info_* _Keyval)
     {
-        vto(result, vxz(container, _Keyval), CastToNodeHeader((std.ListHeaderBase*)container)); std.ListIteratorState* value = result; return value;
+        vto(result, vxz(container, _Keyval), CastToNodeHeader((std.ListHeaderBase*)container)); return result;
     }
 
     internal static unsafe std.PointerBlock* ReadPointerValue(std.SpanIterator* iterator)
     {
-        std.PointerBlock* value = (std.PointerBlock*)*(long*)iterator; return value;
+        return (std.PointerBlock*)*(long*)iterator;
     }
 
     internal static unsafe std.TreeNode* ReadLongValue(std.TreeIteratorState* iterator)
     {
-        std.TreeNode* value = (std.TreeNode*)*(long*)iterator; return value;
+        return (std.TreeNode*)*(long*)iterator;
     }
 
     internal static unsafe std.ListValueArg* CastToHeaderPointer(std.ListContainerBase* container)
     {
-        std.ListValueArg* result = (std.ListValueArg*)container; return result;
+        return (std.ListValueArg*)container;
     }
 
     internal static unsafe std.ListNodeAllocator* ReturnSameAllocator(std.ListNodeAllocator* allocator)
@@ -44,7 +43,7 @@ internal partial class Module1
 
     internal static unsafe sbyte** ReturnSamePointer(sbyte** _Arg)
     {
-        sbyte** result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointer(boost.detail.sp_any_pointer* pointer, boost.ExceptionTraits* source)
@@ -64,52 +63,52 @@ internal partial class Module1
 
     internal static unsafe boost.exception_detail.yq* AddErrorInfoA(boost.exception_detail.yq* x, boost.aaj* v)
     {
-        boost.exception_detail.yq* result = AddErrorInfoAToYq(x, ReturnSameErrorA(v)); return result;
+        return AddErrorInfoAToYq(x, ReturnSameErrorA(v));
     }
 
     internal static unsafe boost.exception_detail.yq* AddErrorInfoB(boost.exception_detail.yq* x, boost.aak* v)
     {
-        boost.exception_detail.yq* result = AddErrorInfoBToYq(x, ReturnSameErrorB(v)); return result;
+        return AddErrorInfoBToYq(x, ReturnSameErrorB(v));
     }
 
     internal static unsafe boost.exception_detail.yq* AddErrorInfoC(boost.exception_detail.yq* x, boost.aal* v)
     {
-        boost.exception_detail.yq* result = AddErrorInfoCToYq(x, ReturnSameErrorC(v)); return result;
+        return AddErrorInfoCToYq(x, ReturnSameErrorC(v));
     }
 
     internal static unsafe boost.exception_detail.yp* SetErrorInfoA(boost.exception_detail.yp* x, boost.aaj* v)
     {
-        boost.exception_detail.yp* result = SetErrorInfoAToYp(x, ReturnSameErrorA(v)); return result;
+        return SetErrorInfoAToYp(x, ReturnSameErrorA(v));
     }
 
     internal static unsafe boost.exception_detail.yp* SetErrorInfoB(boost.exception_detail.yp* x, boost.aak* v)
     {
-        boost.exception_detail.yp* result = SetErrorInfoBToYp(x, ReturnSameErrorB(v)); return result;
+        return SetErrorInfoBToYp(x, ReturnSameErrorB(v));
     }
 
     internal static unsafe boost.exception_detail.yp* SetErrorInfoC(boost.exception_detail.yp* x, boost.aal* v)
     {
-        boost.exception_detail.yp* result = SetErrorInfoCToYp(x, ReturnSameErrorC(v)); return result;
+        return SetErrorInfoCToYp(x, ReturnSameErrorC(v));
     }
 
     internal static unsafe Allplan.Geometry.Arc2D* ReturnArcSource(Allplan.Geometry.Arc2D* _Src)
     {
-        Allplan.Geometry.Arc2D* result = _Src; return result;
+        return _Src;
     }
 
     internal static unsafe Allplan.Geometry.Arc2D** AssignArcPointer(Allplan.Geometry.Arc2D** _Dest, Allplan.Geometry.Arc2D* _Src)
     {
-        *(long*)_Dest = (long)_Src; Allplan.Geometry.Arc2D** result = _Dest; return result;
+        *(long*)_Dest = (long)_Src; return _Dest;
     }
 
     internal static unsafe Allplan.Geometry.Point3D** AssignPoint3DPointer(Allplan.Geometry.Point3D** _Dest, Allplan.Geometry.Point3D* _Src)
     {
-        *(long*)_Dest = (long)_Src; Allplan.Geometry.Point3D** result = _Dest; return result;
+        *(long*)_Dest = (long)_Src; return _Dest;
     }
 
     internal static unsafe Allplan.Geometry.Point2D** AssignPoint2DPointer(Allplan.Geometry.Point2D** _Dest, Allplan.Geometry.Point2D* _Src)
     {
-        *(long*)_Dest = (long)_Src; Allplan.Geometry.Point2D** result = _Dest; return result;
+        *(long*)_Dest = (long)_Src; return _Dest;
     }
 
     internal static unsafe std.VectorBase* ConstructWithOneArg(std.VectorBase* vector, std._One_then_variadic_args_t tag, std.PointerVectorBase* _Val1)
@@ -124,17 +123,17 @@ internal partial class Module1
 
     internal static unsafe std.apm* AssignTypeInfo(std.apm* tuple, boost.exception_detail.type_info_* typeInfo)
     {
-        wnw(tuple, ReturnTypeInfo(typeInfo)); std.apm* result = tuple; return result;
+        wnw(tuple, ReturnTypeInfo(typeInfo)); return tuple;
     }
 
     internal static unsafe std.cq* FinalizeAndReturn(std.cq* tuple)
     {
-        ReturnTupleB(tuple); std.cq* result = tuple; return result;
+        ReturnTupleB(tuple); return tuple;
     }
 
     internal static unsafe std.ListIteratorState* InsertNodeWithArgs(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
     {
-        std.ListNode* node = woa((std.ListHeaderBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); wob(container, result, _Where, vsc(node), node); std.ListIteratorState* value = result; return value;
+        std.ListNode* node = woa((std.ListHeaderBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); wob(container, result, _Where, vsc(node), node); return result;
     }
 
     internal static unsafe void NoOpPointerInit(std.PointerVectorAllocator* allocator, std.PointerBlock** _Ptr)
@@ -188,54 +187,54 @@ internal partial class Module1
 
     internal static unsafe std.SizeTraitsAllocator* ReturnSameAgc(std.SizeTraitsAllocator* _Arg)
     {
-        std.SizeTraitsAllocator* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.Point3DTraits* ReturnSameAgm(std.Point3DTraits* _Arg)
     {
-        std.Point3DTraits* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.Point2DTraits* ReturnSameAgr(std.Point2DTraits* _Arg)
     {
-        std.Point2DTraits* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe void* DestroyAndFreeBuffer(std.TypeInfoNode* node, uint flags)
     {
         wlp(node);
         if ((flags & 1U) != 0) { delete((void*)node, 24ul); }
-        void* result = (void*)node; return result;
+        return (void*)node;
     }
 
     internal static unsafe void* ReturnNullPointer(boost.detail.app* counter)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullPointerForType(boost.detail.app* counter, type_info* type)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullPointerForTypeAlt(boost.detail.app* counter, type_info* type)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe Allplan.Geometry.Arc2D* ReadArcPointer(std.NarrowNativeRecord01* record)
     {
-        Allplan.Geometry.Arc2D* value = (Allplan.Geometry.Arc2D*)*(long*)record; return value;
+        return (Allplan.Geometry.Arc2D*)*(long*)record;
     }
 
     internal static unsafe Allplan.Geometry.Point3D* ReadPoint3DPointer(std.NarrowNativeRecord03* record)
     {
-        Allplan.Geometry.Point3D* value = (Allplan.Geometry.Point3D*)*(long*)record; return value;
+        return (Allplan.Geometry.Point3D*)*(long*)record;
     }
 
     internal static unsafe Allplan.Geometry.Point2D* ReadPoint2DPointer(std.NarrowNativeRecord02* record)
     {
-        Allplan.Geometry.Point2D* value = (Allplan.Geometry.Point2D*)*(long*)record; return value;
+        return (Allplan.Geometry.Point2D*)*(long*)record;
     }
 
     internal static unsafe std.PointerVectorBase* AssignFromRight(std.PointerVectorBase* target, std.PointerVectorBase* _Right)
@@ -250,7 +249,7 @@ internal partial class Module1
 
     internal static unsafe std.ListIteratorState* ClearAndReturn(std.ListIteratorState* iterator)
     {
-        ResetNodeHead((std.ListIteratorBase*)iterator); std.ListIteratorState* result = iterator; return result;
+        ResetNodeHead((std.ListIteratorBase*)iterator); return iterator;
     }
 
     internal static unsafe void DetachNodeFromTree(std.ListHeaderBase* header, std.ListNode* _Pnode)
@@ -275,27 +274,27 @@ internal partial class Module1
 
     internal static unsafe ulong ComputeMaxSizeA(std.acu* container)
     {
-        ulong result; std._Nil nil; result = MaxSizeFromAgx(vnw((std.PointerVectorAllocatorBase*)container), nil); return result;
+        std._Nil nil; return MaxSizeFromAgx(vnw((std.PointerVectorAllocatorBase*)container), nil);
     }
 
     internal static unsafe ulong ComputeMaxSizeB(std.acy* container)
     {
-        ulong result; std._Nil nil; result = MaxSizeFromAhc(voi((std.TreeAllocatorBase*)container), nil); return result;
+        std._Nil nil; return MaxSizeFromAhc(voi((std.TreeAllocatorBase*)container), nil);
     }
 
     internal static unsafe std.ListIteratorBase* ResetNodeHead(std.ListIteratorBase* iterator)
     {
-        AdvanceToLeftmostNode((std.ahe*)iterator); std.ListIteratorBase* result = iterator; return result;
+        AdvanceToLeftmostNode((std.ahe*)iterator); return iterator;
     }
 
     internal static unsafe ulong MaxSizeFromAgx(std.PointerVectorBase* allocator, std._Nil nil)
     {
-        ulong result = MaxSizeForAllocator((std.PointerVectorAllocator*)allocator); return result;
+        return MaxSizeForAllocator((std.PointerVectorAllocator*)allocator);
     }
 
     internal static unsafe ulong MaxSizeFromAhc(std.TreeNodeAllocatorBase* allocator, std._Nil nil)
     {
-        ulong result = MaxSizeForAllocatorAlt((std.TreeNodeAllocator*)allocator); return result;
+        return MaxSizeForAllocatorAlt((std.TreeNodeAllocator*)allocator);
     }
 
     internal static unsafe std.ahe* AdvanceToLeftmostNode(std.ahe* iterator)
@@ -316,27 +315,27 @@ internal partial class Module1
             if (*vrz(*(long*)iterator) == 0) { *(long*)iterator = (long)parent; }
         }
 
-        std.ahe* result = iterator; return result;
+        return iterator;
     }
 
     internal static unsafe ulong MaxSizeForAllocator(std.PointerVectorAllocator* _Al)
     {
-        ulong result = MaxAllocatorCount(_Al); return result;
+        return MaxAllocatorCount(_Al);
     }
 
     internal static unsafe ulong MaxSizeForAllocatorAlt(std.TreeNodeAllocator* _Al)
     {
-        ulong result = MaxAllocatorCountAlt(_Al); return result;
+        return MaxAllocatorCountAlt(_Al);
     }
 
     internal static unsafe ulong MaxAllocatorCount(std.PointerVectorAllocator* allocator)
     {
-        ulong result = 0x0aaaaaaaaaaaaaaaul; return result;
+        return 0x0aaaaaaaaaaaaaaaul;
     }
 
     internal static unsafe ulong MaxAllocatorCountAlt(std.TreeNodeAllocator* allocator)
     {
-        ulong result = 0x666666666666666ul; return result;
+        return 0x666666666666666ul;
     }
 
     internal static unsafe void ConstructBuffer(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
@@ -346,102 +345,102 @@ internal partial class Module1
 
     internal static unsafe std.TypeInfoNode* ReturnSameBuffer(std.TypeInfoNode* _Arg)
     {
-        std.TypeInfoNode* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.aaj* ReturnSameErrorA(boost.aaj* _Arg)
     {
-        boost.aaj* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.exception_detail.yq* AddErrorInfoAToYq(boost.exception_detail.yq* x, boost.aaj* v)
     {
-        boost.exception_detail.yq* result = wox(x, ReturnSameErrorA(v)); return result;
+        return wox(x, ReturnSameErrorA(v));
     }
 
     internal static unsafe boost.aak* ReturnSameErrorB(boost.aak* _Arg)
     {
-        boost.aak* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.exception_detail.yq* AddErrorInfoBToYq(boost.exception_detail.yq* x, boost.aak* v)
     {
-        boost.exception_detail.yq* result = woy(x, ReturnSameErrorB(v)); return result;
+        return woy(x, ReturnSameErrorB(v));
     }
 
     internal static unsafe boost.aal* ReturnSameErrorC(boost.aal* _Arg)
     {
-        boost.aal* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.exception_detail.yq* AddErrorInfoCToYq(boost.exception_detail.yq* x, boost.aal* v)
     {
-        boost.exception_detail.yq* result = woz(x, ReturnSameErrorC(v)); return result;
+        return woz(x, ReturnSameErrorC(v));
     }
 
     internal static unsafe boost.exception_detail.yp* SetErrorInfoAToYp(boost.exception_detail.yp* x, boost.aaj* v)
     {
-        boost.exception_detail.yp* result = wpc(x, ReturnSameErrorA(v)); return result;
+        return wpc(x, ReturnSameErrorA(v));
     }
 
     internal static unsafe boost.exception_detail.yp* SetErrorInfoBToYp(boost.exception_detail.yp* x, boost.aak* v)
     {
-        boost.exception_detail.yp* result = wpd(x, ReturnSameErrorB(v)); return result;
+        return wpd(x, ReturnSameErrorB(v));
     }
 
     internal static unsafe boost.exception_detail.yp* SetErrorInfoCToYp(boost.exception_detail.yp* x, boost.aal* v)
     {
-        boost.exception_detail.yp* result = wpe(x, ReturnSameErrorC(v)); return result;
+        return wpe(x, ReturnSameErrorC(v));
     }
 
     internal static unsafe Allplan.Geometry.ICurve** ReturnCurvePointer(Allplan.Geometry.ICurve** _Arg)
     {
-        Allplan.Geometry.ICurve** result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe Allplan.Diagnostic.ExceptionContext* ReturnContextPointer(Allplan.Diagnostic.ExceptionContext* _Arg)
     {
-        Allplan.Diagnostic.ExceptionContext* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.piecewise_construct_t* ReturnPiecewiseTag(std.piecewise_construct_t* _Arg)
     {
-        std.piecewise_construct_t* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.apm* ReturnTupleA(std.apm* _Arg)
     {
-        std.apm* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.cq* ReturnTupleB(std.cq* _Arg)
     {
-        std.cq* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.ListIteratorState* ReturnNodeValue(std.ListIteratorState* _Arg)
     {
-        std.ListIteratorState* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe bool* ReturnBoolPointer(bool* _Arg)
     {
-        bool* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.ListIteratorState* ReturnNodeValueAlt(std.ListIteratorState* _Arg)
     {
-        std.ListIteratorState* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.PointerVectorBase* ReturnAgxPointer(std.PointerVectorBase* _Arg)
     {
-        std.PointerVectorBase* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.TreeNodeAllocatorBase* ReturnAhcPointer(std.TreeNodeAllocatorBase* _Arg)
     {
-        std.TreeNodeAllocatorBase* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.ListIteratorBase* ResetNodeHeadAndReturn(std.ListIteratorBase* iterator)
@@ -451,17 +450,17 @@ internal partial class Module1
 
     internal static unsafe ulong ComputeMaxSizeFromContainer(std.TreeContainerBase* container)
     {
-        ulong result; std._Nil nil; result = MaxSizeFromAllocatorNode(GetNodeAllocator((std.ListHeaderBase*)container), nil); return result;
+        std._Nil nil; return MaxSizeFromAllocatorNode(GetNodeAllocator((std.ListHeaderBase*)container), nil);
     }
 
     internal static unsafe ulong ReadContainerSize(std.TreeContainerBase* container)
     {
-        ulong result = (ulong)(*(long*)aimp((std.ListHeaderBase*)container)); return result;
+        return (ulong)(*(long*)aimp((std.ListHeaderBase*)container));
     }
 
     internal static unsafe std.ConstPointerHolder* InitStringFromPointer(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr)
     {
-        std.ConstPointerHolder* result = vsh(target, _Off, _Ptr, GetCStringLength(_Ptr)); return result;
+        return vsh(target, _Off, _Ptr, GetCStringLength(_Ptr));
     }
 
     internal static unsafe std.ahe* ClearLinkToNull(std.ahe* link)
@@ -471,32 +470,32 @@ internal partial class Module1
 
     internal static unsafe ulong MaxSizeFromAllocatorNode(std.ListNodeAllocatorBase* allocator, std._Nil nil)
     {
-        ulong result = MaxSizeForNodeAllocator((std.ListNodeAllocator*)allocator); return result;
+        return MaxSizeForNodeAllocator((std.ListNodeAllocator*)allocator);
     }
 
     internal static unsafe std.ListNodeAllocatorBase* GetNodeAllocator(std.ListHeaderBase* header)
     {
-        std.ListNodeAllocatorBase* result = CastToAllocatorBase(vrr((std.ListContainerBase*)header)); return result;
+        return CastToAllocatorBase(vrr((std.ListContainerBase*)header));
     }
 
     internal static unsafe std.ListNodeAllocatorBase* CastToAllocatorBase(std.ListContainerCore* core)
     {
-        std.ListNodeAllocatorBase* result = (std.ListNodeAllocatorBase*)core; return result;
+        return (std.ListNodeAllocatorBase*)core;
     }
 
     internal static unsafe ulong MaxSizeForNodeAllocator(std.ListNodeAllocator* _Al)
     {
-        ulong result = MaxNodeAllocatorCount(_Al); return result;
+        return MaxNodeAllocatorCount(_Al);
     }
 
     internal static unsafe ulong MaxNodeAllocatorCount(std.ListNodeAllocator* allocator)
     {
-        ulong result = 0x492492492492492ul; return result;
+        return 0x492492492492492ul;
     }
 
     internal static unsafe Allplan.Geometry.Arc2D* ReturnArcPointerAlt(Allplan.Geometry.Arc2D* _Ptr)
     {
-        Allplan.Geometry.Arc2D* result = _Ptr; return result;
+        return _Ptr;
     }
 
     internal static unsafe void ConstructBufferAlt(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
@@ -506,7 +505,7 @@ internal partial class Module1
 
     internal static unsafe std.ListNode* ReturnNodeFromContainer(std.TreeContainerBase* container, std.ListNode* _Node, std.TypeInfoNode* buffer)
     {
-        std.ListNode* result = _Node; return result;
+        return _Node;
     }
 
     internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForYq(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yq* source)
@@ -551,32 +550,32 @@ internal partial class Module1
 
     internal static unsafe void* ReturnNullAqd(boost.detail.aqd* counter)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullAqdForType(boost.detail.aqd* counter, type_info* type)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullAqdForTypeAlt(boost.detail.aqd* counter, type_info* type)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullAqe(boost.detail.aqe* counter)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullAqeForType(boost.detail.aqe* counter, type_info* type)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void* ReturnNullAqeForTypeAlt(boost.detail.aqe* counter, type_info* type)
     {
-        void* result = (void*)0; return result;
+        return (void*)0;
     }
 
     internal static unsafe void ReleaseSharedCountAqd(boost.detail.aqd* counter)
@@ -599,7 +598,7 @@ internal partial class Module1
 
     internal static unsafe Allplan.Geometry.Arc2D* ReturnArcArgument(Allplan.Geometry.Arc2D* _Arg)
     {
-        Allplan.Geometry.Arc2D* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe void ConstructArcAtAllocator(std.SizeTraitsBits* _Al, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
@@ -624,7 +623,7 @@ internal partial class Module1
 
     internal static unsafe std.ConstPointerHolder* InitStringFromString(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right)
     {
-        std.ConstPointerHolder* result = vsh(target, _Off, _Right, 0, 0xffffffffffffffff); return result;
+        return vsh(target, _Off, _Right, 0, 0xffffffffffffffff);
     }
 
     internal static unsafe void AllocateAndCopyCurvePointer(std.PointerVectorAllocator* allocator, Allplan.Geometry.ICurve** _Ptr, Allplan.Geometry.ICurve** source)
@@ -637,12 +636,12 @@ internal partial class Module1
 
     internal static unsafe boost.exception_detail.type_info_* ReturnTypeInfo(boost.exception_detail.type_info_* _Arg)
     {
-        boost.exception_detail.type_info_* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.ExceptionTraits* ReturnSameAaz(boost.ExceptionTraits* _Arg)
     {
-        boost.ExceptionTraits* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.TypeInfoNode* ConstructBufferFromPiecewise(std.TypeInfoNode* node, std.piecewise_construct_t tag, std.apm* _Val1, std.cq* _Val2)
@@ -652,31 +651,31 @@ internal partial class Module1
 
     internal static unsafe std.apm* ReturnTupleC(std.apm* _Arg)
     {
-        std.apm* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe boost.exception_detail.type_info_* GetTypeInfoFromTuple(std.apm* _Tuple)
     {
-        boost.exception_detail.type_info_* result = ReturnTypeInfo((boost.exception_detail.type_info_*)*(long*)_Tuple); return result;
+        return ReturnTypeInfo((boost.exception_detail.type_info_*)*(long*)_Tuple);
     }
 
     internal static unsafe int CompareWideStrings(char* _First1, char* _First2, ulong _Count)
     {
         int comparison; if (_Count == 0) { comparison = 0; }
         else { comparison = wmemcmp(_First1, _First2, _Count); }
-        int result = comparison; return result;
+        return comparison;
     }
 
     internal static unsafe ulong WideStringLength(char* _First)
     {
         long length; if (*(ushort*)_First == (ushort)0) { length = 0L; }
         else { length = (long)wcslen(_First); }
-        ulong result = (ulong)length; return result;
+        return (ulong)length;
     }
 
     internal static unsafe char* FillWideString(char* _First, ulong _Count, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
     {
-        char* result = wmemset(_First, _Ch, _Count); return result;
+        return wmemset(_First, _Ch, _Count);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -684,19 +683,19 @@ internal partial class Module1
     {
         int equal; if (*(ushort*)_Left == *(ushort*)_Right) { equal = 1; }
         else { equal = 0; }
-        bool result = equal != 0; return result;
+        return equal != 0;
     }
 
     internal static unsafe int CompareByteStrings(sbyte* _First1, sbyte* _First2, ulong _Count)
     {
         int comparison; if (_Count == 0L) { comparison = 0; }
         else { comparison = memcmp((void*)_First1, (void*)_First2, _Count); }
-        int result = comparison; return result;
+        return comparison;
     }
 
     internal static unsafe int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType)
     {
-        int result = MessageBoxW(hWnd, lpText, lpCaption, uType); return result;
+        return MessageBoxW(hWnd, lpText, lpCaption, uType);
     }
 
     internal static unsafe TACTransformation* ResetTransformation(TACTransformation* transformation)
@@ -708,7 +707,7 @@ internal partial class Module1
     {
         wvu(pattern);
         if ((flags & 1U) != 0) { delete((void*)pattern, 80ul); }
-        void* result = (void*)pattern; return result;
+        return (void*)pattern;
     }
 
     internal static unsafe void ReleaseKernelFrame(std.jp* frame)
@@ -746,7 +745,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetXmlStringData(TiXmlString* text)
     {
-        sbyte* result = (sbyte*)(*(long*)text + 16L); return result;
+        return (sbyte*)(*(long*)text + 16L);
     }
 
     internal static unsafe void ReserveXmlString(TiXmlString* text, ulong sz)
@@ -756,87 +755,87 @@ internal partial class Module1
 
     internal static unsafe sbyte* GetXmlStringBuffer(TiXmlString* text)
     {
-        sbyte* result = (sbyte*)(*(long*)text + 16L); return result;
+        return (sbyte*)(*(long*)text + 16L);
     }
 
     internal static unsafe TiXmlDocument* AsDocument(TiXmlNode* node)
     {
-        TiXmlDocument* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlElement* AsElement(TiXmlNode* node)
     {
-        TiXmlElement* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlComment* AsComment(TiXmlNode* node)
     {
-        TiXmlComment* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlUnknown* AsUnknown(TiXmlNode* node)
     {
-        TiXmlUnknown* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlText* AsText(TiXmlNode* node)
     {
-        TiXmlText* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlDeclaration* AsDeclaration(TiXmlNode* node)
     {
-        TiXmlDeclaration* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlDocument* AsDocumentAlt(TiXmlNode* node)
     {
-        TiXmlDocument* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlElement* AsElementAlt(TiXmlNode* node)
     {
-        TiXmlElement* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlComment* AsCommentAlt(TiXmlNode* node)
     {
-        TiXmlComment* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlUnknown* AsUnknownAlt(TiXmlNode* node)
     {
-        TiXmlUnknown* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlText* AsTextAlt(TiXmlNode* node)
     {
-        TiXmlText* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlDeclaration* AsDeclarationAlt(TiXmlNode* node)
     {
-        TiXmlDeclaration* result = null; return result;
+        return null;
     }
 
     internal static unsafe TiXmlText* ReturnSameText(TiXmlText* text)
     {
-        TiXmlText* result = text; return result;
+        return text;
     }
 
     internal static unsafe TiXmlText* ReturnSameTextAlt(TiXmlText* text)
     {
-        TiXmlText* result = text; return result;
+        return text;
     }
 
     internal static unsafe TiXmlUnknown* ReturnSameUnknown(TiXmlUnknown* unknown)
     {
-        TiXmlUnknown* result = unknown; return result;
+        return unknown;
     }
 
     internal static unsafe TiXmlUnknown* ReturnSameUnknownAlt(TiXmlUnknown* unknown)
     {
-        TiXmlUnknown* result = unknown; return result;
+        return unknown;
     }
 
     internal static unsafe TiXmlHandle* AssignHandle(TiXmlHandle* target, TiXmlHandle* @ref)
@@ -853,14 +852,14 @@ internal partial class Module1
     {
         wza(processor);
         if ((flags & 1U) != 0) { delete((void*)processor, 88ul); }
-        void* result = (void*)processor; return result;
+        return (void*)processor;
     }
 
     internal static unsafe void* DestroyDatabaseAccess(CDBAccess* access, uint flags)
     {
         advd(access);
         if ((flags & 1U) != 0) { delete((void*)access, 48ul); }
-        void* result = (void*)access; return result;
+        return (void*)access;
     }
 
     internal static unsafe void NoOpAddonInit(Addon* addon)
@@ -870,7 +869,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool AddonReturnsTrue(Addon* addon)
     {
-        bool result = true; return result;
+        return true;
     }
 
     internal static unsafe void ReleaseFileProcessResult(FileProcessor.FileProcessResult* processResult)
@@ -884,12 +883,12 @@ internal partial class Module1
 
     internal static unsafe AttributeHandlerBase* GetNullAttributeHandler(Addon* addon)
     {
-        AttributeHandlerBase* handler = null; return handler;
+        return null;
     }
 
     internal static unsafe ElementHandlerBase* GetNullElementHandler(Addon* addon)
     {
-        ElementHandlerBase* handler = null; return handler;
+        return null;
     }
 
     internal static unsafe void NoOpAddonShutdown(Addon* addon)
@@ -910,7 +909,7 @@ internal partial class Module1
     {
         wvv(document);
         if ((flags & 1U) != 0) { delete((void*)document, 112ul); }
-        void* result = (void*)document; return result;
+        return (void*)document;
     }
 
     internal static unsafe void ShowAddonMessageByCode(Addon* addon, std.CrElement* aText, LocalizedStringCode aTitle)
@@ -957,7 +956,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ReturnFalse()
     {
-        bool result = false; return result;
+        return false;
     }
 
     internal static unsafe void ReleaseBbgNode(std.bbg* node)
@@ -997,7 +996,7 @@ internal partial class Module1
 
     internal static unsafe std.TreeNode** vuf(long node)
     {
-        std.TreeNode** next = (std.TreeNode**)node; return next;
+        return (std.TreeNode**)node;
     }
 
     internal static unsafe std.ListIteratorState* vto(std.ListIteratorState* iterator, std.ListNode* node, std.ListValueArg* data)
@@ -1096,22 +1095,22 @@ internal partial class Module1
 
     internal static unsafe std.TypeInfoNode* vsc(std.ListNode* node)
     {
-        std.TypeInfoNode* value = (std.TypeInfoNode*)((byte*)node + 32); return value;
+        return (std.TypeInfoNode*)((byte*)node + 32);
     }
 
     internal static unsafe std.PointerBlock** wef(std.PointerBlock** _Arg)
     {
-        std.PointerBlock** result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.TreeNode** weh(std.TreeNode** _Arg)
     {
-        std.TreeNode** result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe std.ListNode** wej(std.ListNode** _Arg)
     {
-        std.ListNode** result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe void wlp(std.TypeInfoNode* node)
@@ -1147,22 +1146,22 @@ internal partial class Module1
 
     internal static unsafe std.ListNode** vsd(std.ListNode* node)
     {
-        std.ListNode** left = (std.ListNode**)node; return left;
+        return (std.ListNode**)node;
     }
 
     internal static unsafe std.ListNode** vtu(std.ListNode* node)
     {
-        std.ListNode** parent = (std.ListNode**)((byte*)node + 8); return parent;
+        return (std.ListNode**)((byte*)node + 8);
     }
 
     internal static unsafe std.ListNode** vtt(std.ListNode* node)
     {
-        std.ListNode** right = (std.ListNode**)((byte*)node + 16); return right;
+        return (std.ListNode**)((byte*)node + 16);
     }
 
     internal static unsafe sbyte* vrz(std.ListNode* node)
     {
-        sbyte* isNil = (sbyte*)node + 25; return isNil;
+        return (sbyte*)node + 25;
     }
 
     internal static unsafe sbyte* vrz(long node)
@@ -1210,27 +1209,27 @@ internal partial class Module1
 
     internal static unsafe std.PointerVectorBase* vnw(std.PointerVectorAllocatorBase* allocator)
     {
-        std.PointerVectorBase* result = (std.PointerVectorBase*)allocator; return result;
+        return (std.PointerVectorBase*)allocator;
     }
 
     internal static unsafe std.TreeNodeAllocatorBase* voi(std.TreeAllocatorBase* allocator)
     {
-        std.TreeNodeAllocatorBase* result = (std.TreeNodeAllocatorBase*)allocator; return result;
+        return (std.TreeNodeAllocatorBase*)allocator;
     }
 
     internal static unsafe std.TypeInfoKey* wch(std.TypeInfoKey* _Arg)
     {
-        std.TypeInfoKey* result = _Arg; return result;
+        return _Arg;
     }
 
     internal static unsafe ulong* aimp(std.ListHeaderBase* header)
     {
-        ulong* size = (ulong*)((byte*)header + 8); return size;
+        return (ulong*)((byte*)header + 8);
     }
 
     internal static unsafe std.ListContainerCore* vrr(std.ListContainerBase* container)
     {
-        std.ListContainerCore* result = (std.ListContainerCore*)container; return result;
+        return (std.ListContainerCore*)container;
     }
 
     internal static unsafe std.ConstPointerHolder* vsh(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr, ulong _Count)
@@ -1251,7 +1250,7 @@ internal partial class Module1
     internal static unsafe std.ConstPointerHolder* vsh(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right, ulong _Roff, ulong _Count)
     {
         ThrowIfOffsetOutOfRange(_Right, _Roff);
-        std.ConstPointerHolder* result = vsh(target, _Off, GetStringPointer(_Right) + _Roff, ClampStringCount(_Right, _Roff, _Count)); return result;
+        return vsh(target, _Off, GetStringPointer(_Right) + _Roff, ClampStringCount(_Right, _Roff, _Count));
     }
 
     internal static unsafe std.TypeInfoNode* wqr(std.TypeInfoNode* memory, std.TypeInfoKey* key)
@@ -1287,17 +1286,17 @@ internal partial class Module1
 
     internal static unsafe ulong xbh(std.baw* vec)
     {
-        ulong count = (ulong)((*((long*)vec + 1) - *(long*)vec) >> 3); return count;
+        return (ulong)((*((long*)vec + 1) - *(long*)vec) >> 3);
     }
 
     internal static unsafe HWND__** xbg(std.baw* vec, ulong _Pos)
     {
-        HWND__** slot = (HWND__**)(*(long*)vec + (long)(_Pos * 8)); return slot;
+        return (HWND__**)(*(long*)vec + (long)(_Pos * 8));
     }
 
     internal static unsafe ulong wwq(TiXmlString* text)
     {
-        ulong length = *(ulong*)*(long*)text; return length;
+        return *(ulong*)*(long*)text;
     }
 
     internal static unsafe void wwr(TiXmlString* text, ulong sz, ulong cap)

@@ -164,14 +164,12 @@ internal partial class Module1
 
     internal static unsafe CDBAccess* GetDatabaseAccess(CMaterialDetailDialog* a)
     {
-        var result = adjh();
-        return result;
+        return adjh();
     }
 
     internal static unsafe AFX_MSGMAP* GetMessageMap(CMaterialDetailDialog* a)
     {
-        var result = yia();
-        return result;
+        return yia();
     }
 
     internal static unsafe void PreInitDialogBase(CMaterialDetailDialog* a)
@@ -194,14 +192,11 @@ internal partial class Module1
 
     internal static unsafe int OnCreateDialog(CMaterialDetailDialog* a, tagCREATESTRUCTW* lpCreateStruct)
     {
-        int result;
         if (HandleCreate((CWnd*)a, lpCreateStruct) == -1)
         {
-            result = -1;
-            return result;
+            return -1;
         }
-        result = 0;
-        return result;
+        return 0;
     }
 
     internal static unsafe int GetDialogWidth(CMaterialDetailDialog* a)
@@ -271,8 +266,7 @@ internal partial class Module1
 
     internal static unsafe INemWpfDialogFactory* GetDialogFactory(bht* a)
     {
-        var result = *(INemWpfDialogFactory**)a;
-        return result;
+        return *(INemWpfDialogFactory**)a;
     }
 
     internal static unsafe void ReleaseDialogFactory(bht* a)
@@ -695,62 +689,52 @@ internal partial class Module1
 
     internal static unsafe MaterialStruct* GetMaterialAt(std.MaterialRange* a, ulong _Pos)
     {
-        var result = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a) + (long)(_Pos * 216UL);
-        return (MaterialStruct*)result;
+        return (MaterialStruct*)(*(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a) + (long)(_Pos * 216UL));
     }
 
     internal static unsafe ulong GetMaterialCount(std.MaterialRange* a)
     {
-        var result = (ulong)((*(long*)yty((std.WideNativeRecord26*)a) - *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a)) / 216L);
-        return result;
+        return (ulong)((*(long*)yty((std.WideNativeRecord26*)a) - *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a)) / 216L);
     }
 
     internal static unsafe std.ElementBuffer* GetEntryAt(std.FixedBlock24U* a, ulong _Pos)
     {
-        var result = *(long*)GetBknBipPointers((std.WideNativeRecord52*)a) + (long)(_Pos * 24UL);
-        return (std.ElementBuffer*)result;
+        return (std.ElementBuffer*)(*(long*)GetBknBipPointers((std.WideNativeRecord52*)a) + (long)(_Pos * 24UL));
     }
 
     internal static unsafe ulong GetEntryCount(std.FixedBlock24U* a)
     {
-        var result = (ulong)((*(long*)ytc((std.WideNativeRecord52*)a) - *(long*)GetBknBipPointers((std.WideNativeRecord52*)a)) / 24L);
-        return result;
+        return (ulong)((*(long*)ytc((std.WideNativeRecord52*)a) - *(long*)GetBknBipPointers((std.WideNativeRecord52*)a)) / 24L);
     }
 
     internal static unsafe BuildingMaterialStructDefinition* GetBuildingMaterialAt(std.MaterialMap* a, ulong _Pos)
     {
-        var result = *(long*)GetLdDefinitionPointers((std.MaterialCore*)a) + (long)(_Pos * 648UL);
-        return (BuildingMaterialStructDefinition*)result;
+        return (BuildingMaterialStructDefinition*)(*(long*)GetLdDefinitionPointers((std.MaterialCore*)a) + (long)(_Pos * 648UL));
     }
 
     internal static unsafe ulong GetBuildingMaterialCount(std.MaterialMap* a)
     {
-        var result = (ulong)((*(long*)yub((std.MaterialCore*)a) - *(long*)GetLdDefinitionPointers((std.MaterialCore*)a)) / 648L);
-        return result;
+        return (ulong)((*(long*)yub((std.MaterialCore*)a) - *(long*)GetLdDefinitionPointers((std.MaterialCore*)a)) / 648L);
     }
 
     internal static unsafe SkinFaceLineStruct* GetSkinFaceLineAt(std.FixedBlock24D* a, ulong _Pos)
     {
-        var result = *(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a) + (long)(_Pos * 32UL);
-        return (SkinFaceLineStruct*)result;
+        return (SkinFaceLineStruct*)(*(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a) + (long)(_Pos * 32UL));
     }
 
     internal static unsafe ulong GetSkinFaceLineCount(std.FixedBlock24D* a)
     {
-        var result = (ulong)((*(long*)yud((std.WideNativeRecord35*)a) - *(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a)) >> 5);
-        return result;
+        return (ulong)((*(long*)yud((std.WideNativeRecord35*)a) - *(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a)) >> 5);
     }
 
     internal static unsafe SkinStruct* GetSkinAt(std.FixedBlock24E* a, ulong _Pos)
     {
-        var result = *(long*)GetLiSkinPointers((std.WideNativeRecord36*)a) + (long)(_Pos * 32UL);
-        return (SkinStruct*)result;
+        return (SkinStruct*)(*(long*)GetLiSkinPointers((std.WideNativeRecord36*)a) + (long)(_Pos * 32UL));
     }
 
     internal static unsafe ulong GetSkinCount2(std.FixedBlock24E* a)
     {
-        var result = (ulong)((*(long*)yuf((std.WideNativeRecord36*)a) - *(long*)GetLiSkinPointers((std.WideNativeRecord36*)a)) >> 5);
-        return result;
+        return (ulong)((*(long*)yuf((std.WideNativeRecord36*)a) - *(long*)GetLiSkinPointers((std.WideNativeRecord36*)a)) >> 5);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -777,8 +761,7 @@ internal partial class Module1
 
     internal static unsafe FreeAttribute* GetAttribute(std.NarrowNativeRecord20* a)
     {
-        FreeAttribute* result = *(FreeAttribute**)a;
-        return result;
+        return *(FreeAttribute**)a;
     }
 
     internal static unsafe std.NarrowNativeRecord20* GetBeginIterator(std.FreeAttributeSet* a, std.NarrowNativeRecord20* b)
@@ -841,8 +824,7 @@ internal partial class Module1
 
     internal static unsafe biw* GetTreeNode(std.NarrowNativeRecord46* a)
     {
-        biw* result = GetBiuValue((std.NarrowNativeRecord16*)a);
-        return result;
+        return GetBiuValue((std.NarrowNativeRecord16*)a);
     }
 
     internal static unsafe void ReleaseBix(bix* a)
@@ -920,14 +902,12 @@ internal partial class Module1
 
     internal static unsafe bje* GetListItemAt(std.bjd* a, ulong _Pos)
     {
-        var result = *(long*)GetBlhPointers((std.WideNativeRecord08*)a) + (long)(_Pos * 8UL);
-        return (bje*)result;
+        return (bje*)(*(long*)GetBlhPointers((std.WideNativeRecord08*)a) + (long)(_Pos * 8UL));
     }
 
     internal static unsafe ulong GetListCount(std.bjd* a)
     {
-        var result = (ulong)((*(long*)yuz((std.WideNativeRecord08*)a) - *(long*)GetBlhPointers((std.WideNativeRecord08*)a)) >> 3);
-        return result;
+        return (ulong)((*(long*)yuz((std.WideNativeRecord08*)a) - *(long*)GetBlhPointers((std.WideNativeRecord08*)a)) >> 3);
     }
 
     internal static unsafe void ClearList(std.bjd* a)
@@ -1016,8 +996,7 @@ internal partial class Module1
         {
             materialDetailMessageMap = NewMessageMap(&GetDialogMessageMap);
         }
-        var result = materialDetailMessageMap;
-        return result;
+        return materialDetailMessageMap;
     }
 
     internal static unsafe void yip(TMaterialDetailPaneControls* a)
@@ -1038,8 +1017,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool yfx(SkinStruct* a, SkinStruct* aRight)
     {
-        var result = memcmp(a, aRight, 32UL) == 0;
-        return result;
+        return memcmp(a, aRight, 32UL) == 0;
     }
 
     internal static unsafe MaterialStruct** GetBldMaterialPointers(std.WideNativeRecord26* a)
@@ -1150,8 +1128,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsBiqEqual(std.NarrowNativeRecord20* a, std.NarrowNativeRecord20* _Right)
     {
-        var result = *(long*)a == *(long*)_Right;
-        return result;
+        return *(long*)a == *(long*)_Right;
     }
 
     internal static unsafe std.NarrowNativeRecord20* ConstructBiqFromFreeAttribute(std.NarrowNativeRecord20* a, FreeAttribute* _Parg, std._Container_base0* _Pvector)
@@ -1164,8 +1141,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsBiuEqual(std.NarrowNativeRecord16* a, std.NarrowNativeRecord16* _Right)
     {
-        var result = *(long*)a == *(long*)_Right;
-        return result;
+        return *(long*)a == *(long*)_Right;
     }
 
     internal static unsafe std.NarrowNativeRecord16* IncrementBiu(std.NarrowNativeRecord16* a)
@@ -1176,15 +1152,13 @@ internal partial class Module1
 
     internal static unsafe biw* GetBiuValue(std.NarrowNativeRecord16* a)
     {
-        biw* result = *(biw**)a;
-        return result;
+        return *(biw**)a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool yvx(std.NarrowNativeRecord15* a, std.NarrowNativeRecord15* _Right)
     {
-        var result = *(long*)a == *(long*)_Right;
-        return result;
+        return *(long*)a == *(long*)_Right;
     }
 
     internal static unsafe void SetBjeFromResourceFreeAttribute(bje* a, CNOI_ResourceFreeAttribute* other_pRep)

@@ -10,9 +10,7 @@ internal partial class Module1
     }
     internal static unsafe MaterialHandle* PassThroughPointer(MaterialHandle* _Arg)
     {
-        MaterialHandle* result;
-        result = (_Arg);
-        return result;
+        return _Arg;
     }
     internal static unsafe void ConstructAtBov(std.AllocatorBov* _Al, MaterialHandle* _Ptr, MaterialHandle* source)
     {
@@ -21,9 +19,7 @@ internal partial class Module1
     }
     internal static unsafe BufferHandle* PassThroughAcb(BufferHandle* _Arg)
     {
-        BufferHandle* result;
-        result = (_Arg);
-        return result;
+        return _Arg;
     }
     internal static unsafe void ConstructAtBox(std.AllocatorBox* _Al, BufferHandle* _Ptr, BufferHandle* source)
     {
@@ -61,9 +57,7 @@ internal partial class Module1
     }
     internal static unsafe std.ValueWrapper* PassThroughEs(std.ValueWrapper* _Arg)
     {
-        std.ValueWrapper* result;
-        result = (_Arg);
-        return result;
+        return _Arg;
     }
     internal static unsafe std.AppendResult* AppendWithDefault(std.AppendResult* self, std.ValueWrapper* _Al)
     {
@@ -80,28 +74,20 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U2)]
     internal static unsafe char ToChar(ushort* _Meta)
     {
-        char result;
-        result = (char)(*(ushort*)_Meta);
-        return result;
+        return (char)(*(ushort*)_Meta);
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AreWCharsEqual(ushort* _Left, ushort* _Right)
     {
-        bool result;
-        result = *(ushort*)_Left == *(ushort*)_Right;
-        return result;
+        return *(ushort*)_Left == *(ushort*)_Right;
     }
     internal static unsafe ushort ReadUShort(char* _Ch)
     {
-        ushort* result;
-        result = (ushort*)(_Ch);
-        return *result;
+        return *(ushort*)_Ch;
     }
     internal static ushort GetWCharSentinel()
     {
-        ushort result;
-        result = 65535;
-        return result;
+        return 65535;
     }
     internal static unsafe void DoDataExchange(CWnd* self, CDataExchange* pDX)
     {
@@ -135,11 +121,9 @@ internal partial class Module1
     internal static unsafe std.StringBuilderBase* BuildStringFromRange(std.CrElement* self, std.StringBuilderBase* output)
     {
         std.ContainerHandle* container;
-        std.StringBuilderBase* result;
         container = GetRangeContainer((std.RangeIteratorBase*)self);
         ConstructStringBuilder(output, GetCharPointer(ujx((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe char* ForwardCharPointer(char* _Val)
     {
@@ -168,9 +152,7 @@ internal partial class Module1
     }
     internal static unsafe CBIMTec_AllplanInput* GetInputSingleton()
     {
-        CBIMTec_AllplanInput* result;
-        result = allplanInput;
-        return result;
+        return allplanInput;
     }
     internal static unsafe int ProcessDocument(FileProcessor* self, CACDocument* aDocument)
     {
@@ -340,23 +322,19 @@ internal partial class Module1
     {
         std.WideNativeRecord16* range;
         long position;
-        std.NarrowNativeRecord17* result;
         range = (std.WideNativeRecord16*)(self);
         position = *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe std.NarrowNativeRecord17* GetCompositeEnd(std.CompositeVectorRange* self, std.NarrowNativeRecord17* output)
     {
         std.WideNativeRecord16* range;
         long position;
-        std.NarrowNativeRecord17* result;
         range = (std.WideNativeRecord16*)(self);
         position = *(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     [global::System.Security.SecuritySafeCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
@@ -382,23 +360,19 @@ internal partial class Module1
     {
         std.WideNativeRecord26* range;
         long position;
-        std.NarrowNativeRecord26* result;
         range = (std.WideNativeRecord26*)(self);
         position = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)self);
         InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe std.NarrowNativeRecord26* GetMaterialEnd(std.MaterialRange* self, std.NarrowNativeRecord26* output)
     {
         std.WideNativeRecord26* range;
         long position;
-        std.NarrowNativeRecord26* result;
         range = (std.WideNativeRecord26*)(self);
         position = *(long*)yty((std.WideNativeRecord26*)self);
         InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe ulong CountBuildingElements(std.BuildingVectorRange* self)
     {
@@ -408,23 +382,19 @@ internal partial class Module1
     {
         std.BuildingVectorProxy* range;
         long position;
-        std.NarrowNativeRecord04* result;
         range = (std.BuildingVectorProxy*)(self);
         position = *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self);
         InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe std.NarrowNativeRecord04* GetBuildingEnd(std.BuildingVectorRange* self, std.NarrowNativeRecord04* output)
     {
         std.BuildingVectorProxy* range;
         long position;
-        std.NarrowNativeRecord04* result;
         range = (std.BuildingVectorProxy*)(self);
         position = *(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self);
         InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqualFill(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* _Right)
@@ -439,23 +409,19 @@ internal partial class Module1
     {
         std.WideNativeRecord19* range;
         long position;
-        std.NarrowNativeRecord19* result;
         range = (std.WideNativeRecord19*)(self);
         position = *(long*)GetFillEndPtr((std.WideNativeRecord19*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe std.NarrowNativeRecord19* GetFillEnd(std.FillVectorRange* self, std.NarrowNativeRecord19* output)
     {
         std.WideNativeRecord19* range;
         long position;
-        std.NarrowNativeRecord19* result;
         range = (std.WideNativeRecord19*)(self);
         position = *(long*)GetFillLastPtr((std.WideNativeRecord19*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
-        result = (output);
-        return result;
+        return output;
     }
     internal static unsafe void DestroyRange(std.ParamAllocatorBase* self, TSimpleSelectDialogParam* _Ptr, ulong _Count)
     {
@@ -550,8 +516,7 @@ internal partial class Module1
     internal static unsafe bool ParamsEmpty(std.FixedBlock24K* self)
     {
         int isEmpty = *(long*)GetParamEndPtr((std.WideNativeRecord42*)self) == *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) ? 1 : 0;
-        bool result = isEmpty == 1;
-        return result;
+        return isEmpty == 1;
     }
     internal static unsafe ulong CountParams(std.FixedBlock24K* self)
     {
@@ -811,14 +776,12 @@ internal partial class Module1
     }
     internal static unsafe void* FreeParamBlock(TSimpleSelectDialogParam* param, uint flags)
     {
-        void* result;
         DestroyParam(param);
         if (0 != (int)(flags & 1u))
         {
             delete((void*)param, 72ul);
         }
-        result = (param);
-        return result;
+        return param;
     }
     internal static unsafe CompositeRecord* PassThroughComposite(CompositeRecord* _Arg)
     {

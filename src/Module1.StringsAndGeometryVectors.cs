@@ -17,20 +17,17 @@ internal partial class Module1
 
     internal static unsafe void* @new(ulong _Size, void* _Where)
     {
-        void* result = _Where;
-        return result;
+        return _Where;
     }
 
     internal static unsafe sbyte* CopyBytes(sbyte* _First1, sbyte* _First2, ulong _Count)
     {
-        sbyte* result = ((_Count == 0) ? _First1 : ((sbyte*)memcpy(_First1, _First2, _Count)));
-        return result;
+        return ((_Count == 0) ? _First1 : ((sbyte*)memcpy(_First1, _First2, _Count)));
     }
 
     internal static unsafe sbyte* MoveBytes(sbyte* _First1, sbyte* _First2, ulong _Count)
     {
-        sbyte* result = ((_Count == 0) ? _First1 : ((sbyte*)memmove(_First1, _First2, _Count)));
-        return result;
+        return ((_Count == 0) ? _First1 : ((sbyte*)memmove(_First1, _First2, _Count)));
     }
 
     internal static unsafe void CopyByte(sbyte* _Left, sbyte* _Right)
@@ -133,26 +130,22 @@ internal partial class Module1
 
     internal static unsafe AppendTarget* GetStringProxy(AppendResult* self)
     {
-        AppendTarget* result = CastToStringProxy((AppendTargetBase*)self);
-        return result;
+        return CastToStringProxy((AppendTargetBase*)self);
     }
 
     internal static unsafe AppendTarget* GetStringAllocView(AppendResult* self)
     {
-        AppendTarget* result = CastToStringAlloc((AppendTargetBase*)self);
-        return result;
+        return CastToStringAlloc((AppendTargetBase*)self);
     }
 
     internal static unsafe sbyte* GetStringData(AppendResult* self)
     {
-        sbyte* result = GetBufferData(GetStringBuffer(self));
-        return result;
+        return GetBufferData(GetStringBuffer(self));
     }
 
     internal static unsafe sbyte* GetStringDataView(AppendResult* self)
     {
-        sbyte* result = GetBufferData(GetStringBufferAlt(self));
-        return result;
+        return GetBufferData(GetStringBufferAlt(self));
     }
 
     internal static unsafe void TidyString(ConstPointerHolder* self, [MarshalAs(UnmanagedType.U1)] bool _Built, ulong _Newsize)
@@ -176,21 +169,18 @@ internal partial class Module1
 
     internal static unsafe AppendTarget* CastToStringProxy(AppendTargetBase* self)
     {
-        AppendTarget* result = (AppendTarget*)self;
-        return result;
+        return (AppendTarget*)self;
     }
 
     internal static unsafe AppendTarget* CastToStringAlloc(AppendTargetBase* self)
     {
-        AppendTarget* result = (AppendTarget*)self;
-        return result;
+        return (AppendTarget*)self;
     }
 
     internal static unsafe ValueWrapper* AssignAllocator(ValueWrapper* self, ValueWrapper* _Al)
     {
         AssignAllocatorSelf(self, _Al);
-        ValueWrapper* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DeallocateStringPtr(AppendTarget* self, sbyte* _Ptr, ulong _Count)
@@ -200,20 +190,17 @@ internal partial class Module1
 
     internal static unsafe AppendSource._Bxty* GetStringBxty(AppendResult* self)
     {
-        AppendSource._Bxty* result = (AppendSource._Bxty*)GetStringBufferAlt(self);
-        return result;
+        return (AppendSource._Bxty*)GetStringBufferAlt(self);
     }
 
     internal static unsafe AppendSource* GetStringBuffer(AppendResult* self)
     {
-        AppendSource* result = CastToStringBuffer((AppendTargetBase*)self);
-        return result;
+        return CastToStringBuffer((AppendTargetBase*)self);
     }
 
     internal static unsafe AppendSource* GetStringBufferAlt(AppendResult* self)
     {
-        AppendSource* result = CastToStringBufferAlt((AppendTargetBase*)self);
-        return result;
+        return CastToStringBufferAlt((AppendTargetBase*)self);
     }
 
     internal static unsafe void ThrowIfOffsetOutOfRange(ConstPointerHolder* self, ulong _Off)
@@ -243,42 +230,36 @@ internal partial class Module1
         {
             SetStringSize(self, 0uL);
         }
-        bool result = 0uL < _Newsize;
-        return result;
+        return 0uL < _Newsize;
     }
 
     internal static unsafe ulong ClampStringCount(ConstPointerHolder* self, ulong _Off, ulong _Size)
     {
         ulong num = (ulong)(*(long*)GetStringSize((AppendResult*)self)) - _Off;
-        ulong result = ((_Size <= num) ? _Size : num);
-        return result;
+        return ((_Size <= num) ? _Size : num);
     }
 
     internal static unsafe ConstPointerHolder* EraseStringFrom(ConstPointerHolder* self, ulong _Off)
     {
         ThrowIfOffsetOutOfRange(self, _Off);
         SetStringSize(self, _Off);
-        ConstPointerHolder* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe AppendSource* CastToStringBuffer(AppendTargetBase* self)
     {
-        AppendSource* result = (AppendSource*)self;
-        return result;
+        return (AppendSource*)self;
     }
 
     internal static unsafe AppendSource* CastToStringBufferAlt(AppendTargetBase* self)
     {
-        AppendSource* result = (AppendSource*)self;
-        return result;
+        return (AppendSource*)self;
     }
 
     internal static unsafe ulong GetStringMaxSize(ConstPointerHolder* self)
     {
         ulong num = GetAllocatorMaxSize(GetStringProxy((AppendResult*)self), default(_Nil));
-        ulong result = ((1 < num) ? (num - 1) : 1uL);
-        return result;
+        return ((1 < num) ? (num - 1) : 1uL);
     }
 
     [SpecialName]
@@ -300,38 +281,32 @@ internal partial class Module1
 
     internal static unsafe ulong GetAllocatorMaxSize(AppendTarget* self, _Nil unused)
     {
-        ulong result = GetMaxAllocSize((ValueWrapper*)self);
-        return result;
+        return GetMaxAllocSize((ValueWrapper*)self);
     }
 
     internal static unsafe sbyte* AllocateStringBytes(AppendTarget* self, ulong _Count)
     {
-        sbyte* result = AllocateBytes((ValueWrapper*)self, _Count);
-        return result;
+        return AllocateBytes((ValueWrapper*)self, _Count);
     }
 
     internal static unsafe ulong GetMaxAllocSize(ValueWrapper* _Al)
     {
-        ulong result = GetMaxAllocCount(_Al);
-        return result;
+        return GetMaxAllocCount(_Al);
     }
 
     internal static unsafe sbyte* AllocateBytes(ValueWrapper* self, ulong _Count)
     {
-        sbyte* result = (sbyte*)tyb(_Count, 1uL, true);
-        return result;
+        return (sbyte*)tyb(_Count, 1uL, true);
     }
 
     internal static unsafe ulong GetMaxAllocCount(ValueWrapper* self)
     {
-        ulong result = ulong.MaxValue;
-        return result;
+        return ulong.MaxValue;
     }
 
     internal static unsafe AppendTarget* CopyAllocatorArg(AppendTarget* _Arg)
     {
-        AppendTarget* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe AppendResult* ConstructStringFromAlloc(AppendResult* self, AppendTarget* _Al)
@@ -349,8 +324,7 @@ internal partial class Module1
 
     internal static unsafe sbyte** CopyBytePtr(sbyte** _Val)
     {
-        sbyte** result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe void DeallocatePtrs(AppendTarget* self, sbyte** _Ptr)
@@ -360,8 +334,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* CopyBytePointer(sbyte* _Ptr)
     {
-        sbyte* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe void SwapAllocatedPointers(AppendTarget* self, sbyte** _Ptr, sbyte** _Oldptr)
@@ -376,8 +349,7 @@ internal partial class Module1
 
     internal static unsafe AppendTarget* CopyAllocRef(AppendTarget* _Arg)
     {
-        AppendTarget* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe AppendTargetBase* ConstructStringLayer(AppendTargetBase* self, _One_then_variadic_args_t tag, AppendTarget* _Val1)
@@ -389,8 +361,7 @@ internal partial class Module1
 
     internal static unsafe ValueWrapper* CopyAllocArg(ValueWrapper* _Arg)
     {
-        ValueWrapper* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void DeallocatePointers(ValueWrapper* _Al, sbyte** _Ptr)
@@ -400,8 +371,7 @@ internal partial class Module1
 
     internal static unsafe sbyte** CopyBytePtrArg(sbyte** _Arg)
     {
-        sbyte** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void SwapPointers(ValueWrapper* _Al, sbyte** _Ptr, sbyte** _Oldptr)
@@ -430,14 +400,12 @@ internal partial class Module1
 
     internal static unsafe char* wmemcpy(char* _S1, char* _S2, ulong _N)
     {
-        char* result = (char*)memcpy(_S1, _S2, 2 * _N);
-        return result;
+        return (char*)memcpy(_S1, _S2, 2 * _N);
     }
 
     internal static unsafe char* wmemmove(char* _S1, char* _S2, ulong _N)
     {
-        char* result = (char*)memmove(_S1, _S2, 2 * _N);
-        return result;
+        return (char*)memmove(_S1, _S2, 2 * _N);
     }
 
     internal static unsafe void delete(void* pointer, void* place)
@@ -446,14 +414,12 @@ internal partial class Module1
 
     internal static unsafe char* CopyWideChars(char* _First1, char* _First2, ulong _Count)
     {
-        char* result = ((_Count == 0) ? _First1 : wmemcpy(_First1, _First2, _Count));
-        return result;
+        return ((_Count == 0) ? _First1 : wmemcpy(_First1, _First2, _Count));
     }
 
     internal static unsafe char* MoveWideChars(char* _First1, char* _First2, ulong _Count)
     {
-        char* result = ((_Count == 0) ? _First1 : wmemmove(_First1, _First2, _Count));
-        return result;
+        return ((_Count == 0) ? _First1 : wmemmove(_First1, _First2, _Count));
     }
 
     internal static unsafe void CopyWideChar(char* _Left, char* _Right)
@@ -463,21 +429,18 @@ internal partial class Module1
 
     internal static unsafe ulong GetCStringLength(sbyte* _First)
     {
-        ulong result = ((*_First != 0) ? ((ulong)strlen(_First)) : 0uL);
-        return result;
+        return ((*_First != 0) ? ((ulong)strlen(_First)) : 0uL);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AreIntsEqual(int* _Left, int* _Right)
     {
-        bool result = *_Left == *_Right;
-        return result;
+        return *_Left == *_Right;
     }
 
     internal static int NoPosition()
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     internal static unsafe void ResetContainerBase0(_Container_base0* self)
@@ -495,27 +458,23 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsValueIteratorNotEqual(ValueIteratorBase* self, ValueIteratorBase* other)
     {
-        bool result = !IsIteratorEqual(self, other);
-        return result;
+        return !IsIteratorEqual(self, other);
     }
 
     internal static unsafe ValueConstIterator* IncrementValueConstIterator(ValueConstIterator* self)
     {
         IncrementIterator((ValueIteratorBase*)self);
-        ValueConstIterator* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe Value* GetValueFromIterator(ValueConstIterator* self)
     {
-        Value* result = DerefIterator((ValueIteratorBase*)self);
-        return result;
+        return DerefIterator((ValueIteratorBase*)self);
     }
 
     internal static unsafe Value* GetValueFromIteratorAlt(ValueConstIterator* self)
     {
-        Value* result = DerefIterator((ValueIteratorBase*)self);
-        return result;
+        return DerefIterator((ValueIteratorBase*)self);
     }
 
     internal static unsafe void SwapPointAxes(Point3DBT* self, int aAxis1, int aAxis2)
@@ -540,8 +499,7 @@ internal partial class Module1
         {
             delete(self, 72uL);
         }
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* DeleteLineType(TACLineType* self, uint flags)
@@ -551,8 +509,7 @@ internal partial class Module1
         {
             delete(self, 64uL);
         }
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DestroySubPath(TACSubPath* self)
@@ -568,8 +525,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProcessStatusOutput(StatusHandler* self, Value* aOutputValue, [MarshalAs(UnmanagedType.U1)] bool aWithDetails)
     {
-        bool result = ProcessBaseStatusOutput((StatusHandlerBase*)self, aOutputValue, aWithDetails);
-        return result;
+        return ProcessBaseStatusOutput((StatusHandlerBase*)self, aOutputValue, aWithDetails);
     }
 
     internal static unsafe void ProcessStatusInput(StatusHandler* self, Value* aInputValue)
@@ -580,8 +536,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ReadStatusOutput(StatusHandler* self, Value* aOutputValue)
     {
-        bool result = ReadBaseStatusOutput((StatusHandlerBase*)self, aOutputValue);
-        return result;
+        return ReadBaseStatusOutput((StatusHandlerBase*)self, aOutputValue);
     }
 
     internal static unsafe void ResetStatusHandler(StatusHandler* self)
@@ -631,20 +586,17 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsImNotEqual(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right)
     {
-        bool result = !IsImEqual(self, _Right);
-        return result;
+        return !IsImEqual(self, _Right);
     }
 
     internal static unsafe Edge3D* GetEdgeFromIm(NarrowNativeRecord18* self)
     {
-        Edge3D* result = CloneEdge3D(DerefIm(self));
-        return result;
+        return CloneEdge3D(DerefIm(self));
     }
 
     internal static unsafe ulong GetJlCount(EdgeVector* self)
     {
-        ulong result = (ulong)((*(long*)GetEdgeLast((WideNativeRecord18*)self) - (*(long*)GetEdgeStorage((WideNativeRecord18*)self))) / 56L);
-        return result;
+        return (ulong)((*(long*)GetEdgeLast((WideNativeRecord18*)self) - (*(long*)GetEdgeStorage((WideNativeRecord18*)self))) / 56L);
     }
 
     internal static unsafe NarrowNativeRecord18* GetJlBegin(EdgeVector* self, NarrowNativeRecord18* iterator)
@@ -667,26 +619,22 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsIiNotEqual(NarrowNativeRecord29* self, NarrowNativeRecord29* _Right)
     {
-        bool result = !IsIiEqual(self, _Right);
-        return result;
+        return !IsIiEqual(self, _Right);
     }
 
     internal static unsafe Poly3D* GetPolyFromIi(NarrowNativeRecord29* self)
     {
-        Poly3D* result = ClonePoly3D(DerefIi(self));
-        return result;
+        return ClonePoly3D(DerefIi(self));
     }
 
     internal static unsafe Poly3D* GetJkAt(PolyVector* self, ulong _Pos)
     {
-        Poly3D* result = (Poly3D*)((*(long*)GetPolyFirst((WideNativeRecord31*)self)) + ((long)_Pos * 152L));
-        return result;
+        return (Poly3D*)((*(long*)GetPolyFirst((WideNativeRecord31*)self)) + ((long)_Pos * 152L));
     }
 
     internal static unsafe ulong GetJkCount(PolyVector* self)
     {
-        ulong result = (ulong)((*(long*)GetPolyLast((WideNativeRecord31*)self) - (*(long*)GetPolyFirst((WideNativeRecord31*)self))) / 152L);
-        return result;
+        return (ulong)((*(long*)GetPolyLast((WideNativeRecord31*)self) - (*(long*)GetPolyFirst((WideNativeRecord31*)self))) / 152L);
     }
 
     internal static unsafe NarrowNativeRecord29* GetJkBegin(PolyVector* self, NarrowNativeRecord29* iterator)
@@ -709,14 +657,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsItNotEqual(NarrowNativeRecord27* self, NarrowNativeRecord27* _Right)
     {
-        bool result = !IsItEqual(self, _Right);
-        return result;
+        return !IsItEqual(self, _Right);
     }
 
     internal static unsafe Path3D* GetPathFromIt(NarrowNativeRecord27* self)
     {
-        Path3D* result = ClonePath3D(DerefIt(self));
-        return result;
+        return ClonePath3D(DerefIt(self));
     }
 
     internal static unsafe void DestroyJh(PathVector* self)
@@ -728,14 +674,12 @@ internal partial class Module1
 
     internal static unsafe Path3D* GetJhAt(PathVector* self, ulong _Pos)
     {
-        Path3D* result = (Path3D*)((*(long*)GetPathFirst((WideNativeRecord28*)self)) + ((long)_Pos * 88L));
-        return result;
+        return (Path3D*)((*(long*)GetPathFirst((WideNativeRecord28*)self)) + ((long)_Pos * 88L));
     }
 
     internal static unsafe ulong GetJhCount(PathVector* self)
     {
-        ulong result = (ulong)((*(long*)GetPathLast((WideNativeRecord28*)self) - (*(long*)GetPathFirst((WideNativeRecord28*)self))) / 88L);
-        return result;
+        return (ulong)((*(long*)GetPathLast((WideNativeRecord28*)self) - (*(long*)GetPathFirst((WideNativeRecord28*)self))) / 88L);
     }
 
     internal static unsafe NarrowNativeRecord27* GetJhBegin(PathVector* self, NarrowNativeRecord27* iterator)
@@ -764,14 +708,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsIgNotEqual(NarrowNativeRecord28* self, NarrowNativeRecord28* _Right)
     {
-        bool result = !IsIgEqual(self, _Right);
-        return result;
+        return !IsIgEqual(self, _Right);
     }
 
     internal static unsafe Point3DBT* GetPointFromIg(NarrowNativeRecord28* self)
     {
-        Point3DBT* result = ClonePoint3D(DerefIg(self));
-        return result;
+        return ClonePoint3D(DerefIg(self));
     }
 
     internal static unsafe void DestroyJi(PointVector* self)
@@ -783,20 +725,17 @@ internal partial class Module1
 
     internal static unsafe Point3DBT* GetJiAt(PointVector* self, ulong _Pos)
     {
-        Point3DBT* result = (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
-        return result;
+        return (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
     }
 
     internal static unsafe Point3DBT* GetJiAtAlt(PointVector* self, ulong _Pos)
     {
-        Point3DBT* result = (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
-        return result;
+        return (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
     }
 
     internal static unsafe ulong GetJiCount(PointVector* self)
     {
-        ulong result = (ulong)((*(long*)GetPointLast((WideNativeRecord30*)self) - (*(long*)GetPointFirst((WideNativeRecord30*)self))) / 24L);
-        return result;
+        return (ulong)((*(long*)GetPointLast((WideNativeRecord30*)self) - (*(long*)GetPointFirst((WideNativeRecord30*)self))) / 24L);
     }
 
     internal static unsafe NarrowNativeRecord28* GetJiBegin(PointVector* self, NarrowNativeRecord28* iterator)
@@ -837,20 +776,17 @@ internal partial class Module1
             StringNotEquals(ujx((RangeIteratorBase*)self), ujx((RangeIteratorBase*)_Right));
             CopyCrContents(self, _Right);
         }
-        CrElement* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe sbyte* GetStringPointer(ConstPointerHolder* self)
     {
-        sbyte* result = GetStringData((AppendResult*)self);
-        return result;
+        return GetStringData((AppendResult*)self);
     }
 
     internal static unsafe ConstPointerHolder* AssignStringFromCStr(ConstPointerHolder* self, sbyte* _Ptr)
     {
-        ConstPointerHolder* result = AssignStringFromCStr(self, _Ptr, GetCStringLength(_Ptr));
-        return result;
+        return AssignStringFromCStr(self, _Ptr, GetCStringLength(_Ptr));
     }
 
     internal static unsafe ConstPointerHolder* AssignString(ConstPointerHolder* self, ConstPointerHolder* _Right)
@@ -860,8 +796,7 @@ internal partial class Module1
             WideStringNotEquals(GetStringAllocView((AppendResult*)self), GetStringProxy((AppendResult*)_Right));
             CopyStringContents(self, _Right);
         }
-        ConstPointerHolder* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe ValueWrapper* PassThroughAllocator(ValueWrapper* self)
@@ -886,26 +821,22 @@ internal partial class Module1
 
     internal static unsafe Point3DBT* ClonePoint3D(Point3DBT* _Val)
     {
-        Point3DBT* result = ReturnPointValue(_Val);
-        return result;
+        return ReturnPointValue(_Val);
     }
 
     internal static unsafe Path3D* ClonePath3D(Path3D* _Val)
     {
-        Path3D* result = ReturnPathValue(_Val);
-        return result;
+        return ReturnPathValue(_Val);
     }
 
     internal static unsafe Poly3D* ClonePoly3D(Poly3D* _Val)
     {
-        Poly3D* result = ReturnPolyValue(_Val);
-        return result;
+        return ReturnPolyValue(_Val);
     }
 
     internal static unsafe Edge3D* CloneEdge3D(Edge3D* _Val)
     {
-        Edge3D* result = ReturnEdgeArg(_Val);
-        return result;
+        return ReturnEdgeArg(_Val);
     }
 
     internal static unsafe WideNativeRecord41* ConstructLy(WideNativeRecord41* self)
@@ -930,8 +861,7 @@ internal partial class Module1
 
     internal static unsafe TACSubPath** GetSubPathStorage(WideNativeRecord40* self)
     {
-        TACSubPath** result = (TACSubPath**)GetSubPathPair(self);
-        return result;
+        return (TACSubPath**)GetSubPathPair(self);
     }
 
     internal static unsafe void ResetSubPathStorage(WideNativeRecord40* self)
@@ -966,14 +896,12 @@ internal partial class Module1
 
     internal static unsafe TACPathSegment** GetPathSegmentStorage(WideNativeRecord38* self)
     {
-        TACPathSegment** result = (TACPathSegment**)GetPathSegmentPair(self);
-        return result;
+        return (TACPathSegment**)GetPathSegmentPair(self);
     }
 
     internal static unsafe PathSegmentAllocator* GetPathSegmentAlloc(WideNativeRecord38* self)
     {
-        PathSegmentAllocator* result = GetSegmentBaseAllocator((SegmentBase*)self);
-        return result;
+        return GetSegmentBaseAllocator((SegmentBase*)self);
     }
 
     internal static unsafe void ClearKq(FixedBlock24G* self)
@@ -1002,14 +930,12 @@ internal partial class Module1
 
     internal static unsafe double** GetDoubleStorage(WideNativeRecord45* self)
     {
-        double** result = (double**)GetDoublePair(self);
-        return result;
+        return (double**)GetDoublePair(self);
     }
 
     internal static unsafe DoubleAllocator* GetDoubleAlloc(WideNativeRecord45* self)
     {
-        DoubleAllocator* result = GetDoubleBaseAllocator((DoubleVectorBase*)self);
-        return result;
+        return GetDoubleBaseAllocator((DoubleVectorBase*)self);
     }
 
     internal static unsafe void ClearJo(FixedBlock24N* self)
@@ -1040,8 +966,7 @@ internal partial class Module1
 
     internal static unsafe Edge3D* DerefIm(NarrowNativeRecord18* self)
     {
-        Edge3D* result = *(Edge3D**)self;
-        return result;
+        return *(Edge3D**)self;
     }
 
     internal static unsafe NarrowNativeRecord18* InitIm(NarrowNativeRecord18* self, Edge3D* _Parg, _Container_base0* _Pvector)
@@ -1053,32 +978,27 @@ internal partial class Module1
 
     internal static unsafe Edge3D** GetEdgeStorage(WideNativeRecord18* self)
     {
-        Edge3D** result = (Edge3D**)GetEdgeAlloc(self);
-        return result;
+        return (Edge3D**)GetEdgeAlloc(self);
     }
 
     internal static unsafe Edge3D** GetEdgeStorageAlt(WideNativeRecord18* self)
     {
-        Edge3D** result = (Edge3D**)GetEdgeAllocAlt(self);
-        return result;
+        return (Edge3D**)GetEdgeAllocAlt(self);
     }
 
     internal static unsafe EdgeVectorData* GetEdgeAlloc(WideNativeRecord18* self)
     {
-        EdgeVectorData* result = GetEdgeVectorData((EdgeVectorBase*)self);
-        return result;
+        return GetEdgeVectorData((EdgeVectorBase*)self);
     }
 
     internal static unsafe EdgeVectorData* GetEdgeAllocAlt(WideNativeRecord18* self)
     {
-        EdgeVectorData* result = GetEdgeVectorData((EdgeVectorBase*)self);
-        return result;
+        return GetEdgeVectorData((EdgeVectorBase*)self);
     }
 
     internal static unsafe EdgeAllocator* GetEdgeHeadNode(WideNativeRecord18* self)
     {
-        EdgeAllocator* result = GetEdgeVectorAllocator((EdgeVectorBase*)self);
-        return result;
+        return GetEdgeVectorAllocator((EdgeVectorBase*)self);
     }
 
     // A narrow std string: 16-byte inline buffer (or the heap pointer once capacity > 15), size at 16, capacity at 24.

@@ -1,4 +1,4 @@
-// Jobs 4 (record vectors in native memory) and 5 (trees, maps and lists in native memory).
+// Record vectors, trees, maps and lists in native memory.
 using System;
 using System.Collections.Generic;
 using std;

@@ -1,4 +1,4 @@
-// The add-on's dialogs and entry points as the host drives them (jobs 1, 8 to 13), on the stand-ins.
+// The add-on's dialogs and entry points as the host drives them, on the stand-ins.
 using System;
 using System.Runtime.InteropServices;
 using Xunit;
@@ -34,7 +34,7 @@ public unsafe class DialogTests : IDisposable
         return (std.CrElement*)record;
     }
 
-    // Job 1: each size scales from its own screen side; the dpi is the screen's.
+    // Each size scales from its own screen side; the dpi is the screen's.
     [Fact]
     public void DialogSizesScaleFromTheScreen()
     {
@@ -51,7 +51,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal((144, 144), (x, y));
     }
 
-    // Job 1 rule: the scale never goes below 1, so a small screen keeps the base sizes.
+    // The scale never goes below 1, so a small screen keeps the base sizes.
     [Fact]
     public void SmallScreenKeepsTheBaseSizes()
     {
@@ -64,7 +64,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal(620, Module1.GetDialogScaleWidth((CSimpleSelectDialog*)dialog));
     }
 
-    // Job 8: init, handlers, the document message, messages by code and by text (a heap and an
+    // Init, handlers, the document message, messages by code and by text (a heap and an
     // inline wide string), shutdown.
     [Fact]
     public void AddonAsTheHostCallsIt()
@@ -86,7 +86,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Contains((nint)addon, AddonHost.ShutDown);
     }
 
-    // Job 8: a request or response goes to the host's handler once; one already handled is not forwarded.
+    // A request or response goes to the host's handler once; one already handled is not forwarded.
     [Fact]
     public void CustomDataIsForwardedOnlyWhileUnhandled()
     {
@@ -104,7 +104,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal(count, calls.Count);
     }
 
-    // Job 8: the status handler passes its input to the base, which then has an output; reset drops it.
+    // The status handler passes its input to the base, which then has an output; reset drops it.
     [Fact]
     public void StatusOutputFollowsInputUntilReset()
     {
@@ -119,7 +119,7 @@ public unsafe class DialogTests : IDisposable
         Assert.False(Module1.ReadStatusOutput(handler, value));
     }
 
-    // Job 9: create, show (refresh, then show), the process message, the handlers, enabling items.
+    // Create, show (refresh, then show), the process message, the handlers, enabling items.
     [Fact]
     public void MaterialListDialogHandlesItsMessages()
     {
@@ -144,7 +144,7 @@ public unsafe class DialogTests : IDisposable
         Assert.True(Item(list, 1001).Enabled);
     }
 
-    // Job 9: the messages MaterialListDialogEventHandlerHelper's WPF events send, the settings
+    // The messages MaterialListDialogEventHandlerHelper's WPF events send, the settings
     // button's with the selected material index.
     [Fact]
     public void MaterialListEventsReachTheDialog()
@@ -157,7 +157,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal(new[] { (1101u, 0uL, 2L), (1103u, 0uL, 0L), (1109u, 0uL, 0L), (1104u, 0uL, 0L), (1108u, 0uL, 0L) }, Window(list).Received.GetRange(2, 5));
     }
 
-    // Job 10: command, system commands (minimize and restore to the dialog, others to the default
+    // Command, system commands (minimize and restore to the dialog, others to the default
     // handling), enabling items.
     [Fact]
     public void SandwichDialogHandlesCommands()
@@ -176,7 +176,7 @@ public unsafe class DialogTests : IDisposable
         Assert.False(Item(sandwich, 1005).Enabled);
     }
 
-    // Job 10: the messages SandwichDialogEventHandlerHelper's WPF events send, the layer buttons'
+    // The messages SandwichDialogEventHandlerHelper's WPF events send, the layer buttons'
     // with the selected sandwich index and the layer.
     [Fact]
     public void SandwichEventsReachTheDialog()
@@ -194,7 +194,7 @@ public unsafe class DialogTests : IDisposable
             Window(sandwich).Received.GetRange(2, 10));
     }
 
-    // Job 11: create (once), on-create, init, item state, the parameter vector, the choice and cancel buttons.
+    // Create (once), on-create, init, item state, the parameter vector, the choice and cancel buttons.
     [Fact]
     public void SimpleSelectDialogCreatesAndAnswers()
     {
@@ -219,7 +219,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal((1102u, 0uL, 0L), Last(select));
     }
 
-    // Job 12: create from a template id, on-create, data exchange, pane controls.
+    // Create from a template id, on-create, data exchange, pane controls.
     [Fact]
     public void MaterialDetailDialogCreatesFromId()
     {
@@ -236,7 +236,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal((0L, 0L), (panes[0], panes[26]));
     }
 
-    // Job 13: both hooks of the hosted WPF content answer WM_GETDLGCODE and leave other messages.
+    // Both hooks of the hosted WPF content answer WM_GETDLGCODE and leave other messages.
     [Fact]
     public void HostedContentHooksAnswerGetDlgCode()
     {

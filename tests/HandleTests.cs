@@ -1,4 +1,4 @@
-// Jobs 2, 6, 7, 14, 15 and 17: the arc through two points, reference-counted host handles, GCHandle
+// The arc through two points, reference-counted host handles, GCHandle
 // slots, drawing into the host document, colour/skin/boundary records and the selection commands.
 using System;
 using System.Runtime.InteropServices;
@@ -8,7 +8,7 @@ public unsafe class HandleTests
 {
     const double Pi = Math.PI;
 
-    // Job 2: start angle, end angle, centre x, centre y and radius of the arc from (x1, y1) to (x2, y2).
+    // Start angle, end angle, centre x, centre y and radius of the arc from (x1, y1) to (x2, y2).
     static double[] Arc(double x1, double y1, double x2, double y2, double angle)
     {
         double s, e, cx, cy, r;
@@ -22,7 +22,7 @@ public unsafe class HandleTests
             Assert.Equal(expected[i], actual[i], 9);
     }
 
-    // A host object (job 6): native memory whose second 8-byte field counts its holders.
+    // A host object: native memory whose second 8-byte field counts its holders.
     static long* HostObject(long count)
     {
         var o = (long*)NativeMemory.AllocZeroed(16);
@@ -167,7 +167,7 @@ public unsafe class HandleTests
         Module1.AllocMaterialHelperHandle(m);
         Module1.SetMaterialHelperHandle(m, list);
         Assert.Same(list, Module1.GetMaterialHelperFromHandle(m));
-        // Module1.7's slot for the same helper reads the same handle.
+        // The event-handler slot for the same helper reads the same handle.
         Assert.Same(list, Module1.GetEventHandlerHelper((EventHandlerHandle*)m));
         Module1.FreeMaterialHelperHandle(m);
         Assert.Equal(0L, *(long*)m);

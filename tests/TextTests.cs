@@ -1,4 +1,4 @@
-// Jobs 3 (text in native memory) and 16 (exceptions and JSON).
+// Text in native memory, exceptions and JSON.
 using System;
 using System.Collections.Generic;
 using Json;
