@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe std.TreeIteratorState* DereferenceAndAssign(std.TreeIteratorState* iterator)
     {
-        *(long*)iterator = *(long*)vuf(*(long*)iterator);
+        *(long*)iterator = *(long*)GetNodeFirstLink(*(long*)iterator);
         return iterator;
     }
 
@@ -18,7 +18,7 @@ internal partial class Module1
 
     internal static unsafe std.ListIteratorState* AssignNodeValue(std.TreeContainerBase* container, std.ListIteratorState* result, boost.exception_detail.type_info_* _Keyval)
     {
-        vto(result, vxz(container, _Keyval), CastToNodeHeader((std.ListHeaderBase*)container)); return result;
+        MakeErrorInfoIterator(result, FindErrorInfoLowerBound(container, _Keyval), CastToNodeHeader((std.ListHeaderBase*)container)); return result;
     }
 
     internal static unsafe std.PointerBlock* ReadPointerValue(std.SpanIterator* iterator)
@@ -61,34 +61,34 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe boost.exception_detail.yq* AddErrorInfoA(boost.exception_detail.yq* x, boost.aaj* v)
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoA(boost.exception_detail.yq* x, boost.ThrowFunctionInfo* v)
     {
-        return AddErrorInfoAToYq(x, ReturnSameErrorA(v));
+        return AddErrorInfoAToException(x, ReturnSameErrorA(v));
     }
 
-    internal static unsafe boost.exception_detail.yq* AddErrorInfoB(boost.exception_detail.yq* x, boost.aak* v)
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoB(boost.exception_detail.yq* x, boost.ThrowFileInfo* v)
     {
-        return AddErrorInfoBToYq(x, ReturnSameErrorB(v));
+        return AddErrorInfoBToException(x, ReturnSameErrorB(v));
     }
 
-    internal static unsafe boost.exception_detail.yq* AddErrorInfoC(boost.exception_detail.yq* x, boost.aal* v)
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoC(boost.exception_detail.yq* x, boost.ThrowLineInfo* v)
     {
-        return AddErrorInfoCToYq(x, ReturnSameErrorC(v));
+        return AddErrorInfoCToException(x, ReturnSameErrorC(v));
     }
 
-    internal static unsafe boost.exception_detail.yp* SetErrorInfoA(boost.exception_detail.yp* x, boost.aaj* v)
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoA(boost.exception_detail.yp* x, boost.ThrowFunctionInfo* v)
     {
-        return SetErrorInfoAToYp(x, ReturnSameErrorA(v));
+        return SetErrorInfoAToException(x, ReturnSameErrorA(v));
     }
 
-    internal static unsafe boost.exception_detail.yp* SetErrorInfoB(boost.exception_detail.yp* x, boost.aak* v)
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoB(boost.exception_detail.yp* x, boost.ThrowFileInfo* v)
     {
-        return SetErrorInfoBToYp(x, ReturnSameErrorB(v));
+        return SetErrorInfoBToException(x, ReturnSameErrorB(v));
     }
 
-    internal static unsafe boost.exception_detail.yp* SetErrorInfoC(boost.exception_detail.yp* x, boost.aal* v)
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoC(boost.exception_detail.yp* x, boost.ThrowLineInfo* v)
     {
-        return SetErrorInfoCToYp(x, ReturnSameErrorC(v));
+        return SetErrorInfoCToException(x, ReturnSameErrorC(v));
     }
 
     internal static unsafe Allplan.Geometry.Arc2D* ReturnArcSource(Allplan.Geometry.Arc2D* _Src)
@@ -113,50 +113,50 @@ internal partial class Module1
 
     internal static unsafe std.VectorBase* ConstructWithOneArg(std.VectorBase* vector, std._One_then_variadic_args_t tag, std.PointerVectorBase* _Val1)
     {
-        AssignFromRight((std.PointerVectorBase*)vector, ReturnAgxPointer(_Val1)); wav((std.TreeNodeHeader*)vector); return vector;
+        AssignFromRight((std.PointerVectorBase*)vector, ReturnPointerVectorBase(_Val1)); ZeroVectorPointers((std.TreeNodeHeader*)vector); return vector;
     }
 
     internal static unsafe std.AllocatorCoreBase* ConstructWithOneArgAlt(std.AllocatorCoreBase* core, std._One_then_variadic_args_t tag, std.TreeNodeAllocatorBase* _Val1)
     {
-        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, ReturnAhcPointer(_Val1)); waz((std.TreeNodeList*)core); return core;
+        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, ReturnTreeNodeAllocatorBase(_Val1)); ZeroVectorPointers((std.TreeNodeList*)core); return core;
     }
 
-    internal static unsafe std.apm* AssignTypeInfo(std.apm* tuple, boost.exception_detail.type_info_* typeInfo)
+    internal static unsafe std.TypeInfoKeyTuple* AssignTypeInfo(std.TypeInfoKeyTuple* tuple, boost.exception_detail.type_info_* typeInfo)
     {
-        wnw(tuple, ReturnTypeInfo(typeInfo)); return tuple;
+        InitTypeInfoKeyTuple(tuple, ReturnTypeInfo(typeInfo)); return tuple;
     }
 
-    internal static unsafe std.cq* FinalizeAndReturn(std.cq* tuple)
+    internal static unsafe std.EmptyValueTuple* FinalizeAndReturn(std.EmptyValueTuple* tuple)
     {
         ReturnTupleB(tuple); return tuple;
     }
 
-    internal static unsafe std.ListIteratorState* InsertNodeWithArgs(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    internal static unsafe std.ListIteratorState* InsertNodeWithArgs(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
-        std.ListNode* node = woa((std.ListHeaderBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); wob(container, result, _Where, vsc(node), node); return result;
+        std.ListNode* node = BuyErrorInfoNode((std.ListHeaderBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); InsertErrorInfoNode(container, result, _Where, GetErrorInfoNodeValue(node), node); return result;
     }
 
-    internal static unsafe void NoOpPointerInit(std.PointerVectorAllocator* allocator, std.PointerBlock** _Ptr)
-    {
-    }
-
-    internal static unsafe void NoOpPointerInitAlt(std.TreeNodeAllocator* allocator, std.TreeNode** _Ptr)
+    internal static unsafe void NoOpPointerDestroy(std.PointerVectorAllocator* allocator, std.PointerBlock** _Ptr)
     {
     }
 
-    internal static unsafe void NoOpNodePointerInit(std.ListNodeAllocator* allocator, std.ListNode** _Ptr)
+    internal static unsafe void NoOpPointerDestroyAlt(std.TreeNodeAllocator* allocator, std.TreeNode** _Ptr)
     {
     }
 
-    internal static unsafe void NoOpCurvePointerInit(std.PointerVectorAllocator* allocator, Allplan.Geometry.ICurve** _Ptr)
+    internal static unsafe void NoOpNodePointerDestroy(std.ListNodeAllocator* allocator, std.ListNode** _Ptr)
     {
     }
 
-    internal static unsafe void NoOpContextInit(std.TreeNodeAllocator* allocator, Allplan.Diagnostic.ExceptionContext* _Ptr)
+    internal static unsafe void NoOpCurvePointerDestroy(std.PointerVectorAllocator* allocator, Allplan.Geometry.ICurve** _Ptr)
     {
     }
 
-    internal static unsafe void DeallocateNoFree(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr)
+    internal static unsafe void NoOpContextDestroy(std.TreeNodeAllocator* allocator, Allplan.Diagnostic.ExceptionContext* _Ptr)
+    {
+    }
+
+    internal static unsafe void DestroyTypeInfoNodeInPlace(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr)
     {
         DestroyAndFreeBuffer(_Ptr, 0);
     }
@@ -165,7 +165,7 @@ internal partial class Module1
     {
         std.PointerBlock** memory = (std.PointerBlock**)@new(8ul, (void*)_Ptr);
         std.PointerBlock** constructed;
-        if (memory != (void*)0) { *(long*)memory = *(long*)wef(source); constructed = memory; }
+        if (memory != (void*)0) { *(long*)memory = *(long*)ReturnSamePointerBlockSlot(source); constructed = memory; }
         else { constructed = null; }
     }
 
@@ -173,7 +173,7 @@ internal partial class Module1
     {
         std.TreeNode** memory = (std.TreeNode**)@new(8ul, (void*)_Ptr);
         std.TreeNode** constructed;
-        if (memory != (void*)0) { *(long*)memory = *(long*)weh(source); constructed = memory; }
+        if (memory != (void*)0) { *(long*)memory = *(long*)ReturnSameTreeNodeSlot(source); constructed = memory; }
         else { constructed = null; }
     }
 
@@ -181,28 +181,28 @@ internal partial class Module1
     {
         std.ListNode** memory = (std.ListNode**)@new(8ul, (void*)_Ptr);
         std.ListNode** constructed;
-        if (memory != (void*)0) { *(long*)memory = *(long*)wej(source); constructed = memory; }
+        if (memory != (void*)0) { *(long*)memory = *(long*)ReturnSameListNodeSlot(source); constructed = memory; }
         else { constructed = null; }
     }
 
-    internal static unsafe std.SizeTraitsAllocator* ReturnSameAgc(std.SizeTraitsAllocator* _Arg)
+    internal static unsafe std.SizeTraitsAllocator* ReturnSameSizeTraitsAllocator(std.SizeTraitsAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.Point3DTraits* ReturnSameAgm(std.Point3DTraits* _Arg)
+    internal static unsafe std.Point3DTraits* ReturnSamePoint3DTraits(std.Point3DTraits* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.Point2DTraits* ReturnSameAgr(std.Point2DTraits* _Arg)
+    internal static unsafe std.Point2DTraits* ReturnSamePoint2DTraits(std.Point2DTraits* _Arg)
     {
         return _Arg;
     }
 
     internal static unsafe void* DestroyAndFreeBuffer(std.TypeInfoNode* node, uint flags)
     {
-        wlp(node);
+        DestructTypeInfoNode(node);
         if ((flags & 1U) != 0) { delete((void*)node, 24ul); }
         return (void*)node;
     }
@@ -222,29 +222,29 @@ internal partial class Module1
         return (void*)0;
     }
 
-    internal static unsafe Allplan.Geometry.Arc2D* ReadArcPointer(std.NarrowNativeRecord01* record)
+    internal static unsafe Allplan.Geometry.Arc2D* ReadArcPointer(std.ArcPointerHolder* record)
     {
         return (Allplan.Geometry.Arc2D*)*(long*)record;
     }
 
-    internal static unsafe Allplan.Geometry.Point3D* ReadPoint3DPointer(std.NarrowNativeRecord03* record)
+    internal static unsafe Allplan.Geometry.Point3D* ReadPoint3DPointer(std.Point3DPointerHolder* record)
     {
         return (Allplan.Geometry.Point3D*)*(long*)record;
     }
 
-    internal static unsafe Allplan.Geometry.Point2D* ReadPoint2DPointer(std.NarrowNativeRecord02* record)
+    internal static unsafe Allplan.Geometry.Point2D* ReadPoint2DPointer(std.Point2DPointerHolder* record)
     {
         return (Allplan.Geometry.Point2D*)*(long*)record;
     }
 
     internal static unsafe std.PointerVectorBase* AssignFromRight(std.PointerVectorBase* target, std.PointerVectorBase* _Right)
     {
-        vtc((std.PointerVectorAllocator*)target, (std.PointerVectorAllocator*)ReturnAgxPointer(_Right)); return target;
+        CopyStatelessAllocator((std.PointerVectorAllocator*)target, (std.PointerVectorAllocator*)ReturnPointerVectorBase(_Right)); return target;
     }
 
     internal static unsafe std.TreeNodeAllocatorBase* AssignFromRightAlt(std.TreeNodeAllocatorBase* target, std.TreeNodeAllocatorBase* _Right)
     {
-        vtj((std.TreeNodeAllocator*)target, (std.TreeNodeAllocator*)ReturnAhcPointer(_Right)); return target;
+        CopyStatelessAllocator((std.TreeNodeAllocator*)target, (std.TreeNodeAllocator*)ReturnTreeNodeAllocatorBase(_Right)); return target;
     }
 
     internal static unsafe std.ListIteratorState* ClearAndReturn(std.ListIteratorState* iterator)
@@ -254,17 +254,17 @@ internal partial class Module1
 
     internal static unsafe void DetachNodeFromTree(std.ListHeaderBase* header, std.ListNode* _Pnode)
     {
-        vym((GetNodeAllocator(header)), wej(vsd(_Pnode))); vym((GetNodeAllocator(header)), wej(vtu(_Pnode))); vym((GetNodeAllocator(header)), wej(vtt(_Pnode))); vtq((GetNodeAllocator(header)), _Pnode, 1ul);
+        DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameListNodeSlot(GetNodeLeftLink(_Pnode))); DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameListNodeSlot(GetNodeParentLink(_Pnode))); DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameListNodeSlot(GetNodeRightLink(_Pnode))); DeallocateErrorInfoNodes((GetNodeAllocator(header)), _Pnode, 1ul);
     }
 
-    internal static unsafe void AttachNodeToTree(std.TreeContainerBase* container, std.ListNode* _Newnode)
+    internal static unsafe void FreeErrorInfoNode(std.TreeContainerBase* container, std.ListNode* _Newnode)
     {
-        vyt(GetNodeAllocator((std.ListHeaderBase*)container), ReturnSameBuffer(vsc(_Newnode))); vtq(GetNodeAllocator((std.ListHeaderBase*)container), _Newnode, 1ul);
+        DestroyErrorInfoValue(GetNodeAllocator((std.ListHeaderBase*)container), ReturnSameBuffer(GetErrorInfoNodeValue(_Newnode))); DeallocateErrorInfoNodes(GetNodeAllocator((std.ListHeaderBase*)container), _Newnode, 1ul);
     }
 
     internal static unsafe void ReleaseSharedCount(boost.detail.app* counter)
     {
-        vhb((boost.detail.sp_counted_base*)counter);
+        ReleaseCountedBase((boost.detail.sp_counted_base*)counter);
     }
 
     internal static unsafe std.aks* AssignOperator(std.aks* target, std.aks* source)
@@ -274,45 +274,45 @@ internal partial class Module1
 
     internal static unsafe ulong ComputeMaxSizeA(std.acu* container)
     {
-        std._Nil nil; return MaxSizeFromAgx(vnw((std.PointerVectorAllocatorBase*)container), nil);
+        std._Nil nil; return MaxSizeFromPointerVectorBase(CastToPointerVectorBase((std.PointerVectorAllocatorBase*)container), nil);
     }
 
     internal static unsafe ulong ComputeMaxSizeB(std.acy* container)
     {
-        std._Nil nil; return MaxSizeFromAhc(voi((std.TreeAllocatorBase*)container), nil);
+        std._Nil nil; return MaxSizeFromTreeNodeAllocatorBase(CastToTreeNodeAllocatorBase((std.TreeAllocatorBase*)container), nil);
     }
 
     internal static unsafe std.ListIteratorBase* ResetNodeHead(std.ListIteratorBase* iterator)
     {
-        AdvanceToLeftmostNode((std.ahe*)iterator); return iterator;
+        StepTreeIteratorBack((std.TreeNodeIterator*)iterator); return iterator;
     }
 
-    internal static unsafe ulong MaxSizeFromAgx(std.PointerVectorBase* allocator, std._Nil nil)
+    internal static unsafe ulong MaxSizeFromPointerVectorBase(std.PointerVectorBase* allocator, std._Nil nil)
     {
         return MaxSizeForAllocator((std.PointerVectorAllocator*)allocator);
     }
 
-    internal static unsafe ulong MaxSizeFromAhc(std.TreeNodeAllocatorBase* allocator, std._Nil nil)
+    internal static unsafe ulong MaxSizeFromTreeNodeAllocatorBase(std.TreeNodeAllocatorBase* allocator, std._Nil nil)
     {
         return MaxSizeForAllocatorAlt((std.TreeNodeAllocator*)allocator);
     }
 
-    internal static unsafe std.ahe* AdvanceToLeftmostNode(std.ahe* iterator)
+    internal static unsafe std.TreeNodeIterator* StepTreeIteratorBack(std.TreeNodeIterator* iterator)
     {
         std.ListNode* parent;
-        if (*vrz(*(long*)iterator) != 0)
-        { *(long*)iterator = *(long*)vrx(*(long*)iterator); }
-        else if (*vrz(*(long*)vtp(*(long*)iterator)) == 0)
-        { *(long*)iterator = (long)vvc(*(long*)vtp(*(long*)iterator)); }
+        if (*GetNodeNilFlag(*(long*)iterator) != 0)
+        { *(long*)iterator = *(long*)GetNodeRightLink(*(long*)iterator); }
+        else if (*GetNodeNilFlag(*(long*)GetNodeLeftLinkAlt(*(long*)iterator)) == 0)
+        { *(long*)iterator = (long)FindSubtreeRightmost(*(long*)GetNodeLeftLinkAlt(*(long*)iterator)); }
         else
          {
             while (true)
             {
-                parent = (std.ListNode*)*(long*)vry(*(long*)iterator);
-                if (*vrz(parent) != 0 || *(long*)iterator != *(long*)vtp(parent)) { break; }
+                parent = (std.ListNode*)*(long*)GetNodeParentLink(*(long*)iterator);
+                if (*GetNodeNilFlag(parent) != 0 || *(long*)iterator != *(long*)GetNodeLeftLinkAlt(parent)) { break; }
                 *(long*)iterator = (long)parent;
             }
-            if (*vrz(*(long*)iterator) == 0) { *(long*)iterator = (long)parent; }
+            if (*GetNodeNilFlag(*(long*)iterator) == 0) { *(long*)iterator = (long)parent; }
         }
 
         return iterator;
@@ -340,7 +340,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBuffer(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
     {
-        ConstructBufferAlt((std.ListNodeAllocator*)allocator, _Ptr, wch(key));
+        ConstructBufferAlt((std.ListNodeAllocator*)allocator, _Ptr, ReturnSameTypeInfoKey(key));
     }
 
     internal static unsafe std.TypeInfoNode* ReturnSameBuffer(std.TypeInfoNode* _Arg)
@@ -348,49 +348,49 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe boost.aaj* ReturnSameErrorA(boost.aaj* _Arg)
+    internal static unsafe boost.ThrowFunctionInfo* ReturnSameErrorA(boost.ThrowFunctionInfo* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.exception_detail.yq* AddErrorInfoAToYq(boost.exception_detail.yq* x, boost.aaj* v)
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoAToException(boost.exception_detail.yq* x, boost.ThrowFunctionInfo* v)
     {
-        return wox(x, ReturnSameErrorA(v));
+        return StoreThrowFunction(x, ReturnSameErrorA(v));
     }
 
-    internal static unsafe boost.aak* ReturnSameErrorB(boost.aak* _Arg)
+    internal static unsafe boost.ThrowFileInfo* ReturnSameErrorB(boost.ThrowFileInfo* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.exception_detail.yq* AddErrorInfoBToYq(boost.exception_detail.yq* x, boost.aak* v)
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoBToException(boost.exception_detail.yq* x, boost.ThrowFileInfo* v)
     {
-        return woy(x, ReturnSameErrorB(v));
+        return StoreThrowFile(x, ReturnSameErrorB(v));
     }
 
-    internal static unsafe boost.aal* ReturnSameErrorC(boost.aal* _Arg)
+    internal static unsafe boost.ThrowLineInfo* ReturnSameErrorC(boost.ThrowLineInfo* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.exception_detail.yq* AddErrorInfoCToYq(boost.exception_detail.yq* x, boost.aal* v)
+    internal static unsafe boost.exception_detail.yq* AddErrorInfoCToException(boost.exception_detail.yq* x, boost.ThrowLineInfo* v)
     {
-        return woz(x, ReturnSameErrorC(v));
+        return StoreThrowLine(x, ReturnSameErrorC(v));
     }
 
-    internal static unsafe boost.exception_detail.yp* SetErrorInfoAToYp(boost.exception_detail.yp* x, boost.aaj* v)
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoAToException(boost.exception_detail.yp* x, boost.ThrowFunctionInfo* v)
     {
-        return wpc(x, ReturnSameErrorA(v));
+        return StoreThrowFunction(x, ReturnSameErrorA(v));
     }
 
-    internal static unsafe boost.exception_detail.yp* SetErrorInfoBToYp(boost.exception_detail.yp* x, boost.aak* v)
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoBToException(boost.exception_detail.yp* x, boost.ThrowFileInfo* v)
     {
-        return wpd(x, ReturnSameErrorB(v));
+        return StoreThrowFile(x, ReturnSameErrorB(v));
     }
 
-    internal static unsafe boost.exception_detail.yp* SetErrorInfoCToYp(boost.exception_detail.yp* x, boost.aal* v)
+    internal static unsafe boost.exception_detail.yp* SetErrorInfoCToException(boost.exception_detail.yp* x, boost.ThrowLineInfo* v)
     {
-        return wpe(x, ReturnSameErrorC(v));
+        return StoreThrowLine(x, ReturnSameErrorC(v));
     }
 
     internal static unsafe Allplan.Geometry.ICurve** ReturnCurvePointer(Allplan.Geometry.ICurve** _Arg)
@@ -408,12 +408,12 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.apm* ReturnTupleA(std.apm* _Arg)
+    internal static unsafe std.TypeInfoKeyTuple* ReturnTupleA(std.TypeInfoKeyTuple* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cq* ReturnTupleB(std.cq* _Arg)
+    internal static unsafe std.EmptyValueTuple* ReturnTupleB(std.EmptyValueTuple* _Arg)
     {
         return _Arg;
     }
@@ -433,19 +433,19 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.PointerVectorBase* ReturnAgxPointer(std.PointerVectorBase* _Arg)
+    internal static unsafe std.PointerVectorBase* ReturnPointerVectorBase(std.PointerVectorBase* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.TreeNodeAllocatorBase* ReturnAhcPointer(std.TreeNodeAllocatorBase* _Arg)
+    internal static unsafe std.TreeNodeAllocatorBase* ReturnTreeNodeAllocatorBase(std.TreeNodeAllocatorBase* _Arg)
     {
         return _Arg;
     }
 
     internal static unsafe std.ListIteratorBase* ResetNodeHeadAndReturn(std.ListIteratorBase* iterator)
     {
-        ClearLinkToNull((std.ahe*)iterator); return iterator;
+        ClearLinkToNull((std.TreeNodeIterator*)iterator); return iterator;
     }
 
     internal static unsafe ulong ComputeMaxSizeFromContainer(std.TreeContainerBase* container)
@@ -455,15 +455,15 @@ internal partial class Module1
 
     internal static unsafe ulong ReadContainerSize(std.TreeContainerBase* container)
     {
-        return (ulong)(*(long*)aimp((std.ListHeaderBase*)container));
+        return (ulong)(*(long*)GetTreeSizeSlot((std.ListHeaderBase*)container));
     }
 
     internal static unsafe std.ConstPointerHolder* InitStringFromPointer(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr)
     {
-        return vsh(target, _Off, _Ptr, GetCStringLength(_Ptr));
+        return InsertStringChars(target, _Off, _Ptr, GetCStringLength(_Ptr));
     }
 
-    internal static unsafe std.ahe* ClearLinkToNull(std.ahe* link)
+    internal static unsafe std.TreeNodeIterator* ClearLinkToNull(std.TreeNodeIterator* link)
     {
         *(long*)link = 0L; return link;
     }
@@ -475,7 +475,7 @@ internal partial class Module1
 
     internal static unsafe std.ListNodeAllocatorBase* GetNodeAllocator(std.ListHeaderBase* header)
     {
-        return CastToAllocatorBase(vrr((std.ListContainerBase*)header));
+        return CastToAllocatorBase(CastToContainerCore((std.ListContainerBase*)header));
     }
 
     internal static unsafe std.ListNodeAllocatorBase* CastToAllocatorBase(std.ListContainerCore* core)
@@ -500,7 +500,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBufferAlt(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
     {
-        AllocateAndConstructBuffer(_Al, _Ptr, wch(key));
+        AllocateAndConstructBuffer(_Al, _Ptr, ReturnSameTypeInfoKey(key));
     }
 
     internal static unsafe std.ListNode* ReturnNodeFromContainer(std.TreeContainerBase* container, std.ListNode* _Node, std.TypeInfoNode* buffer)
@@ -508,12 +508,12 @@ internal partial class Module1
         return _Node;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForYq(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yq* source)
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForException(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yq* source)
     {
         return pointer;
     }
 
-    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForYp(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yp* source)
+    internal static unsafe boost.detail.sp_any_pointer* ReturnAnyPointerForException(boost.detail.sp_any_pointer* pointer, boost.exception_detail.yp* source)
     {
         return pointer;
     }
@@ -533,17 +533,17 @@ internal partial class Module1
         ConstructContextAtAllocator((std.TreeNodeAllocator*)allocator, _Ptr, ReturnContextPointer(source));
     }
 
-    internal static unsafe std.cq* ReturnSameTupleExact(std.cq* tuple, std._Exact_args_t tag)
+    internal static unsafe std.EmptyValueTuple* ReturnSameTupleExact(std.EmptyValueTuple* tuple, std._Exact_args_t tag)
     {
         return tuple;
     }
 
-    internal static unsafe std.aqc* AssignTypeInfoPointer(std.aqc* holder, boost.exception_detail.type_info_* _Arg)
+    internal static unsafe std.TypeInfoRefHolder* AssignTypeInfoPointer(std.TypeInfoRefHolder* holder, boost.exception_detail.type_info_* _Arg)
     {
         *(long*)holder = (long)ReturnTypeInfo(_Arg); return holder;
     }
 
-    internal static unsafe void ConstructPiecewiseElement(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    internal static unsafe void ConstructPiecewiseElement(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
         ConstructPiecewiseAtAllocator((std.ListNodeAllocator*)allocator, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
     }
@@ -580,19 +580,19 @@ internal partial class Module1
 
     internal static unsafe void ReleaseSharedCountAqd(boost.detail.aqd* counter)
     {
-        vhb((boost.detail.sp_counted_base*)counter);
+        ReleaseCountedBase((boost.detail.sp_counted_base*)counter);
     }
 
     internal static unsafe void ReleaseSharedCountAqe(boost.detail.aqe* counter)
     {
-        vhb((boost.detail.sp_counted_base*)counter);
+        ReleaseCountedBase((boost.detail.sp_counted_base*)counter);
     }
 
     internal static unsafe void AllocateAndConstructBuffer(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
     {
         std.TypeInfoNode* memory = (std.TypeInfoNode*)@new(24ul, (void*)_Ptr);
         std.TypeInfoNode* constructed;
-        if (memory != (void*)0) { constructed = wqr(memory, wch(key)); }
+        if (memory != (void*)0) { constructed = MoveConstructTypeInfoNode(memory, ReturnSameTypeInfoKey(key)); }
         else { constructed = null; }
     }
 
@@ -603,7 +603,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructArcAtAllocator(std.SizeTraitsBits* _Al, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
     {
-        wqy(_Al, _Ptr, ReturnArcArgument(source));
+        AllocateAndCopyArc(_Al, _Ptr, ReturnArcArgument(source));
     }
 
     internal static unsafe void ConstructCurveAtAllocator(std.PointerVectorAllocator* _Al, Allplan.Geometry.ICurve** _Ptr, Allplan.Geometry.ICurve** source)
@@ -613,17 +613,17 @@ internal partial class Module1
 
     internal static unsafe void ConstructContextAtAllocator(std.TreeNodeAllocator* _Al, Allplan.Diagnostic.ExceptionContext* _Ptr, Allplan.Diagnostic.ExceptionContext* source)
     {
-        wra(_Al, _Ptr, ReturnContextPointer(source));
+        AllocateAndCopyContext(_Al, _Ptr, ReturnContextPointer(source));
     }
 
-    internal static unsafe void ConstructPiecewiseAtAllocator(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    internal static unsafe void ConstructPiecewiseAtAllocator(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
-        wrb(_Al, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
+        AllocateAndConstructPiecewiseBuffer(_Al, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
     }
 
     internal static unsafe std.ConstPointerHolder* InitStringFromString(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right)
     {
-        return vsh(target, _Off, _Right, 0, 0xffffffffffffffff);
+        return InsertStringChars(target, _Off, _Right, 0, 0xffffffffffffffff);
     }
 
     internal static unsafe void AllocateAndCopyCurvePointer(std.PointerVectorAllocator* allocator, Allplan.Geometry.ICurve** _Ptr, Allplan.Geometry.ICurve** source)
@@ -639,22 +639,22 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe boost.ExceptionTraits* ReturnSameAaz(boost.ExceptionTraits* _Arg)
+    internal static unsafe boost.ExceptionTraits* ReturnSameExceptionTraits(boost.ExceptionTraits* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.TypeInfoNode* ConstructBufferFromPiecewise(std.TypeInfoNode* node, std.piecewise_construct_t tag, std.apm* _Val1, std.cq* _Val2)
+    internal static unsafe std.TypeInfoNode* ConstructBufferFromPiecewise(std.TypeInfoNode* node, std.piecewise_construct_t tag, std.TypeInfoKeyTuple* _Val1, std.EmptyValueTuple* _Val2)
     {
-        std.yr secondIndices; std.ys firstIndices; wrn(node, _Val1, _Val2, firstIndices, secondIndices); return node;
+        std.ValueTupleIndices secondIndices; std.KeyTupleIndices firstIndices; ConstructTypeInfoNodeFromTuples(node, _Val1, _Val2, firstIndices, secondIndices); return node;
     }
 
-    internal static unsafe std.apm* ReturnTupleC(std.apm* _Arg)
+    internal static unsafe std.TypeInfoKeyTuple* ReturnTupleC(std.TypeInfoKeyTuple* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe boost.exception_detail.type_info_* GetTypeInfoFromTuple(std.apm* _Tuple)
+    internal static unsafe boost.exception_detail.type_info_* GetTypeInfoFromTuple(std.TypeInfoKeyTuple* _Tuple)
     {
         return ReturnTypeInfo((boost.exception_detail.type_info_*)*(long*)_Tuple);
     }
@@ -700,19 +700,19 @@ internal partial class Module1
 
     internal static unsafe TACTransformation* ResetTransformation(TACTransformation* transformation)
     {
-        wvs(transformation); return transformation;
+        SetIdentityTransformation(transformation); return transformation;
     }
 
     internal static unsafe void* DestroyPattern(TACPattern* pattern, uint flags)
     {
-        wvu(pattern);
+        DestructPattern(pattern);
         if ((flags & 1U) != 0) { delete((void*)pattern, 80ul); }
         return (void*)pattern;
     }
 
     internal static unsafe void ReleaseKernelFrame(std.jp* frame)
     {
-        xbp((std.kf*)frame);
+        TidyTreeStorage((std.kf*)frame);
     }
 
     internal static unsafe HWND__* GetRootWindow(HWND__* hnd)
@@ -723,12 +723,12 @@ internal partial class Module1
         return root;
     }
 
-    internal static unsafe int ContainsWindowHandle(std.baw* vec, HWND__* handle)
+    internal static unsafe int ContainsWindowHandle(std.WindowHandleVector* vec, HWND__* handle)
     {
         int index = 0;
-        while ((ulong)(long)index < xbh(vec))
+        while ((ulong)(long)index < GetWindowHandleCount(vec))
         {
-            HWND__* current = (HWND__*)*(long*)xbg(vec, (ulong)index);
+            HWND__* current = (HWND__*)*(long*)GetWindowHandleAt(vec, (ulong)index);
             if (current == handle) { return 1; }
             index = index + 1;
         }
@@ -738,8 +738,8 @@ internal partial class Module1
     internal static unsafe TiXmlString* CopyXmlString(TiXmlString* target, TiXmlString* copy)
     {
         *(long*)target = 0L;
-        ReserveXmlString(target, wwq(copy));
-        memcpy((void*)GetXmlStringBuffer(target), (void*)GetXmlStringData(copy), wwq(target));
+        ReserveXmlString(target, GetXmlStringLength(copy));
+        memcpy((void*)GetXmlStringBuffer(target), (void*)GetXmlStringData(copy), GetXmlStringLength(target));
         return target;
     }
 
@@ -750,7 +750,7 @@ internal partial class Module1
 
     internal static unsafe void ReserveXmlString(TiXmlString* text, ulong sz)
     {
-        wwr(text, sz, sz);
+        InitXmlStringRep(text, sz, sz);
     }
 
     internal static unsafe sbyte* GetXmlStringBuffer(TiXmlString* text)
@@ -845,19 +845,19 @@ internal partial class Module1
 
     internal static unsafe TACBoundingBox* ResetBoundingBox(TACBoundingBox* box)
     {
-        ucm((AABB*)box); return box;
+        MakeEmptyBounds((AABB*)box); return box;
     }
 
     internal static unsafe void* DestroyFileProcessor(FileProcessor* processor, uint flags)
     {
-        wza(processor);
+        DestructFileProcessor(processor);
         if ((flags & 1U) != 0) { delete((void*)processor, 88ul); }
         return (void*)processor;
     }
 
     internal static unsafe void* DestroyDatabaseAccess(CDBAccess* access, uint flags)
     {
-        advd(access);
+        DestructDatabaseAccess(access);
         if ((flags & 1U) != 0) { delete((void*)access, 48ul); }
         return (void*)access;
     }
@@ -874,10 +874,10 @@ internal partial class Module1
 
     internal static unsafe void ReleaseFileProcessResult(FileProcessor.FileProcessResult* processResult)
     {
-        ufw((std.CrElement*)processResult);
+        TidyWideString((std.CrElement*)processResult);
     }
 
-    internal static unsafe void NoOpAddonHandlers(Addon* addon, std.bax* aHandlers)
+    internal static unsafe void NoOpAddonHandlers(Addon* addon, std.AddonHandlerCollection* aHandlers)
     {
     }
 
@@ -897,60 +897,60 @@ internal partial class Module1
 
     internal static unsafe void ShowAddonDocumentMessage(Addon* addon, CACDocument* aDocument)
     {
-        aduc((AddonBase*)addon, AddonBase.UserMessage._11, 0, (void*)aDocument);
+        SendAddonUserMessage((AddonBase*)addon, AddonBase.UserMessage._11, 0, (void*)aDocument);
     }
 
     internal static unsafe void ReleaseBtException(BTException* exception)
     {
-        adwb((BTThrowable*)exception);
+        DestructBtThrowable((BTThrowable*)exception);
     }
 
     internal static unsafe void* DestroyCacDocument(CACDocument* document, uint flags)
     {
-        wvv(document);
+        DestructCacDocument(document);
         if ((flags & 1U) != 0) { delete((void*)document, 112ul); }
         return (void*)document;
     }
 
     internal static unsafe void ShowAddonMessageByCode(Addon* addon, std.CrElement* aText, LocalizedStringCode aTitle)
     {
-        adtx((AddonBase*)addon, aText, aTitle);
+        ShowAddonBaseMessage((AddonBase*)addon, aText, aTitle);
     }
 
     internal static unsafe void ShowAddonMessageByText(Addon* addon, std.CrElement* aText, std.CrElement* aTitle)
     {
-        adtx((AddonBase*)addon, aText, aTitle);
+        ShowAddonBaseMessage((AddonBase*)addon, aText, aTitle);
     }
 
     internal static unsafe void ShutdownAddon(Addon* addon)
     {
         NoOpAddonShutdown(addon);
-        wyd(addon);
+        ShutdownAddonBase(addon);
     }
 
     internal static unsafe CTBoundingBox* ResetCtBoundingBox(CTBoundingBox* box)
     {
-        wyy(box); return box;
+        MakeEmptyBounds(box); return box;
     }
 
-    internal static unsafe void ReleaseBayNode(std.bay* node)
+    internal static unsafe void ReleaseTreeContainer(std.bay* node)
     {
-        xah((std.bbf*)node);
+        TidyTreeStorage((std.bbf*)node);
     }
 
-    internal static unsafe void ReleaseBazNode(std.baz* node)
+    internal static unsafe void ReleaseTreeContainer(std.baz* node)
     {
-        xad((std.bbd*)node);
+        TidyTreeStorage((std.bbd*)node);
     }
 
-    internal static unsafe void ReleaseBbaNode(std.bba* node)
+    internal static unsafe void ReleaseTreeContainer(std.bba* node)
     {
-        xaf((std.bbe*)node);
+        TidyTreeStorage((std.bbe*)node);
     }
 
-    internal static unsafe void ReleaseBbbNode(std.bbb* node)
+    internal static unsafe void ReleaseTreeContainer(std.bbb* node)
     {
-        xab((std.bbc*)node);
+        TidyTreeStorage((std.bbc*)node);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -959,244 +959,244 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void ReleaseBbgNode(std.bbg* node)
+    internal static unsafe void ReleasePlainVector(std.bbg* node)
     {
-        xdx(node);
+        TidyPlainVector(node);
     }
 
-    internal static unsafe std.bbg* ResetBbgNode(std.bbg* node)
+    internal static unsafe std.bbg* ResetPlainVector(std.bbg* node)
     {
-        xdw((std.WideNativeRecord14*)node); return node;
+        ZeroVectorPointers((std.WideNativeRecord14*)node); return node;
     }
 
-    internal static unsafe void ReleaseBbhNode(std.bbh* node)
+    internal static unsafe void ReleasePlainVector(std.bbh* node)
     {
-        xdy(node);
+        TidyPlainVector(node);
     }
 
-    internal static unsafe std.bbh* ResetBbhNode(std.bbh* node)
+    internal static unsafe std.bbh* ResetPlainVector(std.bbh* node)
     {
-        xdh((std.WideNativeRecord13*)node); return node;
+        ZeroVectorPointers((std.WideNativeRecord13*)node); return node;
     }
 
-    internal static unsafe void ReleaseBbiNode(std.bbi* node)
+    internal static unsafe void ReleasePlainVector(std.bbi* node)
     {
-        xdz(node);
+        TidyPlainVector(node);
     }
 
-    internal static unsafe std.bbi* ResetBbiNode(std.bbi* node)
+    internal static unsafe std.bbi* ResetPlainVector(std.bbi* node)
     {
-        xdi((std.WideNativeRecord11*)node); return node;
+        ZeroVectorPointers((std.WideNativeRecord11*)node); return node;
     }
 
-    internal static unsafe void ReleaseBbjNode(std.bbj* node)
+    internal static unsafe void ReleasePlainVector(std.bbj* node)
     {
-        xea(node);
+        TidyPlainVector(node);
     }
 
-    internal static unsafe std.TreeNode** vuf(long node)
+    internal static unsafe std.TreeNode** GetNodeFirstLink(long node)
     {
         return (std.TreeNode**)node;
     }
 
-    internal static unsafe std.ListIteratorState* vto(std.ListIteratorState* iterator, std.ListNode* node, std.ListValueArg* data)
+    internal static unsafe std.ListIteratorState* MakeErrorInfoIterator(std.ListIteratorState* iterator, std.ListNode* node, std.ListValueArg* data)
     {
         *(long*)iterator = (long)node; return iterator;
     }
 
-    internal static unsafe std.ListNode* vxz(std.TreeContainerBase* container, boost.exception_detail.type_info_* _Keyval)
+    internal static unsafe std.ListNode* FindErrorInfoLowerBound(std.TreeContainerBase* container, boost.exception_detail.type_info_* _Keyval)
     {
         // Lower bound: the first node whose key (the type_info address held by the type_info_) is not less than _Keyval, else the head.
         std.ListNode* where = *(std.ListNode**)container;
-        std.ListNode* node = *vtu(where);
-        while (*vrz(node) == 0)
+        std.ListNode* node = *GetNodeParentLink(where);
+        while (*GetNodeNilFlag(node) == 0)
         {
-            if (*(ulong*)vsc(node) < *(ulong*)_Keyval) { node = *vtt(node); }
-            else { where = node; node = *vsd(node); }
+            if (*(ulong*)GetErrorInfoNodeValue(node) < *(ulong*)_Keyval) { node = *GetNodeRightLink(node); }
+            else { where = node; node = *GetNodeLeftLink(node); }
         }
         return where;
     }
 
-    internal static unsafe void wav(std.TreeNodeHeader* value)
+    internal static unsafe void ZeroVectorPointers(std.TreeNodeHeader* value)
     {
         ClearVectorPointers(value);
     }
 
-    internal static unsafe void waz(std.TreeNodeList* value)
+    internal static unsafe void ZeroVectorPointers(std.TreeNodeList* value)
     {
         ClearVectorPointers(value);
     }
 
-    internal static unsafe std.apm* wnw(std.apm* tuple, boost.exception_detail.type_info_* typeInfo)
+    internal static unsafe std.TypeInfoKeyTuple* InitTypeInfoKeyTuple(std.TypeInfoKeyTuple* tuple, boost.exception_detail.type_info_* typeInfo)
     {
-        AssignTypeInfoPointer((std.aqc*)tuple, typeInfo); return tuple;
+        AssignTypeInfoPointer((std.TypeInfoRefHolder*)tuple, typeInfo); return tuple;
     }
 
-    internal static unsafe std.ListNode* woa(std.ListHeaderBase* header, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    internal static unsafe std.ListNode* BuyErrorInfoNode(std.ListHeaderBase* header, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
         std.ListNode* head = *(std.ListNode**)header;
-        std.ListNode* node = (std.ListNode*)tyb(1ul, 56ul, true);
-        *vsd(node) = head; *vtu(node) = head; *vtt(node) = head;
-        *((sbyte*)node + 24) = 0; *vrz(node) = 0;
-        ConstructPiecewiseElement(GetNodeAllocator(header), vsc(node), tag, keyArgs, valueArgs);
+        std.ListNode* node = (std.ListNode*)AllocateElementBlock(1ul, 56ul, true);
+        *GetNodeLeftLink(node) = head; *GetNodeParentLink(node) = head; *GetNodeRightLink(node) = head;
+        *((sbyte*)node + 24) = 0; *GetNodeNilFlag(node) = 0;
+        ConstructPiecewiseElement(GetNodeAllocator(header), GetErrorInfoNodeValue(node), tag, keyArgs, valueArgs);
         return node;
     }
 
-    internal static unsafe std.ListIteratorState* wob(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.TypeInfoNode* _Val, std.ListNode* _Newnode)
+    internal static unsafe std.ListIteratorState* InsertErrorInfoNode(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.TypeInfoNode* _Val, std.ListNode* _Newnode)
     {
         // The hint carries no position here, so the node is placed by its key; a key already present keeps its node and the new one is freed.
         std.ListNode* head = *(std.ListNode**)container;
-        std.ListNode* bound = vxz(container, (boost.exception_detail.type_info_*)_Val);
-        if (*vrz(bound) == 0 && *(ulong*)_Val == *(ulong*)vsc(bound))
+        std.ListNode* bound = FindErrorInfoLowerBound(container, (boost.exception_detail.type_info_*)_Val);
+        if (*GetNodeNilFlag(bound) == 0 && *(ulong*)_Val == *(ulong*)GetErrorInfoNodeValue(bound))
         {
-            AttachNodeToTree(container, _Newnode); *(long*)result = (long)bound; return result;
+            FreeErrorInfoNode(container, _Newnode); *(long*)result = (long)bound; return result;
         }
         std.ListNode* where = head; bool addLeft = true;
-        for (std.ListNode* node = *vtu(head); *vrz(node) == 0; node = addLeft ? *vsd(node) : *vtt(node))
+        for (std.ListNode* node = *GetNodeParentLink(head); *GetNodeNilFlag(node) == 0; node = addLeft ? *GetNodeLeftLink(node) : *GetNodeRightLink(node))
         {
-            where = node; addLeft = *(ulong*)_Val < *(ulong*)vsc(node);
+            where = node; addLeft = *(ulong*)_Val < *(ulong*)GetErrorInfoNodeValue(node);
         }
-        *vtu(_Newnode) = where;
-        if (where == head) { *vtu(head) = _Newnode; *vsd(head) = _Newnode; *vtt(head) = _Newnode; }
-        else if (addLeft) { *vsd(where) = _Newnode; if (where == *vsd(head)) { *vsd(head) = _Newnode; } }
-        else { *vtt(where) = _Newnode; if (where == *vtt(head)) { *vtt(head) = _Newnode; } }
-        *(long*)aimp((std.ListHeaderBase*)container) += 1L;
+        *GetNodeParentLink(_Newnode) = where;
+        if (where == head) { *GetNodeParentLink(head) = _Newnode; *GetNodeLeftLink(head) = _Newnode; *GetNodeRightLink(head) = _Newnode; }
+        else if (addLeft) { *GetNodeLeftLink(where) = _Newnode; if (where == *GetNodeLeftLink(head)) { *GetNodeLeftLink(head) = _Newnode; } }
+        else { *GetNodeRightLink(where) = _Newnode; if (where == *GetNodeRightLink(head)) { *GetNodeRightLink(head) = _Newnode; } }
+        *(long*)GetTreeSizeSlot((std.ListHeaderBase*)container) += 1L;
         // Red-black balance (colour byte at 24: 0 red, 1 black; the head is black).
         std.ListNode* n = _Newnode;
-        while (*Color(*vtu(n)) == 0)
+        while (*Color(*GetNodeParentLink(n)) == 0)
         {
-            std.ListNode* parent = *vtu(n); std.ListNode* grand = *vtu(parent);
-            bool right = parent == *vtt(grand);
+            std.ListNode* parent = *GetNodeParentLink(n); std.ListNode* grand = *GetNodeParentLink(parent);
+            bool right = parent == *GetNodeRightLink(grand);
             std.ListNode* uncle = *Child(grand, !right);
             if (*Color(uncle) == 0) { *Color(parent) = 1; *Color(uncle) = 1; *Color(grand) = 0; n = grand; }
             else
             {
                 if (n == *Child(parent, !right)) { n = parent; Rotate(head, n, !right); }
-                *Color(*vtu(n)) = 1; *Color(*vtu(*vtu(n))) = 0; Rotate(head, *vtu(*vtu(n)), right);
+                *Color(*GetNodeParentLink(n)) = 1; *Color(*GetNodeParentLink(*GetNodeParentLink(n))) = 0; Rotate(head, *GetNodeParentLink(*GetNodeParentLink(n)), right);
             }
         }
-        *Color(*vtu(head)) = 1;
+        *Color(*GetNodeParentLink(head)) = 1;
         *(long*)result = (long)_Newnode; return result;
 
         static sbyte* Color(std.ListNode* node) => (sbyte*)node + 24;
-        static std.ListNode** Child(std.ListNode* node, bool right) => right ? vtt(node) : vsd(node);
+        static std.ListNode** Child(std.ListNode* node, bool right) => right ? GetNodeRightLink(node) : GetNodeLeftLink(node);
         static void Rotate(std.ListNode* head, std.ListNode* where, bool left)
         {
             std.ListNode* pnode = *Child(where, left);
             *Child(where, left) = *Child(pnode, !left);
-            if (*vrz(*Child(pnode, !left)) == 0) { *vtu(*Child(pnode, !left)) = where; }
-            *vtu(pnode) = *vtu(where);
-            if (where == *vtu(head)) { *vtu(head) = pnode; }
-            else { *Child(*vtu(where), where == *vtt(*vtu(where))) = pnode; }
+            if (*GetNodeNilFlag(*Child(pnode, !left)) == 0) { *GetNodeParentLink(*Child(pnode, !left)) = where; }
+            *GetNodeParentLink(pnode) = *GetNodeParentLink(where);
+            if (where == *GetNodeParentLink(head)) { *GetNodeParentLink(head) = pnode; }
+            else { *Child(*GetNodeParentLink(where), where == *GetNodeRightLink(*GetNodeParentLink(where))) = pnode; }
             *Child(pnode, !left) = where;
-            *vtu(where) = pnode;
+            *GetNodeParentLink(where) = pnode;
         }
     }
 
-    internal static unsafe std.TypeInfoNode* vsc(std.ListNode* node)
+    internal static unsafe std.TypeInfoNode* GetErrorInfoNodeValue(std.ListNode* node)
     {
         return (std.TypeInfoNode*)((byte*)node + 32);
     }
 
-    internal static unsafe std.PointerBlock** wef(std.PointerBlock** _Arg)
+    internal static unsafe std.PointerBlock** ReturnSamePointerBlockSlot(std.PointerBlock** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.TreeNode** weh(std.TreeNode** _Arg)
+    internal static unsafe std.TreeNode** ReturnSameTreeNodeSlot(std.TreeNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.ListNode** wej(std.ListNode** _Arg)
+    internal static unsafe std.ListNode** ReturnSameListNodeSlot(std.ListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void wlp(std.TypeInfoNode* node)
+    internal static unsafe void DestructTypeInfoNode(std.TypeInfoNode* node)
     {
         boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)node + 16);
-        if (count != null) { vhb(count); }
+        if (count != null) { ReleaseCountedBase(count); }
     }
 
-    internal static unsafe std.PointerVectorAllocator* vtc(std.PointerVectorAllocator* target, std.PointerVectorAllocator* _Right)
+    internal static unsafe std.PointerVectorAllocator* CopyStatelessAllocator(std.PointerVectorAllocator* target, std.PointerVectorAllocator* _Right)
     {
         return target;
     }
 
-    internal static unsafe std.TreeNodeAllocator* vtj(std.TreeNodeAllocator* target, std.TreeNodeAllocator* _Right)
+    internal static unsafe std.TreeNodeAllocator* CopyStatelessAllocator(std.TreeNodeAllocator* target, std.TreeNodeAllocator* _Right)
     {
         return target;
     }
 
-    internal static unsafe void vym(std.ListNodeAllocatorBase* allocator, std.ListNode** _Ptr)
+    internal static unsafe void DestroyNodeLinkSlot(std.ListNodeAllocatorBase* allocator, std.ListNode** _Ptr)
     {
-        NoOpNodePointerInit((std.ListNodeAllocator*)allocator, _Ptr);
+        NoOpNodePointerDestroy((std.ListNodeAllocator*)allocator, _Ptr);
     }
 
-    internal static unsafe void vyt(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr)
+    internal static unsafe void DestroyErrorInfoValue(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr)
     {
-        DeallocateNoFree((std.ListNodeAllocator*)allocator, _Ptr);
+        DestroyTypeInfoNodeInPlace((std.ListNodeAllocator*)allocator, _Ptr);
     }
 
-    internal static unsafe void vtq(std.ListNodeAllocatorBase* allocator, std.ListNode* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateErrorInfoNodes(std.ListNodeAllocatorBase* allocator, std.ListNode* _Ptr, ulong _Count)
     {
-        tyc((void*)_Ptr, _Count, 56ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 56ul);
     }
 
-    internal static unsafe std.ListNode** vsd(std.ListNode* node)
+    internal static unsafe std.ListNode** GetNodeLeftLink(std.ListNode* node)
     {
         return (std.ListNode**)node;
     }
 
-    internal static unsafe std.ListNode** vtu(std.ListNode* node)
+    internal static unsafe std.ListNode** GetNodeParentLink(std.ListNode* node)
     {
         return (std.ListNode**)((byte*)node + 8);
     }
 
-    internal static unsafe std.ListNode** vtt(std.ListNode* node)
+    internal static unsafe std.ListNode** GetNodeRightLink(std.ListNode* node)
     {
         return (std.ListNode**)((byte*)node + 16);
     }
 
-    internal static unsafe sbyte* vrz(std.ListNode* node)
+    internal static unsafe sbyte* GetNodeNilFlag(std.ListNode* node)
     {
         return (sbyte*)node + 25;
     }
 
-    internal static unsafe sbyte* vrz(long node)
+    internal static unsafe sbyte* GetNodeNilFlag(long node)
     {
-        return vrz((std.ListNode*)node);
+        return GetNodeNilFlag((std.ListNode*)node);
     }
 
-    internal static unsafe std.ListNode** vrx(long node)
+    internal static unsafe std.ListNode** GetNodeRightLink(long node)
     {
-        return vtt((std.ListNode*)node);
+        return GetNodeRightLink((std.ListNode*)node);
     }
 
-    internal static unsafe std.ListNode** vry(long node)
+    internal static unsafe std.ListNode** GetNodeParentLink(long node)
     {
-        return vtu((std.ListNode*)node);
+        return GetNodeParentLink((std.ListNode*)node);
     }
 
-    internal static unsafe std.ListNode** vtp(long node)
+    internal static unsafe std.ListNode** GetNodeLeftLinkAlt(long node)
     {
-        return vsd((std.ListNode*)node);
+        return GetNodeLeftLink((std.ListNode*)node);
     }
 
-    internal static unsafe std.ListNode** vtp(std.ListNode* node)
+    internal static unsafe std.ListNode** GetNodeLeftLinkAlt(std.ListNode* node)
     {
-        return vsd(node);
+        return GetNodeLeftLink(node);
     }
 
-    internal static unsafe std.ListNode* vvc(long node)
+    internal static unsafe std.ListNode* FindSubtreeRightmost(long node)
     {
         std.ListNode* rightmost = (std.ListNode*)node;
-        while (*vrz(*vtt(rightmost)) == 0) { rightmost = *vtt(rightmost); }
+        while (*GetNodeNilFlag(*GetNodeRightLink(rightmost)) == 0) { rightmost = *GetNodeRightLink(rightmost); }
         return rightmost;
     }
 
-    internal static unsafe void vhb(boost.detail.sp_counted_base* counter)
+    internal static unsafe void ReleaseCountedBase(boost.detail.sp_counted_base* counter)
     {
         // boost's count block: use count at 8, weak count at 12, the held object at 16. The last holder frees the object, the last weak holder the block.
         int* counts = (int*)((byte*)counter + 8);
@@ -1207,32 +1207,32 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.PointerVectorBase* vnw(std.PointerVectorAllocatorBase* allocator)
+    internal static unsafe std.PointerVectorBase* CastToPointerVectorBase(std.PointerVectorAllocatorBase* allocator)
     {
         return (std.PointerVectorBase*)allocator;
     }
 
-    internal static unsafe std.TreeNodeAllocatorBase* voi(std.TreeAllocatorBase* allocator)
+    internal static unsafe std.TreeNodeAllocatorBase* CastToTreeNodeAllocatorBase(std.TreeAllocatorBase* allocator)
     {
         return (std.TreeNodeAllocatorBase*)allocator;
     }
 
-    internal static unsafe std.TypeInfoKey* wch(std.TypeInfoKey* _Arg)
+    internal static unsafe std.TypeInfoKey* ReturnSameTypeInfoKey(std.TypeInfoKey* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ulong* aimp(std.ListHeaderBase* header)
+    internal static unsafe ulong* GetTreeSizeSlot(std.ListHeaderBase* header)
     {
         return (ulong*)((byte*)header + 8);
     }
 
-    internal static unsafe std.ListContainerCore* vrr(std.ListContainerBase* container)
+    internal static unsafe std.ListContainerCore* CastToContainerCore(std.ListContainerBase* container)
     {
         return (std.ListContainerCore*)container;
     }
 
-    internal static unsafe std.ConstPointerHolder* vsh(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr, ulong _Count)
+    internal static unsafe std.ConstPointerHolder* InsertStringChars(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr, ulong _Count)
     {
         ThrowIfOffsetOutOfRange(target, _Off);
         ulong size = *(ulong*)((byte*)target + 16);
@@ -1247,13 +1247,13 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.ConstPointerHolder* vsh(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right, ulong _Roff, ulong _Count)
+    internal static unsafe std.ConstPointerHolder* InsertStringChars(std.ConstPointerHolder* target, ulong _Off, std.ConstPointerHolder* _Right, ulong _Roff, ulong _Count)
     {
         ThrowIfOffsetOutOfRange(_Right, _Roff);
-        return vsh(target, _Off, GetStringPointer(_Right) + _Roff, ClampStringCount(_Right, _Roff, _Count));
+        return InsertStringChars(target, _Off, GetStringPointer(_Right) + _Roff, ClampStringCount(_Right, _Roff, _Count));
     }
 
-    internal static unsafe std.TypeInfoNode* wqr(std.TypeInfoNode* memory, std.TypeInfoKey* key)
+    internal static unsafe std.TypeInfoNode* MoveConstructTypeInfoNode(std.TypeInfoNode* memory, std.TypeInfoKey* key)
     {
         // Moves the pair: the key and the shared pointer are taken over, the source's shared pointer is left empty.
         long* target = (long*)memory; long* source = (long*)key;
@@ -1261,45 +1261,45 @@ internal partial class Module1
         return memory;
     }
 
-    internal static unsafe void wqy(std.SizeTraitsBits* _Al, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
+    internal static unsafe void AllocateAndCopyArc(std.SizeTraitsBits* _Al, Allplan.Geometry.Arc2D* _Ptr, Allplan.Geometry.Arc2D* source)
     {
         Allplan.Geometry.Arc2D* memory = (Allplan.Geometry.Arc2D*)@new((ulong)sizeof(Allplan.Geometry.Arc2D), (void*)_Ptr);
         if (memory != (void*)0) { *memory = *source; }
     }
 
-    internal static unsafe void wra(std.TreeNodeAllocator* _Al, Allplan.Diagnostic.ExceptionContext* _Ptr, Allplan.Diagnostic.ExceptionContext* source)
+    internal static unsafe void AllocateAndCopyContext(std.TreeNodeAllocator* _Al, Allplan.Diagnostic.ExceptionContext* _Ptr, Allplan.Diagnostic.ExceptionContext* source)
     {
         Allplan.Diagnostic.ExceptionContext* memory = (Allplan.Diagnostic.ExceptionContext*)@new((ulong)sizeof(Allplan.Diagnostic.ExceptionContext), (void*)_Ptr);
         if (memory != (void*)0) { *memory = *source; }
     }
 
-    internal static unsafe void wrb(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.apm* keyArgs, std.cq* valueArgs)
+    internal static unsafe void AllocateAndConstructPiecewiseBuffer(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
         std.TypeInfoNode* memory = (std.TypeInfoNode*)@new(24ul, (void*)_Ptr);
         if (memory != (void*)0) { ConstructBufferFromPiecewise(memory, *tag, keyArgs, valueArgs); }
     }
 
-    internal static unsafe void wrn(std.TypeInfoNode* node, std.apm* _Val1, std.cq* _Val2, std.ys firstIndices, std.yr secondIndices)
+    internal static unsafe void ConstructTypeInfoNodeFromTuples(std.TypeInfoNode* node, std.TypeInfoKeyTuple* _Val1, std.EmptyValueTuple* _Val2, std.KeyTupleIndices firstIndices, std.ValueTupleIndices secondIndices)
     {
         *(long*)node = *(long*)GetTypeInfoFromTuple(_Val1); *((long*)node + 1) = 0L; *((long*)node + 2) = 0L;
     }
 
-    internal static unsafe ulong xbh(std.baw* vec)
+    internal static unsafe ulong GetWindowHandleCount(std.WindowHandleVector* vec)
     {
         return (ulong)((*((long*)vec + 1) - *(long*)vec) >> 3);
     }
 
-    internal static unsafe HWND__** xbg(std.baw* vec, ulong _Pos)
+    internal static unsafe HWND__** GetWindowHandleAt(std.WindowHandleVector* vec, ulong _Pos)
     {
         return (HWND__**)(*(long*)vec + (long)(_Pos * 8));
     }
 
-    internal static unsafe ulong wwq(TiXmlString* text)
+    internal static unsafe ulong GetXmlStringLength(TiXmlString* text)
     {
         return *(ulong*)*(long*)text;
     }
 
-    internal static unsafe void wwr(TiXmlString* text, ulong sz, ulong cap)
+    internal static unsafe void InitXmlStringRep(TiXmlString* text, ulong sz, ulong cap)
     {
         // A rep is size (0), capacity (8) and the text (16), whose first character lies within its 24 bytes, so
         // the block has room for the terminator; an empty string shares the zeroed null rep.
@@ -1314,36 +1314,36 @@ internal partial class Module1
 
     internal static readonly unsafe long* XmlNullRep = (long*)System.Runtime.InteropServices.NativeMemory.AllocZeroed(24);
 
-    internal static unsafe void ufw(std.CrElement* self)
+    internal static unsafe void TidyWideString(std.CrElement* self)
     {
         // A wide string: its text moves to the heap once the capacity (offset 24) passes 7 characters.
         long capacity = *(long*)((byte*)self + 24);
-        if (capacity >= 8L) { DeallocateChars((std.et*)self, *(char**)self, (ulong)capacity + 1ul); }
+        if (capacity >= 8L) { DeallocateChars((std.WideCharBlockAllocator*)self, *(char**)self, (ulong)capacity + 1ul); }
         *(long*)((byte*)self + 24) = 7L;
-        unk(self, 0ul);
+        SetWideStringEnd(self, 0ul);
     }
 
-    internal static unsafe void xah(std.bbf* tree)
+    internal static unsafe void TidyTreeStorage(std.bbf* tree)
     {
         DestroyTreeBlock(tree);
     }
 
-    internal static unsafe void xad(std.bbd* tree)
+    internal static unsafe void TidyTreeStorage(std.bbd* tree)
     {
         DestroyTreeBlock(tree);
     }
 
-    internal static unsafe void xaf(std.bbe* tree)
+    internal static unsafe void TidyTreeStorage(std.bbe* tree)
     {
         DestroyTreeBlock(tree);
     }
 
-    internal static unsafe void xab(std.bbc* tree)
+    internal static unsafe void TidyTreeStorage(std.bbc* tree)
     {
         DestroyTreeBlock(tree);
     }
 
-    internal static unsafe void xbp(std.kf* tree)
+    internal static unsafe void TidyTreeStorage(std.kf* tree)
     {
         DestroyTreeBlock(tree);
     }
@@ -1352,52 +1352,52 @@ internal partial class Module1
     {
         // A tree is its head pointer (0) and size (8); every node and then the head are freed, and the tree is left without a head.
         std.ListNode* head = *(std.ListNode**)tree;
-        if (head != null) { FreeTreeNodes(*vtu(head)); delete((void*)head); }
+        if (head != null) { FreeTreeNodes(*GetNodeParentLink(head)); delete((void*)head); }
         *(long*)tree = 0L; *((long*)tree + 1) = 0L;
     }
 
     internal static unsafe void FreeTreeNodes(std.ListNode* node)
     {
-        while (*vrz(node) == 0)
+        while (*GetNodeNilFlag(node) == 0)
         {
-            FreeTreeNodes(*vtt(node));
-            std.ListNode* left = *vsd(node); delete((void*)node); node = left;
+            FreeTreeNodes(*GetNodeRightLink(node));
+            std.ListNode* left = *GetNodeLeftLink(node); delete((void*)node); node = left;
         }
     }
 
     // No line names what these four vectors hold: their elements are plain values, with no range to destroy
     // between the orphan and the block's release by its byte size.
-    internal static unsafe void xdx(std.bbg* vector)
+    internal static unsafe void TidyPlainVector(std.bbg* vector)
     {
         ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
-    internal static unsafe void xdy(std.bbh* vector)
+    internal static unsafe void TidyPlainVector(std.bbh* vector)
     {
         ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
-    internal static unsafe void xdz(std.bbi* vector)
+    internal static unsafe void TidyPlainVector(std.bbi* vector)
     {
         ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
-    internal static unsafe void xea(std.bbj* vector)
+    internal static unsafe void TidyPlainVector(std.bbj* vector)
     {
         ResetContainerBase0((std._Container_base0*)vector); FreeVectorSlots(vector, 1ul);
     }
 
-    internal static unsafe void xdw(std.WideNativeRecord14* vector)
+    internal static unsafe void ZeroVectorPointers(std.WideNativeRecord14* vector)
     {
         ClearVectorPointers(vector);
     }
 
-    internal static unsafe void xdh(std.WideNativeRecord13* vector)
+    internal static unsafe void ZeroVectorPointers(std.WideNativeRecord13* vector)
     {
         ClearVectorPointers(vector);
     }
 
-    internal static unsafe void xdi(std.WideNativeRecord11* vector)
+    internal static unsafe void ZeroVectorPointers(std.WideNativeRecord11* vector)
     {
         ClearVectorPointers(vector);
     }
@@ -1407,33 +1407,33 @@ internal partial class Module1
         long* pointers = (long*)vector; pointers[0] = 0L; pointers[1] = 0L; pointers[2] = 0L;
     }
 
-    internal static unsafe boost.exception_detail.yq* wox(boost.exception_detail.yq* x, boost.aaj* v)
+    internal static unsafe boost.exception_detail.yq* StoreThrowFunction(boost.exception_detail.yq* x, boost.ThrowFunctionInfo* v)
     {
         // boost::exception leads the record: throw_function_ at 16, throw_file_ at 24, throw_line_ at 32; a throw_* error_info is its value alone.
         *(long*)((byte*)x + 16) = *(long*)v; return x;
     }
 
-    internal static unsafe boost.exception_detail.yq* woy(boost.exception_detail.yq* x, boost.aak* v)
+    internal static unsafe boost.exception_detail.yq* StoreThrowFile(boost.exception_detail.yq* x, boost.ThrowFileInfo* v)
     {
         *(long*)((byte*)x + 24) = *(long*)v; return x;
     }
 
-    internal static unsafe boost.exception_detail.yq* woz(boost.exception_detail.yq* x, boost.aal* v)
+    internal static unsafe boost.exception_detail.yq* StoreThrowLine(boost.exception_detail.yq* x, boost.ThrowLineInfo* v)
     {
         *(int*)((byte*)x + 32) = *(int*)v; return x;
     }
 
-    internal static unsafe boost.exception_detail.yp* wpc(boost.exception_detail.yp* x, boost.aaj* v)
+    internal static unsafe boost.exception_detail.yp* StoreThrowFunction(boost.exception_detail.yp* x, boost.ThrowFunctionInfo* v)
     {
         *(long*)((byte*)x + 16) = *(long*)v; return x;
     }
 
-    internal static unsafe boost.exception_detail.yp* wpd(boost.exception_detail.yp* x, boost.aak* v)
+    internal static unsafe boost.exception_detail.yp* StoreThrowFile(boost.exception_detail.yp* x, boost.ThrowFileInfo* v)
     {
         *(long*)((byte*)x + 24) = *(long*)v; return x;
     }
 
-    internal static unsafe boost.exception_detail.yp* wpe(boost.exception_detail.yp* x, boost.aal* v)
+    internal static unsafe boost.exception_detail.yp* StoreThrowLine(boost.exception_detail.yp* x, boost.ThrowLineInfo* v)
     {
         *(int*)((byte*)x + 32) = *(int*)v; return x;
     }

@@ -32,9 +32,9 @@ internal partial class Module1
   /// before the old one goes to keep2, so when other_pRep equals the current value, keep runs on
   /// that object before keep2 does. The slot is overwritten only after both calls.
   /// </summary>
-  internal static unsafe void ReplaceBhgRef(bhg* self, CNOI_HeightDefinitionStyle* other_pRep)
+  internal static unsafe void ReplaceHeightDefinitionStyleRef(HeightDefinitionStyleHandle* self, CNOI_HeightDefinitionStyle* other_pRep)
   {
-    // A null replacement is accepted: keep is skipped and the slot ends up zero, which IsBhgNull
+    // A null replacement is accepted: keep is skipped and the slot ends up zero, which IsHeightDefinitionStyleRefNull
     // then reports as true.
     if ((IntPtr)other_pRep != IntPtr.Zero)
       keep((CNOI_BaseRefCount*)other_pRep);
@@ -46,11 +46,11 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Same slot that ReplaceBhgRef writes, so it returns true after a replacement with null or
+  /// Same slot that ReplaceHeightDefinitionStyleRef writes, so it returns true after a replacement with null or
   /// before any replacement into zeroed memory.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsBhgNull(bhg* self)
+  internal static unsafe bool IsHeightDefinitionStyleRefNull(HeightDefinitionStyleHandle* self)
   {
     return *(long*)self == 0L;
   }
@@ -65,10 +65,10 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Same keep-then-keep2-then-store sequence as ReplaceBhgRef, here for a file handle; a null
+  /// Same keep-then-keep2-then-store sequence as ReplaceHeightDefinitionStyleRef, here for a file handle; a null
   /// other_pRep clears the slot without calling keep.
   /// </summary>
-  internal static unsafe void ReplaceBhcRef(bhc* self, CNOI_FileHandle* other_pRep)
+  internal static unsafe void ReplaceFileHandleRef(FileRefHandle* self, CNOI_FileHandle* other_pRep)
   {
     if ((IntPtr)other_pRep != IntPtr.Zero)
       keep((CNOI_BaseRefCount*)other_pRep);
@@ -78,19 +78,19 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Zero test on the slot that ReplaceBhcRef writes.
+  /// Zero test on the slot that ReplaceFileHandleRef writes.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsBhcNull(bhc* self)
+  internal static unsafe bool IsFileHandleRefNull(FileRefHandle* self)
   {
     return *(long*)self == 0L;
   }
 
   /// <summary>
-  /// Same reference swap as ReplaceBhgRef, for a paint style pointer; the order keeps a
+  /// Same reference swap as ReplaceHeightDefinitionStyleRef, for a paint style pointer; the order keeps a
   /// self-assignment from reaching keep2 before keep.
   /// </summary>
-  internal static unsafe void ReplaceBhdRef(bhd* self, CNOI_ArchAreaPaintStyle* other_pRep)
+  internal static unsafe void ReplaceAreaPaintStyleRef(AreaPaintStyleRefHandle* self, CNOI_ArchAreaPaintStyle* other_pRep)
   {
     if ((IntPtr)other_pRep != IntPtr.Zero)
       keep((CNOI_BaseRefCount*)other_pRep);
@@ -100,10 +100,10 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Zero test on the slot that ReplaceBhdRef writes.
+  /// Zero test on the slot that ReplaceAreaPaintStyleRef writes.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsBhdNull(bhd* self)
+  internal static unsafe bool IsAreaPaintStyleRefNull(AreaPaintStyleRefHandle* self)
   {
     return *(long*)self == 0L;
   }
@@ -139,7 +139,7 @@ internal partial class Module1
   /// Same reference swap as the other Replace methods, for a database pointer; self always holds
   /// the new address afterwards, including zero.
   /// </summary>
-  internal static unsafe void ReplaceBgwRef(bgw* self, CNOI_Database* other_pRep)
+  internal static unsafe void ReplaceDatabaseRef(DatabaseRefHandle* self, CNOI_Database* other_pRep)
   {
     if ((IntPtr)other_pRep != IntPtr.Zero)
       keep((CNOI_BaseRefCount*)other_pRep);
@@ -149,10 +149,10 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Zero test on the slot that ReplaceBgwRef writes.
+  /// Zero test on the slot that ReplaceDatabaseRef writes.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsBgwNull(bgw* self)
+  internal static unsafe bool IsDatabaseRefNull(DatabaseRefHandle* self)
   {
     return *(long*)self == 0L;
   }
@@ -163,9 +163,9 @@ internal partial class Module1
   /// equal.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsBkfEqual(std.NarrowNativeRecord14* self, std.NarrowNativeRecord14* _Right)
+  internal static unsafe bool IsBufferHandleIteratorEqual(std.BufferHandleConstIterator* self, std.BufferHandleConstIterator* _Right)
   {
-    CopyConstructBkf(self, _Right);
+    CopyConstructBufferHandleConstIterator(self, _Right);
     return (nint)(*(long*)self) == (nint)(*(long*)_Right);
   }
 
@@ -173,25 +173,25 @@ internal partial class Module1
   /// Returns the stored element address unchanged; it points at a valid element only while the
   /// iterator sits inside its range.
   /// </summary>
-  internal static unsafe BufferHandle* GetBkfPointer(std.NarrowNativeRecord14* self) => (BufferHandle*)*(long*)self;
+  internal static unsafe BufferHandle* GetBufferHandleConstIteratorPointer(std.BufferHandleConstIterator* self) => (BufferHandle*)*(long*)self;
 
   /// <summary>
-  /// Recasts self to the narrower record and steps it with AdvanceBkfIterator, so both iterator
+  /// Recasts self to the narrower record and steps it with AdvanceBufferHandleConstIterator, so both iterator
   /// kinds move by the same 8 bytes; returning self allows chained use like a prefix increment.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord44* AdvanceBkgIterator(std.NarrowNativeRecord44* self)
+  internal static unsafe std.BufferHandleIterator* AdvanceBufferHandleIterator(std.BufferHandleIterator* self)
   {
-    AdvanceBkfIterator((std.NarrowNativeRecord14*) self);
+    AdvanceBufferHandleConstIterator((std.BufferHandleConstIterator*) self);
     return self;
   }
 
   /// <summary>
-  /// Delegates to zgm through the narrower record type, which relies on both iterator records
+  /// Delegates to ConstructBufferHandleIteratorFromPointer through the narrower record type, which relies on both iterator records
   /// sharing the same start layout.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord44* ConstructBkgFromPointer(std.NarrowNativeRecord44* self, BufferHandle* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.BufferHandleIterator* ConstructBufferHandleIteratorFromPointer(std.BufferHandleIterator* self, BufferHandle* _Parg, std._Container_base0* _Pvector)
   {
-    zgm((std.NarrowNativeRecord14*) self, _Parg, _Pvector);
+    ConstructBufferHandleIteratorFromPointer((std.BufferHandleConstIterator*) self, _Parg, _Pvector);
     return self;
   }
 
@@ -199,27 +199,27 @@ internal partial class Module1
   /// The storage view starts at the same address, so its first 8 bytes are the first-element
   /// pointer; returning BufferHandle** lets TidyRangeView both read it and reset it to zero.
   /// </summary>
-  internal static unsafe BufferHandle** GetBlyFirst(std.WideNativeRecord02* self) => (BufferHandle**) GetBlyStorage(self);
+  internal static unsafe BufferHandle** GetBufferHandleVectorFirst(std.BufferHandleVectorData* self) => (BufferHandle**) GetBufferHandleVectorStorage(self);
 
   /// <summary>
   /// Storage and allocator views below are both plain casts of the same address, so they overlap
   /// rather than occupying separate fields.
   /// </summary>
-  internal static unsafe std.blz* GetBlyStorage(std.WideNativeRecord02* self) => CastToBlz((std.bod*) self);
+  internal static unsafe std.RangeViewData* GetBufferHandleVectorStorage(std.BufferHandleVectorData* self) => CastToBufferHandleVectorStorage((std.RangeViewPair*) self);
 
   /// <summary>
-  /// Allocator view used by TidyRangeView when handing the element block to zgn.
+  /// Allocator view used by TidyRangeView when handing the element block to DeallocateRangeViewBlock.
   /// </summary>
-  internal static unsafe std.bma* GetBlyAllocator(std.WideNativeRecord02* self) => CastToBma((std.bod*) self);
+  internal static unsafe std.RangeViewAllocator* GetBufferHandleVectorAllocator(std.BufferHandleVectorData* self) => CastToBufferHandleVectorAllocator((std.RangeViewPair*) self);
 
   /// <summary>
   /// Builds the storage in place by passing a default tag value to ConstructZeroThenVariadicMap;
   /// the tag holds no data and only selects the overload.
   /// </summary>
-  internal static unsafe std.WideNativeRecord02* ConstructBly(std.WideNativeRecord02* self)
+  internal static unsafe std.BufferHandleVectorData* ConstructBufferHandleVector(std.BufferHandleVectorData* self)
   {
     std._Zero_then_variadic_args_t _Alval = default;
-    ConstructZeroThenVariadicMap((std.bod*) self, _Alval);
+    ConstructZeroThenVariadicMap((std.RangeViewPair*) self, _Alval);
     return self;
   }
 
@@ -246,50 +246,50 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Tears down the element block in four steps and then zeroes the first, yzy and yzx pointer
+  /// Tears down the element block in four steps and then zeroes the first, GetRangeViewLast and GetRangeViewEnd pointer
   /// fields, so a later call sees a zero first pointer and returns at once.
   /// </summary>
   internal static unsafe void TidyRangeView(std.RangeView* self)
   {
     // An empty view or one already tidied has a zero first pointer, and nothing else is read or
     // called in that case.
-    if (!((nint)(*GetBlyFirst((std.WideNativeRecord02*) self)) != 0))
+    if (!((nint)(*GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self)) != 0))
       return;
-    // zgo runs before the pointer fields are read for the range call, and the fields are reloaded
+    // OrphanRangeViewIterators runs before the pointer fields are read for the range call, and the fields are reloaded
     // afterwards rather than cached.
-    zgo((std.WideNativeRecord02*) self);
-    // The range handed to zgs runs from the first pointer to the value stored at yzy.
-    zgs(self, (BufferHandle*)*(long*)GetBlyFirst((std.WideNativeRecord02*) self), (BufferHandle*)*(long*)yzy((std.WideNativeRecord02*) self));
-    // The count is the byte distance from first to the value at yzx shifted right by 3, i.e.
-    // divided by 8; for first 0x1000 and yzx 0x1040 that is 0x40 >> 3 = 8. zgn gets that count
+    OrphanRangeViewIterators((std.BufferHandleVectorData*) self);
+    // The range handed to DestroyRangeViewHandles runs from the first pointer to the value stored at GetRangeViewLast.
+    DestroyRangeViewHandles(self, (BufferHandle*)*(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self), (BufferHandle*)*(long*)GetRangeViewLast((std.BufferHandleVectorData*) self));
+    // The count is the byte distance from first to the value at GetRangeViewEnd shifted right by 3, i.e.
+    // divided by 8; for first 0x1000 and GetRangeViewEnd 0x1040 that is 0x40 >> 3 = 8. DeallocateRangeViewBlock gets that count
     // together with the allocator view.
-    zgn(GetBlyAllocator((std.WideNativeRecord02*) self), (BufferHandle*)*(long*)GetBlyFirst((std.WideNativeRecord02*) self), (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - *(long*)GetBlyFirst((std.WideNativeRecord02*) self) >> 3));
-    *(long*)GetBlyFirst((std.WideNativeRecord02*) self) = 0L;
-    *(long*)yzy((std.WideNativeRecord02*) self) = 0L;
-    *(long*)yzx((std.WideNativeRecord02*) self) = 0L;
+    DeallocateRangeViewBlock(GetBufferHandleVectorAllocator((std.BufferHandleVectorData*) self), (BufferHandle*)*(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self), (ulong) (*(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) - *(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self) >> 3));
+    *(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self) = 0L;
+    *(long*)GetRangeViewLast((std.BufferHandleVectorData*) self) = 0L;
+    *(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) = 0L;
   }
 
   /// <summary>
-  /// Returns early when zgv already reaches _Count, so asking for no more than that is a no-op.
-  /// Otherwise it calls zgp when needed and then passes zgq the value that zgr derives from zgu
+  /// Returns early when GetRangeViewUnusedCapacity already reaches _Count, so asking for no more than that is a no-op.
+  /// Otherwise it calls ThrowRangeViewTooLong when needed and then passes ReallocateRangeView the value that GrowRangeViewCapacity derives from GetRangeViewSize
   /// plus _Count.
   /// </summary>
   internal static unsafe void ReserveRangeView(std.RangeView* self, ulong _Count)
   {
-    if (zgv(self) >= _Count)
+    if (GetRangeViewUnusedCapacity(self) >= _Count)
       return;
-    // The comparison is done as zgt minus zgu, against _Count, rather than as zgu plus _Count
-    // against zgt, so the addition is not made before the check; zgp runs only when that
+    // The comparison is done as GetRangeViewMaxSize minus GetRangeViewSize, against _Count, rather than as GetRangeViewSize plus _Count
+    // against GetRangeViewMaxSize, so the addition is not made before the check; ThrowRangeViewTooLong runs only when that
     // difference is smaller than _Count.
-    if (zgt(self) - zgu(self) < _Count)
-      zgp(self);
-    // Example: with zgu 10 and _Count 5, zgr receives 15 and its result goes to zgq.
-    zgq(self, zgr(self, zgu(self) + _Count));
+    if (GetRangeViewMaxSize(self) - GetRangeViewSize(self) < _Count)
+      ThrowRangeViewTooLong(self);
+    // Example: with GetRangeViewSize 10 and _Count 5, GrowRangeViewCapacity receives 15 and its result goes to ReallocateRangeView.
+    ReallocateRangeView(self, GrowRangeViewCapacity(self, GetRangeViewSize(self) + _Count));
   }
 
   /// <summary>
-  /// True only when begin &lt;= _Ptr &lt; end, with both bounds read through znb from the aiqo and
-  /// aiqn fields; a pointer equal to the end bound counts as outside.
+  /// True only when begin &lt;= _Ptr &lt; end, with both bounds read through ToBufferHandlePointer from the GetRangeViewDataFirst and
+  /// GetRangeViewDataLast fields; a pointer equal to the end bound counts as outside.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool ContainsPointer(std.RangeView* self, BufferHandle* _Ptr)
@@ -297,9 +297,9 @@ internal partial class Module1
     int inside;
     // Unsigned comparison against the end bound first; anything at or past it returns false
     // without reading the begin bound.
-    if ((nuint) (nint) _Ptr < (nuint) (nint) znb(*(long*)aiqn((std.WideNativeRecord02*) self)))
+    if ((nuint) (nint) _Ptr < (nuint) (nint) ToBufferHandlePointer(*(long*)GetRangeViewDataLast((std.BufferHandleVectorData*) self)))
     {
-      nint begin = (nint) znb(*(long*)aiqo((std.WideNativeRecord02*) self));
+      nint begin = (nint) ToBufferHandlePointer(*(long*)GetRangeViewDataFirst((std.BufferHandleVectorData*) self));
       nuint pointer = (nuint) (nint) _Ptr;
       // Example: with begin 0x2000 and end 0x2040, 0x2038 is inside, while 0x2040 and 0x1FF8 are
       // both outside.
@@ -314,27 +314,27 @@ internal partial class Module1
   /// Applies the same zero test to the first 8 bytes of a BufferHandle element.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsAcbNull(BufferHandle* self)
+  internal static unsafe bool IsBufferHandleNull(BufferHandle* self)
   {
     return *(long*)self == 0L;
   }
 
   /// <summary>
-  /// zgx is called first with both iterators; the result then depends only on whether their stored
+  /// CheckUIntIteratorCompat is called first with both iterators; the result then depends only on whether their stored
   /// addresses are equal.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsJaEqual(std.NarrowNativeRecord39* self, std.NarrowNativeRecord39* _Right)
+  internal static unsafe bool IsUIntIteratorEqual(std.UIntConstIterator* self, std.UIntConstIterator* _Right)
   {
-    zgx(self, _Right);
+    CheckUIntIteratorCompat(self, _Right);
     return (nint)(*(long*)self) == (nint)(*(long*)_Right);
   }
 
   /// <summary>
-  /// Steps by 4 bytes, the size of one uint, matching the uint* that GetJaPointer returns; for
+  /// Steps by 4 bytes, the size of one uint, matching the uint* that GetUIntIteratorPointer returns; for
   /// example 0x3000 becomes 0x3004.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord39* AdvanceJaIterator(std.NarrowNativeRecord39* self)
+  internal static unsafe std.UIntConstIterator* AdvanceUIntConstIterator(std.UIntConstIterator* self)
   {
     *(long*)self = *(long*)self + 4L;
     return self;
@@ -343,89 +343,89 @@ internal partial class Module1
   /// <summary>
   /// Returns the current uint address; valid to read only while the iterator is inside its range.
   /// </summary>
-  internal static unsafe uint* GetJaPointer(std.NarrowNativeRecord39* self) => (uint*)*(long*)self;
+  internal static unsafe uint* GetUIntIteratorPointer(std.UIntConstIterator* self) => (uint*)*(long*)self;
 
   /// <summary>
-  /// Delegates to zgy through the narrower record, relying on both records sharing their first
+  /// Delegates to ConstructUIntIteratorFromPointer through the narrower record, relying on both records sharing their first
   /// field.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord63* ConstructRoFromPointer(std.NarrowNativeRecord63* self, uint* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.UIntIterator* ConstructUIntIteratorFromPointer(std.UIntIterator* self, uint* _Parg, std._Container_base0* _Pvector)
   {
-    zgy((std.NarrowNativeRecord39*) self, _Parg, _Pvector);
+    ConstructUIntIteratorFromPointer((std.UIntConstIterator*) self, _Parg, _Pvector);
     return self;
   }
 
   /// <summary>
-  /// The first 8 bytes of a bmc hold the node address.
+  /// The first 8 bytes of a WideStringSetConstIterator hold the node address.
   /// </summary>
-  internal static unsafe std.bmd* GetBmcNode(std.bmc* self) => (std.bmd*)*(long*)self;
+  internal static unsafe std.WideStringSetNode* GetWideStringSetIteratorNode(std.WideStringSetConstIterator* self) => (std.WideStringSetNode*)*(long*)self;
 
   /// <summary>
-  /// Forwards the element pointer and count unchanged to zhw through a recast of self.
+  /// Forwards the element pointer and count unchanged to DeallocateAttributeDefBlock through a recast of self.
   /// </summary>
-  internal static unsafe void FillAttributeDefs(std.bme* self, FreeAttributeDef* _Ptr, ulong _Count) => zhw((std.bom*) self, _Ptr, _Count);
+  internal static unsafe void FillAttributeDefs(std.AttributeDefAllocator* self, FreeAttributeDef* _Ptr, ulong _Count) => DeallocateAttributeDefBlock((std.AttributeDefBlockAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Reinterprets what zhg returns as the slot holding the first FreeAttributeDef pointer.
+  /// Reinterprets what GetAttributeDefVectorBase returns as the slot holding the first FreeAttributeDef pointer.
   /// </summary>
-  internal static unsafe FreeAttributeDef** GetBmgFirst(std.WideNativeRecord21* self) => (FreeAttributeDef**) zhg(self);
+  internal static unsafe FreeAttributeDef** GetAttributeDefVectorFirst(std.AttributeDefVectorData* self) => (FreeAttributeDef**) GetAttributeDefVectorBase(self);
 
   /// <summary>
   /// Proxy used by AssignAttributeRange as the third argument for the range call.
   /// </summary>
-  internal static unsafe std.bme* GetBmgProxy(std.WideNativeRecord21* self) => zhf((std.NodeBase*) self);
+  internal static unsafe std.AttributeDefAllocator* GetAttributeDefVectorProxy(std.AttributeDefVectorData* self) => CastToAttributeDefAllocator((std.NodeBase*) self);
 
   /// <summary>
-  /// Resets the container base found through zhg; the element pointers are not touched here.
+  /// Resets the container base found through GetAttributeDefVectorBase; the element pointers are not touched here.
   /// </summary>
-  internal static unsafe void ClearBmg(std.WideNativeRecord21* self) => ResetContainerBase0((std._Container_base0*) zhg(self));
+  internal static unsafe void ClearAttributeDefVectorData(std.AttributeDefVectorData* self) => ResetContainerBase0((std._Container_base0*) GetAttributeDefVectorBase(self));
 
   /// <summary>
-  /// Forwards pointer and count unchanged to zhj through the storage view.
+  /// Forwards pointer and count unchanged to DeallocateElementPointerBlock through the storage view.
   /// </summary>
-  internal static unsafe void FillBmhItems(std.TableCoreBase* self, ElementPointer* _Ptr, ulong _Count) => zhj((std.TableCoreStorage*) self, _Ptr, _Count);
+  internal static unsafe void FillElementPointerItems(std.TableCoreBase* self, ElementPointer* _Ptr, ulong _Count) => DeallocateElementPointerBlock((std.TableCoreStorage*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Reinterprets what zhi returns as the slot holding the first ElementPointer pointer.
+  /// Reinterprets what GetElementVectorBase returns as the slot holding the first ElementPointer pointer.
   /// </summary>
-  internal static unsafe ElementPointer** GetBmjFirst(std.WideNativeRecord46* self) => (ElementPointer**) zhi(self);
+  internal static unsafe ElementPointer** GetElementVectorFirst(std.TextBoxHandleVectorAllocBase* self) => (ElementPointer**) GetElementVectorBase(self);
 
   /// <summary>
-  /// Proxy used by AssignBhzRange for the range call.
+  /// Proxy used by AssignElementVectorRange for the range call.
   /// </summary>
-  internal static unsafe std.TableCoreBase* GetBmjProxy(std.WideNativeRecord46* self) => zhh((std.TableCore*) self);
+  internal static unsafe std.TableCoreBase* GetElementVectorProxy(std.TextBoxHandleVectorAllocBase* self) => CastToElementVectorAllocator((std.TableCore*) self);
 
   /// <summary>
-  /// Resets the container base found through zhi.
+  /// Resets the container base found through GetElementVectorBase.
   /// </summary>
-  internal static unsafe void ClearBmj(std.WideNativeRecord46* self) => ResetContainerBase0((std._Container_base0*) zhi(self));
+  internal static unsafe void ClearElementVectorData(std.TextBoxHandleVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetElementVectorBase(self));
 
   /// <summary>
-  /// Passes the two element bounds to DeallocateRangeBic together with the proxy that GetBmjProxy
+  /// Passes the two element bounds to DeallocateRangeElementPointer together with the proxy that GetElementVectorProxy
   /// returns for the same address.
   /// </summary>
-  internal static unsafe void AssignBhzRange(std.FixedBlock24O* self, ElementPointer* _First, ElementPointer* _Last) => DeallocateRangeBic(_First, _Last, GetBmjProxy((std.WideNativeRecord46*) self));
+  internal static unsafe void AssignElementVectorRange(std.TextBoxHandleVector* self, ElementPointer* _First, ElementPointer* _Last) => DeallocateRangeElementPointer(_First, _Last, GetElementVectorProxy((std.TextBoxHandleVectorAllocBase*) self));
 
   /// <summary>
-  /// Proxy view reached through zhk on the node storage.
+  /// Proxy view reached through GetElementBufferVectorData on the node storage.
   /// </summary>
-  internal static unsafe std.bmk* GetBknProxy(std.WideNativeRecord52* self) => zhk((std.NodeStorage*) self);
+  internal static unsafe std.ElementBufferVectorValue* GetEntryVectorProxy(std.EntryBufferVectorAllocBase* self) => GetElementBufferVectorData((std.NodeStorage*) self);
 
   /// <summary>
-  /// Same storage, reached through aisj instead.
+  /// Same storage, reached through GetElementBufferVectorValue instead.
   /// </summary>
-  internal static unsafe std.bmk* GetBknIterator(std.WideNativeRecord52* self) => aisj((std.NodeStorage*) self);
+  internal static unsafe std.ElementBufferVectorValue* GetEntryVectorIterator(std.EntryBufferVectorAllocBase* self) => GetElementBufferVectorValue((std.NodeStorage*) self);
 
   /// <summary>
   /// Plain pointer recast; no data moves.
   /// </summary>
-  internal static unsafe std.bko* CastToBko(std.bml* self) => (std.bko*) self;
+  internal static unsafe std.TableVectorAllocator* CastToTableVectorAllocator(std.TableVectorPair* self) => (std.TableVectorAllocator*) self;
 
   /// <summary>
   /// Writes the element address into the first 8 bytes, then hands the container pointer to
-  /// SetIteratorBase0; IsBgsEqual-style comparisons only ever read that first field.
+  /// SetIteratorBase0; IsWideStringSetIteratorEqual-style comparisons only ever read that first field.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord11* ConstructBgoFromPointer(std.NarrowNativeRecord11* self, bhk* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.TableVectorIterator* ConstructTableVectorIteratorFromPointer(std.TableVectorIterator* self, TableVectorItem* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
@@ -436,49 +436,49 @@ internal partial class Module1
   /// Passes both allocators to ReturnSelf and returns self so the result can be used where a
   /// constructed object is expected.
   /// </summary>
-  internal static unsafe std.bmn* CopyConstructBmn(std.bmn* self, std.bmn* _Al)
+  internal static unsafe std.TableVectorElementAllocator* CopyConstructTableVectorItemAllocator(std.TableVectorElementAllocator* self, std.TableVectorElementAllocator* _Al)
   {
     ReturnSelf(self, _Al);
     return self;
   }
 
   /// <summary>
-  /// Forwards pointer and count to zjl through the allocator recast.
+  /// Forwards pointer and count to DeallocateTableVectorBlock through the allocator recast.
   /// </summary>
-  internal static unsafe void FillBkoItems(std.bko* self, bhk* _Ptr, ulong _Count) => zjl((std.bmn*) self, _Ptr, _Count);
+  internal static unsafe void FillTableVectorItems(std.TableVectorAllocator* self, TableVectorItem* _Ptr, ulong _Count) => DeallocateTableVectorBlock((std.TableVectorElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Forwards the count to zjk and returns the bhk address it yields.
+  /// Forwards the count to AllocateTableVectorBlock and returns the TableVectorItem address it yields.
   /// </summary>
-  internal static unsafe bhk* AllocateBkoItems(std.bko* self, ulong _Count) => zjk((std.bmn*) self, _Count);
+  internal static unsafe TableVectorItem* AllocateTableVectorItems(std.TableVectorAllocator* self, ulong _Count) => AllocateTableVectorBlock((std.TableVectorElementAllocator*) self, _Count);
 
   /// <summary>
-  /// Proxy reached through zhl on the storage recast.
+  /// Proxy reached through GetTableVectorData on the storage recast.
   /// </summary>
-  internal static unsafe std.bmo* GetBkqProxy(std.TableVectorStorage* self) => zhl((std.bml*) self);
+  internal static unsafe std.TableVectorValue* GetTableVectorProxy(std.TableVectorStorage* self) => GetTableVectorData((std.TableVectorPair*) self);
 
   /// <summary>
-  /// Iterator-side view reached through aisk; ClearBkq resets the container base found here.
+  /// Iterator-side view reached through GetTableVectorValue; ClearTableVectorStorage resets the container base found here.
   /// </summary>
-  internal static unsafe std.bmo* GetBkqIterator(std.TableVectorStorage* self) => aisk((std.bml*) self);
+  internal static unsafe std.TableVectorValue* GetTableVectorIterator(std.TableVectorStorage* self) => GetTableVectorValue((std.TableVectorPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignBhpRange.
+  /// First-element view used by AssignTableVectorRange.
   /// </summary>
-  internal static unsafe std.bko* GetBkqFirst(std.TableVectorStorage* self) => CastToBko((std.bml*) self);
+  internal static unsafe std.TableVectorAllocator* GetTableVectorFirst(std.TableVectorStorage* self) => CastToTableVectorAllocator((std.TableVectorPair*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBkqIterator.
+  /// Resets the container base reached through GetTableVectorIterator.
   /// </summary>
-  internal static unsafe void ClearBkq(std.TableVectorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBkqIterator(self));
+  internal static unsafe void ClearTableVectorStorage(std.TableVectorStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableVectorIterator(self));
 
-  internal static unsafe std.bkr* CastToBkr(std.bmp* self) => (std.bkr*) self;
+  internal static unsafe std.TableSetAllocator* CastToTableSetAllocator(std.TableSetPair* self) => (std.TableSetAllocator*) self;
 
   /// <summary>
   /// Same two-step build as the other ConstructFromPointer helpers: address first, then the
   /// container link.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord10* ConstructBgpFromPointer(std.NarrowNativeRecord10* self, bju* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.TableSetIterator* ConstructTableSetIteratorFromPointer(std.TableSetIterator* self, TableSetItem* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
@@ -488,210 +488,210 @@ internal partial class Module1
   /// <summary>
   /// Passes both allocators to ReturnSelf and returns self.
   /// </summary>
-  internal static unsafe std.bmr* CopyConstructBmr(std.bmr* self, std.bmr* _Al)
+  internal static unsafe std.TableSetElementAllocator* CopyConstructTableSetItemAllocator(std.TableSetElementAllocator* self, std.TableSetElementAllocator* _Al)
   {
     ReturnSelf(self, _Al);
     return self;
   }
 
   /// <summary>
-  /// Forwards pointer and count to zjo.
+  /// Forwards pointer and count to DeallocateTableSetBlock.
   /// </summary>
-  internal static unsafe void FillBkrItems(std.bkr* self, bju* _Ptr, ulong _Count) => zjo((std.bmr*) self, _Ptr, _Count);
+  internal static unsafe void FillTableSetItems(std.TableSetAllocator* self, TableSetItem* _Ptr, ulong _Count) => DeallocateTableSetBlock((std.TableSetElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Forwards the count to zjn and returns the bju address it yields.
+  /// Forwards the count to AllocateTableSetBlock and returns the TableSetItem address it yields.
   /// </summary>
-  internal static unsafe bju* AllocateBkrItems(std.bkr* self, ulong _Count) => zjn((std.bmr*) self, _Count);
+  internal static unsafe TableSetItem* AllocateTableSetItems(std.TableSetAllocator* self, ulong _Count) => AllocateTableSetBlock((std.TableSetElementAllocator*) self, _Count);
 
-  internal static unsafe std.bmt* GetBktProxy(std.TableSetStorage* self) => zhn((std.bmp*) self);
+  internal static unsafe std.TableSetValue* GetTableSetProxy(std.TableSetStorage* self) => GetTableSetData((std.TableSetPair*) self);
 
-  internal static unsafe std.bmt* GetBktIterator(std.TableSetStorage* self) => aisl((std.bmp*) self);
+  internal static unsafe std.TableSetValue* GetTableSetIterator(std.TableSetStorage* self) => GetTableSetValue((std.TableSetPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignBhoRange.
+  /// First-element view used by AssignTableSetRange.
   /// </summary>
-  internal static unsafe std.bkr* GetBktFirst(std.TableSetStorage* self) => CastToBkr((std.bmp*) self);
+  internal static unsafe std.TableSetAllocator* GetTableSetFirst(std.TableSetStorage* self) => CastToTableSetAllocator((std.TableSetPair*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBktIterator.
+  /// Resets the container base reached through GetTableSetIterator.
   /// </summary>
-  internal static unsafe void ClearBkt(std.TableSetStorage* self) => ResetContainerBase0((std._Container_base0*) GetBktIterator(self));
+  internal static unsafe void ClearTableSetStorage(std.TableSetStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableSetIterator(self));
 
-  internal static unsafe std.bku* CastToBku(std.bmu* self) => (std.bku*) self;
+  internal static unsafe std.TableMapAllocator* CastToTableMapAllocator(std.TableMapPair* self) => (std.TableMapAllocator*) self;
 
   /// <summary>
-  /// Stores the bjv address first, then links the container through SetIteratorBase0.
+  /// Stores the TableMapItem address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord09* ConstructBgqFromPointer(std.NarrowNativeRecord09* self, bjv* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.TableMapIterator* ConstructTableMapIteratorFromPointer(std.TableMapIterator* self, TableMapItem* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
     return self;
   }
 
-  internal static unsafe std.bmw* CopyConstructBmw(std.bmw* self, std.bmw* _Al)
+  internal static unsafe std.TableMapElementAllocator* CopyConstructTableMapItemAllocator(std.TableMapElementAllocator* self, std.TableMapElementAllocator* _Al)
   {
     ReturnSelf(self, _Al);
     return self;
   }
 
   /// <summary>
-  /// Forwards pointer and count to zjr.
+  /// Forwards pointer and count to DeallocateTableMapBlock.
   /// </summary>
-  internal static unsafe void FillBkuItems(std.bku* self, bjv* _Ptr, ulong _Count) => zjr((std.bmw*) self, _Ptr, _Count);
+  internal static unsafe void FillTableMapItems(std.TableMapAllocator* self, TableMapItem* _Ptr, ulong _Count) => DeallocateTableMapBlock((std.TableMapElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Forwards the count to zjq and returns the bjv address it yields.
+  /// Forwards the count to AllocateTableMapBlock and returns the TableMapItem address it yields.
   /// </summary>
-  internal static unsafe bjv* AllocateBkuItems(std.bku* self, ulong _Count) => zjq((std.bmw*) self, _Count);
+  internal static unsafe TableMapItem* AllocateTableMapItems(std.TableMapAllocator* self, ulong _Count) => AllocateTableMapBlock((std.TableMapElementAllocator*) self, _Count);
 
-  internal static unsafe std.bmx* GetBkwProxy(std.TableMapStorage* self) => zhp((std.bmu*) self);
+  internal static unsafe std.TableMapValue* GetTableMapProxy(std.TableMapStorage* self) => GetTableMapData((std.TableMapPair*) self);
 
-  internal static unsafe std.bmx* GetBkwIterator(std.TableMapStorage* self) => aism((std.bmu*) self);
+  internal static unsafe std.TableMapValue* GetTableMapIterator(std.TableMapStorage* self) => GetTableMapValue((std.TableMapPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignBhnRange.
+  /// First-element view used by AssignTableMapRange.
   /// </summary>
-  internal static unsafe std.bku* GetBkwFirst(std.TableMapStorage* self) => CastToBku((std.bmu*) self);
+  internal static unsafe std.TableMapAllocator* GetTableMapFirst(std.TableMapStorage* self) => CastToTableMapAllocator((std.TableMapPair*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBkwIterator.
+  /// Resets the container base reached through GetTableMapIterator.
   /// </summary>
-  internal static unsafe void ClearBkw(std.TableMapStorage* self) => ResetContainerBase0((std._Container_base0*) GetBkwIterator(self));
+  internal static unsafe void ClearTableMapStorage(std.TableMapStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableMapIterator(self));
 
-  internal static unsafe std.bkx* CastToBkx(std.bmy* self) => (std.bkx*) self;
+  internal static unsafe std.TableDequeAllocator* CastToTableDequeAllocator(std.TableDequePair* self) => (std.TableDequeAllocator*) self;
 
   /// <summary>
-  /// Stores the bgy address first, then links the container through SetIteratorBase0.
+  /// Stores the TableDequeItem address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord13* ConstructBgmFromPointer(std.NarrowNativeRecord13* self, bgy* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.TableDequeIterator* ConstructTableDequeIteratorFromPointer(std.TableDequeIterator* self, TableDequeItem* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
     return self;
   }
 
-  internal static unsafe std.bna* CopyConstructBna(std.bna* self, std.bna* _Al)
+  internal static unsafe std.TableDequeElementAllocator* CopyConstructTableDequeItemAllocator(std.TableDequeElementAllocator* self, std.TableDequeElementAllocator* _Al)
   {
     ReturnSelf(self, _Al);
     return self;
   }
 
   /// <summary>
-  /// Forwards pointer and count to zjf.
+  /// Forwards pointer and count to DeallocateTableDequeBlock.
   /// </summary>
-  internal static unsafe void FillBkxItems(std.bkx* self, bgy* _Ptr, ulong _Count) => zjf((std.bna*) self, _Ptr, _Count);
+  internal static unsafe void FillTableDequeItems(std.TableDequeAllocator* self, TableDequeItem* _Ptr, ulong _Count) => DeallocateTableDequeBlock((std.TableDequeElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Forwards the count to zje and returns the bgy address it yields.
+  /// Forwards the count to AllocateTableDequeBlock and returns the TableDequeItem address it yields.
   /// </summary>
-  internal static unsafe bgy* AllocateBkxItems(std.bkx* self, ulong _Count) => zje((std.bna*) self, _Count);
+  internal static unsafe TableDequeItem* AllocateTableDequeItems(std.TableDequeAllocator* self, ulong _Count) => AllocateTableDequeBlock((std.TableDequeElementAllocator*) self, _Count);
 
-  internal static unsafe std.bnb* GetBkzProxy(std.TableDequeStorage* self) => zhr((std.bmy*) self);
+  internal static unsafe std.TableDequeValue* GetTableDequeProxy(std.TableDequeStorage* self) => GetTableDequeData((std.TableDequePair*) self);
 
-  internal static unsafe std.bnb* GetBkzIterator(std.TableDequeStorage* self) => aisn((std.bmy*) self);
+  internal static unsafe std.TableDequeValue* GetTableDequeIterator(std.TableDequeStorage* self) => GetTableDequeValue((std.TableDequePair*) self);
 
   /// <summary>
-  /// First-element view used by AssignBhjRange.
+  /// First-element view used by AssignTableDequeRange.
   /// </summary>
-  internal static unsafe std.bkx* GetBkzFirst(std.TableDequeStorage* self) => CastToBkx((std.bmy*) self);
+  internal static unsafe std.TableDequeAllocator* GetTableDequeFirst(std.TableDequeStorage* self) => CastToTableDequeAllocator((std.TableDequePair*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBkzIterator.
+  /// Resets the container base reached through GetTableDequeIterator.
   /// </summary>
-  internal static unsafe void ClearBkz(std.TableDequeStorage* self) => ResetContainerBase0((std._Container_base0*) GetBkzIterator(self));
+  internal static unsafe void ClearTableDequeStorage(std.TableDequeStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableDequeIterator(self));
 
-  internal static unsafe std.bla* CastToBla(std.bnc* self) => (std.bla*) self;
+  internal static unsafe std.TableListAllocator* CastToTableListAllocator(std.TableListPair* self) => (std.TableListAllocator*) self;
 
   /// <summary>
-  /// Stores the bjt address first, then links the container through SetIteratorBase0.
+  /// Stores the TableListItem address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord12* ConstructBgnFromPointer(std.NarrowNativeRecord12* self, bjt* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.TableListIterator* ConstructTableListIteratorFromPointer(std.TableListIterator* self, TableListItem* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
     return self;
   }
 
-  internal static unsafe std.bne* CopyConstructBne(std.bne* self, std.bne* _Al)
+  internal static unsafe std.TableListElementAllocator* CopyConstructTableListItemAllocator(std.TableListElementAllocator* self, std.TableListElementAllocator* _Al)
   {
     ReturnSelf(self, _Al);
     return self;
   }
 
   /// <summary>
-  /// Forwards pointer and count to zji.
+  /// Forwards pointer and count to DeallocateTableListBlock.
   /// </summary>
-  internal static unsafe void FillBlaItems(std.bla* self, bjt* _Ptr, ulong _Count) => zji((std.bne*) self, _Ptr, _Count);
+  internal static unsafe void FillTableListItems(std.TableListAllocator* self, TableListItem* _Ptr, ulong _Count) => DeallocateTableListBlock((std.TableListElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Forwards the count to zjh and returns the bjt address it yields.
+  /// Forwards the count to AllocateTableListBlock and returns the TableListItem address it yields.
   /// </summary>
-  internal static unsafe bjt* AllocateBlaItems(std.bla* self, ulong _Count) => zjh((std.bne*) self, _Count);
+  internal static unsafe TableListItem* AllocateTableListItems(std.TableListAllocator* self, ulong _Count) => AllocateTableListBlock((std.TableListElementAllocator*) self, _Count);
 
-  internal static unsafe std.bnf* GetBlcProxy(std.TableListStorage* self) => zht((std.bnc*) self);
+  internal static unsafe std.TableListValue* GetTableListProxy(std.TableListStorage* self) => GetTableListData((std.TableListPair*) self);
 
-  internal static unsafe std.bnf* GetBlcIterator(std.TableListStorage* self) => aiso((std.bnc*) self);
+  internal static unsafe std.TableListValue* GetTableListIterator(std.TableListStorage* self) => GetTableListValue((std.TableListPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignBhfRange.
+  /// First-element view used by AssignTableListRange.
   /// </summary>
-  internal static unsafe std.bla* GetBlcFirst(std.TableListStorage* self) => CastToBla((std.bnc*) self);
+  internal static unsafe std.TableListAllocator* GetTableListFirst(std.TableListStorage* self) => CastToTableListAllocator((std.TableListPair*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBlcIterator.
+  /// Resets the container base reached through GetTableListIterator.
   /// </summary>
-  internal static unsafe void ClearBlc(std.TableListStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlcIterator(self));
+  internal static unsafe void ClearTableListStorage(std.TableListStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableListIterator(self));
 
-  internal static unsafe std.bng* GetBldProxy(std.WideNativeRecord26* self) => zhv((std.bok*) self);
+  internal static unsafe std.MaterialVectorValue* GetMaterialStructVectorProxy(std.MaterialVectorAllocBase* self) => GetMaterialVectorData((std.MaterialVectorPair*) self);
 
-  internal static unsafe std.bng* GetBldIterator(std.WideNativeRecord26* self) => aisp((std.bok*) self);
+  internal static unsafe std.MaterialVectorValue* GetMaterialStructVectorIterator(std.MaterialVectorAllocBase* self) => GetMaterialVectorValue((std.MaterialVectorPair*) self);
 
   /// <summary>
-  /// Passes the attribute bounds to DeallocateRangeAttributeDef with the proxy that GetBmgProxy
+  /// Passes the attribute bounds to DeallocateRangeAttributeDef with the proxy that GetAttributeDefVectorProxy
   /// returns for the same address.
   /// </summary>
-  internal static unsafe void AssignAttributeRange(std.bio* self, FreeAttributeDef* _First, FreeAttributeDef* _Last) => DeallocateRangeAttributeDef(_First, _Last, GetBmgProxy((std.WideNativeRecord21*) self));
+  internal static unsafe void AssignAttributeRange(std.FreeAttributeDefVector* self, FreeAttributeDef* _First, FreeAttributeDef* _Last) => DeallocateRangeAttributeDef(_First, _Last, GetAttributeDefVectorProxy((std.AttributeDefVectorData*) self));
 
   /// <summary>
-  /// Material storage is viewed as an object array representation; the proxy comes from zhx and the
-  /// iterator view below from aisq.
+  /// Material storage is viewed as an object array representation; the proxy comes from GetBuildingMaterialDefVectorData and the
+  /// iterator view below from GetBuildingMaterialDefVectorValue.
   /// </summary>
-  internal static unsafe std.WideNativeRecord67* GetLdProxy(std.MaterialCore* self) => zhx((std.ObjectArrayRep*) self);
+  internal static unsafe std.BuildingMaterialDefinitionVectorProxy* GetBuildingMaterialDefVectorProxy(std.MaterialCore* self) => GetBuildingMaterialDefVectorData((std.ObjectArrayRep*) self);
 
-  internal static unsafe std.WideNativeRecord67* GetLdIterator(std.MaterialCore* self) => aisq((std.ObjectArrayRep*) self);
+  internal static unsafe std.BuildingMaterialDefinitionVectorProxy* GetBuildingMaterialDefVectorIterator(std.MaterialCore* self) => GetBuildingMaterialDefVectorValue((std.ObjectArrayRep*) self);
 
   /// <summary>
-  /// Skin face line storage viewed through zhy here and through aisr below.
+  /// Skin face line storage viewed through GetSkinFaceLineVectorData here and through GetSkinFaceLineVectorValue below.
   /// </summary>
-  internal static unsafe std.qs* GetLhProxy(std.WideNativeRecord35* self) => zhy((std.SkinFaceLineRep*) self);
+  internal static unsafe std.SkinFaceLineVectorValue* GetSkinFaceLineVectorProxy(std.SkinFaceLineVectorAllocBase* self) => GetSkinFaceLineVectorData((std.SkinFaceLineRep*) self);
 
-  internal static unsafe std.qs* GetLhIterator(std.WideNativeRecord35* self) => aisr((std.SkinFaceLineRep*) self);
+  internal static unsafe std.SkinFaceLineVectorValue* GetSkinFaceLineVectorIterator(std.SkinFaceLineVectorAllocBase* self) => GetSkinFaceLineVectorValue((std.SkinFaceLineRep*) self);
 
   /// <summary>
-  /// Skin list storage viewed through zhz here and through aiss below.
+  /// Skin list storage viewed through GetSkinListVectorData here and through GetSkinListVectorValue below.
   /// </summary>
-  internal static unsafe std.qv* GetLiProxy(std.WideNativeRecord36* self) => zhz((std.SkinListRep*) self);
+  internal static unsafe std.SkinListVectorValue* GetSkinListVectorProxy(std.SkinVectorAllocBase* self) => GetSkinListVectorData((std.SkinListRep*) self);
 
-  internal static unsafe std.qv* GetLiIterator(std.WideNativeRecord36* self) => aiss((std.SkinListRep*) self);
+  internal static unsafe std.SkinListVectorValue* GetSkinListVectorIterator(std.SkinVectorAllocBase* self) => GetSkinListVectorValue((std.SkinListRep*) self);
 
-  internal static unsafe std.FreeAttributeCore* CastToOg(std.FreeAttributeBase* self) => (std.FreeAttributeCore*) self;
+  internal static unsafe std.FreeAttributeCore* CastToFreeAttributeCore(std.FreeAttributeBase* self) => (std.FreeAttributeCore*) self;
 
-  internal static unsafe void CopyConstructBiq(std.NarrowNativeRecord20* self, std.NarrowNativeRecord20* other)
+  internal static unsafe void CopyConstructFreeAttributeIterator(std.FreeAttributeIterator* self, std.FreeAttributeIterator* other)
   {
   }
 
   internal static unsafe std.blg* CastToBlg(std.bnk* self) => (std.blg*) self;
 
-  internal static unsafe void CopyConstructBiu(std.NarrowNativeRecord16* self, std.NarrowNativeRecord16* other)
+  internal static unsafe void CopyConstructBiu(std.HostObjectRefConstIterator* self, std.HostObjectRefConstIterator* other)
   {
   }
 
   /// <summary>
   /// Stores the biw address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord16* ConstructBiuFromPointer(std.NarrowNativeRecord16* self, biw* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.HostObjectRefConstIterator* ConstructBiuFromPointer(std.HostObjectRefConstIterator* self, biw* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
@@ -703,130 +703,130 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void FillBnlItems(std.bnl* self, biw* _Ptr, ulong _Count) => zib((std.bon*) self, _Ptr, _Count);
 
-  internal static unsafe std.bnl* GetBlfProxy(std.WideNativeRecord10* self) => zia((std.bnk*) self);
+  internal static unsafe std.bnl* GetBlfProxy(std.HostObjectRefVectorAllocBase* self) => zia((std.bnk*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBlfNode.
+  /// Resets the container base reached through GetHostObjectRefVectorNode.
   /// </summary>
-  internal static unsafe void ClearBlf(std.WideNativeRecord10* self) => ResetContainerBase0((std._Container_base0*) GetBlfNode(self));
+  internal static unsafe void ClearBlf(std.HostObjectRefVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetHostObjectRefVectorNode(self));
 
   /// <summary>
   /// Passes the biw bounds to DeallocateRangeBiw with the proxy that GetBlfProxy returns.
   /// </summary>
-  internal static unsafe void AssignBiyRange(std.biy* self, biw* _First, biw* _Last) => DeallocateRangeBiw(_First, _Last, GetBlfProxy((std.WideNativeRecord10*) self));
+  internal static unsafe void AssignBiyRange(std.HostObjectRefVector* self, biw* _First, biw* _Last) => DeallocateRangeBiw(_First, _Last, GetBlfProxy((std.HostObjectRefVectorAllocBase*) self));
 
   /// <summary>
-  /// Forwards pointer and count to zir through the bos recast.
+  /// Forwards pointer and count to DeallocateResourceAttributeBlock through the ResourceAttributeBlockAllocator recast.
   /// </summary>
-  internal static unsafe void FillBnnItems(std.bnn* self, bje* _Ptr, ulong _Count) => zir((std.bos*) self, _Ptr, _Count);
+  internal static unsafe void FillResourceFreeAttributeItems(std.ResourceAttributeAllocator* self, ResourceFreeAttributeRef* _Ptr, ulong _Count) => DeallocateResourceAttributeBlock((std.ResourceAttributeBlockAllocator*) self, _Ptr, _Count);
 
-  internal static unsafe std.bnp* GetBlhProxy(std.WideNativeRecord08* self) => zic((std.boo*) self);
+  internal static unsafe std.ResourceAttributeVectorValue* GetResourceFreeAttributeListProxy(std.ResourceFreeAttributeRefVectorAllocBase* self) => GetResourceAttributeVectorData((std.ResourceAttributeVectorPair*) self);
 
-  internal static unsafe std.bnp* GetBlhIterator(std.WideNativeRecord08* self) => aist((std.boo*) self);
+  internal static unsafe std.ResourceAttributeVectorValue* GetResourceFreeAttributeListIterator(std.ResourceFreeAttributeRefVectorAllocBase* self) => GetResourceAttributeVectorValue((std.ResourceAttributeVectorPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignBjdRange.
+  /// First-element view used by AssignResourceFreeAttributeListRange.
   /// </summary>
-  internal static unsafe std.bnn* GetBlhFirst(std.WideNativeRecord08* self) => zid((std.boo*) self);
+  internal static unsafe std.ResourceAttributeAllocator* GetResourceFreeAttributeListFirst(std.ResourceFreeAttributeRefVectorAllocBase* self) => GetResourceAttributeAllocator((std.ResourceAttributeVectorPair*) self);
 
-  internal static unsafe void ClearBlh(std.WideNativeRecord08* self) => ResetContainerBase0((std._Container_base0*) GetBlhIterator(self));
+  internal static unsafe void ClearResourceFreeAttributeListData(std.ResourceFreeAttributeRefVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetResourceFreeAttributeListIterator(self));
 
   /// <summary>
   /// Compares only the node addresses stored at offset zero, so two positions are equal exactly
   /// when they refer to the same node.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsBgsEqual(std.bgs* self, std.bgs* _Right)
+  internal static unsafe bool IsWideStringSetIteratorEqual(std.WideStringSetIterator* self, std.WideStringSetIterator* _Right)
   {
     return (nint)(*(long*)self) == (nint)(*(long*)_Right);
   }
 
   /// <summary>
-  /// Lets zhe fill self from the node and its list through the bmc view, then returns self so
-  /// InsertBljKeyValue can return it as its result.
+  /// Lets ConstructWideStringSetConstIterator fill self from the node and its list through the WideStringSetConstIterator view, then returns self so
+  /// InsertWideStringSetKeyValue can return it as its result.
   /// </summary>
-  internal static unsafe std.bgs* InsertBgsNode(std.bgs* self, std.bmd* _Pnode, std.bnq* _Plist)
+  internal static unsafe std.WideStringSetIterator* InsertWideStringSetIteratorNode(std.WideStringSetIterator* self, std.WideStringSetNode* _Pnode, std.WideStringSetValue* _Plist)
   {
-    zhe((std.bmc*) self, _Pnode, _Plist);
+    ConstructWideStringSetConstIterator((std.WideStringSetConstIterator*) self, _Pnode, _Plist);
     return self;
   }
 
-  internal static unsafe std.bmd** GetBnrFirst(std.bnr* self) => (std.bmd**) GetBnrHead(self);
+  internal static unsafe std.WideStringSetNode** GetWideStringSetFirst(std.WideStringSetValuePair* self) => (std.WideStringSetNode**) GetWideStringSetHead(self);
 
   /// <summary>
-  /// The head comes from zig applied to what zie returns for the bop recast; GetBnrFirst reads the
+  /// The head comes from GetWideStringSetValue applied to what GetWideStringSetValuePair returns for the WideStringSetPair recast; GetWideStringSetFirst reads the
   /// same address as a node-pointer slot.
   /// </summary>
-  internal static unsafe std.bnq* GetBnrHead(std.bnr* self) => zig(zie((std.bop*) self));
+  internal static unsafe std.WideStringSetValue* GetWideStringSetHead(std.WideStringSetValuePair* self) => GetWideStringSetValue(GetWideStringSetValuePair((std.WideStringSetPair*) self));
 
-  internal static unsafe std.bns* GetBnrProxy(std.bnr* self) => zif((std.bop*) self);
-
-  /// <summary>
-  /// Passes zii the value stored at airt.
-  /// </summary>
-  internal static unsafe void ClearBnr(std.bnr* self) => zii(self, *(long*)airt(self));
+  internal static unsafe std.WideStringSetComparer* GetWideStringSetProxy(std.WideStringSetValuePair* self) => GetWideStringSetComparer((std.WideStringSetPair*) self);
 
   /// <summary>
-  /// Looks up the value zij takes from the node and passes it to zik.
+  /// Passes FreeWideStringSetHeadNode the value stored at GetWideStringSetHeadSlot.
   /// </summary>
-  internal static unsafe std.CrElement* FindBljNode(std.blj* self, std.bmd* _Pnode)
+  internal static unsafe void ClearWideStringSetValue(std.WideStringSetValuePair* self) => FreeWideStringSetHeadNode(self, *(long*)GetWideStringSetHeadSlot(self));
+
+  /// <summary>
+  /// Looks up the value GetWideStringSetNodeValue takes from the node and passes it to GetWideStringSetKey.
+  /// </summary>
+  internal static unsafe std.CrElement* FindWideStringSetNode(std.WideStringSet* self, std.WideStringSetNode* _Pnode)
   {
-    return zik(self, zij(_Pnode));
+    return GetWideStringSetKey(self, GetWideStringSetNodeValue(_Pnode));
   }
 
   /// <summary>
   /// Finds the lower-bound node for _Keyval, pairs it with the list head, and writes the outcome
   /// into the caller-supplied result.
   /// </summary>
-  internal static unsafe std.bgs* InsertBljKeyValue(std.blj* self, std.bgs* result, std.CrElement* _Keyval)
+  internal static unsafe std.WideStringSetIterator* InsertWideStringSetKeyValue(std.WideStringSet* self, std.WideStringSetIterator* result, std.CrElement* _Keyval)
   {
-    InsertBgsNode(result, FindLowerBoundNode(self, _Keyval), GetBnrHead((std.bnr*) self));
+    InsertWideStringSetIteratorNode(result, FindLowerBoundNode(self, _Keyval), GetWideStringSetHead((std.WideStringSetValuePair*) self));
     return result;
   }
 
   /// <summary>
-  /// zio gets the value stored at zil before that field is overwritten; reversing the order would
-  /// lose the only copy. Afterwards zil, zin and zim all hold the value stored at airt and zih is
+  /// EraseWideStringSetSubtree gets the value stored at GetWideStringSetRoot before that field is overwritten; reversing the order would
+  /// lose the only copy. Afterwards GetWideStringSetRoot, GetWideStringSetLeftmost and GetWideStringSetRightmost all hold the value stored at GetWideStringSetHeadSlot and GetWideStringSetCount is
   /// zero.
   /// </summary>
-  internal static unsafe void ResetBlj(std.blj* self)
+  internal static unsafe void ResetWideStringSet(std.WideStringSet* self)
   {
-    zio(self, *(long*)zil(self));
-    *(long*)zil(self) = *(long*)airt((std.bnr*) self);
-    *(long*)zin(self) = *(long*)airt((std.bnr*) self);
-    *(long*)zim(self) = *(long*)airt((std.bnr*) self);
-    *(long*)zih((std.bnr*) self) = 0L;
+    EraseWideStringSetSubtree(self, *(long*)GetWideStringSetRoot(self));
+    *(long*)GetWideStringSetRoot(self) = *(long*)GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self);
+    *(long*)GetWideStringSetLeftmost(self) = *(long*)GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self);
+    *(long*)GetWideStringSetRightmost(self) = *(long*)GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self);
+    *(long*)GetWideStringSetCount((std.WideStringSetValuePair*) self) = 0L;
   }
 
   /// <summary>
-  /// Passes the bje bounds to DeallocateRangeBje with the first-element view from GetBlhFirst.
+  /// Passes the ResourceFreeAttributeRef bounds to DeallocateRangeResourceFreeAttribute with the first-element view from GetResourceFreeAttributeListFirst.
   /// </summary>
-  internal static unsafe void AssignBjdRange(std.bjd* self, bje* _First, bje* _Last) => DeallocateRangeBje(_First, _Last, GetBlhFirst((std.WideNativeRecord08*) self));
+  internal static unsafe void AssignResourceFreeAttributeListRange(std.ResourceFreeAttributeRefVector* self, ResourceFreeAttributeRef* _First, ResourceFreeAttributeRef* _Last) => DeallocateRangeResourceFreeAttribute(_First, _Last, GetResourceFreeAttributeListFirst((std.ResourceFreeAttributeRefVectorAllocBase*) self));
 
-  internal static unsafe std.so* GetBlkProxy(std.WideNativeRecord55* self) => zkc((std.te*) self);
+  internal static unsafe std.UIntVectorAllocator* GetUIntVectorAllocator(std.UIntVectorAllocBase* self) => GetUIntVectorAllocator((std.UIntVectorPair*) self);
 
-  internal static unsafe void ClearBlk(std.WideNativeRecord55* self) => ResetContainerBase0((std._Container_base0*) GetBlockProxy(self));
+  internal static unsafe void ClearUIntVectorData(std.UIntVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetBlockProxy(self));
 
   /// <summary>
-  /// Passes the uint bounds to DeallocateRangeUInt with the proxy from GetBlkProxy.
+  /// Passes the uint bounds to DeallocateRangeUInt with the proxy from GetUIntVectorAllocator.
   /// </summary>
-  internal static unsafe void AssignBjhRange(std.FixedBlock24X* self, uint* _First, uint* _Last) => DeallocateRangeUInt(_First, _Last, GetBlkProxy((std.WideNativeRecord55*) self));
+  internal static unsafe void AssignUIntVectorRange(std.UIntVector* self, uint* _First, uint* _Last) => DeallocateRangeUInt(_First, _Last, GetUIntVectorAllocator((std.UIntVectorAllocBase*) self));
 
-  internal static unsafe std.blm* CastToBlm(std.bnu* self) => (std.blm*) self;
+  internal static unsafe std.CompositeRecordAllocator* CastToCompositeRecordAllocator(std.CompositeVectorPair* self) => (std.CompositeRecordAllocator*) self;
 
   /// <summary>
-  /// Forwards pointer and count to zix through the AllocatorBase recast.
+  /// Forwards pointer and count to DeallocateCompositeBlock through the AllocatorBase recast.
   /// </summary>
-  internal static unsafe void FillBlmItems(std.blm* self, CompositeRecord* _Ptr, ulong _Count) => zix((std.AllocatorBase*) self, _Ptr, _Count);
+  internal static unsafe void FillCompositeRecordItems(std.CompositeRecordAllocator* self, CompositeRecord* _Ptr, ulong _Count) => DeallocateCompositeBlock((std.AllocatorBase*) self, _Ptr, _Count);
 
-  internal static unsafe std.bnv* GetBllProxy(std.WideNativeRecord04* self) => zis((std.bnu*) self);
+  internal static unsafe std.CompositeVectorValue* GetCompositeRecordVectorProxy(std.CompositeRecordVectorData* self) => GetCompositeVectorData((std.CompositeVectorPair*) self);
 
-  internal static unsafe std.bnv* GetBllIterator(std.WideNativeRecord04* self) => aisw((std.bnu*) self);
+  internal static unsafe std.CompositeVectorValue* GetCompositeRecordVectorIterator(std.CompositeRecordVectorData* self) => GetCompositeVectorValue((std.CompositeVectorPair*) self);
 
   /// <summary>
-  /// Resets the container base reached through GetBllIterator.
+  /// Resets the container base reached through GetCompositeRecordVectorIterator.
   /// </summary>
-  internal static unsafe void ClearBll(std.WideNativeRecord04* self) => ResetContainerBase0((std._Container_base0*) GetBllIterator(self));
+  internal static unsafe void ClearCompositeRecordVectorData(std.CompositeRecordVectorData* self) => ResetContainerBase0((std._Container_base0*) GetCompositeRecordVectorIterator(self));
 
   internal static unsafe std.blp* CastToBlp(std.bnw* self) => (std.blp*) self;
 
@@ -865,54 +865,54 @@ internal partial class Module1
   internal static unsafe void ClearBlo(std.WideNativeRecord03* self) => ResetContainerBase0((std._Container_base0*) GetDequeProxy(self));
 
   /// <summary>
-  /// Grows by half the value ziw returns, but never below _Count; GetBhmCapacity serves as the
-  /// upper limit. Example: ziw 10 gives 15, and with _Count 20 the result is 20.
+  /// Grows by half the value GetCompositeVectorCurrentCapacity returns, but never below _Count; GetCompositeRecordVectorCapacity serves as the
+  /// upper limit. Example: GetCompositeVectorCurrentCapacity 10 gives 15, and with _Count 20 the result is 20.
   /// </summary>
-  internal static unsafe ulong GrowBhmCapacity(std.bhm* self, ulong _Count)
+  internal static unsafe ulong GrowCompositeVectorCapacity(std.CompositeRecordVector* self, ulong _Count)
   {
-    ulong oldCapacity = ziw(self);
+    ulong oldCapacity = GetCompositeVectorCurrentCapacity(self);
     // The limit check is done as a subtraction so that adding half never wraps; past the limit the
     // candidate is 0, and the next step then falls back to _Count.
-    ulong newCapacity = oldCapacity > GetBhmCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    ulong newCapacity = oldCapacity > GetCompositeRecordVectorCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
     if (newCapacity < _Count)
       newCapacity = _Count;
     return newCapacity;
   }
 
   /// <summary>
-  /// Passes the CompositeRecord bounds to DeallocateRangeBgu with the proxy from GetVectorProxy.
+  /// Passes the CompositeRecord bounds to DeallocateRangeCompositeRecord with the proxy from GetVectorProxy.
   /// </summary>
-  internal static unsafe void AssignBhmRange(std.bhm* self, CompositeRecord* _First, CompositeRecord* _Last) => DeallocateRangeBgu(_First, _Last, GetVectorProxy((std.WideNativeRecord04*) self));
+  internal static unsafe void AssignCompositeRecordVectorRange(std.CompositeRecordVector* self, CompositeRecord* _First, CompositeRecord* _Last) => DeallocateRangeCompositeRecord(_First, _Last, GetVectorProxy((std.CompositeRecordVectorData*) self));
 
   /// <summary>
-  /// Returns what zit yields for the aiqb field; the default _Nil value is the second argument zit
+  /// Returns what GetCompositeAllocatorMaxSize yields for the GetCompositeVectorAllocator field; the default _Nil value is the second argument GetCompositeAllocatorMaxSize
   /// takes.
   /// </summary>
-  internal static unsafe ulong GetBhmCapacity(std.bhm* self)
+  internal static unsafe ulong GetCompositeRecordVectorCapacity(std.CompositeRecordVector* self)
   {
     std._Nil _At_least_one_param = default;
-    return zit(aiqb((std.WideNativeRecord04*) self), _At_least_one_param);
+    return GetCompositeAllocatorMaxSize(GetCompositeVectorAllocator((std.CompositeRecordVectorData*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Byte distance from the value at yvs to the value at aipy, shifted right by 3; for 0x100 and
+  /// Byte distance from the value at GetCompositeVectorFirst to the value at GetCompositeVectorLast, shifted right by 3; for 0x100 and
   /// 0x130 that is 0x30 &gt;&gt; 3 = 6.
   /// </summary>
-  internal static unsafe ulong GetBhmSize(std.bhm* self) => (ulong) (*(long*)aipy((std.WideNativeRecord04*) self) - *(long*)yvs((std.WideNativeRecord04*) self) >> 3);
+  internal static unsafe ulong GetCompositeRecordVectorSize(std.CompositeRecordVector* self) => (ulong) (*(long*)GetCompositeVectorLast((std.CompositeRecordVectorData*) self) - *(long*)GetCompositeVectorFirst((std.CompositeRecordVectorData*) self) >> 3);
 
   /// <summary>
-  /// After ziv runs, copies the three pointer fields from _Right into self and then zeroes them in
+  /// After TransferCompositeVectorIterators runs, copies the three pointer fields from _Right into self and then zeroes them in
   /// _Right, so the block ends up referenced by self alone. The copies happen before the zeroing.
   /// </summary>
-  internal static unsafe void MoveAssignBhm(std.bhm* self, std.bhm* _Right, std.AllocatorTag tag)
+  internal static unsafe void MoveAssignCompositeVector(std.CompositeRecordVector* self, std.CompositeRecordVector* _Right, std.AllocatorTag tag)
   {
-    ziv((std.WideNativeRecord04*) self, (std.WideNativeRecord04*) _Right);
-    *(long*)GetVectorFirstRaw((std.WideNativeRecord04*) self) = *(long*)GetVectorFirstRaw((std.WideNativeRecord04*) _Right);
-    *(long*)aipz((std.WideNativeRecord04*) self) = *(long*)aipz((std.WideNativeRecord04*) _Right);
-    *(long*)yvr((std.WideNativeRecord04*) self) = *(long*)yvr((std.WideNativeRecord04*) _Right);
-    *(long*)GetVectorFirstRaw((std.WideNativeRecord04*) _Right) = 0L;
-    *(long*)aipz((std.WideNativeRecord04*) _Right) = 0L;
-    *(long*)yvr((std.WideNativeRecord04*) _Right) = 0L;
+    TransferCompositeVectorIterators((std.CompositeRecordVectorData*) self, (std.CompositeRecordVectorData*) _Right);
+    *(long*)GetVectorFirstRaw((std.CompositeRecordVectorData*) self) = *(long*)GetVectorFirstRaw((std.CompositeRecordVectorData*) _Right);
+    *(long*)GetCompositeVectorLastRaw((std.CompositeRecordVectorData*) self) = *(long*)GetCompositeVectorLastRaw((std.CompositeRecordVectorData*) _Right);
+    *(long*)GetCompositeVectorEndRaw((std.CompositeRecordVectorData*) self) = *(long*)GetCompositeVectorEndRaw((std.CompositeRecordVectorData*) _Right);
+    *(long*)GetVectorFirstRaw((std.CompositeRecordVectorData*) _Right) = 0L;
+    *(long*)GetCompositeVectorLastRaw((std.CompositeRecordVectorData*) _Right) = 0L;
+    *(long*)GetCompositeVectorEndRaw((std.CompositeRecordVectorData*) _Right) = 0L;
   }
 
   internal static unsafe void AssignBgxRange(std.bgx* self, bjk* _First, bjk* _Last) => DeallocateRangeBjk(_First, _Last, GetDequeMapProxy((std.WideNativeRecord03*) self));
@@ -921,174 +921,174 @@ internal partial class Module1
   /// Ordering depends only on IsLessThan of the two elements; self is not read.
   /// </summary>
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool CompareBnsKeys(std.bns* self, std.CrElement* _Left, std.CrElement* _Right)
+  internal static unsafe bool CompareWideStringSetKeys(std.WideStringSetComparer* self, std.CrElement* _Left, std.CrElement* _Right)
   {
     return IsLessThan(_Left, _Right);
   }
 
-  internal static unsafe std.blt* CastToBlt(std.bnx* self) => (std.blt*) self;
+  internal static unsafe std.MaterialHandleAllocator* CastToMaterialHandleAllocator(std.MaterialHandleVectorPair* self) => (std.MaterialHandleAllocator*) self;
 
   /// <summary>
-  /// Forwards pointer and count to zjd through the AllocatorBov recast.
+  /// Forwards pointer and count to DeallocateMaterialHandleBlock through the AllocatorBov recast.
   /// </summary>
-  internal static unsafe void FillBltItems(std.blt* self, MaterialHandle* _Ptr, ulong _Count) => zjd((std.AllocatorBov*) self, _Ptr, _Count);
+  internal static unsafe void FillMaterialHandleItems(std.MaterialHandleAllocator* self, MaterialHandle* _Ptr, ulong _Count) => DeallocateMaterialHandleBlock((std.AllocatorBov*) self, _Ptr, _Count);
 
-  internal static unsafe std.bny* GetBlsProxy(std.bls* self) => ziz((std.bnx*) self);
+  internal static unsafe std.MaterialHandleVectorValue* GetMaterialHandleVectorProxy(std.MaterialHandleVectorData* self) => GetMaterialHandleVectorData((std.MaterialHandleVectorPair*) self);
 
-  internal static unsafe std.bny* GetBlsIterator(std.bls* self) => aisx((std.bnx*) self);
+  internal static unsafe std.MaterialHandleVectorValue* GetMaterialHandleVectorIterator(std.MaterialHandleVectorData* self) => GetMaterialHandleVectorValue((std.MaterialHandleVectorPair*) self);
 
   /// <summary>
-  /// Same growth rule as GrowBhmCapacity: zjc's value plus half, limited by GetBjoCapacity, and
+  /// Same growth rule as GrowCompositeVectorCapacity: GetMaterialHandleVectorCurrentCapacity's value plus half, limited by GetMaterialHandleVectorCapacity, and
   /// never below _Count; 8 with _Count 3 gives 12.
   /// </summary>
-  internal static unsafe ulong GrowBjoCapacity(std.bjo* self, ulong _Count)
+  internal static unsafe ulong GrowMaterialHandleVectorCapacity(std.MaterialHandleVector* self, ulong _Count)
   {
-    ulong oldCapacity = zjc(self);
+    ulong oldCapacity = GetMaterialHandleVectorCurrentCapacity(self);
     // Past the limit the candidate is 0, so the result becomes _Count.
-    ulong newCapacity = oldCapacity > GetBjoCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    ulong newCapacity = oldCapacity > GetMaterialHandleVectorCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
     if (newCapacity < _Count)
       newCapacity = _Count;
     return newCapacity;
   }
 
   /// <summary>
-  /// Returns what zja yields for the aiqi field.
+  /// Returns what GetMaterialHandleAllocatorMaxSize yields for the GetMaterialHandleVectorAllocator field.
   /// </summary>
-  internal static unsafe ulong GetBjoCapacity(std.bjo* self)
+  internal static unsafe ulong GetMaterialHandleVectorCapacity(std.MaterialHandleVector* self)
   {
     std._Nil _At_least_one_param = default;
-    return zja(aiqi((std.bls*) self), _At_least_one_param);
+    return GetMaterialHandleAllocatorMaxSize(GetMaterialHandleVectorAllocator((std.MaterialHandleVectorData*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Element count as the byte distance from the value at ywy to the value at aiqf, divided by 8.
+  /// Element count as the byte distance from the value at GetMaterialHandleVectorFirst to the value at GetMaterialHandleVectorLast, divided by 8.
   /// </summary>
-  internal static unsafe ulong GetBjoSize(std.bjo* self) => (ulong) (*(long*)aiqf((std.bls*) self) - *(long*)ywy((std.bls*) self) >> 3);
+  internal static unsafe ulong GetMaterialHandleVectorSize(std.MaterialHandleVector* self) => (ulong) (*(long*)GetMaterialHandleVectorLast((std.MaterialHandleVectorData*) self) - *(long*)GetMaterialHandleVectorFirst((std.MaterialHandleVectorData*) self) >> 3);
 
   /// <summary>
-  /// Passes the bgy bounds to DeallocateRangeBgy with the first-element view from GetBkzFirst.
+  /// Passes the TableDequeItem bounds to DeallocateRangeTableDequeItem with the first-element view from GetTableDequeFirst.
   /// </summary>
-  internal static unsafe void AssignBhjRange(std.TableDequeBase* self, bgy* _First, bgy* _Last) => DeallocateRangeBgy(_First, _Last, GetBkzFirst((std.TableDequeStorage*) self));
+  internal static unsafe void AssignTableDequeRange(std.TableDequeBase* self, TableDequeItem* _First, TableDequeItem* _Last) => DeallocateRangeTableDequeItem(_First, _Last, GetTableDequeFirst((std.TableDequeStorage*) self));
 
   /// <summary>
-  /// Returns what zhs yields for the allocator view that GetBkzFirst returns.
+  /// Returns what GetTableDequeAllocatorMaxSize yields for the allocator view that GetTableDequeFirst returns.
   /// </summary>
-  internal static unsafe ulong GetBhjCapacity(std.TableDequeBase* self)
+  internal static unsafe ulong GetTableDequeCapacity(std.TableDequeBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhs(GetBkzFirst((std.TableDequeStorage*) self), _At_least_one_param);
+    return GetTableDequeAllocatorMaxSize(GetTableDequeFirst((std.TableDequeStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the bjt bounds to DeallocateRangeBjt with the first-element view from GetBlcFirst.
+  /// Passes the TableListItem bounds to DeallocateRangeTableListItem with the first-element view from GetTableListFirst.
   /// </summary>
-  internal static unsafe void AssignBhfRange(std.TableListBase* self, bjt* _First, bjt* _Last) => DeallocateRangeBjt(_First, _Last, GetBlcFirst((std.TableListStorage*) self));
+  internal static unsafe void AssignTableListRange(std.TableListBase* self, TableListItem* _First, TableListItem* _Last) => DeallocateRangeTableListItem(_First, _Last, GetTableListFirst((std.TableListStorage*) self));
 
-  internal static unsafe ulong GetBhfCapacity(std.TableListBase* self)
+  internal static unsafe ulong GetTableListCapacity(std.TableListBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhu(GetBlcFirst((std.TableListStorage*) self), _At_least_one_param);
+    return GetTableListAllocatorMaxSize(GetTableListFirst((std.TableListStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the bhk bounds to DeallocateRangeBhk with the first-element view from GetBkqFirst.
+  /// Passes the TableVectorItem bounds to DeallocateRangeTableVectorItem with the first-element view from GetTableVectorFirst.
   /// </summary>
-  internal static unsafe void AssignBhpRange(std.TableVectorBase* self, bhk* _First, bhk* _Last) => DeallocateRangeBhk(_First, _Last, GetBkqFirst((std.TableVectorStorage*) self));
+  internal static unsafe void AssignTableVectorRange(std.TableVectorBase* self, TableVectorItem* _First, TableVectorItem* _Last) => DeallocateRangeTableVectorItem(_First, _Last, GetTableVectorFirst((std.TableVectorStorage*) self));
 
-  internal static unsafe ulong GetBhpCapacity(std.TableVectorBase* self)
+  internal static unsafe ulong GetTableVectorCapacity(std.TableVectorBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhm(GetBkqFirst((std.TableVectorStorage*) self), _At_least_one_param);
+    return GetTableVectorAllocatorMaxSize(GetTableVectorFirst((std.TableVectorStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the bju bounds to DeallocateRangeBju with the first-element view from GetBktFirst.
+  /// Passes the TableSetItem bounds to DeallocateRangeTableSetItem with the first-element view from GetTableSetFirst.
   /// </summary>
-  internal static unsafe void AssignBhoRange(std.TableSetBase* self, bju* _First, bju* _Last) => DeallocateRangeBju(_First, _Last, GetBktFirst((std.TableSetStorage*) self));
+  internal static unsafe void AssignTableSetRange(std.TableSetBase* self, TableSetItem* _First, TableSetItem* _Last) => DeallocateRangeTableSetItem(_First, _Last, GetTableSetFirst((std.TableSetStorage*) self));
 
-  internal static unsafe ulong GetBhoCapacity(std.TableSetBase* self)
+  internal static unsafe ulong GetTableSetCapacity(std.TableSetBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zho(GetBktFirst((std.TableSetStorage*) self), _At_least_one_param);
+    return GetTableSetAllocatorMaxSize(GetTableSetFirst((std.TableSetStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the bjv bounds to DeallocateRangeBjv with the first-element view from GetBkwFirst.
+  /// Passes the TableMapItem bounds to DeallocateRangeTableMapItem with the first-element view from GetTableMapFirst.
   /// </summary>
-  internal static unsafe void AssignBhnRange(std.TableMapBase* self, bjv* _First, bjv* _Last) => DeallocateRangeBjv(_First, _Last, GetBkwFirst((std.TableMapStorage*) self));
+  internal static unsafe void AssignTableMapRange(std.TableMapBase* self, TableMapItem* _First, TableMapItem* _Last) => DeallocateRangeTableMapItem(_First, _Last, GetTableMapFirst((std.TableMapStorage*) self));
 
-  internal static unsafe ulong GetBhnCapacity(std.TableMapBase* self)
+  internal static unsafe ulong GetTableMapCapacity(std.TableMapBase* self)
   {
     std._Nil _At_least_one_param = default;
-    return zhq(GetBkwFirst((std.TableMapStorage*) self), _At_least_one_param);
+    return GetTableMapAllocatorMaxSize(GetTableMapFirst((std.TableMapStorage*) self), _At_least_one_param);
   }
 
-  internal static unsafe std.blv* CastToBlv(std.bnz* self) => (std.blv*) self;
+  internal static unsafe std.ElementBufferAllocator* CastToElementBufferAllocator(std.TableIteratorPair* self) => (std.ElementBufferAllocator*) self;
 
   /// <summary>
-  /// Stores the bjx address first, then links the container through SetIteratorBase0.
+  /// Stores the ElementBufferItem address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord08* ConstructBgrFromPointer(std.NarrowNativeRecord08* self, bjx* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.ElementBufferIterator* ConstructElementBufferIteratorFromPointer(std.ElementBufferIterator* self, ElementBufferItem* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
     return self;
   }
 
-  internal static unsafe std.bob* CopyConstructBob(std.bob* self, std.bob* _Al)
+  internal static unsafe std.TableIteratorElementAllocator* CopyConstructElementBufferItemAllocator(std.TableIteratorElementAllocator* self, std.TableIteratorElementAllocator* _Al)
   {
     ReturnSelf(self, _Al);
     return self;
   }
 
   /// <summary>
-  /// Forwards pointer and count to zjw.
+  /// Forwards pointer and count to DeallocateTableIteratorBlock.
   /// </summary>
-  internal static unsafe void FillBlvItems(std.blv* self, bjx* _Ptr, ulong _Count) => zjw((std.bob*) self, _Ptr, _Count);
+  internal static unsafe void FillElementBufferItems(std.ElementBufferAllocator* self, ElementBufferItem* _Ptr, ulong _Count) => DeallocateTableIteratorBlock((std.TableIteratorElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
-  /// Forwards the count to zjv and returns the bjx address it yields.
+  /// Forwards the count to AllocateTableIteratorBlock and returns the ElementBufferItem address it yields.
   /// </summary>
-  internal static unsafe bjx* AllocateBlvItems(std.blv* self, ulong _Count) => zjv((std.bob*) self, _Count);
+  internal static unsafe ElementBufferItem* AllocateElementBufferItems(std.ElementBufferAllocator* self, ulong _Count) => AllocateTableIteratorBlock((std.TableIteratorElementAllocator*) self, _Count);
 
-  internal static unsafe std.boc* GetBlxProxy(std.TableIteratorStorage* self) => zjt((std.bnz*) self);
+  internal static unsafe std.TableIteratorValue* GetBlxProxy(std.TableIteratorStorage* self) => GetTableIteratorData((std.TableIteratorPair*) self);
 
-  internal static unsafe std.boc* GetBlxIterator(std.TableIteratorStorage* self) => aisy((std.bnz*) self);
+  internal static unsafe std.TableIteratorValue* GetBlxIterator(std.TableIteratorStorage* self) => GetTableIteratorValue((std.TableIteratorPair*) self);
 
-  internal static unsafe std.blv* GetBlxFirst(std.TableIteratorStorage* self) => CastToBlv((std.bnz*) self);
+  internal static unsafe std.ElementBufferAllocator* GetBlxFirst(std.TableIteratorStorage* self) => CastToElementBufferAllocator((std.TableIteratorPair*) self);
 
   internal static unsafe void ClearBlx(std.TableIteratorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlxIterator(self));
 
   /// <summary>
-  /// Passes the bjx bounds to DeallocateRangeBjx with the first-element view from GetBlxFirst.
+  /// Passes the ElementBufferItem bounds to DeallocateRangeElementBufferItem with the first-element view from GetBlxFirst.
   /// </summary>
-  internal static unsafe void AssignBipRange(std.ElementBuffer* self, bjx* _First, bjx* _Last) => DeallocateRangeBjx(_First, _Last, GetBlxFirst((std.TableIteratorStorage*) self));
+  internal static unsafe void AssignElementBufferRange(std.ElementBuffer* self, ElementBufferItem* _First, ElementBufferItem* _Last) => DeallocateRangeElementBufferItem(_First, _Last, GetBlxFirst((std.TableIteratorStorage*) self));
 
   /// <summary>
-  /// Returns what zju yields for the allocator view that GetBlxFirst returns.
+  /// Returns what GetTableIteratorAllocatorMaxSize yields for the allocator view that GetBlxFirst returns.
   /// </summary>
-  internal static unsafe ulong GetBipCapacity(std.ElementBuffer* self)
+  internal static unsafe ulong GetElementBufferCapacity(std.ElementBuffer* self)
   {
     std._Nil _At_least_one_param = default;
-    return zju(GetBlxFirst((std.TableIteratorStorage*) self), _At_least_one_param);
+    return GetTableIteratorAllocatorMaxSize(GetBlxFirst((std.TableIteratorStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Used by GetBlyStorage; the same address is also read as the allocator below.
+  /// Used by GetBufferHandleVectorStorage; the same address is also read as the allocator below.
   /// </summary>
-  internal static unsafe std.blz* CastToBlz(std.bod* self) => (std.blz*) self;
+  internal static unsafe std.RangeViewData* CastToBufferHandleVectorStorage(std.RangeViewPair* self) => (std.RangeViewData*) self;
 
-  internal static unsafe std.bma* CastToBma(std.bod* self) => (std.bma*) self;
+  internal static unsafe std.RangeViewAllocator* CastToBufferHandleVectorAllocator(std.RangeViewPair* self) => (std.RangeViewAllocator*) self;
 
-  internal static unsafe void CopyConstructBkf(std.NarrowNativeRecord14* self, std.NarrowNativeRecord14* other)
+  internal static unsafe void CopyConstructBufferHandleConstIterator(std.BufferHandleConstIterator* self, std.BufferHandleConstIterator* other)
   {
   }
 
   /// <summary>
-  /// Steps by 8 bytes; AdvanceBkgIterator reuses it, and TidyRangeView counts its elements in the
+  /// Steps by 8 bytes; AdvanceBufferHandleIterator reuses it, and TidyRangeView counts its elements in the
   /// same 8-byte unit.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord14* AdvanceBkfIterator(std.NarrowNativeRecord14* self)
+  internal static unsafe std.BufferHandleConstIterator* AdvanceBufferHandleConstIterator(std.BufferHandleConstIterator* self)
   {
     *(long*)self = *(long*)self + 8L;
     return self;
@@ -1107,7 +1107,7 @@ internal partial class Module1
   /// <summary>
   /// Stores the BufferHandle address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord14* zgm(std.NarrowNativeRecord14* self, BufferHandle* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.BufferHandleConstIterator* ConstructBufferHandleIteratorFromPointer(std.BufferHandleConstIterator* self, BufferHandle* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
@@ -1118,122 +1118,122 @@ internal partial class Module1
   /// Zeroes the first, last and end pointers at offsets 0, 8 and 16; the tag only selects the
   /// overload and the allocator part holds no data.
   /// </summary>
-  internal static unsafe std.bod* ConstructZeroThenVariadicMap(std.bod* self, std._Zero_then_variadic_args_t _Tag)
+  internal static unsafe std.RangeViewPair* ConstructZeroThenVariadicMap(std.RangeViewPair* self, std._Zero_then_variadic_args_t _Tag)
   {
-    *(long*)GetBlyFirst((std.WideNativeRecord02*) self) = 0L;
-    *(long*)yzy((std.WideNativeRecord02*) self) = 0L;
-    *(long*)yzx((std.WideNativeRecord02*) self) = 0L;
+    *(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self) = 0L;
+    *(long*)GetRangeViewLast((std.BufferHandleVectorData*) self) = 0L;
+    *(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) = 0L;
     return self;
   }
 
   /// <summary>
   /// Lets go of the iterators on the range: resets the container base at the same address.
   /// </summary>
-  internal static unsafe void zgo(std.WideNativeRecord02* self) => ResetContainerBase0((std._Container_base0*) self);
+  internal static unsafe void OrphanRangeViewIterators(std.BufferHandleVectorData* self) => ResetContainerBase0((std._Container_base0*) self);
 
   /// <summary>
   /// The last-element pointer, 8 bytes after the first-element pointer.
   /// </summary>
-  internal static unsafe BufferHandle** yzy(std.WideNativeRecord02* self) => (BufferHandle**) self + 1;
+  internal static unsafe BufferHandle** GetRangeViewLast(std.BufferHandleVectorData* self) => (BufferHandle**) self + 1;
 
   /// <summary>
   /// The end-of-storage pointer, 16 bytes after the first-element pointer.
   /// </summary>
-  internal static unsafe BufferHandle** yzx(std.WideNativeRecord02* self) => (BufferHandle**) self + 2;
+  internal static unsafe BufferHandle** GetRangeViewEnd(std.BufferHandleVectorData* self) => (BufferHandle**) self + 2;
 
   /// <summary>
   /// Releases each handle from _First up to but not including _Last, stepping 8 bytes at a time.
   /// </summary>
-  internal static unsafe void zgs(std.RangeView* self, BufferHandle* _First, BufferHandle* _Last)
+  internal static unsafe void DestroyRangeViewHandles(std.RangeView* self, BufferHandle* _First, BufferHandle* _Last)
   {
     for (; _First != _Last; _First = (BufferHandle*)((byte*) _First + 8))
       ReleaseIfSet(_First);
   }
 
   /// <summary>
-  /// Frees a block of _Count 8-byte handles through tyc.
+  /// Frees a block of _Count 8-byte handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zgn(std.bma* self, BufferHandle* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateRangeViewBlock(std.RangeViewAllocator* self, BufferHandle* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// Unused capacity: byte distance from the last pointer to the end pointer, shifted right by 3.
   /// </summary>
-  internal static unsafe ulong zgv(std.RangeView* self) => (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - *(long*)yzy((std.WideNativeRecord02*) self) >> 3);
+  internal static unsafe ulong GetRangeViewUnusedCapacity(std.RangeView* self) => (ulong) (*(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) - *(long*)GetRangeViewLast((std.BufferHandleVectorData*) self) >> 3);
 
   /// <summary>
   /// Largest element count: ulong.MaxValue divided by the 8-byte element size.
   /// </summary>
-  internal static unsafe ulong zgt(std.RangeView* self) => 2305843009213693951UL;
+  internal static unsafe ulong GetRangeViewMaxSize(std.RangeView* self) => 2305843009213693951UL;
 
   /// <summary>
   /// Element count: byte distance from the first pointer to the last pointer, shifted right by 3.
   /// </summary>
-  internal static unsafe ulong zgu(std.RangeView* self) => (ulong) (*(long*)yzy((std.WideNativeRecord02*) self) - *(long*)GetBlyFirst((std.WideNativeRecord02*) self) >> 3);
+  internal static unsafe ulong GetRangeViewSize(std.RangeView* self) => (ulong) (*(long*)GetRangeViewLast((std.BufferHandleVectorData*) self) - *(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self) >> 3);
 
   /// <summary>
   /// Reports a request past the largest element count.
   /// </summary>
-  internal static unsafe void zgp(std.RangeView* self) => throw new InvalidOperationException("vector<T> too long");
+  internal static unsafe void ThrowRangeViewTooLong(std.RangeView* self) => throw new InvalidOperationException("vector<T> too long");
 
   /// <summary>
-  /// Same growth rule as GrowBhmCapacity: the capacity plus half, limited by zgt, and never below
+  /// Same growth rule as GrowCompositeVectorCapacity: the capacity plus half, limited by GetRangeViewMaxSize, and never below
   /// _Count.
   /// </summary>
-  internal static unsafe ulong zgr(std.RangeView* self, ulong _Count)
+  internal static unsafe ulong GrowRangeViewCapacity(std.RangeView* self, ulong _Count)
   {
-    ulong oldCapacity = (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - *(long*)GetBlyFirst((std.WideNativeRecord02*) self) >> 3);
-    ulong newCapacity = oldCapacity > zgt(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    ulong oldCapacity = (ulong) (*(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) - *(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self) >> 3);
+    ulong newCapacity = oldCapacity > GetRangeViewMaxSize(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
     if (newCapacity < _Count)
       newCapacity = _Count;
     return newCapacity;
   }
 
   /// <summary>
-  /// Moves the handles into a new block of _Count elements from tyb and frees the old block through
-  /// zgn. The handles move bit for bit, so none is released; first, last and end then point into
+  /// Moves the handles into a new block of _Count elements from AllocateElementBlock and frees the old block through
+  /// DeallocateRangeViewBlock. The handles move bit for bit, so none is released; first, last and end then point into
   /// the new block.
   /// </summary>
-  internal static unsafe void zgq(std.RangeView* self, ulong _Count)
+  internal static unsafe void ReallocateRangeView(std.RangeView* self, ulong _Count)
   {
-    BufferHandle* first = *GetBlyFirst((std.WideNativeRecord02*) self);
-    ulong size = zgu(self);
-    BufferHandle* block = (BufferHandle*) tyb(_Count, 8UL, true);
+    BufferHandle* first = *GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self);
+    ulong size = GetRangeViewSize(self);
+    BufferHandle* block = (BufferHandle*) AllocateElementBlock(_Count, 8UL, true);
     memcpy(block, first, size * 8UL);
     if ((nint) first != 0)
-      zgn(GetBlyAllocator((std.WideNativeRecord02*) self), first, (ulong) (*(long*)yzx((std.WideNativeRecord02*) self) - (long) first >> 3));
-    zgo((std.WideNativeRecord02*) self);
-    *(long*)yzx((std.WideNativeRecord02*) self) = (long) block + (long) (_Count * 8UL);
-    *(long*)yzy((std.WideNativeRecord02*) self) = (long) block + (long) (size * 8UL);
-    *(long*)GetBlyFirst((std.WideNativeRecord02*) self) = (long) block;
+      DeallocateRangeViewBlock(GetBufferHandleVectorAllocator((std.BufferHandleVectorData*) self), first, (ulong) (*(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) - (long) first >> 3));
+    OrphanRangeViewIterators((std.BufferHandleVectorData*) self);
+    *(long*)GetRangeViewEnd((std.BufferHandleVectorData*) self) = (long) block + (long) (_Count * 8UL);
+    *(long*)GetRangeViewLast((std.BufferHandleVectorData*) self) = (long) block + (long) (size * 8UL);
+    *(long*)GetBufferHandleVectorFirst((std.BufferHandleVectorData*) self) = (long) block;
   }
 
   /// <summary>
   /// Reads a stored address as an element pointer.
   /// </summary>
-  internal static unsafe BufferHandle* znb(long _Ptr) => (BufferHandle*) _Ptr;
+  internal static unsafe BufferHandle* ToBufferHandlePointer(long _Ptr) => (BufferHandle*) _Ptr;
 
   /// <summary>
   /// The last-element pointer at offset 8, the end bound of ContainsPointer.
   /// </summary>
-  internal static unsafe BufferHandle** aiqn(std.WideNativeRecord02* self) => (BufferHandle**) self + 1;
+  internal static unsafe BufferHandle** GetRangeViewDataLast(std.BufferHandleVectorData* self) => (BufferHandle**) self + 1;
 
   /// <summary>
   /// The first-element pointer at offset 0, the begin bound of ContainsPointer.
   /// </summary>
-  internal static unsafe BufferHandle** aiqo(std.WideNativeRecord02* self) => (BufferHandle**) self;
+  internal static unsafe BufferHandle** GetRangeViewDataFirst(std.BufferHandleVectorData* self) => (BufferHandle**) self;
 
   /// <summary>
   /// Iterators keep no container link here (SetIteratorBase0 stores none), so there is nothing to
-  /// check before IsJaEqual compares the addresses; like CopyConstructBkf it leaves both unchanged.
+  /// check before IsUIntIteratorEqual compares the addresses; like CopyConstructBufferHandleConstIterator it leaves both unchanged.
   /// </summary>
-  internal static unsafe void zgx(std.NarrowNativeRecord39* self, std.NarrowNativeRecord39* _Right)
+  internal static unsafe void CheckUIntIteratorCompat(std.UIntConstIterator* self, std.UIntConstIterator* _Right)
   {
   }
 
   /// <summary>
   /// Stores the uint address first, then links the container through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.NarrowNativeRecord39* zgy(std.NarrowNativeRecord39* self, uint* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std.UIntConstIterator* ConstructUIntIteratorFromPointer(std.UIntConstIterator* self, uint* _Parg, std._Container_base0* _Pvector)
   {
     *(long*)self = (long) _Parg;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Pvector);
@@ -1242,39 +1242,39 @@ internal partial class Module1
 
   /// <summary>
   /// Frees a block of _Count FreeAttributeDef elements of 136 bytes each (the step of their
-  /// iterator) through tyc.
+  /// iterator) through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zhw(std.bom* self, FreeAttributeDef* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 136UL);
+  internal static unsafe void DeallocateAttributeDefBlock(std.AttributeDefBlockAllocator* self, FreeAttributeDef* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 136UL);
 
   /// <summary>
   /// The vector value at the same address: first pointer at offset 0, read as the container base.
   /// </summary>
-  internal static unsafe std._Container_base0* zhg(std.WideNativeRecord21* self) => (std._Container_base0*) self;
+  internal static unsafe std._Container_base0* GetAttributeDefVectorBase(std.AttributeDefVectorData* self) => (std._Container_base0*) self;
 
   /// <summary>
   /// Plain recast of the storage as its allocator proxy.
   /// </summary>
-  internal static unsafe std.bme* zhf(std.NodeBase* self) => (std.bme*) self;
+  internal static unsafe std.AttributeDefAllocator* CastToAttributeDefAllocator(std.NodeBase* self) => (std.AttributeDefAllocator*) self;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte ElementPointer slots through tyc.
+  /// Frees a block of _Count 8-byte ElementPointer slots through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zhj(std.TableCoreStorage* self, ElementPointer* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateElementPointerBlock(std.TableCoreStorage* self, ElementPointer* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// The vector value at the same address: first pointer at offset 0, read as the container base.
   /// </summary>
-  internal static unsafe std._Container_base0* zhi(std.WideNativeRecord46* self) => (std._Container_base0*) self;
+  internal static unsafe std._Container_base0* GetElementVectorBase(std.TextBoxHandleVectorAllocBase* self) => (std._Container_base0*) self;
 
   /// <summary>
   /// Plain recast of the storage as its allocator proxy.
   /// </summary>
-  internal static unsafe std.TableCoreBase* zhh(std.TableCore* self) => (std.TableCoreBase*) self;
+  internal static unsafe std.TableCoreBase* CastToElementVectorAllocator(std.TableCore* self) => (std.TableCoreBase*) self;
 
   /// <summary>
   /// Frees the GCHandle of each ElementPointer slot from _First up to _Last, stepping 8 bytes.
   /// </summary>
-  internal static unsafe void DeallocateRangeBic(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al)
+  internal static unsafe void DeallocateRangeElementPointer(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al)
   {
     for (; _First != _Last; _First = (ElementPointer*)((byte*) _First + 8))
       FreeTextBoxHandle(_First);
@@ -1283,12 +1283,12 @@ internal partial class Module1
   /// <summary>
   /// Plain recast of the node storage.
   /// </summary>
-  internal static unsafe std.bmk* zhk(std.NodeStorage* self) => (std.bmk*) self;
+  internal static unsafe std.ElementBufferVectorValue* GetElementBufferVectorData(std.NodeStorage* self) => (std.ElementBufferVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the node storage, the same address zhk gives.
+  /// Plain recast of the node storage, the same address GetElementBufferVectorData gives.
   /// </summary>
-  internal static unsafe std.bmk* aisj(std.NodeStorage* self) => (std.bmk*) self;
+  internal static unsafe std.ElementBufferVectorValue* GetElementBufferVectorValue(std.NodeStorage* self) => (std.ElementBufferVectorValue*) self;
 
   /// <summary>
   /// Copying an allocator copies nothing: returns self as it is.
@@ -1296,156 +1296,156 @@ internal partial class Module1
   internal static unsafe T* ReturnSelf<T>(T* self, T* _Al) where T : unmanaged => self;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte bhk handles through tyc.
+  /// Frees a block of _Count 8-byte TableVectorItem handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zjl(std.bmn* self, bhk* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateTableVectorBlock(std.TableVectorElementAllocator* self, TableVectorItem* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
-  /// Allocates _Count 8-byte bhk handles through tyb.
+  /// Allocates _Count 8-byte TableVectorItem handles through AllocateElementBlock.
   /// </summary>
-  internal static unsafe bhk* zjk(std.bmn* self, ulong _Count) => (bhk*) tyb(_Count, 8UL, true);
-
-  /// <summary>
-  /// Plain recast of the storage.
-  /// </summary>
-  internal static unsafe std.bmo* zhl(std.bml* self) => (std.bmo*) self;
-
-  /// <summary>
-  /// Plain recast of the storage, the same address zhl gives.
-  /// </summary>
-  internal static unsafe std.bmo* aisk(std.bml* self) => (std.bmo*) self;
-
-  /// <summary>
-  /// Frees a block of _Count 8-byte bju handles through tyc.
-  /// </summary>
-  internal static unsafe void zjo(std.bmr* self, bju* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
-
-  /// <summary>
-  /// Allocates _Count 8-byte bju handles through tyb.
-  /// </summary>
-  internal static unsafe bju* zjn(std.bmr* self, ulong _Count) => (bju*) tyb(_Count, 8UL, true);
+  internal static unsafe TableVectorItem* AllocateTableVectorBlock(std.TableVectorElementAllocator* self, ulong _Count) => (TableVectorItem*) AllocateElementBlock(_Count, 8UL, true);
 
   /// <summary>
   /// Plain recast of the storage.
   /// </summary>
-  internal static unsafe std.bmt* zhn(std.bmp* self) => (std.bmt*) self;
+  internal static unsafe std.TableVectorValue* GetTableVectorData(std.TableVectorPair* self) => (std.TableVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the storage, the same address zhn gives.
+  /// Plain recast of the storage, the same address GetTableVectorData gives.
   /// </summary>
-  internal static unsafe std.bmt* aisl(std.bmp* self) => (std.bmt*) self;
+  internal static unsafe std.TableVectorValue* GetTableVectorValue(std.TableVectorPair* self) => (std.TableVectorValue*) self;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte bjv handles through tyc.
+  /// Frees a block of _Count 8-byte TableSetItem handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zjr(std.bmw* self, bjv* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateTableSetBlock(std.TableSetElementAllocator* self, TableSetItem* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
-  /// Allocates _Count 8-byte bjv handles through tyb.
+  /// Allocates _Count 8-byte TableSetItem handles through AllocateElementBlock.
   /// </summary>
-  internal static unsafe bjv* zjq(std.bmw* self, ulong _Count) => (bjv*) tyb(_Count, 8UL, true);
-
-  /// <summary>
-  /// Plain recast of the storage.
-  /// </summary>
-  internal static unsafe std.bmx* zhp(std.bmu* self) => (std.bmx*) self;
-
-  /// <summary>
-  /// Plain recast of the storage, the same address zhp gives.
-  /// </summary>
-  internal static unsafe std.bmx* aism(std.bmu* self) => (std.bmx*) self;
-
-  /// <summary>
-  /// Frees a block of _Count 8-byte bgy handles through tyc.
-  /// </summary>
-  internal static unsafe void zjf(std.bna* self, bgy* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
-
-  /// <summary>
-  /// Allocates _Count 8-byte bgy handles through tyb.
-  /// </summary>
-  internal static unsafe bgy* zje(std.bna* self, ulong _Count) => (bgy*) tyb(_Count, 8UL, true);
+  internal static unsafe TableSetItem* AllocateTableSetBlock(std.TableSetElementAllocator* self, ulong _Count) => (TableSetItem*) AllocateElementBlock(_Count, 8UL, true);
 
   /// <summary>
   /// Plain recast of the storage.
   /// </summary>
-  internal static unsafe std.bnb* zhr(std.bmy* self) => (std.bnb*) self;
+  internal static unsafe std.TableSetValue* GetTableSetData(std.TableSetPair* self) => (std.TableSetValue*) self;
 
   /// <summary>
-  /// Plain recast of the storage, the same address zhr gives.
+  /// Plain recast of the storage, the same address GetTableSetData gives.
   /// </summary>
-  internal static unsafe std.bnb* aisn(std.bmy* self) => (std.bnb*) self;
+  internal static unsafe std.TableSetValue* GetTableSetValue(std.TableSetPair* self) => (std.TableSetValue*) self;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte bjt handles through tyc.
+  /// Frees a block of _Count 8-byte TableMapItem handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zji(std.bne* self, bjt* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateTableMapBlock(std.TableMapElementAllocator* self, TableMapItem* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
-  /// Allocates _Count 8-byte bjt handles through tyb.
+  /// Allocates _Count 8-byte TableMapItem handles through AllocateElementBlock.
   /// </summary>
-  internal static unsafe bjt* zjh(std.bne* self, ulong _Count) => (bjt*) tyb(_Count, 8UL, true);
+  internal static unsafe TableMapItem* AllocateTableMapBlock(std.TableMapElementAllocator* self, ulong _Count) => (TableMapItem*) AllocateElementBlock(_Count, 8UL, true);
 
   /// <summary>
   /// Plain recast of the storage.
   /// </summary>
-  internal static unsafe std.bnf* zht(std.bnc* self) => (std.bnf*) self;
+  internal static unsafe std.TableMapValue* GetTableMapData(std.TableMapPair* self) => (std.TableMapValue*) self;
 
   /// <summary>
-  /// Plain recast of the storage, the same address zht gives.
+  /// Plain recast of the storage, the same address GetTableMapData gives.
   /// </summary>
-  internal static unsafe std.bnf* aiso(std.bnc* self) => (std.bnf*) self;
+  internal static unsafe std.TableMapValue* GetTableMapValue(std.TableMapPair* self) => (std.TableMapValue*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte TableDequeItem handles through DeallocateElementBlock.
+  /// </summary>
+  internal static unsafe void DeallocateTableDequeBlock(std.TableDequeElementAllocator* self, TableDequeItem* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte TableDequeItem handles through AllocateElementBlock.
+  /// </summary>
+  internal static unsafe TableDequeItem* AllocateTableDequeBlock(std.TableDequeElementAllocator* self, ulong _Count) => (TableDequeItem*) AllocateElementBlock(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.TableDequeValue* GetTableDequeData(std.TableDequePair* self) => (std.TableDequeValue*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address GetTableDequeData gives.
+  /// </summary>
+  internal static unsafe std.TableDequeValue* GetTableDequeValue(std.TableDequePair* self) => (std.TableDequeValue*) self;
+
+  /// <summary>
+  /// Frees a block of _Count 8-byte TableListItem handles through DeallocateElementBlock.
+  /// </summary>
+  internal static unsafe void DeallocateTableListBlock(std.TableListElementAllocator* self, TableListItem* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
+
+  /// <summary>
+  /// Allocates _Count 8-byte TableListItem handles through AllocateElementBlock.
+  /// </summary>
+  internal static unsafe TableListItem* AllocateTableListBlock(std.TableListElementAllocator* self, ulong _Count) => (TableListItem*) AllocateElementBlock(_Count, 8UL, true);
+
+  /// <summary>
+  /// Plain recast of the storage.
+  /// </summary>
+  internal static unsafe std.TableListValue* GetTableListData(std.TableListPair* self) => (std.TableListValue*) self;
+
+  /// <summary>
+  /// Plain recast of the storage, the same address GetTableListData gives.
+  /// </summary>
+  internal static unsafe std.TableListValue* GetTableListValue(std.TableListPair* self) => (std.TableListValue*) self;
 
   /// <summary>
   /// Plain recast of the material storage.
   /// </summary>
-  internal static unsafe std.bng* zhv(std.bok* self) => (std.bng*) self;
+  internal static unsafe std.MaterialVectorValue* GetMaterialVectorData(std.MaterialVectorPair* self) => (std.MaterialVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the material storage, the same address zhv gives.
+  /// Plain recast of the material storage, the same address GetMaterialVectorData gives.
   /// </summary>
-  internal static unsafe std.bng* aisp(std.bok* self) => (std.bng*) self;
+  internal static unsafe std.MaterialVectorValue* GetMaterialVectorValue(std.MaterialVectorPair* self) => (std.MaterialVectorValue*) self;
 
   /// <summary>
   /// A FreeAttributeDef is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeAttributeDef(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.bme* _Al)
+  internal static unsafe void DeallocateRangeAttributeDef(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.AttributeDefAllocator* _Al)
   {
   }
 
   /// <summary>
   /// Plain recast of the object array representation.
   /// </summary>
-  internal static unsafe std.WideNativeRecord67* zhx(std.ObjectArrayRep* self) => (std.WideNativeRecord67*) self;
+  internal static unsafe std.BuildingMaterialDefinitionVectorProxy* GetBuildingMaterialDefVectorData(std.ObjectArrayRep* self) => (std.BuildingMaterialDefinitionVectorProxy*) self;
 
   /// <summary>
-  /// Plain recast of the object array representation, the same address zhx gives.
+  /// Plain recast of the object array representation, the same address GetBuildingMaterialDefVectorData gives.
   /// </summary>
-  internal static unsafe std.WideNativeRecord67* aisq(std.ObjectArrayRep* self) => (std.WideNativeRecord67*) self;
+  internal static unsafe std.BuildingMaterialDefinitionVectorProxy* GetBuildingMaterialDefVectorValue(std.ObjectArrayRep* self) => (std.BuildingMaterialDefinitionVectorProxy*) self;
 
   /// <summary>
   /// Plain recast of the skin face line representation.
   /// </summary>
-  internal static unsafe std.qs* zhy(std.SkinFaceLineRep* self) => (std.qs*) self;
+  internal static unsafe std.SkinFaceLineVectorValue* GetSkinFaceLineVectorData(std.SkinFaceLineRep* self) => (std.SkinFaceLineVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the skin face line representation, the same address zhy gives.
+  /// Plain recast of the skin face line representation, the same address GetSkinFaceLineVectorData gives.
   /// </summary>
-  internal static unsafe std.qs* aisr(std.SkinFaceLineRep* self) => (std.qs*) self;
+  internal static unsafe std.SkinFaceLineVectorValue* GetSkinFaceLineVectorValue(std.SkinFaceLineRep* self) => (std.SkinFaceLineVectorValue*) self;
 
   /// <summary>
   /// Plain recast of the skin list representation.
   /// </summary>
-  internal static unsafe std.qv* zhz(std.SkinListRep* self) => (std.qv*) self;
+  internal static unsafe std.SkinListVectorValue* GetSkinListVectorData(std.SkinListRep* self) => (std.SkinListVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the skin list representation, the same address zhz gives.
+  /// Plain recast of the skin list representation, the same address GetSkinListVectorData gives.
   /// </summary>
-  internal static unsafe std.qv* aiss(std.SkinListRep* self) => (std.qv*) self;
+  internal static unsafe std.SkinListVectorValue* GetSkinListVectorValue(std.SkinListRep* self) => (std.SkinListVectorValue*) self;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte biw handles through tyc.
+  /// Frees a block of _Count 8-byte biw handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zib(std.bon* self, biw* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void zib(std.bon* self, biw* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// Plain recast of the tree storage as its allocator proxy.
@@ -1458,33 +1458,33 @@ internal partial class Module1
   internal static unsafe void DeallocateRangeBiw(biw* _First, biw* _Last, std.bnl* _Al)
   {
     for (; _First != _Last; _First = (biw*)((byte*) _First + 8))
-      ReleaseBiw(_First);
+      ReleaseHostObjectRef(_First);
   }
 
   /// <summary>
-  /// Frees a block of _Count 8-byte bje handles through tyc.
+  /// Frees a block of _Count 8-byte ResourceFreeAttributeRef handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zir(std.bos* self, bje* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateResourceAttributeBlock(std.ResourceAttributeBlockAllocator* self, ResourceFreeAttributeRef* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// Plain recast of the storage.
   /// </summary>
-  internal static unsafe std.bnp* zic(std.boo* self) => (std.bnp*) self;
+  internal static unsafe std.ResourceAttributeVectorValue* GetResourceAttributeVectorData(std.ResourceAttributeVectorPair* self) => (std.ResourceAttributeVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the storage, the same address zic gives.
+  /// Plain recast of the storage, the same address GetResourceAttributeVectorData gives.
   /// </summary>
-  internal static unsafe std.bnp* aist(std.boo* self) => (std.bnp*) self;
+  internal static unsafe std.ResourceAttributeVectorValue* GetResourceAttributeVectorValue(std.ResourceAttributeVectorPair* self) => (std.ResourceAttributeVectorValue*) self;
 
   /// <summary>
   /// Plain recast of the storage as its allocator view.
   /// </summary>
-  internal static unsafe std.bnn* zid(std.boo* self) => (std.bnn*) self;
+  internal static unsafe std.ResourceAttributeAllocator* GetResourceAttributeAllocator(std.ResourceAttributeVectorPair* self) => (std.ResourceAttributeAllocator*) self;
 
   /// <summary>
   /// Stores the node address first, then links the tree through SetIteratorBase0.
   /// </summary>
-  internal static unsafe std.bmc* zhe(std.bmc* self, std.bmd* _Pnode, std.bnq* _Plist)
+  internal static unsafe std.WideStringSetConstIterator* ConstructWideStringSetConstIterator(std.WideStringSetConstIterator* self, std.WideStringSetNode* _Pnode, std.WideStringSetValue* _Plist)
   {
     *(long*)self = (long) _Pnode;
     SetIteratorBase0((std._Iterator_base0*) self, (void*) _Plist);
@@ -1494,56 +1494,56 @@ internal partial class Module1
   /// <summary>
   /// Plain recast of the tree storage as the pair that holds the tree value.
   /// </summary>
-  internal static unsafe std.bnr* zie(std.bop* self) => (std.bnr*) self;
+  internal static unsafe std.WideStringSetValuePair* GetWideStringSetValuePair(std.WideStringSetPair* self) => (std.WideStringSetValuePair*) self;
 
   /// <summary>
   /// The tree value at the same address: head node pointer at offset 0, element count at 8.
   /// </summary>
-  internal static unsafe std.bnq* zig(std.bnr* self) => (std.bnq*) self;
+  internal static unsafe std.WideStringSetValue* GetWideStringSetValue(std.WideStringSetValuePair* self) => (std.WideStringSetValue*) self;
 
   /// <summary>
   /// Plain recast of the tree storage as its key comparer.
   /// </summary>
-  internal static unsafe std.bns* zif(std.bop* self) => (std.bns*) self;
+  internal static unsafe std.WideStringSetComparer* GetWideStringSetComparer(std.WideStringSetPair* self) => (std.WideStringSetComparer*) self;
 
   /// <summary>
   /// The slot at offset 0 that holds the head node pointer.
   /// </summary>
-  internal static unsafe std.bmd** airt(std.bnr* self) => (std.bmd**) self;
+  internal static unsafe std.WideStringSetNode** GetWideStringSetHeadSlot(std.WideStringSetValuePair* self) => (std.WideStringSetNode**) self;
 
   /// <summary>
   /// Frees the head node, one 64-byte node (three links, two flag bytes, then a 32-byte string),
-  /// through tyc.
+  /// through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zii(std.bnr* self, long _Pnode) => tyc((void*) _Pnode, 1UL, 64UL);
+  internal static unsafe void FreeWideStringSetHeadNode(std.WideStringSetValuePair* self, long _Pnode) => DeallocateElementBlock((void*) _Pnode, 1UL, 64UL);
 
   /// <summary>
   /// The value of a node: the string that starts 32 bytes into it.
   /// </summary>
-  internal static unsafe std.CrElement* zij(std.bmd* _Pnode) => (std.CrElement*) ((byte*) _Pnode + 32);
+  internal static unsafe std.CrElement* GetWideStringSetNodeValue(std.WideStringSetNode* _Pnode) => (std.CrElement*) ((byte*) _Pnode + 32);
 
   /// <summary>
   /// A set's key is its whole value, so the value comes back as it is.
   /// </summary>
-  internal static unsafe std.CrElement* zik(std.blj* self, std.CrElement* _Val) => _Val;
+  internal static unsafe std.CrElement* GetWideStringSetKey(std.WideStringSet* self, std.CrElement* _Val) => _Val;
 
   /// <summary>
   /// Standard lower bound: walks from the root, going right past keys less than _Keyval and left
   /// otherwise, until a node whose flag byte at offset 25 is set; returns the last node it went left
   /// from, or the head when every key is less.
   /// </summary>
-  internal static unsafe std.bmd* FindLowerBoundNode(std.blj* self, std.CrElement* _Keyval)
+  internal static unsafe std.WideStringSetNode* FindLowerBoundNode(std.WideStringSet* self, std.CrElement* _Keyval)
   {
-    std.bmd* wherenode = *airt((std.bnr*) self);
-    std.bmd* node = *zil(self);
+    std.WideStringSetNode* wherenode = *GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self);
+    std.WideStringSetNode* node = *GetWideStringSetRoot(self);
     while (*((byte*) node + 25) == 0)
     {
-      if (CompareBnsKeys(GetBnrProxy((std.bnr*) self), FindBljNode(self, node), _Keyval))
-        node = *(std.bmd**) ((byte*) node + 16);
+      if (CompareWideStringSetKeys(GetWideStringSetProxy((std.WideStringSetValuePair*) self), FindWideStringSetNode(self, node), _Keyval))
+        node = *(std.WideStringSetNode**) ((byte*) node + 16);
       else
       {
         wherenode = node;
-        node = *(std.bmd**) node;
+        node = *(std.WideStringSetNode**) node;
       }
     }
     return wherenode;
@@ -1552,31 +1552,31 @@ internal partial class Module1
   /// <summary>
   /// The head's root link at offset 8.
   /// </summary>
-  internal static unsafe std.bmd** zil(std.blj* self) => (std.bmd**) *airt((std.bnr*) self) + 1;
+  internal static unsafe std.WideStringSetNode** GetWideStringSetRoot(std.WideStringSet* self) => (std.WideStringSetNode**) *GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self) + 1;
 
   /// <summary>
   /// The head's left link at offset 0.
   /// </summary>
-  internal static unsafe std.bmd** zin(std.blj* self) => (std.bmd**) *airt((std.bnr*) self);
+  internal static unsafe std.WideStringSetNode** GetWideStringSetLeftmost(std.WideStringSet* self) => (std.WideStringSetNode**) *GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self);
 
   /// <summary>
   /// The head's right link at offset 16.
   /// </summary>
-  internal static unsafe std.bmd** zim(std.blj* self) => (std.bmd**) *airt((std.bnr*) self) + 2;
+  internal static unsafe std.WideStringSetNode** GetWideStringSetRightmost(std.WideStringSet* self) => (std.WideStringSetNode**) *GetWideStringSetHeadSlot((std.WideStringSetValuePair*) self) + 2;
 
   /// <summary>
   /// Frees the subtree under _Rootnode: for each node down the left links it first frees the right
-  /// subtree, then destroys the string value with ufw and frees the 64-byte node through tyc.
+  /// subtree, then destroys the string value with TidyWideString and frees the 64-byte node through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zio(std.blj* self, long _Rootnode)
+  internal static unsafe void EraseWideStringSetSubtree(std.WideStringSet* self, long _Rootnode)
   {
-    std.bmd* node = (std.bmd*) _Rootnode;
+    std.WideStringSetNode* node = (std.WideStringSetNode*) _Rootnode;
     while (*((byte*) node + 25) == 0)
     {
-      zio(self, *(long*) ((byte*) node + 16));
-      std.bmd* left = *(std.bmd**) node;
-      ufw(zij(node));
-      tyc(node, 1UL, 64UL);
+      EraseWideStringSetSubtree(self, *(long*) ((byte*) node + 16));
+      std.WideStringSetNode* left = *(std.WideStringSetNode**) node;
+      TidyWideString(GetWideStringSetNodeValue(node));
+      DeallocateElementBlock(node, 1UL, 64UL);
       node = left;
     }
   }
@@ -1584,53 +1584,53 @@ internal partial class Module1
   /// <summary>
   /// The element count at offset 8.
   /// </summary>
-  internal static unsafe ulong* zih(std.bnr* self) => (ulong*) self + 1;
+  internal static unsafe ulong* GetWideStringSetCount(std.WideStringSetValuePair* self) => (ulong*) self + 1;
 
   /// <summary>
-  /// Releases each bje handle from _First up to _Last, stepping 8 bytes at a time.
+  /// Releases each ResourceFreeAttributeRef handle from _First up to _Last, stepping 8 bytes at a time.
   /// </summary>
-  internal static unsafe void DeallocateRangeBje(bje* _First, bje* _Last, std.bnn* _Al)
+  internal static unsafe void DeallocateRangeResourceFreeAttribute(ResourceFreeAttributeRef* _First, ResourceFreeAttributeRef* _Last, std.ResourceAttributeAllocator* _Al)
   {
-    for (; _First != _Last; _First = (bje*)((byte*) _First + 8))
-      ReleaseBje(_First);
+    for (; _First != _Last; _First = (ResourceFreeAttributeRef*)((byte*) _First + 8))
+      ReleaseResourceFreeAttributeRef(_First);
   }
 
   /// <summary>
   /// Plain recast of the uint vector storage.
   /// </summary>
-  internal static unsafe std.so* zkc(std.te* self) => (std.so*) self;
+  internal static unsafe std.UIntVectorAllocator* GetUIntVectorAllocator(std.UIntVectorPair* self) => (std.UIntVectorAllocator*) self;
 
   /// <summary>
   /// The vector value at the same address, read as the container base.
   /// </summary>
-  internal static unsafe std._Container_base0* GetBlockProxy(std.WideNativeRecord55* self) => (std._Container_base0*) self;
+  internal static unsafe std._Container_base0* GetBlockProxy(std.UIntVectorAllocBase* self) => (std._Container_base0*) self;
 
   /// <summary>
   /// A uint is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeUInt(uint* _First, uint* _Last, std.so* _Al)
+  internal static unsafe void DeallocateRangeUInt(uint* _First, uint* _Last, std.UIntVectorAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Frees a block of _Count 8-byte CompositeRecord elements through tyc.
+  /// Frees a block of _Count 8-byte CompositeRecord elements through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zix(std.AllocatorBase* self, CompositeRecord* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateCompositeBlock(std.AllocatorBase* self, CompositeRecord* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// Plain recast of the composite storage.
   /// </summary>
-  internal static unsafe std.bnv* zis(std.bnu* self) => (std.bnv*) self;
+  internal static unsafe std.CompositeVectorValue* GetCompositeVectorData(std.CompositeVectorPair* self) => (std.CompositeVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the composite storage, the same address zis gives.
+  /// Plain recast of the composite storage, the same address GetCompositeVectorData gives.
   /// </summary>
-  internal static unsafe std.bnv* aisw(std.bnu* self) => (std.bnv*) self;
+  internal static unsafe std.CompositeVectorValue* GetCompositeVectorValue(std.CompositeVectorPair* self) => (std.CompositeVectorValue*) self;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte bjk elements through tyc.
+  /// Frees a block of _Count 8-byte bjk elements through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void ziy(std.bou* self, bjk* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void ziy(std.bou* self, bjk* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// The vector value at the same address, read as the container base.
@@ -1645,59 +1645,59 @@ internal partial class Module1
   /// <summary>
   /// Capacity: byte distance from the first pointer to the end pointer, shifted right by 3.
   /// </summary>
-  internal static unsafe ulong ziw(std.bhm* self) => (ulong) (*(long*)yvr((std.WideNativeRecord04*) self) - *(long*)yvs((std.WideNativeRecord04*) self) >> 3);
+  internal static unsafe ulong GetCompositeVectorCurrentCapacity(std.CompositeRecordVector* self) => (ulong) (*(long*)GetCompositeVectorEndRaw((std.CompositeRecordVectorData*) self) - *(long*)GetCompositeVectorFirst((std.CompositeRecordVectorData*) self) >> 3);
 
   /// <summary>
-  /// Allocator view of the CompositeRecord storage, a plain recast through CastToBlm.
+  /// Allocator view of the CompositeRecord storage, a plain recast through CastToCompositeRecordAllocator.
   /// </summary>
-  internal static unsafe std.blm* GetVectorProxy(std.WideNativeRecord04* self) => CastToBlm((std.bnu*) self);
+  internal static unsafe std.CompositeRecordAllocator* GetVectorProxy(std.CompositeRecordVectorData* self) => CastToCompositeRecordAllocator((std.CompositeVectorPair*) self);
 
   /// <summary>
   /// A CompositeRecord is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBgu(CompositeRecord* _First, CompositeRecord* _Last, std.blm* _Al)
+  internal static unsafe void DeallocateRangeCompositeRecord(CompositeRecord* _First, CompositeRecord* _Last, std.CompositeRecordAllocator* _Al)
   {
   }
 
   /// <summary>
   /// Allocator view of the CompositeRecord storage, the same address GetVectorProxy gives.
   /// </summary>
-  internal static unsafe std.blm* aiqb(std.WideNativeRecord04* self) => CastToBlm((std.bnu*) self);
+  internal static unsafe std.CompositeRecordAllocator* GetCompositeVectorAllocator(std.CompositeRecordVectorData* self) => CastToCompositeRecordAllocator((std.CompositeVectorPair*) self);
 
   /// <summary>
   /// Largest count of 8-byte CompositeRecord elements: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zit(std.blm* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetCompositeAllocatorMaxSize(std.CompositeRecordAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
   /// The last-element pointer at offset 8.
   /// </summary>
-  internal static unsafe CompositeRecord** aipy(std.WideNativeRecord04* self) => (CompositeRecord**) self + 1;
+  internal static unsafe CompositeRecord** GetCompositeVectorLast(std.CompositeRecordVectorData* self) => (CompositeRecord**) self + 1;
 
   /// <summary>
   /// The first-element pointer at offset 0.
   /// </summary>
-  internal static unsafe CompositeRecord** yvs(std.WideNativeRecord04* self) => (CompositeRecord**) self;
+  internal static unsafe CompositeRecord** GetCompositeVectorFirst(std.CompositeRecordVectorData* self) => (CompositeRecord**) self;
 
   /// <summary>
   /// Hands the iterators of _Right over to self: resets self's container base from _Right's.
   /// </summary>
-  internal static unsafe void ziv(std.WideNativeRecord04* self, std.WideNativeRecord04* _Right) => AssignContainerBase0((std._Container_base0*) self, (std._Container_base0*) _Right);
+  internal static unsafe void TransferCompositeVectorIterators(std.CompositeRecordVectorData* self, std.CompositeRecordVectorData* _Right) => AssignContainerBase0((std._Container_base0*) self, (std._Container_base0*) _Right);
 
   /// <summary>
-  /// The first-element pointer at offset 0, the same slot yvs gives.
+  /// The first-element pointer at offset 0, the same slot GetCompositeVectorFirst gives.
   /// </summary>
-  internal static unsafe CompositeRecord** GetVectorFirstRaw(std.WideNativeRecord04* self) => (CompositeRecord**) self;
+  internal static unsafe CompositeRecord** GetVectorFirstRaw(std.CompositeRecordVectorData* self) => (CompositeRecord**) self;
 
   /// <summary>
-  /// The last-element pointer at offset 8, the same slot aipy gives.
+  /// The last-element pointer at offset 8, the same slot GetCompositeVectorLast gives.
   /// </summary>
-  internal static unsafe CompositeRecord** aipz(std.WideNativeRecord04* self) => (CompositeRecord**) self + 1;
+  internal static unsafe CompositeRecord** GetCompositeVectorLastRaw(std.CompositeRecordVectorData* self) => (CompositeRecord**) self + 1;
 
   /// <summary>
   /// The end-of-storage pointer at offset 16.
   /// </summary>
-  internal static unsafe CompositeRecord** yvr(std.WideNativeRecord04* self) => (CompositeRecord**) self + 2;
+  internal static unsafe CompositeRecord** GetCompositeVectorEndRaw(std.CompositeRecordVectorData* self) => (CompositeRecord**) self + 2;
 
   /// <summary>
   /// A bjk is a plain value: the range from _First up to _Last has nothing to destroy.
@@ -1713,135 +1713,135 @@ internal partial class Module1
   internal static unsafe bool IsLessThan(std.CrElement* _Left, std.CrElement* _Right) => CompareRanges(_Left, _Right) < 0;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte MaterialHandle elements through tyc.
+  /// Frees a block of _Count 8-byte MaterialHandle elements through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zjd(std.AllocatorBov* self, MaterialHandle* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateMaterialHandleBlock(std.AllocatorBov* self, MaterialHandle* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
   /// Plain recast of the material handle storage.
   /// </summary>
-  internal static unsafe std.bny* ziz(std.bnx* self) => (std.bny*) self;
+  internal static unsafe std.MaterialHandleVectorValue* GetMaterialHandleVectorData(std.MaterialHandleVectorPair* self) => (std.MaterialHandleVectorValue*) self;
 
   /// <summary>
-  /// Plain recast of the material handle storage, the same address ziz gives.
+  /// Plain recast of the material handle storage, the same address GetMaterialHandleVectorData gives.
   /// </summary>
-  internal static unsafe std.bny* aisx(std.bnx* self) => (std.bny*) self;
+  internal static unsafe std.MaterialHandleVectorValue* GetMaterialHandleVectorValue(std.MaterialHandleVectorPair* self) => (std.MaterialHandleVectorValue*) self;
 
   /// <summary>
   /// Capacity: byte distance from the first pointer to the end pointer at offset 16, shifted right
   /// by 3.
   /// </summary>
-  internal static unsafe ulong zjc(std.bjo* self) => (ulong) (*((long*) self + 2) - *(long*)ywy((std.bls*) self) >> 3);
+  internal static unsafe ulong GetMaterialHandleVectorCurrentCapacity(std.MaterialHandleVector* self) => (ulong) (*((long*) self + 2) - *(long*)GetMaterialHandleVectorFirst((std.MaterialHandleVectorData*) self) >> 3);
 
   /// <summary>
-  /// Allocator view of the MaterialHandle storage, a plain recast through CastToBlt.
+  /// Allocator view of the MaterialHandle storage, a plain recast through CastToMaterialHandleAllocator.
   /// </summary>
-  internal static unsafe std.blt* aiqi(std.bls* self) => CastToBlt((std.bnx*) self);
+  internal static unsafe std.MaterialHandleAllocator* GetMaterialHandleVectorAllocator(std.MaterialHandleVectorData* self) => CastToMaterialHandleAllocator((std.MaterialHandleVectorPair*) self);
 
   /// <summary>
   /// Largest count of 8-byte MaterialHandle elements: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zja(std.blt* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetMaterialHandleAllocatorMaxSize(std.MaterialHandleAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
   /// The last-element pointer at offset 8.
   /// </summary>
-  internal static unsafe MaterialHandle** aiqf(std.bls* self) => (MaterialHandle**) self + 1;
+  internal static unsafe MaterialHandle** GetMaterialHandleVectorLast(std.MaterialHandleVectorData* self) => (MaterialHandle**) self + 1;
 
   /// <summary>
   /// The first-element pointer at offset 0.
   /// </summary>
-  internal static unsafe MaterialHandle** ywy(std.bls* self) => (MaterialHandle**) self;
+  internal static unsafe MaterialHandle** GetMaterialHandleVectorFirst(std.MaterialHandleVectorData* self) => (MaterialHandle**) self;
 
   /// <summary>
-  /// A bgy is a plain value: the range from _First up to _Last has nothing to destroy.
+  /// A TableDequeItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBgy(bgy* _First, bgy* _Last, std.bkx* _Al)
+  internal static unsafe void DeallocateRangeTableDequeItem(TableDequeItem* _First, TableDequeItem* _Last, std.TableDequeAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Largest count of 8-byte bgy handles: ulong.MaxValue divided by 8.
+  /// Largest count of 8-byte TableDequeItem handles: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zhs(std.bkx* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetTableDequeAllocatorMaxSize(std.TableDequeAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// A bjt is a plain value: the range from _First up to _Last has nothing to destroy.
+  /// A TableListItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjt(bjt* _First, bjt* _Last, std.bla* _Al)
+  internal static unsafe void DeallocateRangeTableListItem(TableListItem* _First, TableListItem* _Last, std.TableListAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Largest count of 8-byte bjt handles: ulong.MaxValue divided by 8.
+  /// Largest count of 8-byte TableListItem handles: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zhu(std.bla* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetTableListAllocatorMaxSize(std.TableListAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// A bhk is a plain value: the range from _First up to _Last has nothing to destroy.
+  /// A TableVectorItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBhk(bhk* _First, bhk* _Last, std.bko* _Al)
+  internal static unsafe void DeallocateRangeTableVectorItem(TableVectorItem* _First, TableVectorItem* _Last, std.TableVectorAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Largest count of 8-byte bhk handles: ulong.MaxValue divided by 8.
+  /// Largest count of 8-byte TableVectorItem handles: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zhm(std.bko* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetTableVectorAllocatorMaxSize(std.TableVectorAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// A bju is a plain value: the range from _First up to _Last has nothing to destroy.
+  /// A TableSetItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBju(bju* _First, bju* _Last, std.bkr* _Al)
+  internal static unsafe void DeallocateRangeTableSetItem(TableSetItem* _First, TableSetItem* _Last, std.TableSetAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Largest count of 8-byte bju handles: ulong.MaxValue divided by 8.
+  /// Largest count of 8-byte TableSetItem handles: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zho(std.bkr* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetTableSetAllocatorMaxSize(std.TableSetAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// A bjv is a plain value: the range from _First up to _Last has nothing to destroy.
+  /// A TableMapItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjv(bjv* _First, bjv* _Last, std.bku* _Al)
+  internal static unsafe void DeallocateRangeTableMapItem(TableMapItem* _First, TableMapItem* _Last, std.TableMapAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Largest count of 8-byte bjv handles: ulong.MaxValue divided by 8.
+  /// Largest count of 8-byte TableMapItem handles: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zhq(std.bku* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetTableMapAllocatorMaxSize(std.TableMapAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 
   /// <summary>
-  /// Frees a block of _Count 8-byte bjx handles through tyc.
+  /// Frees a block of _Count 8-byte ElementBufferItem handles through DeallocateElementBlock.
   /// </summary>
-  internal static unsafe void zjw(std.bob* self, bjx* _Ptr, ulong _Count) => tyc(_Ptr, _Count, 8UL);
+  internal static unsafe void DeallocateTableIteratorBlock(std.TableIteratorElementAllocator* self, ElementBufferItem* _Ptr, ulong _Count) => DeallocateElementBlock(_Ptr, _Count, 8UL);
 
   /// <summary>
-  /// Allocates _Count 8-byte bjx handles through tyb.
+  /// Allocates _Count 8-byte ElementBufferItem handles through AllocateElementBlock.
   /// </summary>
-  internal static unsafe bjx* zjv(std.bob* self, ulong _Count) => (bjx*) tyb(_Count, 8UL, true);
+  internal static unsafe ElementBufferItem* AllocateTableIteratorBlock(std.TableIteratorElementAllocator* self, ulong _Count) => (ElementBufferItem*) AllocateElementBlock(_Count, 8UL, true);
 
   /// <summary>
   /// Plain recast of the storage.
   /// </summary>
-  internal static unsafe std.boc* zjt(std.bnz* self) => (std.boc*) self;
+  internal static unsafe std.TableIteratorValue* GetTableIteratorData(std.TableIteratorPair* self) => (std.TableIteratorValue*) self;
 
   /// <summary>
-  /// Plain recast of the storage, the same address zjt gives.
+  /// Plain recast of the storage, the same address GetTableIteratorData gives.
   /// </summary>
-  internal static unsafe std.boc* aisy(std.bnz* self) => (std.boc*) self;
+  internal static unsafe std.TableIteratorValue* GetTableIteratorValue(std.TableIteratorPair* self) => (std.TableIteratorValue*) self;
 
   /// <summary>
-  /// A bjx is a plain value: the range from _First up to _Last has nothing to destroy.
+  /// A ElementBufferItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjx(bjx* _First, bjx* _Last, std.blv* _Al)
+  internal static unsafe void DeallocateRangeElementBufferItem(ElementBufferItem* _First, ElementBufferItem* _Last, std.ElementBufferAllocator* _Al)
   {
   }
 
   /// <summary>
-  /// Largest count of 8-byte bjx handles: ulong.MaxValue divided by 8.
+  /// Largest count of 8-byte ElementBufferItem handles: ulong.MaxValue divided by 8.
   /// </summary>
-  internal static unsafe ulong zju(std.blv* self, std._Nil _Unused) => 2305843009213693951UL;
+  internal static unsafe ulong GetTableIteratorAllocatorMaxSize(std.ElementBufferAllocator* self, std._Nil _Unused) => 2305843009213693951UL;
 }

@@ -6,39 +6,39 @@ using System.Security;
 
 internal partial class Module1
 {
-    internal static unsafe void ReleaseTextureImageInfo(std.bem* a, TTextureImageInfo* _Ptr)
+    internal static unsafe void ReleaseTextureImageInfo(std.TextureImageInfoDeleter* a, TTextureImageInfo* _Ptr)
     {
         DeleteTextureImageInfo(_Ptr, 0U);
     }
 
-    internal static unsafe void ReleaseSpecificPolyline(std.bec* a, CTSpecificPolyline* _Ptr)
+    internal static unsafe void ReleaseSpecificPolyline(std.SpecificPolylineDeleter* a, CTSpecificPolyline* _Ptr)
     {
         DeleteSpecificPolyline(_Ptr, 0U);
     }
 
-    internal static unsafe void ReleasePolyline(std.bed* a, CTPolyline* _Ptr)
+    internal static unsafe void ReleasePolyline(std.PolylineDeleter* a, CTPolyline* _Ptr)
     {
         DeletePolyline(_Ptr, 0U);
     }
 
-    internal static unsafe void ReleaseBorderPolyLine(std.bee* a, CTBorderPolyLine* _Ptr)
+    internal static unsafe void ReleaseBorderPolyLine(std.BorderPolyLineDeleter* a, CTBorderPolyLine* _Ptr)
     {
         DeleteBorderPolyLine(_Ptr, 0U);
     }
 
-    internal static unsafe void ReleaseTextDefinition(std.bei* a, CTTextDefinition* _Ptr)
+    internal static unsafe void ReleaseTextDefinition(std.TextDefinitionDeleter* a, CTTextDefinition* _Ptr)
     {
         DeleteTextDefinition(_Ptr, 0U);
     }
 
-    internal static unsafe void ReleaseCr(std.ajp* a, std.CrElement* _Ptr)
+    internal static unsafe void ReleaseWideString(std.WideStringDeleter* a, std.CrElement* _Ptr)
     {
-        DeleteCr(_Ptr, 0U);
+        DeleteWideString(_Ptr, 0U);
     }
 
     internal static unsafe void* DeleteTextureImageInfo(TTextureImageInfo* a, uint A_0)
     {
-        yfm(a);
+        DestroyTextureImageInfo(a);
         if ((A_0 & 1U) != 0U)
         {
             delete(a, 88uL);
@@ -68,7 +68,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteBorderPolyLine(CTBorderPolyLine* a, uint A_0)
     {
-        yfp(a);
+        DestroyBorderPolyLine(a);
         if ((A_0 & 1U) != 0U)
         {
             delete(a, 104uL);
@@ -78,7 +78,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteTextDefinition(CTTextDefinition* a, uint A_0)
     {
-        yel(a);
+        DestroyTextDefinition(a);
         if ((A_0 & 1U) != 0U)
         {
             delete(a, 64uL);
@@ -86,9 +86,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void* DeleteCr(std.CrElement* a, uint A_0)
+    internal static unsafe void* DeleteWideString(std.CrElement* a, uint A_0)
     {
-        ufw(a);
+        TidyWideString(a);
         if ((A_0 & 1U) != 0U)
         {
             delete(a, 32uL);
@@ -103,7 +103,7 @@ internal partial class Module1
 
     internal static unsafe void ResetPolyline(CTPolyline* a)
     {
-        xci((std.FixedBlock24Q*)a);
+        ClearPolylinePointVector((std.PolylinePointVector*)a);
     }
 
     internal static unsafe void SetColorComponent(ColorStruct* a, int val)
@@ -121,7 +121,7 @@ internal partial class Module1
     internal static unsafe bool IsSkinNotEqual(SkinStruct* a, SkinStruct* aRight)
     {
         bool flag = default(bool);
-        if (!yfx(a, aRight))
+        if (!IsSkinEqual(a, aRight))
         {
             flag = true;
         }
@@ -164,17 +164,17 @@ internal partial class Module1
 
     internal static unsafe CDBAccess* GetDatabaseAccess(CMaterialDetailDialog* a)
     {
-        return adjh();
+        return GetHostDatabaseAccess();
     }
 
     internal static unsafe AFX_MSGMAP* GetMessageMap(CMaterialDetailDialog* a)
     {
-        return yia();
+        return GetMaterialDetailThisMessageMap();
     }
 
     internal static unsafe void PreInitDialogBase(CMaterialDetailDialog* a)
     {
-        adzu((CDialog*)a);
+        PreInitMfcDialogBase((CDialog*)a);
     }
 
     internal static unsafe void PostInitDialogBase(CMaterialDetailDialog* a)
@@ -231,7 +231,7 @@ internal partial class Module1
 
     internal static unsafe void* DeletePaneControls(TMaterialDetailPaneControls* a, uint A_0)
     {
-        yip(a);
+        DestroyPaneControls(a);
         if ((A_0 & 1U) != 0U)
         {
             delete(a, 216uL);
@@ -240,7 +240,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.Grid GetGridFromHandle(bhs* a)
+    internal static unsafe System.Windows.Controls.Grid GetGridFromHandle(GridHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -249,7 +249,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeGridHandle(bhs* a)
+    internal static unsafe void FreeGridHandle(GridHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -257,32 +257,32 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe bhs* SetGridHandle(bhs* a, System.Windows.Controls.Grid t)
+    internal static unsafe GridHandle* SetGridHandle(GridHandle* a, System.Windows.Controls.Grid t)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)intPtr.ToPointer();
         return a;
     }
 
-    internal static unsafe INemWpfDialogFactory* GetDialogFactory(bht* a)
+    internal static unsafe INemWpfDialogFactory* GetDialogFactory(DialogFactorySlot* a)
     {
         return *(INemWpfDialogFactory**)a;
     }
 
-    internal static unsafe void ReleaseDialogFactory(bht* a)
+    internal static unsafe void ReleaseDialogFactory(DialogFactorySlot* a)
     {
-        adzj(*(long*)a, zzq());
+        ReturnDialogFactoryToService(*(long*)a, GetDialogFactoryService());
     }
 
-    internal static unsafe bht* ClearDialogFactory(bht* a)
+    internal static unsafe DialogFactorySlot* ClearDialogFactory(DialogFactorySlot* a)
     {
         *(long*)a = 0L;
-        zmb((INemWpfDialogFactory**)a);
+        CreateDialogFactoryInSlot((INemWpfDialogFactory**)a);
         return a;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe MaterialListDialogEventHandlerHelper GetMaterialHelperFromHandle(bhu* a)
+    internal static unsafe MaterialListDialogEventHandlerHelper GetMaterialHelperFromHandle(MaterialListHelperHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -291,7 +291,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe bhu* SetMaterialHelperHandle(bhu* a, MaterialListDialogEventHandlerHelper t)
+    internal static unsafe MaterialListHelperHandle* SetMaterialHelperHandle(MaterialListHelperHandle* a, MaterialListDialogEventHandlerHelper t)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -301,7 +301,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeMaterialHelperHandle(bhu* a)
+    internal static unsafe void FreeMaterialHelperHandle(MaterialListHelperHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -311,7 +311,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe bhu* AllocMaterialHelperHandle(bhu* a)
+    internal static unsafe MaterialListHelperHandle* AllocMaterialHelperHandle(MaterialListHelperHandle* a)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)a = (long)intPtr.ToPointer();
@@ -319,7 +319,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe AllplanWpfControls.AllplanComboBox GetComboBoxFromHandle(bhv* a)
+    internal static unsafe AllplanWpfControls.AllplanComboBox GetComboBoxFromHandle(ComboBoxHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -328,7 +328,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeComboBoxHandle(bhv* a)
+    internal static unsafe void FreeComboBoxHandle(ComboBoxHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -336,7 +336,7 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe bhv* SetComboBoxHandle(bhv* a, AllplanWpfControls.AllplanComboBox t)
+    internal static unsafe ComboBoxHandle* SetComboBoxHandle(ComboBoxHandle* a, AllplanWpfControls.AllplanComboBox t)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)intPtr.ToPointer();
@@ -344,7 +344,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.DockPanel GetDockPanel(bhw* a)
+    internal static unsafe System.Windows.Controls.DockPanel GetDockPanel(DockPanelHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -352,7 +352,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.DockPanel GetDockPanelTarget(bhw* a)
+    internal static unsafe System.Windows.Controls.DockPanel GetDockPanelTarget(DockPanelHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -361,7 +361,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe bhw* SetDockPanelTarget(bhw* a, System.Windows.Controls.DockPanel t)
+    internal static unsafe DockPanelHandle* SetDockPanelTarget(DockPanelHandle* a, System.Windows.Controls.DockPanel t)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -371,7 +371,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeDockPanelHandle(bhw* a)
+    internal static unsafe void FreeDockPanelHandle(DockPanelHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -379,7 +379,7 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe bhw* AllocDockPanelHandle(bhw* a, System.Windows.Controls.DockPanel t)
+    internal static unsafe DockPanelHandle* AllocDockPanelHandle(DockPanelHandle* a, System.Windows.Controls.DockPanel t)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)intPtr.ToPointer();
@@ -387,7 +387,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.StackPanel GetStackPanel(bhx* a)
+    internal static unsafe System.Windows.Controls.StackPanel GetStackPanel(StackPanelHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -395,7 +395,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Controls.StackPanel GetStackPanelTarget(bhx* a)
+    internal static unsafe System.Windows.Controls.StackPanel GetStackPanelTarget(StackPanelHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -404,7 +404,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe bhx* SetStackPanelTarget(bhx* a, System.Windows.Controls.StackPanel t)
+    internal static unsafe StackPanelHandle* SetStackPanelTarget(StackPanelHandle* a, System.Windows.Controls.StackPanel t)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -414,7 +414,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeStackPanelHandle(bhx* a)
+    internal static unsafe void FreeStackPanelHandle(StackPanelHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -422,7 +422,7 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe bhx* AllocStackPanelHandle(bhx* a, System.Windows.Controls.StackPanel t)
+    internal static unsafe StackPanelHandle* AllocStackPanelHandle(StackPanelHandle* a, System.Windows.Controls.StackPanel t)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)intPtr.ToPointer();
@@ -447,9 +447,9 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe void ResetStdStorage(std.FixedBlock24O* a)
+    internal static unsafe void ResetStdStorage(std.TextBoxHandleVector* a)
     {
-        ClearBhz(a);
+        ClearTextBoxHandleVector(a);
     }
 
     [SecuritySafeCritical]
@@ -617,7 +617,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Setter GetSetter(bik* a)
+    internal static unsafe System.Windows.Setter GetSetter(SetterHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -625,7 +625,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Setter GetSetterTarget(bik* a)
+    internal static unsafe System.Windows.Setter GetSetterTarget(SetterHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -634,7 +634,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeSetterHandle(bik* a)
+    internal static unsafe void FreeSetterHandle(SetterHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -642,7 +642,7 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe bik* SetSetterHandle(bik* a, System.Windows.Setter t)
+    internal static unsafe SetterHandle* SetSetterHandle(SetterHandle* a, System.Windows.Setter t)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)intPtr.ToPointer();
@@ -650,7 +650,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Style GetStyle(bil* a)
+    internal static unsafe System.Windows.Style GetStyle(StyleHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -658,7 +658,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe System.Windows.Style GetStyleTarget(bil* a)
+    internal static unsafe System.Windows.Style GetStyleTarget(StyleHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -667,7 +667,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeStyleHandle(bil* a)
+    internal static unsafe void FreeStyleHandle(StyleHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -675,73 +675,73 @@ internal partial class Module1
         *(long*)a = 0L;
     }
 
-    internal static unsafe bil* SetStyleHandle(bil* a, System.Windows.Style t)
+    internal static unsafe StyleHandle* SetStyleHandle(StyleHandle* a, System.Windows.Style t)
     {
         System.IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)intPtr.ToPointer();
         return a;
     }
 
-    internal static unsafe void ResetBioContainer(std.bio* a)
+    internal static unsafe void ResetFreeAttributeDefContainer(std.FreeAttributeDefVector* a)
     {
-        ClearBio(a);
+        ClearFreeAttributeDefVector(a);
     }
 
     internal static unsafe MaterialStruct* GetMaterialAt(std.MaterialRange* a, ulong _Pos)
     {
-        return (MaterialStruct*)(*(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a) + (long)(_Pos * 216UL));
+        return (MaterialStruct*)(*(long*)GetMaterialFirst((std.MaterialVectorAllocBase*)a) + (long)(_Pos * 216UL));
     }
 
     internal static unsafe ulong GetMaterialCount(std.MaterialRange* a)
     {
-        return (ulong)((*(long*)yty((std.WideNativeRecord26*)a) - *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)a)) / 216L);
+        return (ulong)((*(long*)GetMaterialLast((std.MaterialVectorAllocBase*)a) - *(long*)GetMaterialFirst((std.MaterialVectorAllocBase*)a)) / 216L);
     }
 
-    internal static unsafe std.ElementBuffer* GetEntryAt(std.FixedBlock24U* a, ulong _Pos)
+    internal static unsafe std.ElementBuffer* GetEntryAt(std.EntryBufferVector* a, ulong _Pos)
     {
-        return (std.ElementBuffer*)(*(long*)GetBknBipPointers((std.WideNativeRecord52*)a) + (long)(_Pos * 24UL));
+        return (std.ElementBuffer*)(*(long*)GetEntryBufferFirst((std.EntryBufferVectorAllocBase*)a) + (long)(_Pos * 24UL));
     }
 
-    internal static unsafe ulong GetEntryCount(std.FixedBlock24U* a)
+    internal static unsafe ulong GetEntryCount(std.EntryBufferVector* a)
     {
-        return (ulong)((*(long*)ytc((std.WideNativeRecord52*)a) - *(long*)GetBknBipPointers((std.WideNativeRecord52*)a)) / 24L);
+        return (ulong)((*(long*)GetEntryBufferLast((std.EntryBufferVectorAllocBase*)a) - *(long*)GetEntryBufferFirst((std.EntryBufferVectorAllocBase*)a)) / 24L);
     }
 
     internal static unsafe BuildingMaterialStructDefinition* GetBuildingMaterialAt(std.MaterialMap* a, ulong _Pos)
     {
-        return (BuildingMaterialStructDefinition*)(*(long*)GetLdDefinitionPointers((std.MaterialCore*)a) + (long)(_Pos * 648UL));
+        return (BuildingMaterialStructDefinition*)(*(long*)GetBuildingMaterialDefinitionFirst((std.MaterialCore*)a) + (long)(_Pos * 648UL));
     }
 
     internal static unsafe ulong GetBuildingMaterialCount(std.MaterialMap* a)
     {
-        return (ulong)((*(long*)yub((std.MaterialCore*)a) - *(long*)GetLdDefinitionPointers((std.MaterialCore*)a)) / 648L);
+        return (ulong)((*(long*)GetBuildingMaterialDefinitionLast((std.MaterialCore*)a) - *(long*)GetBuildingMaterialDefinitionFirst((std.MaterialCore*)a)) / 648L);
     }
 
-    internal static unsafe SkinFaceLineStruct* GetSkinFaceLineAt(std.FixedBlock24D* a, ulong _Pos)
+    internal static unsafe SkinFaceLineStruct* GetSkinFaceLineAt(std.SkinFaceLineVector* a, ulong _Pos)
     {
-        return (SkinFaceLineStruct*)(*(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a) + (long)(_Pos * 32UL));
+        return (SkinFaceLineStruct*)(*(long*)GetSkinFaceLineFirst((std.SkinFaceLineVectorAllocBase*)a) + (long)(_Pos * 32UL));
     }
 
-    internal static unsafe ulong GetSkinFaceLineCount(std.FixedBlock24D* a)
+    internal static unsafe ulong GetSkinFaceLineCount(std.SkinFaceLineVector* a)
     {
-        return (ulong)((*(long*)yud((std.WideNativeRecord35*)a) - *(long*)GetLhFaceLinePointers((std.WideNativeRecord35*)a)) >> 5);
+        return (ulong)((*(long*)GetSkinFaceLineLast((std.SkinFaceLineVectorAllocBase*)a) - *(long*)GetSkinFaceLineFirst((std.SkinFaceLineVectorAllocBase*)a)) >> 5);
     }
 
-    internal static unsafe SkinStruct* GetSkinAt(std.FixedBlock24E* a, ulong _Pos)
+    internal static unsafe SkinStruct* GetSkinAt(std.SkinVector* a, ulong _Pos)
     {
-        return (SkinStruct*)(*(long*)GetLiSkinPointers((std.WideNativeRecord36*)a) + (long)(_Pos * 32UL));
+        return (SkinStruct*)(*(long*)GetSkinFirst((std.SkinVectorAllocBase*)a) + (long)(_Pos * 32UL));
     }
 
-    internal static unsafe ulong GetSkinCount2(std.FixedBlock24E* a)
+    internal static unsafe ulong GetSkinCount2(std.SkinVector* a)
     {
-        return (ulong)((*(long*)yuf((std.WideNativeRecord36*)a) - *(long*)GetLiSkinPointers((std.WideNativeRecord36*)a)) >> 5);
+        return (ulong)((*(long*)GetSkinLast((std.SkinVectorAllocBase*)a) - *(long*)GetSkinFirst((std.SkinVectorAllocBase*)a)) >> 5);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIteratorNotEqual(std.NarrowNativeRecord20* a, std.NarrowNativeRecord20* _Right)
+    internal static unsafe bool IsIteratorNotEqual(std.FreeAttributeIterator* a, std.FreeAttributeIterator* _Right)
     {
         bool flag = default(bool);
-        if (!IsBiqEqual(a, _Right))
+        if (!IsFreeAttributeIteratorEqual(a, _Right))
         {
             flag = true;
         }
@@ -753,26 +753,26 @@ internal partial class Module1
         return obj;
     }
 
-    internal static unsafe std.NarrowNativeRecord20* IncrementIterator(std.NarrowNativeRecord20* a)
+    internal static unsafe std.FreeAttributeIterator* IncrementIterator(std.FreeAttributeIterator* a)
     {
         *(long*)a = *(long*)a + 168L;
         return a;
     }
 
-    internal static unsafe FreeAttribute* GetAttribute(std.NarrowNativeRecord20* a)
+    internal static unsafe FreeAttribute* GetAttribute(std.FreeAttributeIterator* a)
     {
         return *(FreeAttribute**)a;
     }
 
-    internal static unsafe std.NarrowNativeRecord20* GetBeginIterator(std.FreeAttributeSet* a, std.NarrowNativeRecord20* b)
+    internal static unsafe std.FreeAttributeIterator* GetBeginIterator(std.FreeAttributeSet* a, std.FreeAttributeIterator* b)
     {
-        ConstructBiqFromFreeAttribute(b, *(FreeAttribute**)yuj((std.WideNativeRecord20*)a), (std._Container_base0*)GetLjNode((std.WideNativeRecord20*)a));
+        ConstructFreeAttributeIteratorFromFreeAttribute(b, *(FreeAttribute**)GetFreeAttributeFirst((std.FreeAttributeSetAllocBase*)a), (std._Container_base0*)GetFreeAttributeSetNode((std.FreeAttributeSetAllocBase*)a));
         return b;
     }
 
-    internal static unsafe std.NarrowNativeRecord20* GetEndIterator(std.FreeAttributeSet* a, std.NarrowNativeRecord20* b)
+    internal static unsafe std.FreeAttributeIterator* GetEndIterator(std.FreeAttributeSet* a, std.FreeAttributeIterator* b)
     {
-        ConstructBiqFromFreeAttribute(b, *(FreeAttribute**)GetLjFreePointers((std.WideNativeRecord20*)a), (std._Container_base0*)GetLjNode((std.WideNativeRecord20*)a));
+        ConstructFreeAttributeIteratorFromFreeAttribute(b, *(FreeAttribute**)GetFreeAttributeLast((std.FreeAttributeSetAllocBase*)a), (std._Container_base0*)GetFreeAttributeSetNode((std.FreeAttributeSetAllocBase*)a));
         return b;
     }
 
@@ -801,10 +801,10 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsTreeIteratorNotEqual(std.NarrowNativeRecord16* a, std.NarrowNativeRecord16* _Right)
+    internal static unsafe bool IsTreeIteratorNotEqual(std.HostObjectRefConstIterator* a, std.HostObjectRefConstIterator* _Right)
     {
         bool flag = default(bool);
-        if (!IsBiuEqual(a, _Right))
+        if (!IsHostObjectRefIteratorEqual(a, _Right))
         {
             flag = true;
         }
@@ -816,15 +816,15 @@ internal partial class Module1
         return obj;
     }
 
-    internal static unsafe std.NarrowNativeRecord46* IncrementTreeIterator(std.NarrowNativeRecord46* a)
+    internal static unsafe std.HostObjectRefIterator* IncrementTreeIterator(std.HostObjectRefIterator* a)
     {
-        IncrementBiu((std.NarrowNativeRecord16*)a);
+        IncrementHostObjectRefIterator((std.HostObjectRefConstIterator*)a);
         return a;
     }
 
-    internal static unsafe biw* GetTreeNode(std.NarrowNativeRecord46* a)
+    internal static unsafe biw* GetTreeNode(std.HostObjectRefIterator* a)
     {
-        return GetBiuValue((std.NarrowNativeRecord16*)a);
+        return GetHostObjectRefIteratorValue((std.HostObjectRefConstIterator*)a);
     }
 
     internal static unsafe void ReleaseBix(bix* a)
@@ -835,24 +835,24 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.NarrowNativeRecord46* CopyBeginTree(std.biy* a, std.NarrowNativeRecord46* b)
+    internal static unsafe std.HostObjectRefIterator* CopyBeginTree(std.HostObjectRefVector* a, std.HostObjectRefIterator* b)
     {
-        ConstructBiuFromPointer((std.NarrowNativeRecord16*)b, *(biw**)yut((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
+        ConstructBiuFromPointer((std.HostObjectRefConstIterator*)b, *(biw**)GetHostObjectRefFirst((std.HostObjectRefVectorAllocBase*)a), (std._Container_base0*)GetHostObjectRefVectorNode((std.HostObjectRefVectorAllocBase*)a));
         return b;
     }
 
-    internal static unsafe std.NarrowNativeRecord46* CopyEndTree(std.biy* a, std.NarrowNativeRecord46* b)
+    internal static unsafe std.HostObjectRefIterator* CopyEndTree(std.HostObjectRefVector* a, std.HostObjectRefIterator* b)
     {
-        ConstructBiuFromPointer((std.NarrowNativeRecord16*)b, *(biw**)GetBlfPointers((std.WideNativeRecord10*)a), (std._Container_base0*)GetBlfNode((std.WideNativeRecord10*)a));
+        ConstructBiuFromPointer((std.HostObjectRefConstIterator*)b, *(biw**)GetHostObjectRefLast((std.HostObjectRefVectorAllocBase*)a), (std._Container_base0*)GetHostObjectRefVectorNode((std.HostObjectRefVectorAllocBase*)a));
         return b;
     }
 
-    internal static unsafe void ResetTree(std.biy* a)
+    internal static unsafe void ResetTree(std.HostObjectRefVector* a)
     {
-        ClearBiy(a);
+        ClearHostObjectRefVector(a);
     }
 
-    internal static unsafe void ReleaseBiw(biw* a)
+    internal static unsafe void ReleaseHostObjectRef(biw* a)
     {
         if (*(long*)a != 0L)
         {
@@ -900,23 +900,23 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bje* GetListItemAt(std.bjd* a, ulong _Pos)
+    internal static unsafe ResourceFreeAttributeRef* GetListItemAt(std.ResourceFreeAttributeRefVector* a, ulong _Pos)
     {
-        return (bje*)(*(long*)GetBlhPointers((std.WideNativeRecord08*)a) + (long)(_Pos * 8UL));
+        return (ResourceFreeAttributeRef*)(*(long*)GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a) + (long)(_Pos * 8UL));
     }
 
-    internal static unsafe ulong GetListCount(std.bjd* a)
+    internal static unsafe ulong GetListCount(std.ResourceFreeAttributeRefVector* a)
     {
-        return (ulong)((*(long*)yuz((std.WideNativeRecord08*)a) - *(long*)GetBlhPointers((std.WideNativeRecord08*)a)) >> 3);
+        return (ulong)((*(long*)GetResourceFreeAttributeRefLast((std.ResourceFreeAttributeRefVectorAllocBase*)a) - *(long*)GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a)) >> 3);
     }
 
-    internal static unsafe void ClearList(std.bjd* a)
+    internal static unsafe void ClearList(std.ResourceFreeAttributeRefVector* a)
     {
-        ClearBjd(a);
+        ClearResourceFreeAttributeRefVector(a);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasValue(bje* a)
+    internal static unsafe bool HasValue(ResourceFreeAttributeRef* a)
     {
         bool flag = default(bool);
         if (*(long*)a != 0L)
@@ -932,14 +932,14 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe bje* AssignPointer(bje* a, bje* other)
+    internal static unsafe ResourceFreeAttributeRef* AssignPointer(ResourceFreeAttributeRef* a, ResourceFreeAttributeRef* other)
     {
         *(long*)a = 0L;
-        SetBjeFromResourceFreeAttribute(a, *(CNOI_ResourceFreeAttribute**)other);
+        SetResourceFreeAttributeRefFromResourceFreeAttribute(a, *(CNOI_ResourceFreeAttribute**)other);
         return a;
     }
 
-    internal static unsafe void ReleaseBje(bje* a)
+    internal static unsafe void ReleaseResourceFreeAttributeRef(ResourceFreeAttributeRef* a)
     {
         if (*(long*)a != 0L)
         {
@@ -955,28 +955,28 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.NarrowNativeRecord63* CopyVectorBegin(std.FixedBlock24X* a, std.NarrowNativeRecord63* b)
+    internal static unsafe std.UIntIterator* CopyVectorBegin(std.UIntVector* a, std.UIntIterator* b)
     {
-        ConstructRoFromPointer(b, *(uint**)yvn((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
+        ConstructUIntIteratorFromPointer(b, *(uint**)GetUIntFirst((std.UIntVectorAllocBase*)a), (std._Container_base0*)GetUIntVectorProxy((std.UIntVectorAllocBase*)a));
         return b;
     }
 
-    internal static unsafe std.NarrowNativeRecord63* CopyVectorEnd(std.FixedBlock24X* a, std.NarrowNativeRecord63* b)
+    internal static unsafe std.UIntIterator* CopyVectorEnd(std.UIntVector* a, std.UIntIterator* b)
     {
-        ConstructRoFromPointer(b, *(uint**)yvo((std.WideNativeRecord55*)a), (std._Container_base0*)yvp((std.WideNativeRecord55*)a));
+        ConstructUIntIteratorFromPointer(b, *(uint**)GetUIntLast((std.UIntVectorAllocBase*)a), (std._Container_base0*)GetUIntVectorProxy((std.UIntVectorAllocBase*)a));
         return b;
     }
 
-    internal static unsafe void ClearVector(std.FixedBlock24X* a)
+    internal static unsafe void ClearVector(std.UIntVector* a)
     {
-        yvq(a);
+        ClearUIntVector(a);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsVectorIteratorNotEqual(std.NarrowNativeRecord15* a, std.NarrowNativeRecord15* _Right)
     {
         bool flag = default(bool);
-        if (!yvx(a, _Right))
+        if (!IsVectorIteratorEqual(a, _Right))
         {
             flag = true;
         }
@@ -990,7 +990,7 @@ internal partial class Module1
 
     static unsafe AFX_MSGMAP* materialDetailMessageMap;
 
-    internal static unsafe AFX_MSGMAP* yia()
+    internal static unsafe AFX_MSGMAP* GetMaterialDetailThisMessageMap()
     {
         if (materialDetailMessageMap == null)
         {
@@ -999,7 +999,7 @@ internal partial class Module1
         return materialDetailMessageMap;
     }
 
-    internal static unsafe void yip(TMaterialDetailPaneControls* a)
+    internal static unsafe void DestroyPaneControls(TMaterialDetailPaneControls* a)
     {
         // The pane controls are 27 handle slots (216 bytes), one for each WPF control of the pane.
         for (int num = 0; num < 27; num++)
@@ -1015,123 +1015,123 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool yfx(SkinStruct* a, SkinStruct* aRight)
+    internal static unsafe bool IsSkinEqual(SkinStruct* a, SkinStruct* aRight)
     {
         return memcmp(a, aRight, 32UL) == 0;
     }
 
-    internal static unsafe MaterialStruct** GetBldMaterialPointers(std.WideNativeRecord26* a)
+    internal static unsafe MaterialStruct** GetMaterialFirst(std.MaterialVectorAllocBase* a)
     {
         return (MaterialStruct**)a;
     }
 
-    internal static unsafe MaterialStruct** yty(std.WideNativeRecord26* a)
+    internal static unsafe MaterialStruct** GetMaterialLast(std.MaterialVectorAllocBase* a)
     {
         return (MaterialStruct**)a + 1;
     }
 
-    internal static unsafe std.ElementBuffer** GetBknBipPointers(std.WideNativeRecord52* a)
+    internal static unsafe std.ElementBuffer** GetEntryBufferFirst(std.EntryBufferVectorAllocBase* a)
     {
         return (std.ElementBuffer**)a;
     }
 
-    internal static unsafe std.ElementBuffer** ytc(std.WideNativeRecord52* a)
+    internal static unsafe std.ElementBuffer** GetEntryBufferLast(std.EntryBufferVectorAllocBase* a)
     {
         return (std.ElementBuffer**)a + 1;
     }
 
-    internal static unsafe BuildingMaterialStructDefinition** GetLdDefinitionPointers(std.MaterialCore* a)
+    internal static unsafe BuildingMaterialStructDefinition** GetBuildingMaterialDefinitionFirst(std.MaterialCore* a)
     {
         return (BuildingMaterialStructDefinition**)a;
     }
 
-    internal static unsafe BuildingMaterialStructDefinition** yub(std.MaterialCore* a)
+    internal static unsafe BuildingMaterialStructDefinition** GetBuildingMaterialDefinitionLast(std.MaterialCore* a)
     {
         return (BuildingMaterialStructDefinition**)a + 1;
     }
 
-    internal static unsafe SkinFaceLineStruct** GetLhFaceLinePointers(std.WideNativeRecord35* a)
+    internal static unsafe SkinFaceLineStruct** GetSkinFaceLineFirst(std.SkinFaceLineVectorAllocBase* a)
     {
         return (SkinFaceLineStruct**)a;
     }
 
-    internal static unsafe SkinFaceLineStruct** yud(std.WideNativeRecord35* a)
+    internal static unsafe SkinFaceLineStruct** GetSkinFaceLineLast(std.SkinFaceLineVectorAllocBase* a)
     {
         return (SkinFaceLineStruct**)a + 1;
     }
 
-    internal static unsafe SkinStruct** GetLiSkinPointers(std.WideNativeRecord36* a)
+    internal static unsafe SkinStruct** GetSkinFirst(std.SkinVectorAllocBase* a)
     {
         return (SkinStruct**)a;
     }
 
-    internal static unsafe SkinStruct** yuf(std.WideNativeRecord36* a)
+    internal static unsafe SkinStruct** GetSkinLast(std.SkinVectorAllocBase* a)
     {
         return (SkinStruct**)a + 1;
     }
 
-    internal static unsafe FreeAttribute** yuj(std.WideNativeRecord20* a)
+    internal static unsafe FreeAttribute** GetFreeAttributeFirst(std.FreeAttributeSetAllocBase* a)
     {
         return (FreeAttribute**)a;
     }
 
-    internal static unsafe FreeAttribute** GetLjFreePointers(std.WideNativeRecord20* a)
+    internal static unsafe FreeAttribute** GetFreeAttributeLast(std.FreeAttributeSetAllocBase* a)
     {
         return (FreeAttribute**)a + 1;
     }
 
-    internal static unsafe std._Container_base0* GetLjNode(std.WideNativeRecord20* a)
+    internal static unsafe std._Container_base0* GetFreeAttributeSetNode(std.FreeAttributeSetAllocBase* a)
     {
         return (std._Container_base0*)a;
     }
 
-    internal static unsafe biw** yut(std.WideNativeRecord10* a)
+    internal static unsafe biw** GetHostObjectRefFirst(std.HostObjectRefVectorAllocBase* a)
     {
         return (biw**)a;
     }
 
-    internal static unsafe biw** GetBlfPointers(std.WideNativeRecord10* a)
+    internal static unsafe biw** GetHostObjectRefLast(std.HostObjectRefVectorAllocBase* a)
     {
         return (biw**)a + 1;
     }
 
-    internal static unsafe std._Container_base0* GetBlfNode(std.WideNativeRecord10* a)
+    internal static unsafe std._Container_base0* GetHostObjectRefVectorNode(std.HostObjectRefVectorAllocBase* a)
     {
         return (std._Container_base0*)a;
     }
 
-    internal static unsafe bje** GetBlhPointers(std.WideNativeRecord08* a)
+    internal static unsafe ResourceFreeAttributeRef** GetResourceFreeAttributeRefFirst(std.ResourceFreeAttributeRefVectorAllocBase* a)
     {
-        return (bje**)a;
+        return (ResourceFreeAttributeRef**)a;
     }
 
-    internal static unsafe bje** yuz(std.WideNativeRecord08* a)
+    internal static unsafe ResourceFreeAttributeRef** GetResourceFreeAttributeRefLast(std.ResourceFreeAttributeRefVectorAllocBase* a)
     {
-        return (bje**)a + 1;
+        return (ResourceFreeAttributeRef**)a + 1;
     }
 
-    internal static unsafe uint** yvn(std.WideNativeRecord55* a)
+    internal static unsafe uint** GetUIntFirst(std.UIntVectorAllocBase* a)
     {
         return (uint**)a;
     }
 
-    internal static unsafe uint** yvo(std.WideNativeRecord55* a)
+    internal static unsafe uint** GetUIntLast(std.UIntVectorAllocBase* a)
     {
         return (uint**)a + 1;
     }
 
-    internal static unsafe std._Container_base0* yvp(std.WideNativeRecord55* a)
+    internal static unsafe std._Container_base0* GetUIntVectorProxy(std.UIntVectorAllocBase* a)
     {
         return (std._Container_base0*)a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBiqEqual(std.NarrowNativeRecord20* a, std.NarrowNativeRecord20* _Right)
+    internal static unsafe bool IsFreeAttributeIteratorEqual(std.FreeAttributeIterator* a, std.FreeAttributeIterator* _Right)
     {
         return *(long*)a == *(long*)_Right;
     }
 
-    internal static unsafe std.NarrowNativeRecord20* ConstructBiqFromFreeAttribute(std.NarrowNativeRecord20* a, FreeAttribute* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.FreeAttributeIterator* ConstructFreeAttributeIteratorFromFreeAttribute(std.FreeAttributeIterator* a, FreeAttribute* _Parg, std._Container_base0* _Pvector)
     {
         *(long*)a = (long)_Parg;
         SetIteratorBase0((std._Iterator_base0*)a, _Pvector);
@@ -1139,31 +1139,31 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsBiuEqual(std.NarrowNativeRecord16* a, std.NarrowNativeRecord16* _Right)
+    internal static unsafe bool IsHostObjectRefIteratorEqual(std.HostObjectRefConstIterator* a, std.HostObjectRefConstIterator* _Right)
     {
         return *(long*)a == *(long*)_Right;
     }
 
-    internal static unsafe std.NarrowNativeRecord16* IncrementBiu(std.NarrowNativeRecord16* a)
+    internal static unsafe std.HostObjectRefConstIterator* IncrementHostObjectRefIterator(std.HostObjectRefConstIterator* a)
     {
         *(long*)a = *(long*)a + 8L;
         return a;
     }
 
-    internal static unsafe biw* GetBiuValue(std.NarrowNativeRecord16* a)
+    internal static unsafe biw* GetHostObjectRefIteratorValue(std.HostObjectRefConstIterator* a)
     {
         return *(biw**)a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool yvx(std.NarrowNativeRecord15* a, std.NarrowNativeRecord15* _Right)
+    internal static unsafe bool IsVectorIteratorEqual(std.NarrowNativeRecord15* a, std.NarrowNativeRecord15* _Right)
     {
         return *(long*)a == *(long*)_Right;
     }
 
-    internal static unsafe void SetBjeFromResourceFreeAttribute(bje* a, CNOI_ResourceFreeAttribute* other_pRep)
+    internal static unsafe void SetResourceFreeAttributeRefFromResourceFreeAttribute(ResourceFreeAttributeRef* a, CNOI_ResourceFreeAttribute* other_pRep)
     {
-        ReplaceBhgRef((bhg*)a, (CNOI_HeightDefinitionStyle*)other_pRep);
+        ReplaceHeightDefinitionStyleRef((HeightDefinitionStyleHandle*)a, (CNOI_HeightDefinitionStyle*)other_pRep);
     }
 
     // Frees the element block of a vector (first/last/end at 0/8/16) and empties it.
@@ -1172,7 +1172,7 @@ internal partial class Module1
         long* slots = (long*)a;
         if (slots[0] != 0L)
         {
-            tyc((void*)slots[0], (ulong)(slots[2] - slots[0]) / elementSize, elementSize);
+            DeallocateElementBlock((void*)slots[0], (ulong)(slots[2] - slots[0]) / elementSize, elementSize);
             slots[0] = 0L;
             slots[1] = 0L;
             slots[2] = 0L;
@@ -1180,43 +1180,43 @@ internal partial class Module1
     }
 
     // A vector's teardown: orphan its iterators, destroy its elements, free the block by capacity.
-    internal static unsafe void ClearBhz(std.FixedBlock24O* a)
+    internal static unsafe void ClearTextBoxHandleVector(std.TextBoxHandleVector* a)
     {
-        ClearBmj((std.WideNativeRecord46*)a);
-        AssignBhzRange(a, *GetBmjFirst((std.WideNativeRecord46*)a), *GetVectorEnd((std.WideNativeRecord46*)a));
+        ClearElementVectorData((std.TextBoxHandleVectorAllocBase*)a);
+        AssignElementVectorRange(a, *GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)a), *GetVectorEnd((std.TextBoxHandleVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 
-    internal static unsafe void ClearBio(std.bio* a)
+    internal static unsafe void ClearFreeAttributeDefVector(std.FreeAttributeDefVector* a)
     {
-        ClearBmg((std.WideNativeRecord21*)a);
-        AssignAttributeRange(a, *GetBmgFirst((std.WideNativeRecord21*)a), *(GetBmgFirst((std.WideNativeRecord21*)a) + 1));
+        ClearAttributeDefVectorData((std.AttributeDefVectorData*)a);
+        AssignAttributeRange(a, *GetAttributeDefVectorFirst((std.AttributeDefVectorData*)a), *(GetAttributeDefVectorFirst((std.AttributeDefVectorData*)a) + 1));
         FreeVectorSlots(a, 136UL);
     }
 
-    internal static unsafe void ClearBiy(std.biy* a)
+    internal static unsafe void ClearHostObjectRefVector(std.HostObjectRefVector* a)
     {
-        ClearBlf((std.WideNativeRecord10*)a);
-        AssignBiyRange(a, *yut((std.WideNativeRecord10*)a), *GetBlfPointers((std.WideNativeRecord10*)a));
+        ClearBlf((std.HostObjectRefVectorAllocBase*)a);
+        AssignBiyRange(a, *GetHostObjectRefFirst((std.HostObjectRefVectorAllocBase*)a), *GetHostObjectRefLast((std.HostObjectRefVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 
-    internal static unsafe void ClearBjd(std.bjd* a)
+    internal static unsafe void ClearResourceFreeAttributeRefVector(std.ResourceFreeAttributeRefVector* a)
     {
-        ClearBlh((std.WideNativeRecord08*)a);
-        AssignBjdRange(a, *GetBlhPointers((std.WideNativeRecord08*)a), *yuz((std.WideNativeRecord08*)a));
+        ClearResourceFreeAttributeListData((std.ResourceFreeAttributeRefVectorAllocBase*)a);
+        AssignResourceFreeAttributeListRange(a, *GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a), *GetResourceFreeAttributeRefLast((std.ResourceFreeAttributeRefVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 
-    internal static unsafe void yvq(std.FixedBlock24X* a)
+    internal static unsafe void ClearUIntVector(std.UIntVector* a)
     {
-        ClearBlk((std.WideNativeRecord55*)a);
-        AssignBjhRange(a, *yvn((std.WideNativeRecord55*)a), *yvo((std.WideNativeRecord55*)a));
+        ClearUIntVectorData((std.UIntVectorAllocBase*)a);
+        AssignUIntVectorRange(a, *GetUIntFirst((std.UIntVectorAllocBase*)a), *GetUIntLast((std.UIntVectorAllocBase*)a));
         FreeVectorSlots(a, 4UL);
     }
 
     // The polyline's points are plain values: its vector is freed by its byte size.
-    internal static unsafe void xci(std.FixedBlock24Q* a)
+    internal static unsafe void ClearPolylinePointVector(std.PolylinePointVector* a)
     {
         FreeVectorSlots(a, 1UL);
     }

@@ -160,7 +160,7 @@ internal partial class Module1
     {
         CDBAccess* _Retval;
 
-        _Retval = adjh();
+        _Retval = GetHostDatabaseAccess();
 
         return _Retval;
     }
@@ -398,7 +398,7 @@ internal partial class Module1
     {
         CDBAccess* _Retval;
 
-        _Retval = adjh();
+        _Retval = GetHostDatabaseAccess();
 
         return _Retval;
     }
@@ -680,7 +680,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorsNotEqual(std.NarrowNativeRecord21* a, std.NarrowNativeRecord21* _Right)
+    internal static unsafe bool IteratorsNotEqual(std.FreeAttributeDefIterator* a, std.FreeAttributeDefIterator* _Right)
     {
         bool _Retval;
 
@@ -692,14 +692,14 @@ internal partial class Module1
     /// <summary>
     /// prefix++ operator
     /// </summary>
-    internal static unsafe std.NarrowNativeRecord21* AdvanceIterator(std.NarrowNativeRecord21* a)
+    internal static unsafe std.FreeAttributeDefIterator* AdvanceIterator(std.FreeAttributeDefIterator* a)
     {
         *(System.Int64*)(a) += (System.Int64)(136);
 
         return a;
     }
 
-    internal static unsafe FreeAttributeDef* GetFreeAttributeDef(std.NarrowNativeRecord21* a)
+    internal static unsafe FreeAttributeDef* GetFreeAttributeDef(std.FreeAttributeDefIterator* a)
     {
         FreeAttributeDef* _Retval;
 
@@ -862,14 +862,14 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void ResetVectorBase(std.FixedBlock24U* a)
+    internal static unsafe void ResetVectorBase(std.EntryBufferVector* a)
     {
         TidyVectorBase(a);
     }
 
-    internal static unsafe std.FixedBlock24U* InitVectorBase(std.FixedBlock24U* a)
+    internal static unsafe std.EntryBufferVector* InitVectorBase(std.EntryBufferVector* a)
     {
-        ConstructVectorStorage((std.WideNativeRecord52*)(a));
+        ConstructVectorStorage((std.EntryBufferVectorAllocBase*)(a));
 
         return a;
     }
@@ -914,27 +914,27 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe ElementPointer* GetElementVectorAt(std.FixedBlock24O* a, ulong _Pos)
+    internal static unsafe ElementPointer* GetElementVectorAt(std.TextBoxHandleVector* a, ulong _Pos)
     {
         ElementPointer* _Retval;
 
-        _Retval = (ElementPointer*)(*(System.Int64*)(GetBmjFirst((std.WideNativeRecord46*)(a))) + (System.Int64)(_Pos * 8));
+        _Retval = (ElementPointer*)(*(System.Int64*)(GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)(a))) + (System.Int64)(_Pos * 8));
 
         return _Retval;
     }
 
-    internal static unsafe ulong GetElementVectorCount(std.FixedBlock24O* a)
+    internal static unsafe ulong GetElementVectorCount(std.TextBoxHandleVector* a)
     {
         ulong _Retval;
 
-        _Retval = (System.UInt64)(*(System.Int64*)(GetVectorEnd((std.WideNativeRecord46*)(a))) - *(System.Int64*)(GetBmjFirst((std.WideNativeRecord46*)(a))) >> 3);
+        _Retval = (System.UInt64)(*(System.Int64*)(GetVectorEnd((std.TextBoxHandleVectorAllocBase*)(a))) - *(System.Int64*)(GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)(a))) >> 3);
 
         return _Retval;
     }
 
-    internal static unsafe std.FixedBlock24O* ClearElementVector(std.FixedBlock24O* a)
+    internal static unsafe std.TextBoxHandleVector* ClearElementVector(std.TextBoxHandleVector* a)
     {
-        ClearVectorStorage((std.WideNativeRecord46*)(a));
+        ClearVectorStorage((std.TextBoxHandleVectorAllocBase*)(a));
 
         return a;
     }
@@ -1286,13 +1286,13 @@ internal partial class Module1
     {
         if (*(System.Int64*)(a) != 0L)
         {
-            tyc((void*)(*(System.Int64*)(a)), (ulong)(*((System.Int64*)(a) + 2) - *(System.Int64*)(a)), 1UL);
+            DeallocateElementBlock((void*)(*(System.Int64*)(a)), (ulong)(*((System.Int64*)(a) + 2) - *(System.Int64*)(a)), 1UL);
         }
         global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorsEqual(std.NarrowNativeRecord21* a, std.NarrowNativeRecord21* _Right)
+    internal static unsafe bool IteratorsEqual(std.FreeAttributeDefIterator* a, std.FreeAttributeDefIterator* _Right)
     {
         bool _Retval;
 
@@ -1347,7 +1347,7 @@ internal partial class Module1
     {
         if (_First != 0L)
         {
-            tyc((void*)(_First), (ulong)(*GetMapEnd(a) - _First) >> 3, 8UL);
+            DeallocateElementBlock((void*)(_First), (ulong)(*GetMapEnd(a) - _First) >> 3, 8UL);
         }
     }
 
@@ -1389,7 +1389,7 @@ internal partial class Module1
     }
 
     // std vectors here keep first, last and end pointers at 0, 8 and 16.
-    internal static unsafe void TidyVectorBase(std.FixedBlock24U* a)
+    internal static unsafe void TidyVectorBase(std.EntryBufferVector* a)
     {
         System.Int64 _Ptr;
 
@@ -1399,22 +1399,22 @@ internal partial class Module1
             {
                 DestroyElementBuffer((std.ElementBuffer*)(_Ptr), 0U);
             }
-            tyc((void*)(*(System.Int64*)(a)), (ulong)(*((System.Int64*)(a) + 2) - *(System.Int64*)(a)) / 24, 24UL);
+            DeallocateElementBlock((void*)(*(System.Int64*)(a)), (ulong)(*((System.Int64*)(a) + 2) - *(System.Int64*)(a)) / 24, 24UL);
         }
         global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
     }
 
-    internal static unsafe void ConstructVectorStorage(std.WideNativeRecord52* a)
+    internal static unsafe void ConstructVectorStorage(std.EntryBufferVectorAllocBase* a)
     {
         global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
     }
 
-    internal static unsafe ElementPointer** GetVectorEnd(std.WideNativeRecord46* a)
+    internal static unsafe ElementPointer** GetVectorEnd(std.TextBoxHandleVectorAllocBase* a)
     {
         return (ElementPointer**)(a) + 1;
     }
 
-    internal static unsafe void ClearVectorStorage(std.WideNativeRecord46* a)
+    internal static unsafe void ClearVectorStorage(std.TextBoxHandleVectorAllocBase* a)
     {
         *((System.Int64*)(a) + 1) = *(System.Int64*)(a);
     }

@@ -17,13 +17,13 @@ internal partial class Module1
         ConstructMaterialAt(_Al, _Ptr, PassThroughPointer(source));
         return;
     }
-    internal static unsafe BufferHandle* PassThroughAcb(BufferHandle* _Arg)
+    internal static unsafe BufferHandle* PassThroughBufferHandle(BufferHandle* _Arg)
     {
         return _Arg;
     }
     internal static unsafe void ConstructAtBox(std.AllocatorBox* _Al, BufferHandle* _Ptr, BufferHandle* source)
     {
-        ConstructBufferAt(_Al, _Ptr, PassThroughAcb(source));
+        ConstructBufferAt(_Al, _Ptr, PassThroughBufferHandle(source));
         return;
     }
 
@@ -122,7 +122,7 @@ internal partial class Module1
     {
         std.ContainerHandle* container;
         container = GetRangeContainer((std.RangeIteratorBase*)self);
-        ConstructStringBuilder(output, GetCharPointer(ujx((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
+        ConstructStringBuilder(output, GetCharPointer(GetWideStringAllocator((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
         return output;
     }
     internal static unsafe char* ForwardCharPointer(char* _Val)
@@ -270,69 +270,69 @@ internal partial class Module1
         *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc((object)t)).ToInt64();
         return self;
     }
-    internal static unsafe TSimpleSelectDialogParam* GetParamAt(std.FixedBlock24K* self, ulong _Pos)
+    internal static unsafe TSimpleSelectDialogParam* GetParamAt(std.SimpleSelectParamVector* self, ulong _Pos)
     {
-        return (TSimpleSelectDialogParam*)(*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) + (long)(_Pos * 72ul));
+        return (TSimpleSelectDialogParam*)(*(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self) + (long)(_Pos * 72ul));
     }
-    internal static unsafe ulong GetParamCount(std.FixedBlock24K* self)
+    internal static unsafe ulong GetParamCount(std.SimpleSelectParamVector* self)
     {
-        return (ulong)((*(long*)GetParamLastPtr((std.WideNativeRecord42*)self) - *(long*)GetParamEndPtr((std.WideNativeRecord42*)self)) / 72L);
+        return (ulong)((*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamEndPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L);
     }
-    internal static unsafe void ClearParams(std.FixedBlock24K* self)
+    internal static unsafe void ClearParams(std.SimpleSelectParamVector* self)
     {
         ClearParamStorage(self);
     }
-    internal static unsafe std.FixedBlock24K* InitParamVector(std.FixedBlock24K* self)
+    internal static unsafe std.SimpleSelectParamVector* InitParamVector(std.SimpleSelectParamVector* self)
     {
-        ResetParamProxy((std.WideNativeRecord42*)self);
+        ResetParamProxy((std.SimpleSelectParamVectorAllocBase*)self);
         return self;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqualComposite(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* _Right)
+    internal static unsafe bool NotEqualComposite(std.CompositeIterator* self, std.CompositeIterator* _Right)
     {
         return !CompositeEquals(self, _Right);
     }
-    internal static unsafe CompositeStruct* GetCompositeData(std.NarrowNativeRecord17* self)
+    internal static unsafe CompositeStruct* GetCompositeData(std.CompositeIterator* self)
     {
         return *(CompositeStruct**)self;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqualBuildingMaterial(std.NarrowNativeRecord04* self, std.NarrowNativeRecord04* _Right)
+    internal static unsafe bool NotEqualBuildingMaterial(std.BuildingMaterialIterator* self, std.BuildingMaterialIterator* _Right)
     {
         return !BuildingEquals(self, _Right);
     }
-    internal static unsafe BuildingMaterialStruct* GetBuildingMaterialData(std.NarrowNativeRecord04* self)
+    internal static unsafe BuildingMaterialStruct* GetBuildingMaterialData(std.BuildingMaterialIterator* self)
     {
         return *(BuildingMaterialStruct**)self;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqualMaterial(std.NarrowNativeRecord26* self, std.NarrowNativeRecord26* _Right)
+    internal static unsafe bool NotEqualMaterial(std.MaterialIterator* self, std.MaterialIterator* _Right)
     {
         return !MaterialEquals(self, _Right);
     }
-    internal static unsafe MaterialStruct* GetMaterialData(std.NarrowNativeRecord26* self)
+    internal static unsafe MaterialStruct* GetMaterialData(std.MaterialIterator* self)
     {
         return *(MaterialStruct**)self;
     }
     internal static unsafe ulong CountCompositeElements(std.CompositeVectorRange* self)
     {
-        return (ulong)((*(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self) - *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self)) / 472L);
+        return (ulong)((*(long*)GetCompositeLastPtr((std.CompositeVectorAllocBase*)self) - *(long*)GetCompositeEndPtr((std.CompositeVectorAllocBase*)self)) / 472L);
     }
-    internal static unsafe std.NarrowNativeRecord17* GetCompositeBegin(std.CompositeVectorRange* self, std.NarrowNativeRecord17* output)
+    internal static unsafe std.CompositeIterator* GetCompositeBegin(std.CompositeVectorRange* self, std.CompositeIterator* output)
     {
-        std.WideNativeRecord16* range;
+        std.CompositeVectorAllocBase* range;
         long position;
-        range = (std.WideNativeRecord16*)(self);
-        position = *(long*)GetCompositeEndPtr((std.WideNativeRecord16*)self);
+        range = (std.CompositeVectorAllocBase*)(self);
+        position = *(long*)GetCompositeEndPtr((std.CompositeVectorAllocBase*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
         return output;
     }
-    internal static unsafe std.NarrowNativeRecord17* GetCompositeEnd(std.CompositeVectorRange* self, std.NarrowNativeRecord17* output)
+    internal static unsafe std.CompositeIterator* GetCompositeEnd(std.CompositeVectorRange* self, std.CompositeIterator* output)
     {
-        std.WideNativeRecord16* range;
+        std.CompositeVectorAllocBase* range;
         long position;
-        range = (std.WideNativeRecord16*)(self);
-        position = *(long*)GetCompositeLastPtr((std.WideNativeRecord16*)self);
+        range = (std.CompositeVectorAllocBase*)(self);
+        position = *(long*)GetCompositeLastPtr((std.CompositeVectorAllocBase*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
         return output;
     }
@@ -356,29 +356,29 @@ internal partial class Module1
         handle.Target = t;
         return self;
     }
-    internal static unsafe std.NarrowNativeRecord26* GetMaterialBegin(std.MaterialRange* self, std.NarrowNativeRecord26* output)
+    internal static unsafe std.MaterialIterator* GetMaterialBegin(std.MaterialRange* self, std.MaterialIterator* output)
     {
-        std.WideNativeRecord26* range;
+        std.MaterialVectorAllocBase* range;
         long position;
-        range = (std.WideNativeRecord26*)(self);
-        position = *(long*)GetBldMaterialPointers((std.WideNativeRecord26*)self);
-        InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
+        range = (std.MaterialVectorAllocBase*)(self);
+        position = *(long*)GetMaterialFirst((std.MaterialVectorAllocBase*)self);
+        InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetMaterialProxy(range));
         return output;
     }
-    internal static unsafe std.NarrowNativeRecord26* GetMaterialEnd(std.MaterialRange* self, std.NarrowNativeRecord26* output)
+    internal static unsafe std.MaterialIterator* GetMaterialEnd(std.MaterialRange* self, std.MaterialIterator* output)
     {
-        std.WideNativeRecord26* range;
+        std.MaterialVectorAllocBase* range;
         long position;
-        range = (std.WideNativeRecord26*)(self);
-        position = *(long*)yty((std.WideNativeRecord26*)self);
-        InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetBldMaterialProxy(range));
+        range = (std.MaterialVectorAllocBase*)(self);
+        position = *(long*)GetMaterialLast((std.MaterialVectorAllocBase*)self);
+        InitMaterial(output, (MaterialStruct*)position, (std._Container_base0*)GetMaterialProxy(range));
         return output;
     }
     internal static unsafe ulong CountBuildingElements(std.BuildingVectorRange* self)
     {
         return (ulong)((*(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self) - *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self)) / 392L);
     }
-    internal static unsafe std.NarrowNativeRecord04* GetBuildingBegin(std.BuildingVectorRange* self, std.NarrowNativeRecord04* output)
+    internal static unsafe std.BuildingMaterialIterator* GetBuildingBegin(std.BuildingVectorRange* self, std.BuildingMaterialIterator* output)
     {
         std.BuildingVectorProxy* range;
         long position;
@@ -387,7 +387,7 @@ internal partial class Module1
         InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
         return output;
     }
-    internal static unsafe std.NarrowNativeRecord04* GetBuildingEnd(std.BuildingVectorRange* self, std.NarrowNativeRecord04* output)
+    internal static unsafe std.BuildingMaterialIterator* GetBuildingEnd(std.BuildingVectorRange* self, std.BuildingMaterialIterator* output)
     {
         std.BuildingVectorProxy* range;
         long position;
@@ -397,29 +397,29 @@ internal partial class Module1
         return output;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqualFill(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* _Right)
+    internal static unsafe bool NotEqualFill(std.FillIterator* self, std.FillIterator* _Right)
     {
         return !FillEquals(self, _Right);
     }
-    internal static unsafe FillStruct** GetFillData(std.NarrowNativeRecord19* self)
+    internal static unsafe FillStruct** GetFillData(std.FillIterator* self)
     {
         return *(FillStruct***)self;
     }
-    internal static unsafe std.NarrowNativeRecord19* GetFillBegin(std.FillVectorRange* self, std.NarrowNativeRecord19* output)
+    internal static unsafe std.FillIterator* GetFillBegin(std.FillVectorRange* self, std.FillIterator* output)
     {
-        std.WideNativeRecord19* range;
+        std.FillVectorAllocBase* range;
         long position;
-        range = (std.WideNativeRecord19*)(self);
-        position = *(long*)GetFillEndPtr((std.WideNativeRecord19*)self);
+        range = (std.FillVectorAllocBase*)(self);
+        position = *(long*)GetFillEndPtr((std.FillVectorAllocBase*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
         return output;
     }
-    internal static unsafe std.NarrowNativeRecord19* GetFillEnd(std.FillVectorRange* self, std.NarrowNativeRecord19* output)
+    internal static unsafe std.FillIterator* GetFillEnd(std.FillVectorRange* self, std.FillIterator* output)
     {
-        std.WideNativeRecord19* range;
+        std.FillVectorAllocBase* range;
         long position;
-        range = (std.WideNativeRecord19*)(self);
-        position = *(long*)GetFillLastPtr((std.WideNativeRecord19*)self);
+        range = (std.FillVectorAllocBase*)(self);
+        position = *(long*)GetFillLastPtr((std.FillVectorAllocBase*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
         return output;
     }
@@ -428,62 +428,62 @@ internal partial class Module1
         DeallocateParams((std.AllocatorHandle*)self, _Ptr, _Count);
         return;
     }
-    internal static unsafe TSimpleSelectDialogParam** GetParamEndPtr(std.WideNativeRecord42* self)
+    internal static unsafe TSimpleSelectDialogParam** GetParamEndPtr(std.SimpleSelectParamVectorAllocBase* self)
     {
         return (TSimpleSelectDialogParam**)GetParamProxy(self);
     }
-    internal static unsafe TSimpleSelectDialogParam** GetParamBeginPtr(std.WideNativeRecord42* self)
+    internal static unsafe TSimpleSelectDialogParam** GetParamBeginPtr(std.SimpleSelectParamVectorAllocBase* self)
     {
         return (TSimpleSelectDialogParam**)GetParamProxyBegin(self);
     }
-    internal static unsafe std.ParamAllocatorBase* GetParamAlloc(std.WideNativeRecord42* self)
+    internal static unsafe std.ParamAllocatorBase* GetParamAlloc(std.SimpleSelectParamVectorAllocBase* self)
     {
         return CastToParamVector((std.ParamVectorCore*)self);
     }
-    internal static unsafe std.ParamAllocatorBase* GetParamAllocator(std.WideNativeRecord42* self)
+    internal static unsafe std.ParamAllocatorBase* GetParamAllocator(std.SimpleSelectParamVectorAllocBase* self)
     {
         return CastToParamBase((std.ParamVectorCore*)self);
     }
-    internal static unsafe void ReleaseParams(std.WideNativeRecord42* self)
+    internal static unsafe void ReleaseParams(std.SimpleSelectParamVectorAllocBase* self)
     {
         ResetContainerBase0((std._Container_base0*)GetParamProxyBegin(self));
         return;
     }
-    internal static unsafe void SwapParamStorage(std.WideNativeRecord42* self, std.ParamAllocatorBase* _Al)
+    internal static unsafe void SwapParamStorage(std.SimpleSelectParamVectorAllocBase* self, std.ParamAllocatorBase* _Al)
     {
         PropagateAllocator(GetParamAllocator(self), _Al);
         return;
     }
-    internal static unsafe std.WideNativeRecord42* ResetParamProxy(std.WideNativeRecord42* self)
+    internal static unsafe std.SimpleSelectParamVectorAllocBase* ResetParamProxy(std.SimpleSelectParamVectorAllocBase* self)
     {
         std._Zero_then_variadic_args_t tag;
         ResetParamBuffer((std.ParamVectorCore*)self, tag);
         return self;
     }
-    internal static unsafe void ClearParamStorage(std.FixedBlock24K* self)
+    internal static unsafe void ClearParamStorage(std.SimpleSelectParamVector* self)
     {
-        if (*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) != 0L)
+        if (*(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self) != 0L)
         {
-            ReleaseParams((std.WideNativeRecord42*)self);
-            DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamLastPtr((std.WideNativeRecord42*)self));
-            DestroyRange(GetParamAllocator((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (ulong)((*(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) - *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self)) / 72L));
-            *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = 0L;
-            *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = 0L;
-            *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = 0L;
+            ReleaseParams((std.SimpleSelectParamVectorAllocBase*)self);
+            DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self), (TSimpleSelectDialogParam*)*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self));
+            DestroyRange(GetParamAllocator((std.SimpleSelectParamVectorAllocBase*)self), (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self), (ulong)((*(long*)GetParamCapacityEnd((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L));
+            *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self) = 0L;
+            *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) = 0L;
+            *(long*)GetParamCapacityEnd((std.SimpleSelectParamVectorAllocBase*)self) = 0L;
         }
         return;
     }
-    internal static unsafe void DestroyParamRange(std.FixedBlock24K* self, TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last)
+    internal static unsafe void DestroyParamRange(std.SimpleSelectParamVector* self, TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last)
     {
-        DestroyParamRangeFrom(_First, _Last, GetParamAllocator((std.WideNativeRecord42*)self));
+        DestroyParamRangeFrom(_First, _Last, GetParamAllocator((std.SimpleSelectParamVectorAllocBase*)self));
         return;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ReserveParams(std.FixedBlock24K* self, ulong _Capacity)
+    internal static unsafe bool ReserveParams(std.SimpleSelectParamVector* self, ulong _Capacity)
     {
-        *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = 0L;
-        *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = 0L;
-        *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = 0L;
+        *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self) = 0L;
+        *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) = 0L;
+        *(long*)GetParamCapacityEnd((std.SimpleSelectParamVectorAllocBase*)self) = 0L;
         bool result;
         if (_Capacity != 0ul)
         {
@@ -493,9 +493,9 @@ internal partial class Module1
             }
             else
             {
-                *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) = (long)AllocateParams(GetParamAllocator((std.WideNativeRecord42*)self), _Capacity);
-                *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
-                *(long*)GetParamCapacityEnd((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self) + (long)_Capacity * 72L;
+                *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self) = (long)AllocateParams(GetParamAllocator((std.SimpleSelectParamVectorAllocBase*)self), _Capacity);
+                *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) = *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self);
+                *(long*)GetParamCapacityEnd((std.SimpleSelectParamVectorAllocBase*)self) = *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self) + (long)_Capacity * 72L;
             }
             result = true;
         }
@@ -505,60 +505,60 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void ResetParamEnd(std.FixedBlock24K* self)
+    internal static unsafe void ResetParamEnd(std.SimpleSelectParamVector* self)
     {
-        ReleaseParams((std.WideNativeRecord42*)self);
-        DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.WideNativeRecord42*)self), (TSimpleSelectDialogParam*)*(long*)GetParamLastPtr((std.WideNativeRecord42*)self));
-        *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) = *(long*)GetParamBeginPtr((std.WideNativeRecord42*)self);
+        ReleaseParams((std.SimpleSelectParamVectorAllocBase*)self);
+        DestroyParamRange(self, (TSimpleSelectDialogParam*)*(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self), (TSimpleSelectDialogParam*)*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self));
+        *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) = *(long*)GetParamBeginPtr((std.SimpleSelectParamVectorAllocBase*)self);
         return;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ParamsEmpty(std.FixedBlock24K* self)
+    internal static unsafe bool ParamsEmpty(std.SimpleSelectParamVector* self)
     {
-        int isEmpty = *(long*)GetParamEndPtr((std.WideNativeRecord42*)self) == *(long*)GetParamLastPtr((std.WideNativeRecord42*)self) ? 1 : 0;
+        int isEmpty = *(long*)GetParamEndPtr((std.SimpleSelectParamVectorAllocBase*)self) == *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) ? 1 : 0;
         return isEmpty == 1;
     }
-    internal static unsafe ulong CountParams(std.FixedBlock24K* self)
+    internal static unsafe ulong CountParams(std.SimpleSelectParamVector* self)
     {
-        return (ulong)((*(long*)GetParamLastPtr((std.WideNativeRecord42*)self) - *(long*)GetParamEndPtr((std.WideNativeRecord42*)self)) / 72L);
+        return (ulong)((*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamEndPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L);
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CompositeEquals(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* _Right)
+    internal static unsafe bool CompositeEquals(std.CompositeIterator* self, std.CompositeIterator* _Right)
     {
         AssignComposite(self, _Right);
         return *(long*)self == *(long*)_Right;
     }
-    internal static unsafe std.NarrowNativeRecord17* AdvanceComposite(std.NarrowNativeRecord17* self)
+    internal static unsafe std.CompositeIterator* AdvanceComposite(std.CompositeIterator* self)
     {
         *(long*)self = *(long*)self + 472L;
         return self;
     }
-    internal static unsafe std.NarrowNativeRecord17* InitComposite(std.NarrowNativeRecord17* self, CompositeStruct* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.CompositeIterator* InitComposite(std.CompositeIterator* self, CompositeStruct* _Parg, std._Container_base0* _Pvector)
     {
         *(long*)self = (long)_Parg;
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
         return self;
     }
-    internal static unsafe CompositeStruct** GetCompositeEndPtr(std.WideNativeRecord16* self)
+    internal static unsafe CompositeStruct** GetCompositeEndPtr(std.CompositeVectorAllocBase* self)
     {
         return (CompositeStruct**)GetCompositeProxy(self);
     }
-    internal static unsafe std.CompositeIteratorBase* GetCompositeProxy(std.WideNativeRecord16* self)
+    internal static unsafe std.CompositeIteratorBase* GetCompositeProxy(std.CompositeVectorAllocBase* self)
     {
         return CastToCompositeBase((std.CompositeIteratorBase2*)self);
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool BuildingEquals(std.NarrowNativeRecord04* self, std.NarrowNativeRecord04* _Right)
+    internal static unsafe bool BuildingEquals(std.BuildingMaterialIterator* self, std.BuildingMaterialIterator* _Right)
     {
         AssignBuilding(self, _Right);
         return *(long*)self == *(long*)_Right;
     }
-    internal static unsafe std.NarrowNativeRecord04* AdvanceBuilding(std.NarrowNativeRecord04* self)
+    internal static unsafe std.BuildingMaterialIterator* AdvanceBuilding(std.BuildingMaterialIterator* self)
     {
         *(long*)self = *(long*)self + 392L;
         return self;
     }
-    internal static unsafe std.NarrowNativeRecord04* InitBuilding(std.NarrowNativeRecord04* self, BuildingMaterialStruct* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.BuildingMaterialIterator* InitBuilding(std.BuildingMaterialIterator* self, BuildingMaterialStruct* _Parg, std._Container_base0* _Pvector)
     {
         *(long*)self = (long)_Parg;
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
@@ -568,49 +568,49 @@ internal partial class Module1
     {
         return (BuildingMaterialStruct**)GetBuildingProxy(self);
     }
-    internal static unsafe std.WideNativeRecord66* GetBuildingProxy(std.BuildingVectorProxy* self)
+    internal static unsafe std.BuildingMaterialVectorData* GetBuildingProxy(std.BuildingVectorProxy* self)
     {
         return CastToBuildingBase((std.BuildingIteratorBase2*)self);
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool MaterialEquals(std.NarrowNativeRecord26* self, std.NarrowNativeRecord26* _Right)
+    internal static unsafe bool MaterialEquals(std.MaterialIterator* self, std.MaterialIterator* _Right)
     {
         AssignMaterial(self, _Right);
         return *(long*)self == *(long*)_Right;
     }
-    internal static unsafe std.NarrowNativeRecord26* AdvanceMaterial(std.NarrowNativeRecord26* self)
+    internal static unsafe std.MaterialIterator* AdvanceMaterial(std.MaterialIterator* self)
     {
         *(long*)self = *(long*)self + 216L;
         return self;
     }
-    internal static unsafe std.NarrowNativeRecord26* InitMaterial(std.NarrowNativeRecord26* self, MaterialStruct* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.MaterialIterator* InitMaterial(std.MaterialIterator* self, MaterialStruct* _Parg, std._Container_base0* _Pvector)
     {
         *(long*)self = (long)_Parg;
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
         return self;
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FillEquals(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* _Right)
+    internal static unsafe bool FillEquals(std.FillIterator* self, std.FillIterator* _Right)
     {
         AssignFill(self, _Right);
         return *(long*)self == *(long*)_Right;
     }
-    internal static unsafe std.NarrowNativeRecord19* AdvanceFill(std.NarrowNativeRecord19* self)
+    internal static unsafe std.FillIterator* AdvanceFill(std.FillIterator* self)
     {
         *(long*)self = *(long*)self + 8L;
         return self;
     }
-    internal static unsafe std.NarrowNativeRecord19* InitFill(std.NarrowNativeRecord19* self, FillStruct** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.FillIterator* InitFill(std.FillIterator* self, FillStruct** _Parg, std._Container_base0* _Pvector)
     {
         *(long*)self = (long)_Parg;
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
         return self;
     }
-    internal static unsafe FillStruct*** GetFillEndPtr(std.WideNativeRecord19* self)
+    internal static unsafe FillStruct*** GetFillEndPtr(std.FillVectorAllocBase* self)
     {
         return (FillStruct***)GetFillProxy(self);
     }
-    internal static unsafe std.FillIteratorBase* GetFillProxy(std.WideNativeRecord19* self)
+    internal static unsafe std.FillIteratorBase* GetFillProxy(std.FillVectorAllocBase* self)
     {
         return CastToFillBase((std.FillIteratorBase2*)self);
     }
@@ -626,46 +626,46 @@ internal partial class Module1
     {
         return AllocateRaw((std.AllocatorHandle*)self, _Count);
     }
-    internal static unsafe std.ParamStorage* GetParamProxy(std.WideNativeRecord42* self)
+    internal static unsafe std.ParamStorage* GetParamProxy(std.SimpleSelectParamVectorAllocBase* self)
     {
         return CastToParamRange((std.ParamVectorCore*)self);
     }
-    internal static unsafe std.ParamStorage* GetParamProxyBegin(std.WideNativeRecord42* self)
+    internal static unsafe std.ParamStorage* GetParamProxyBegin(std.SimpleSelectParamVectorAllocBase* self)
     {
         return CastToParamRangeAlt((std.ParamVectorCore*)self);
     }
-    internal static unsafe ulong GetParamCapacity(std.FixedBlock24K* self)
+    internal static unsafe ulong GetParamCapacity(std.SimpleSelectParamVector* self)
     {
         std._Nil nil;
-        return GetParamMaxSize(GetParamAlloc((std.WideNativeRecord42*)self), nil);
+        return GetParamMaxSize(GetParamAlloc((std.SimpleSelectParamVectorAllocBase*)self), nil);
     }
     internal static unsafe void DeallocateParams(std.AllocatorHandle* self, TSimpleSelectDialogParam* _Ptr, ulong _Count)
     {
-        tyc((void*)_Ptr, _Count, 72ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 72ul);
         return;
     }
     internal static unsafe std.CompositeIteratorBase* CastToCompositeBase(std.CompositeIteratorBase2* self)
     {
         return (std.CompositeIteratorBase*)(self);
     }
-    internal static unsafe void AssignComposite(std.NarrowNativeRecord17* self, std.NarrowNativeRecord17* other)
+    internal static unsafe void AssignComposite(std.CompositeIterator* self, std.CompositeIterator* other)
     {
     }
-    internal static unsafe std.WideNativeRecord66* CastToBuildingBase(std.BuildingIteratorBase2* self)
+    internal static unsafe std.BuildingMaterialVectorData* CastToBuildingBase(std.BuildingIteratorBase2* self)
     {
-        return (std.WideNativeRecord66*)(self);
+        return (std.BuildingMaterialVectorData*)(self);
     }
-    internal static unsafe void AssignBuilding(std.NarrowNativeRecord04* self, std.NarrowNativeRecord04* other)
+    internal static unsafe void AssignBuilding(std.BuildingMaterialIterator* self, std.BuildingMaterialIterator* other)
     {
     }
-    internal static unsafe void AssignMaterial(std.NarrowNativeRecord26* self, std.NarrowNativeRecord26* other)
+    internal static unsafe void AssignMaterial(std.MaterialIterator* self, std.MaterialIterator* other)
     {
     }
     internal static unsafe std.FillIteratorBase* CastToFillBase(std.FillIteratorBase2* self)
     {
         return (std.FillIteratorBase*)(self);
     }
-    internal static unsafe void AssignFill(std.NarrowNativeRecord19* self, std.NarrowNativeRecord19* other)
+    internal static unsafe void AssignFill(std.FillIterator* self, std.FillIterator* other)
     {
     }
     internal static unsafe std.ParamStorage* CastToParamRange(std.ParamVectorCore* self)
@@ -682,7 +682,7 @@ internal partial class Module1
     }
     internal static unsafe TSimpleSelectDialogParam* AllocateRaw(std.AllocatorHandle* self, ulong _Count)
     {
-        return (TSimpleSelectDialogParam*)tyb(_Count, 72ul, true);
+        return (TSimpleSelectDialogParam*)AllocateElementBlock(_Count, 72ul, true);
     }
     internal static unsafe ulong GetMaxSizeFromAllocator(std.AllocatorHandle* _Al)
     {
@@ -697,9 +697,9 @@ internal partial class Module1
     {
         return !ParamVectorEquals(_Left, _Right);
     }
-    internal static unsafe TSimpleSelectDialogParam* FindParamInRange(std.FixedBlock24K* self, TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last, TSimpleSelectDialogParam* _Ptr)
+    internal static unsafe TSimpleSelectDialogParam* FindParamInRange(std.SimpleSelectParamVector* self, TSimpleSelectDialogParam* _First, TSimpleSelectDialogParam* _Last, TSimpleSelectDialogParam* _Ptr)
     {
-        return TransferParamRange(_First, _Last, _Ptr, GetParamAllocator((std.WideNativeRecord42*)self));
+        return TransferParamRange(_First, _Last, _Ptr, GetParamAllocator((std.SimpleSelectParamVectorAllocBase*)self));
     }
     internal static unsafe void PropagateAllocator(std.ParamAllocatorBase* _Left, std.ParamAllocatorBase* _Right)
     {
@@ -843,7 +843,7 @@ internal partial class Module1
         }
         return simpleSelectMessageMap;
     }
-    internal static unsafe CompositeStruct** GetCompositeLastPtr(std.WideNativeRecord16* self)
+    internal static unsafe CompositeStruct** GetCompositeLastPtr(std.CompositeVectorAllocBase* self)
     {
         return GetCompositeEndPtr(self) + 1;
     }
@@ -851,19 +851,19 @@ internal partial class Module1
     {
         return GetBuildingEndPtr(self) + 1;
     }
-    internal static unsafe FillStruct*** GetFillLastPtr(std.WideNativeRecord19* self)
+    internal static unsafe FillStruct*** GetFillLastPtr(std.FillVectorAllocBase* self)
     {
         return GetFillEndPtr(self) + 1;
     }
-    internal static unsafe std._Container_base0* GetBldMaterialProxy(std.WideNativeRecord26* self)
+    internal static unsafe std._Container_base0* GetMaterialProxy(std.MaterialVectorAllocBase* self)
     {
         return (std._Container_base0*)self;
     }
-    internal static unsafe TSimpleSelectDialogParam** GetParamLastPtr(std.WideNativeRecord42* self)
+    internal static unsafe TSimpleSelectDialogParam** GetParamLastPtr(std.SimpleSelectParamVectorAllocBase* self)
     {
         return GetParamEndPtr(self) + 1;
     }
-    internal static unsafe TSimpleSelectDialogParam** GetParamCapacityEnd(std.WideNativeRecord42* self)
+    internal static unsafe TSimpleSelectDialogParam** GetParamCapacityEnd(std.SimpleSelectParamVectorAllocBase* self)
     {
         return GetParamEndPtr(self) + 2;
     }
@@ -873,7 +873,7 @@ internal partial class Module1
         *(long*)((byte*)self + 8) = 0L;
         *(long*)((byte*)self + 16) = 0L;
     }
-    internal static unsafe void RaiseLengthError(std.FixedBlock24K* self)
+    internal static unsafe void RaiseLengthError(std.SimpleSelectParamVector* self)
     {
         throw new InvalidOperationException("vector too long");
     }

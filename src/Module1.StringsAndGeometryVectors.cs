@@ -263,14 +263,14 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe StatelessTypeT* AssignEt(StatelessTypeT* self, StatelessTypeT* other)
+    internal static unsafe StatelessCharAllocator* AssignCharAllocator(StatelessCharAllocator* self, StatelessCharAllocator* other)
     {
         return self;
     }
 
     internal static unsafe void DeallocateBytes(ValueWrapper* self, sbyte* _Ptr, ulong _Count)
     {
-        tyc(_Ptr, _Count, 1uL);
+        DeallocateElementBlock(_Ptr, _Count, 1uL);
     }
 
     [SpecialName]
@@ -296,7 +296,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* AllocateBytes(ValueWrapper* self, ulong _Count)
     {
-        return (sbyte*)tyb(_Count, 1uL, true);
+        return (sbyte*)AllocateElementBlock(_Count, 1uL, true);
     }
 
     internal static unsafe ulong GetMaxAllocCount(ValueWrapper* self)
@@ -487,9 +487,9 @@ internal partial class Module1
         *GetAxisRef(self, aAxis) = -*GetAxisRef(self, aAxis);
     }
 
-    internal static unsafe void DestroyJnObject(SharedPointerHolder* self)
+    internal static unsafe void DestroySharedPointerHolder(SharedPointerHolder* self)
     {
-        DestroyMf((SharedPointerStorage*)self);
+        DestroySharedPointerStorage((SharedPointerStorage*)self);
     }
 
     internal static unsafe void* DeleteDrawAttributes(TACDrawAttributes* self, uint flags)
@@ -514,7 +514,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySubPath(TACSubPath* self)
     {
-        DestroyKq((FixedBlock24G*)self);
+        DestroyPathSegmentVector((PathSegmentVector*)self);
     }
 
     internal static unsafe void DestroyStatusHandler(StatusHandler* self)
@@ -544,237 +544,237 @@ internal partial class Module1
         ResetBaseStatusHandler((StatusHandlerBase*)self);
     }
 
-    internal static unsafe void DestroyKm(FixedBlock24J* self)
+    internal static unsafe void DestroyPatternDataVector(PatternDataVector* self)
     {
-        ClearKm(self);
+        ClearPatternDataVector(self);
     }
 
-    internal static unsafe FixedBlock24J* ResetKm(FixedBlock24J* self)
+    internal static unsafe PatternDataVector* ResetPatternDataVector(PatternDataVector* self)
     {
-        ConstructLy((WideNativeRecord41*)self);
+        ConstructPatternDataVector((PatternDataVectorPointers*)self);
         return self;
     }
 
-    internal static unsafe void ReleaseKnStorage(FixedBlock24I* self)
+    internal static unsafe void ReleaseSubPathVectorElements(SubPathVector* self)
     {
-        ResetSubPathStorage((WideNativeRecord40*)self);
-        DestroySubPathRange(self, *GetSubPathStorage((WideNativeRecord40*)self), *GetSubPathLast((WideNativeRecord40*)self));
-        *(long*)GetSubPathLast((WideNativeRecord40*)self) = *(long*)GetSubPathStorage((WideNativeRecord40*)self);
+        ResetSubPathStorage((SubPathVectorPointers*)self);
+        DestroySubPathRange(self, *GetSubPathStorage((SubPathVectorPointers*)self), *GetSubPathLast((SubPathVectorPointers*)self));
+        *(long*)GetSubPathLast((SubPathVectorPointers*)self) = *(long*)GetSubPathStorage((SubPathVectorPointers*)self);
     }
 
-    internal static unsafe void DestroyKn(FixedBlock24I* self)
+    internal static unsafe void DestroySubPathVector(SubPathVector* self)
     {
-        ClearKn(self);
+        ClearSubPathVector(self);
     }
 
-    internal static unsafe FixedBlock24I* ResetKn(FixedBlock24I* self)
+    internal static unsafe SubPathVector* ResetSubPathVector(SubPathVector* self)
     {
-        ConstructLz((WideNativeRecord40*)self);
+        ConstructSubPathVector((SubPathVectorPointers*)self);
         return self;
     }
 
-    internal static unsafe void DestroyKq(FixedBlock24G* self)
+    internal static unsafe void DestroyPathSegmentVector(PathSegmentVector* self)
     {
-        ClearKq(self);
+        ClearPathSegmentVector(self);
     }
 
-    internal static unsafe void DestroyJo(FixedBlock24N* self)
+    internal static unsafe void DestroyDoubleVector(DoubleVector* self)
     {
-        ClearJo(self);
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsImNotEqual(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right)
-    {
-        return !IsImEqual(self, _Right);
-    }
-
-    internal static unsafe Edge3D* GetEdgeFromIm(NarrowNativeRecord18* self)
-    {
-        return CloneEdge3D(DerefIm(self));
-    }
-
-    internal static unsafe ulong GetJlCount(EdgeVector* self)
-    {
-        return (ulong)((*(long*)GetEdgeLast((WideNativeRecord18*)self) - (*(long*)GetEdgeStorage((WideNativeRecord18*)self))) / 56L);
-    }
-
-    internal static unsafe NarrowNativeRecord18* GetJlBegin(EdgeVector* self, NarrowNativeRecord18* iterator)
-    {
-        InitIm(iterator, *GetEdgeStorage((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
-        return iterator;
-    }
-
-    internal static unsafe NarrowNativeRecord18* GetJlEnd(EdgeVector* self, NarrowNativeRecord18* iterator)
-    {
-        InitIm(iterator, *GetEdgeLast((WideNativeRecord18*)self), (_Container_base0*)GetEdgeAlloc((WideNativeRecord18*)self));
-        return iterator;
-    }
-
-    internal static unsafe void DestroyJl(EdgeVector* self)
-    {
-        TidyJl(self);
+        ClearDoubleVector(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIiNotEqual(NarrowNativeRecord29* self, NarrowNativeRecord29* _Right)
+    internal static unsafe bool IsEdgeIteratorNotEqual(EdgeVectorIterator* self, EdgeVectorIterator* _Right)
     {
-        return !IsIiEqual(self, _Right);
+        return !IsEdgeIteratorEqual(self, _Right);
     }
 
-    internal static unsafe Poly3D* GetPolyFromIi(NarrowNativeRecord29* self)
+    internal static unsafe Edge3D* GetEdgeFromIterator(EdgeVectorIterator* self)
     {
-        return ClonePoly3D(DerefIi(self));
+        return CloneEdge3D(DerefEdgeIterator(self));
     }
 
-    internal static unsafe Poly3D* GetJkAt(PolyVector* self, ulong _Pos)
+    internal static unsafe ulong GetEdgeVectorCount(EdgeVector* self)
     {
-        return (Poly3D*)((*(long*)GetPolyFirst((WideNativeRecord31*)self)) + ((long)_Pos * 152L));
+        return (ulong)((*(long*)GetEdgeLast((EdgeVectorPointers*)self) - (*(long*)GetEdgeStorage((EdgeVectorPointers*)self))) / 56L);
     }
 
-    internal static unsafe ulong GetJkCount(PolyVector* self)
+    internal static unsafe EdgeVectorIterator* GetEdgeVectorBegin(EdgeVector* self, EdgeVectorIterator* iterator)
     {
-        return (ulong)((*(long*)GetPolyLast((WideNativeRecord31*)self) - (*(long*)GetPolyFirst((WideNativeRecord31*)self))) / 152L);
-    }
-
-    internal static unsafe NarrowNativeRecord29* GetJkBegin(PolyVector* self, NarrowNativeRecord29* iterator)
-    {
-        InitIi(iterator, *GetPolyFirst((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
+        InitEdgeIterator(iterator, *GetEdgeStorage((EdgeVectorPointers*)self), (_Container_base0*)GetEdgeAlloc((EdgeVectorPointers*)self));
         return iterator;
     }
 
-    internal static unsafe NarrowNativeRecord29* GetJkEnd(PolyVector* self, NarrowNativeRecord29* iterator)
+    internal static unsafe EdgeVectorIterator* GetEdgeVectorEnd(EdgeVector* self, EdgeVectorIterator* iterator)
     {
-        InitIi(iterator, *GetPolyLast((WideNativeRecord31*)self), (_Container_base0*)GetPolyContainer((WideNativeRecord31*)self));
+        InitEdgeIterator(iterator, *GetEdgeLast((EdgeVectorPointers*)self), (_Container_base0*)GetEdgeAlloc((EdgeVectorPointers*)self));
         return iterator;
     }
 
-    internal static unsafe void DestroyJk(PolyVector* self)
+    internal static unsafe void DestroyEdgeVector(EdgeVector* self)
     {
-        TidyJk(self);
+        TidyEdgeVector(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsItNotEqual(NarrowNativeRecord27* self, NarrowNativeRecord27* _Right)
+    internal static unsafe bool IsPolyIteratorNotEqual(PolyVectorIterator* self, PolyVectorIterator* _Right)
     {
-        return !IsItEqual(self, _Right);
+        return !IsPolyIteratorEqual(self, _Right);
     }
 
-    internal static unsafe Path3D* GetPathFromIt(NarrowNativeRecord27* self)
+    internal static unsafe Poly3D* GetPolyFromIterator(PolyVectorIterator* self)
     {
-        return ClonePath3D(DerefIt(self));
+        return ClonePoly3D(DerefPolyIterator(self));
     }
 
-    internal static unsafe void DestroyJh(PathVector* self)
+    internal static unsafe Poly3D* GetPolyVectorAt(PolyVector* self, ulong _Pos)
+    {
+        return (Poly3D*)((*(long*)GetPolyFirst((PolyVectorPointers*)self)) + ((long)_Pos * 152L));
+    }
+
+    internal static unsafe ulong GetPolyVectorCount(PolyVector* self)
+    {
+        return (ulong)((*(long*)GetPolyLast((PolyVectorPointers*)self) - (*(long*)GetPolyFirst((PolyVectorPointers*)self))) / 152L);
+    }
+
+    internal static unsafe PolyVectorIterator* GetPolyVectorBegin(PolyVector* self, PolyVectorIterator* iterator)
+    {
+        InitPolyIterator(iterator, *GetPolyFirst((PolyVectorPointers*)self), (_Container_base0*)GetPolyContainer((PolyVectorPointers*)self));
+        return iterator;
+    }
+
+    internal static unsafe PolyVectorIterator* GetPolyVectorEnd(PolyVector* self, PolyVectorIterator* iterator)
+    {
+        InitPolyIterator(iterator, *GetPolyLast((PolyVectorPointers*)self), (_Container_base0*)GetPolyContainer((PolyVectorPointers*)self));
+        return iterator;
+    }
+
+    internal static unsafe void DestroyPolyVector(PolyVector* self)
+    {
+        TidyPolyVector(self);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsPathIteratorNotEqual(PathVectorIterator* self, PathVectorIterator* _Right)
+    {
+        return !IsPathIteratorEqual(self, _Right);
+    }
+
+    internal static unsafe Path3D* GetPathFromIterator(PathVectorIterator* self)
+    {
+        return ClonePath3D(DerefPathIterator(self));
+    }
+
+    internal static unsafe void DestroyPathVectorElements(PathVector* self)
     {
         ResetContainerBase0((_Container_base0*)self);
-        DestroyPathRange(*GetPathFirst((WideNativeRecord28*)self), *GetPathLast((WideNativeRecord28*)self), (std.nk*)self);
-        *(long*)GetPathLast((WideNativeRecord28*)self) = *(long*)GetPathFirst((WideNativeRecord28*)self);
+        DestroyPathRange(*GetPathFirst((PathVectorPointers*)self), *GetPathLast((PathVectorPointers*)self), (std.Path3DVectorAllocator*)self);
+        *(long*)GetPathLast((PathVectorPointers*)self) = *(long*)GetPathFirst((PathVectorPointers*)self);
     }
 
-    internal static unsafe Path3D* GetJhAt(PathVector* self, ulong _Pos)
+    internal static unsafe Path3D* GetPathVectorAt(PathVector* self, ulong _Pos)
     {
-        return (Path3D*)((*(long*)GetPathFirst((WideNativeRecord28*)self)) + ((long)_Pos * 88L));
+        return (Path3D*)((*(long*)GetPathFirst((PathVectorPointers*)self)) + ((long)_Pos * 88L));
     }
 
-    internal static unsafe ulong GetJhCount(PathVector* self)
+    internal static unsafe ulong GetPathVectorCount(PathVector* self)
     {
-        return (ulong)((*(long*)GetPathLast((WideNativeRecord28*)self) - (*(long*)GetPathFirst((WideNativeRecord28*)self))) / 88L);
+        return (ulong)((*(long*)GetPathLast((PathVectorPointers*)self) - (*(long*)GetPathFirst((PathVectorPointers*)self))) / 88L);
     }
 
-    internal static unsafe NarrowNativeRecord27* GetJhBegin(PathVector* self, NarrowNativeRecord27* iterator)
+    internal static unsafe PathVectorIterator* GetPathVectorBegin(PathVector* self, PathVectorIterator* iterator)
     {
-        InitIt(iterator, *GetPathFirst((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
+        InitPathIterator(iterator, *GetPathFirst((PathVectorPointers*)self), (_Container_base0*)GetPathContainer((PathVectorPointers*)self));
         return iterator;
     }
 
-    internal static unsafe NarrowNativeRecord27* GetJhEnd(PathVector* self, NarrowNativeRecord27* iterator)
+    internal static unsafe PathVectorIterator* GetPathVectorEnd(PathVector* self, PathVectorIterator* iterator)
     {
-        InitIt(iterator, *GetPathLast((WideNativeRecord28*)self), (_Container_base0*)GetPathContainer((WideNativeRecord28*)self));
+        InitPathIterator(iterator, *GetPathLast((PathVectorPointers*)self), (_Container_base0*)GetPathContainer((PathVectorPointers*)self));
         return iterator;
     }
 
-    internal static unsafe void ClearJh(PathVector* self)
+    internal static unsafe void ClearPathVector(PathVector* self)
     {
-        TidyJh(self);
+        TidyPathVector(self);
     }
 
-    internal static unsafe PathVector* ResetJh(PathVector* self)
+    internal static unsafe PathVector* ResetPathVector(PathVector* self)
     {
-        ConstructPathVector((WideNativeRecord28*)self);
+        ConstructPathVector((PathVectorPointers*)self);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIgNotEqual(NarrowNativeRecord28* self, NarrowNativeRecord28* _Right)
+    internal static unsafe bool IsPointIteratorNotEqual(PointVectorIterator* self, PointVectorIterator* _Right)
     {
-        return !IsIgEqual(self, _Right);
+        return !IsPointIteratorEqual(self, _Right);
     }
 
-    internal static unsafe Point3DBT* GetPointFromIg(NarrowNativeRecord28* self)
+    internal static unsafe Point3DBT* GetPointFromIterator(PointVectorIterator* self)
     {
-        return ClonePoint3D(DerefIg(self));
+        return ClonePoint3D(DerefPointIterator(self));
     }
 
-    internal static unsafe void DestroyJi(PointVector* self)
+    internal static unsafe void DestroyPointVectorElements(PointVector* self)
     {
         ResetContainerBase0((_Container_base0*)self);
-        DestroyPointRange(*GetPointFirst((WideNativeRecord30*)self), *GetPointLast((WideNativeRecord30*)self), (std.no*)self);
-        *(long*)GetPointLast((WideNativeRecord30*)self) = *(long*)GetPointFirst((WideNativeRecord30*)self);
+        DestroyPointRange(*GetPointFirst((PointVectorPointers*)self), *GetPointLast((PointVectorPointers*)self), (std.Point3DVectorAllocator*)self);
+        *(long*)GetPointLast((PointVectorPointers*)self) = *(long*)GetPointFirst((PointVectorPointers*)self);
     }
 
-    internal static unsafe Point3DBT* GetJiAt(PointVector* self, ulong _Pos)
+    internal static unsafe Point3DBT* GetPointVectorAt(PointVector* self, ulong _Pos)
     {
-        return (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
+        return (Point3DBT*)((*(long*)GetPointFirst((PointVectorPointers*)self)) + ((long)_Pos * 24L));
     }
 
-    internal static unsafe Point3DBT* GetJiAtAlt(PointVector* self, ulong _Pos)
+    internal static unsafe Point3DBT* GetPointVectorAtAlt(PointVector* self, ulong _Pos)
     {
-        return (Point3DBT*)((*(long*)GetPointFirst((WideNativeRecord30*)self)) + ((long)_Pos * 24L));
+        return (Point3DBT*)((*(long*)GetPointFirst((PointVectorPointers*)self)) + ((long)_Pos * 24L));
     }
 
-    internal static unsafe ulong GetJiCount(PointVector* self)
+    internal static unsafe ulong GetPointVectorCount(PointVector* self)
     {
-        return (ulong)((*(long*)GetPointLast((WideNativeRecord30*)self) - (*(long*)GetPointFirst((WideNativeRecord30*)self))) / 24L);
+        return (ulong)((*(long*)GetPointLast((PointVectorPointers*)self) - (*(long*)GetPointFirst((PointVectorPointers*)self))) / 24L);
     }
 
-    internal static unsafe NarrowNativeRecord28* GetJiBegin(PointVector* self, NarrowNativeRecord28* iterator)
+    internal static unsafe PointVectorIterator* GetPointVectorBegin(PointVector* self, PointVectorIterator* iterator)
     {
-        InitIg(iterator, *GetPointFirst((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
+        InitPointIterator(iterator, *GetPointFirst((PointVectorPointers*)self), (_Container_base0*)GetPointContainer((PointVectorPointers*)self));
         return iterator;
     }
 
-    internal static unsafe NarrowNativeRecord28* GetJiEnd(PointVector* self, NarrowNativeRecord28* iterator)
+    internal static unsafe PointVectorIterator* GetPointVectorEnd(PointVector* self, PointVectorIterator* iterator)
     {
-        InitIg(iterator, *GetPointLast((WideNativeRecord30*)self), (_Container_base0*)GetPointContainer((WideNativeRecord30*)self));
+        InitPointIterator(iterator, *GetPointLast((PointVectorPointers*)self), (_Container_base0*)GetPointContainer((PointVectorPointers*)self));
         return iterator;
     }
 
-    internal static unsafe void ClearJi(PointVector* self)
+    internal static unsafe void ClearPointVector(PointVector* self)
     {
-        TidyJi(self);
+        TidyPointVector(self);
     }
 
-    internal static unsafe PointVector* AssignJi(PointVector* self, PointVector* _Right)
+    internal static unsafe PointVector* AssignPointVector(PointVector* self, PointVector* _Right)
     {
-        AssignPointAllocator((std.qf*)self, SelectAllocatorOnCopy(GetPointAllocatorAlt((WideNativeRecord30*)_Right)));
+        AssignPointAllocator((std.Point3DBlockAllocator*)self, SelectAllocatorOnCopy(GetPointAllocatorAlt((PointVectorPointers*)_Right)));
         AllocatorTag tag = default(AllocatorTag);
         AssignPointRange(self, GetPointRange(_Right), tag);
         return self;
     }
 
-    internal static unsafe PointVector* ResetJi(PointVector* self)
+    internal static unsafe PointVector* ResetPointVector(PointVector* self)
     {
-        ConstructPointVector((WideNativeRecord30*)self);
+        ConstructPointVector((PointVectorPointers*)self);
         return self;
     }
 
-    internal static unsafe CrElement* AssignCr(CrElement* self, CrElement* _Right)
+    internal static unsafe CrElement* AssignWideString(CrElement* self, CrElement* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
-            StringNotEquals(ujx((RangeIteratorBase*)self), ujx((RangeIteratorBase*)_Right));
-            CopyCrContents(self, _Right);
+            StringNotEquals(GetWideStringAllocator((RangeIteratorBase*)self), GetWideStringAllocator((RangeIteratorBase*)_Right));
+            CopyWideStringContents(self, _Right);
         }
         return self;
     }
@@ -804,19 +804,19 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyDw(RangeIteratorBase* self)
+    internal static unsafe void DestroyWideStringBase(RangeIteratorBase* self)
     {
-        DestroyEa((RangeIteratorLayer*)self);
+        DestroyWideStringBaseLayer((RangeIteratorLayer*)self);
     }
 
-    internal static unsafe void DestroyEa(RangeIteratorLayer* self)
+    internal static unsafe void DestroyWideStringBaseLayer(RangeIteratorLayer* self)
     {
-        DestroyEe((ContainerHandle*)self);
+        DestroyWideStringBuffer((ContainerHandle*)self);
     }
 
-    internal static unsafe void DestroyEe(ContainerHandle* self)
+    internal static unsafe void DestroyWideStringBuffer(ContainerHandle* self)
     {
-        DestroyContainerBxty((ContainerHandle._Bxty*)self);
+        DestroyWideStringBxty((ContainerHandle._Bxty*)self);
     }
 
     internal static unsafe Point3DBT* ClonePoint3D(Point3DBT* _Val)
@@ -839,164 +839,164 @@ internal partial class Module1
         return ReturnEdgeArg(_Val);
     }
 
-    internal static unsafe WideNativeRecord41* ConstructLy(WideNativeRecord41* self)
+    internal static unsafe PatternDataVectorPointers* ConstructPatternDataVector(PatternDataVectorPointers* self)
     {
         _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
-        ResetNodeHeader((std.rj*)self, tag);
+        ResetNodeHeader((std.PatternDataVectorAllocPair*)self, tag);
         return self;
     }
 
-    internal static unsafe void ClearKm(FixedBlock24J* self)
+    internal static unsafe void ClearPatternDataVector(PatternDataVector* self)
     {
-        if (0 != (*(long*)GetKmFirst((WideNativeRecord41*)self)))
+        if (0 != (*(long*)GetPatternDataFirst((PatternDataVectorPointers*)self)))
         {
             ResetContainerBase0((_Container_base0*)self);
-            DestroyPatternRange(*GetKmFirst((WideNativeRecord41*)self), *GetKmLast((WideNativeRecord41*)self), (std.ox*)self);
-            DeallocatePatternData(GetKmAllocator((WideNativeRecord41*)self), *GetKmFirst((WideNativeRecord41*)self), (ulong)((*(long*)GetKmEnd((WideNativeRecord41*)self) - (*(long*)GetKmFirst((WideNativeRecord41*)self))) / 72L));
-            *(long*)GetKmFirst((WideNativeRecord41*)self) = 0L;
-            *(long*)GetKmLast((WideNativeRecord41*)self) = 0L;
-            *(long*)GetKmEnd((WideNativeRecord41*)self) = 0L;
+            DestroyPatternRange(*GetPatternDataFirst((PatternDataVectorPointers*)self), *GetPatternDataLast((PatternDataVectorPointers*)self), (std.PatternDataVectorAllocator*)self);
+            DeallocatePatternData(GetPatternDataAllocator((PatternDataVectorPointers*)self), *GetPatternDataFirst((PatternDataVectorPointers*)self), (ulong)((*(long*)GetPatternDataEnd((PatternDataVectorPointers*)self) - (*(long*)GetPatternDataFirst((PatternDataVectorPointers*)self))) / 72L));
+            *(long*)GetPatternDataFirst((PatternDataVectorPointers*)self) = 0L;
+            *(long*)GetPatternDataLast((PatternDataVectorPointers*)self) = 0L;
+            *(long*)GetPatternDataEnd((PatternDataVectorPointers*)self) = 0L;
         }
     }
 
-    internal static unsafe TACSubPath** GetSubPathStorage(WideNativeRecord40* self)
+    internal static unsafe TACSubPath** GetSubPathStorage(SubPathVectorPointers* self)
     {
         return (TACSubPath**)GetSubPathPair(self);
     }
 
-    internal static unsafe void ResetSubPathStorage(WideNativeRecord40* self)
+    internal static unsafe void ResetSubPathStorage(SubPathVectorPointers* self)
     {
         ResetContainerBase0((_Container_base0*)GetSubPathPair(self));
     }
 
-    internal static unsafe WideNativeRecord40* ConstructLz(WideNativeRecord40* self)
+    internal static unsafe SubPathVectorPointers* ConstructSubPathVector(SubPathVectorPointers* self)
     {
         _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
-        ResetPbNode((SubPathBase*)self, tag);
+        ResetSubPathAllocator((SubPathBase*)self, tag);
         return self;
     }
 
-    internal static unsafe void ClearKn(FixedBlock24I* self)
+    internal static unsafe void ClearSubPathVector(SubPathVector* self)
     {
-        if (0 != (*(long*)GetSubPathStorage((WideNativeRecord40*)self)))
+        if (0 != (*(long*)GetSubPathStorage((SubPathVectorPointers*)self)))
         {
-            ResetSubPathStorage((WideNativeRecord40*)self);
-            DestroySubPathRange(self, *GetSubPathStorage((WideNativeRecord40*)self), *GetSubPathLast((WideNativeRecord40*)self));
-            DeallocateSubPaths(GetSubPathAllocator((WideNativeRecord40*)self), *GetSubPathStorage((WideNativeRecord40*)self), (ulong)((*(long*)GetSubPathEnd((WideNativeRecord40*)self) - (*(long*)GetSubPathStorage((WideNativeRecord40*)self))) >> 5));
-            *(long*)GetSubPathStorage((WideNativeRecord40*)self) = 0L;
-            *(long*)GetSubPathLast((WideNativeRecord40*)self) = 0L;
-            *(long*)GetSubPathEnd((WideNativeRecord40*)self) = 0L;
+            ResetSubPathStorage((SubPathVectorPointers*)self);
+            DestroySubPathRange(self, *GetSubPathStorage((SubPathVectorPointers*)self), *GetSubPathLast((SubPathVectorPointers*)self));
+            DeallocateSubPaths(GetSubPathAllocator((SubPathVectorPointers*)self), *GetSubPathStorage((SubPathVectorPointers*)self), (ulong)((*(long*)GetSubPathEnd((SubPathVectorPointers*)self) - (*(long*)GetSubPathStorage((SubPathVectorPointers*)self))) >> 5));
+            *(long*)GetSubPathStorage((SubPathVectorPointers*)self) = 0L;
+            *(long*)GetSubPathLast((SubPathVectorPointers*)self) = 0L;
+            *(long*)GetSubPathEnd((SubPathVectorPointers*)self) = 0L;
         }
     }
 
-    internal static unsafe void DestroySubPathRange(FixedBlock24I* self, TACSubPath* _First, TACSubPath* _Last)
+    internal static unsafe void DestroySubPathRange(SubPathVector* self, TACSubPath* _First, TACSubPath* _Last)
     {
-        DestroySubPathRange(_First, _Last, (std.oz*)self);
+        DestroySubPathRange(_First, _Last, (std.TACSubPathVectorAllocator*)self);
     }
 
-    internal static unsafe TACPathSegment** GetPathSegmentStorage(WideNativeRecord38* self)
+    internal static unsafe TACPathSegment** GetPathSegmentStorage(PathSegmentVectorPointers* self)
     {
         return (TACPathSegment**)GetPathSegmentPair(self);
     }
 
-    internal static unsafe PathSegmentAllocator* GetPathSegmentAlloc(WideNativeRecord38* self)
+    internal static unsafe PathSegmentAllocator* GetPathSegmentAlloc(PathSegmentVectorPointers* self)
     {
         return GetSegmentBaseAllocator((SegmentBase*)self);
     }
 
-    internal static unsafe void ClearKq(FixedBlock24G* self)
+    internal static unsafe void ClearPathSegmentVector(PathSegmentVector* self)
     {
-        if (0 != (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self)))
+        if (0 != (*(long*)GetPathSegmentStorage((PathSegmentVectorPointers*)self)))
         {
             ResetContainerBase0((_Container_base0*)self);
-            DestroyPathSegmentRange(*GetPathSegmentStorage((WideNativeRecord38*)self), *GetPathSegmentLast((WideNativeRecord38*)self), (std.md*)self);
-            DeallocatePathSegments((std.rq*)GetPathSegmentAlloc((WideNativeRecord38*)self), *GetPathSegmentStorage((WideNativeRecord38*)self), (ulong)((*(long*)GetPathSegmentEnd((WideNativeRecord38*)self) - (*(long*)GetPathSegmentStorage((WideNativeRecord38*)self))) / 40L));
-            *(long*)GetPathSegmentStorage((WideNativeRecord38*)self) = 0L;
-            *(long*)GetPathSegmentLast((WideNativeRecord38*)self) = 0L;
-            *(long*)GetPathSegmentEnd((WideNativeRecord38*)self) = 0L;
+            DestroyPathSegmentRange(*GetPathSegmentStorage((PathSegmentVectorPointers*)self), *GetPathSegmentLast((PathSegmentVectorPointers*)self), (std.PathSegmentVectorAllocator*)self);
+            DeallocatePathSegments((std.PathSegmentElementAllocator*)GetPathSegmentAlloc((PathSegmentVectorPointers*)self), *GetPathSegmentStorage((PathSegmentVectorPointers*)self), (ulong)((*(long*)GetPathSegmentEnd((PathSegmentVectorPointers*)self) - (*(long*)GetPathSegmentStorage((PathSegmentVectorPointers*)self))) / 40L));
+            *(long*)GetPathSegmentStorage((PathSegmentVectorPointers*)self) = 0L;
+            *(long*)GetPathSegmentLast((PathSegmentVectorPointers*)self) = 0L;
+            *(long*)GetPathSegmentEnd((PathSegmentVectorPointers*)self) = 0L;
         }
     }
 
-    internal static unsafe void DestroyMf(SharedPointerStorage* self)
+    internal static unsafe void DestroySharedPointerStorage(SharedPointerStorage* self)
     {
         ReleaseStoredPointer(self, *GetStoredPointer(self));
     }
 
-    internal static unsafe SharedPointer* ConstructKr(SharedPointer* self, PairIterator* _Parg)
+    internal static unsafe SharedPointer* ConstructSharedPointer(SharedPointer* self, PairIterator* _Parg)
     {
         ConstructSharedPointerStorage((SharedPointerStorage*)self, _Parg);
         return self;
     }
 
-    internal static unsafe double** GetDoubleStorage(WideNativeRecord45* self)
+    internal static unsafe double** GetDoubleStorage(DoubleVectorPointers* self)
     {
         return (double**)GetDoublePair(self);
     }
 
-    internal static unsafe DoubleAllocator* GetDoubleAlloc(WideNativeRecord45* self)
+    internal static unsafe DoubleAllocator* GetDoubleAlloc(DoubleVectorPointers* self)
     {
         return GetDoubleBaseAllocator((DoubleVectorBase*)self);
     }
 
-    internal static unsafe void ClearJo(FixedBlock24N* self)
+    internal static unsafe void ClearDoubleVector(DoubleVector* self)
     {
-        if (0 != (*(long*)GetDoubleStorage((WideNativeRecord45*)self)))
+        if (0 != (*(long*)GetDoubleStorage((DoubleVectorPointers*)self)))
         {
             ResetContainerBase0((_Container_base0*)self);
-            DestroyDoubleRange(*GetDoubleStorage((WideNativeRecord45*)self), *GetDoubleLast((WideNativeRecord45*)self), (std.mh*)self);
-            DeallocateDoubles((std.rt*)GetDoubleAlloc((WideNativeRecord45*)self), *GetDoubleStorage((WideNativeRecord45*)self), (ulong)((*(long*)GetDoubleEnd((WideNativeRecord45*)self) - (*(long*)GetDoubleStorage((WideNativeRecord45*)self))) >> 3));
-            *(long*)GetDoubleStorage((WideNativeRecord45*)self) = 0L;
-            *(long*)GetDoubleLast((WideNativeRecord45*)self) = 0L;
-            *(long*)GetDoubleEnd((WideNativeRecord45*)self) = 0L;
+            DestroyDoubleRange(*GetDoubleStorage((DoubleVectorPointers*)self), *GetDoubleLast((DoubleVectorPointers*)self), (std.DoubleVectorAllocator*)self);
+            DeallocateDoubles((std.DoubleElementAllocator*)GetDoubleAlloc((DoubleVectorPointers*)self), *GetDoubleStorage((DoubleVectorPointers*)self), (ulong)((*(long*)GetDoubleEnd((DoubleVectorPointers*)self) - (*(long*)GetDoubleStorage((DoubleVectorPointers*)self))) >> 3));
+            *(long*)GetDoubleStorage((DoubleVectorPointers*)self) = 0L;
+            *(long*)GetDoubleLast((DoubleVectorPointers*)self) = 0L;
+            *(long*)GetDoubleEnd((DoubleVectorPointers*)self) = 0L;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsImEqual(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right)
+    internal static unsafe bool IsEdgeIteratorEqual(EdgeVectorIterator* self, EdgeVectorIterator* _Right)
     {
-        VerifyImCompatible(self, _Right);
+        VerifyEdgeIteratorCompatible(self, _Right);
         return *(long*)self == *(long*)_Right;
     }
 
-    internal static unsafe NarrowNativeRecord18* IncrementIm(NarrowNativeRecord18* self)
+    internal static unsafe EdgeVectorIterator* IncrementEdgeIterator(EdgeVectorIterator* self)
     {
         *(long*)self += 56L;
         return self;
     }
 
-    internal static unsafe Edge3D* DerefIm(NarrowNativeRecord18* self)
+    internal static unsafe Edge3D* DerefEdgeIterator(EdgeVectorIterator* self)
     {
         return *(Edge3D**)self;
     }
 
-    internal static unsafe NarrowNativeRecord18* InitIm(NarrowNativeRecord18* self, Edge3D* _Parg, _Container_base0* _Pvector)
+    internal static unsafe EdgeVectorIterator* InitEdgeIterator(EdgeVectorIterator* self, Edge3D* _Parg, _Container_base0* _Pvector)
     {
         *(Edge3D**)self = _Parg;
         SetIteratorBase0((_Iterator_base0*)self, _Pvector);
         return self;
     }
 
-    internal static unsafe Edge3D** GetEdgeStorage(WideNativeRecord18* self)
+    internal static unsafe Edge3D** GetEdgeStorage(EdgeVectorPointers* self)
     {
         return (Edge3D**)GetEdgeAlloc(self);
     }
 
-    internal static unsafe Edge3D** GetEdgeStorageAlt(WideNativeRecord18* self)
+    internal static unsafe Edge3D** GetEdgeStorageAlt(EdgeVectorPointers* self)
     {
         return (Edge3D**)GetEdgeAllocAlt(self);
     }
 
-    internal static unsafe EdgeVectorData* GetEdgeAlloc(WideNativeRecord18* self)
+    internal static unsafe EdgeVectorData* GetEdgeAlloc(EdgeVectorPointers* self)
     {
         return GetEdgeVectorData((EdgeVectorBase*)self);
     }
 
-    internal static unsafe EdgeVectorData* GetEdgeAllocAlt(WideNativeRecord18* self)
+    internal static unsafe EdgeVectorData* GetEdgeAllocAlt(EdgeVectorPointers* self)
     {
         return GetEdgeVectorData((EdgeVectorBase*)self);
     }
 
-    internal static unsafe EdgeAllocator* GetEdgeHeadNode(WideNativeRecord18* self)
+    internal static unsafe EdgeAllocator* GetEdgeHeadNode(EdgeVectorPointers* self)
     {
         return GetEdgeVectorAllocator((EdgeVectorBase*)self);
     }
@@ -1067,7 +1067,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsIteratorEqual(ValueIteratorBase* self, ValueIteratorBase* other) => *(long*)self == *(long*)other;
 
-    internal static unsafe void IncrementIterator(ValueIteratorBase* self) => CompressIteratorChain((sb*)self);
+    internal static unsafe void IncrementIterator(ValueIteratorBase* self) => CompressIteratorChain((MapTreeIteratorBase*)self);
 
     internal static unsafe Value* DerefIterator(ValueIteratorBase* self) => (Value*)(*(byte**)self + 48);
 
@@ -1080,33 +1080,33 @@ internal partial class Module1
     internal static unsafe void ReleaseStoredPointer(SharedPointerStorage* self, PairIterator* _Ptr) => delete(_Ptr);
 
     // Vectors keep first, last and end pointers at 0, 8 and 16; the allocator is empty and shares the address.
-    internal static unsafe Edge3D** GetEdgeLast(WideNativeRecord18* self) => GetEdgeStorage(self) + 1;
+    internal static unsafe Edge3D** GetEdgeLast(EdgeVectorPointers* self) => GetEdgeStorage(self) + 1;
 
     internal static unsafe EdgeVectorData* GetEdgeVectorData(EdgeVectorBase* self) => (EdgeVectorData*)self;
 
     internal static unsafe EdgeAllocator* GetEdgeVectorAllocator(EdgeVectorBase* self) => (EdgeAllocator*)self;
 
-    internal static unsafe void TidyJl(EdgeVector* self)
+    internal static unsafe void TidyEdgeVector(EdgeVector* self)
     {
-        Edge3D** v = GetEdgeStorage((WideNativeRecord18*)self);
+        Edge3D** v = GetEdgeStorage((EdgeVectorPointers*)self);
         if (v[0] != null)
         {
-            DestroyEdgeRange(v[0], v[1], (nc*)self);
-            DeallocateEdges((pv*)self, v[0], (ulong)(((long)v[2] - (long)v[0]) / 56L));
+            DestroyEdgeRange(v[0], v[1], (Edge3DVectorAllocator*)self);
+            DeallocateEdges((Edge3DBlockAllocator*)self, v[0], (ulong)(((long)v[2] - (long)v[0]) / 56L));
             v[0] = v[1] = v[2] = null;
         }
     }
 
     // Iterators of a _Container_base0 vector keep no container, so there is nothing to check (as the library's release build).
-    internal static unsafe void VerifyImCompatible(NarrowNativeRecord18* self, NarrowNativeRecord18* _Right) { }
+    internal static unsafe void VerifyEdgeIteratorCompatible(EdgeVectorIterator* self, EdgeVectorIterator* _Right) { }
 
-    internal static unsafe Poly3D** GetPolyFirst(WideNativeRecord31* self) => (Poly3D**)self;
+    internal static unsafe Poly3D** GetPolyFirst(PolyVectorPointers* self) => (Poly3D**)self;
 
-    internal static unsafe Poly3D** GetPolyLast(WideNativeRecord31* self) => (Poly3D**)self + 1;
+    internal static unsafe Poly3D** GetPolyLast(PolyVectorPointers* self) => (Poly3D**)self + 1;
 
-    internal static unsafe _Container_base0* GetPolyContainer(WideNativeRecord31* self) => (_Container_base0*)self;
+    internal static unsafe _Container_base0* GetPolyContainer(PolyVectorPointers* self) => (_Container_base0*)self;
 
-    internal static unsafe NarrowNativeRecord29* InitIi(NarrowNativeRecord29* self, Poly3D* _Parg, _Container_base0* _Pvector)
+    internal static unsafe PolyVectorIterator* InitPolyIterator(PolyVectorIterator* self, Poly3D* _Parg, _Container_base0* _Pvector)
     {
         *(Poly3D**)self = _Parg;
         SetIteratorBase0((_Iterator_base0*)self, _Pvector);
@@ -1114,28 +1114,28 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIiEqual(NarrowNativeRecord29* self, NarrowNativeRecord29* _Right) => *(long*)self == *(long*)_Right;
+    internal static unsafe bool IsPolyIteratorEqual(PolyVectorIterator* self, PolyVectorIterator* _Right) => *(long*)self == *(long*)_Right;
 
-    internal static unsafe Poly3D* DerefIi(NarrowNativeRecord29* self) => *(Poly3D**)self;
+    internal static unsafe Poly3D* DerefPolyIterator(PolyVectorIterator* self) => *(Poly3D**)self;
 
-    internal static unsafe void TidyJk(PolyVector* self)
+    internal static unsafe void TidyPolyVector(PolyVector* self)
     {
-        Poly3D** v = GetPolyFirst((WideNativeRecord31*)self);
+        Poly3D** v = GetPolyFirst((PolyVectorPointers*)self);
         if (v[0] != null)
         {
-            DestroyPolyRange(v[0], v[1], (ng*)self);
-            DeallocatePolys((pz*)self, v[0], (ulong)(((long)v[2] - (long)v[0]) / 152L));
+            DestroyPolyRange(v[0], v[1], (Poly3DVectorAllocator*)self);
+            DeallocatePolys((Poly3DBlockAllocator*)self, v[0], (ulong)(((long)v[2] - (long)v[0]) / 152L));
             v[0] = v[1] = v[2] = null;
         }
     }
 
-    internal static unsafe Path3D** GetPathFirst(WideNativeRecord28* self) => (Path3D**)self;
+    internal static unsafe Path3D** GetPathFirst(PathVectorPointers* self) => (Path3D**)self;
 
-    internal static unsafe Path3D** GetPathLast(WideNativeRecord28* self) => (Path3D**)self + 1;
+    internal static unsafe Path3D** GetPathLast(PathVectorPointers* self) => (Path3D**)self + 1;
 
-    internal static unsafe _Container_base0* GetPathContainer(WideNativeRecord28* self) => (_Container_base0*)self;
+    internal static unsafe _Container_base0* GetPathContainer(PathVectorPointers* self) => (_Container_base0*)self;
 
-    internal static unsafe NarrowNativeRecord27* InitIt(NarrowNativeRecord27* self, Path3D* _Parg, _Container_base0* _Pvector)
+    internal static unsafe PathVectorIterator* InitPathIterator(PathVectorIterator* self, Path3D* _Parg, _Container_base0* _Pvector)
     {
         *(Path3D**)self = _Parg;
         SetIteratorBase0((_Iterator_base0*)self, _Pvector);
@@ -1143,30 +1143,30 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsItEqual(NarrowNativeRecord27* self, NarrowNativeRecord27* _Right) => *(long*)self == *(long*)_Right;
+    internal static unsafe bool IsPathIteratorEqual(PathVectorIterator* self, PathVectorIterator* _Right) => *(long*)self == *(long*)_Right;
 
-    internal static unsafe Path3D* DerefIt(NarrowNativeRecord27* self) => *(Path3D**)self;
+    internal static unsafe Path3D* DerefPathIterator(PathVectorIterator* self) => *(Path3D**)self;
 
-    internal static unsafe void TidyJh(PathVector* self)
+    internal static unsafe void TidyPathVector(PathVector* self)
     {
-        Path3D** v = GetPathFirst((WideNativeRecord28*)self);
+        Path3D** v = GetPathFirst((PathVectorPointers*)self);
         if (v[0] != null)
         {
-            DestroyPathRange(v[0], v[1], (nk*)self);
-            tyc(v[0], (ulong)(((long)v[2] - (long)v[0]) / 88L), 88uL);
+            DestroyPathRange(v[0], v[1], (Path3DVectorAllocator*)self);
+            DeallocateElementBlock(v[0], (ulong)(((long)v[2] - (long)v[0]) / 88L), 88uL);
             v[0] = v[1] = v[2] = null;
         }
     }
 
-    internal static unsafe void ConstructPathVector(WideNativeRecord28* self) => ResetPathAllocator((qa*)self, default(_Zero_then_variadic_args_t));
+    internal static unsafe void ConstructPathVector(PathVectorPointers* self) => ResetPathAllocator((Path3DVectorAllocPair*)self, default(_Zero_then_variadic_args_t));
 
-    internal static unsafe Point3DBT** GetPointFirst(WideNativeRecord30* self) => (Point3DBT**)self;
+    internal static unsafe Point3DBT** GetPointFirst(PointVectorPointers* self) => (Point3DBT**)self;
 
-    internal static unsafe Point3DBT** GetPointLast(WideNativeRecord30* self) => (Point3DBT**)self + 1;
+    internal static unsafe Point3DBT** GetPointLast(PointVectorPointers* self) => (Point3DBT**)self + 1;
 
-    internal static unsafe _Container_base0* GetPointContainer(WideNativeRecord30* self) => (_Container_base0*)self;
+    internal static unsafe _Container_base0* GetPointContainer(PointVectorPointers* self) => (_Container_base0*)self;
 
-    internal static unsafe NarrowNativeRecord28* InitIg(NarrowNativeRecord28* self, Point3DBT* _Parg, _Container_base0* _Pvector)
+    internal static unsafe PointVectorIterator* InitPointIterator(PointVectorIterator* self, Point3DBT* _Parg, _Container_base0* _Pvector)
     {
         *(Point3DBT**)self = _Parg;
         SetIteratorBase0((_Iterator_base0*)self, _Pvector);
@@ -1174,91 +1174,91 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsIgEqual(NarrowNativeRecord28* self, NarrowNativeRecord28* _Right) => *(long*)self == *(long*)_Right;
+    internal static unsafe bool IsPointIteratorEqual(PointVectorIterator* self, PointVectorIterator* _Right) => *(long*)self == *(long*)_Right;
 
-    internal static unsafe Point3DBT* DerefIg(NarrowNativeRecord28* self) => *(Point3DBT**)self;
+    internal static unsafe Point3DBT* DerefPointIterator(PointVectorIterator* self) => *(Point3DBT**)self;
 
-    internal static unsafe void TidyJi(PointVector* self)
+    internal static unsafe void TidyPointVector(PointVector* self)
     {
-        Point3DBT** v = GetPointFirst((WideNativeRecord30*)self);
+        Point3DBT** v = GetPointFirst((PointVectorPointers*)self);
         if (v[0] != null)
         {
-            DestroyPointRange(v[0], v[1], (no*)self);
-            tyc(v[0], (ulong)(((long)v[2] - (long)v[0]) / 24L), 24uL);
+            DestroyPointRange(v[0], v[1], (Point3DVectorAllocator*)self);
+            DeallocateElementBlock(v[0], (ulong)(((long)v[2] - (long)v[0]) / 24L), 24uL);
             v[0] = v[1] = v[2] = null;
         }
     }
 
-    internal static unsafe void ConstructPointVector(WideNativeRecord30* self) => ResetPointAllocator((qd*)self, default(_Zero_then_variadic_args_t));
+    internal static unsafe void ConstructPointVector(PointVectorPointers* self) => ResetPointAllocator((Point3DVectorAllocPair*)self, default(_Zero_then_variadic_args_t));
 
-    internal static unsafe qf* GetPointAllocatorAlt(WideNativeRecord30* self) => (qf*)self;
+    internal static unsafe Point3DBlockAllocator* GetPointAllocatorAlt(PointVectorPointers* self) => (Point3DBlockAllocator*)self;
 
-    internal static unsafe qf* SelectAllocatorOnCopy(qf* _Al) => _Al;
+    internal static unsafe Point3DBlockAllocator* SelectAllocatorOnCopy(Point3DBlockAllocator* _Al) => _Al;
 
-    internal static unsafe WideNativeRecord30* GetPointRange(PointVector* self) => (WideNativeRecord30*)self;
+    internal static unsafe PointVectorPointers* GetPointRange(PointVector* self) => (PointVectorPointers*)self;
 
-    internal static unsafe void AssignPointRange(PointVector* self, WideNativeRecord30* _Range, AllocatorTag tag)
+    internal static unsafe void AssignPointRange(PointVector* self, PointVectorPointers* _Range, AllocatorTag tag)
     {
-        Point3DBT** v = GetPointFirst((WideNativeRecord30*)self);
+        Point3DBT** v = GetPointFirst((PointVectorPointers*)self);
         Point3DBT** r = GetPointFirst(_Range);
         long bytes = (long)r[1] - (long)r[0];
         if ((long)v[2] - (long)v[0] < bytes)
         {
-            TidyJi(self);
-            v[0] = AllocatePoints((qf*)self, (ulong)bytes / 24uL);
+            TidyPointVector(self);
+            v[0] = AllocatePoints((Point3DBlockAllocator*)self, (ulong)bytes / 24uL);
             v[2] = (Point3DBT*)((long)v[0] + bytes);
         }
         v[1] = (Point3DBT*)((long)MoveBytes((sbyte*)v[0], (sbyte*)r[0], (ulong)bytes) + bytes);
     }
 
-    internal static unsafe TPatternData** GetKmFirst(WideNativeRecord41* self) => (TPatternData**)self;
+    internal static unsafe TPatternData** GetPatternDataFirst(PatternDataVectorPointers* self) => (TPatternData**)self;
 
-    internal static unsafe TPatternData** GetKmLast(WideNativeRecord41* self) => (TPatternData**)self + 1;
+    internal static unsafe TPatternData** GetPatternDataLast(PatternDataVectorPointers* self) => (TPatternData**)self + 1;
 
-    internal static unsafe TPatternData** GetKmEnd(WideNativeRecord41* self) => (TPatternData**)self + 2;
+    internal static unsafe TPatternData** GetPatternDataEnd(PatternDataVectorPointers* self) => (TPatternData**)self + 2;
 
-    internal static unsafe rl* GetKmAllocator(WideNativeRecord41* self) => (rl*)self;
+    internal static unsafe PatternDataBlockAllocator* GetPatternDataAllocator(PatternDataVectorPointers* self) => (PatternDataBlockAllocator*)self;
 
-    internal static unsafe _Container_base0* GetSubPathPair(WideNativeRecord40* self) => (_Container_base0*)self;
+    internal static unsafe _Container_base0* GetSubPathPair(SubPathVectorPointers* self) => (_Container_base0*)self;
 
-    internal static unsafe TACSubPath** GetSubPathLast(WideNativeRecord40* self) => GetSubPathStorage(self) + 1;
+    internal static unsafe TACSubPath** GetSubPathLast(SubPathVectorPointers* self) => GetSubPathStorage(self) + 1;
 
-    internal static unsafe TACSubPath** GetSubPathEnd(WideNativeRecord40* self) => GetSubPathStorage(self) + 2;
+    internal static unsafe TACSubPath** GetSubPathEnd(SubPathVectorPointers* self) => GetSubPathStorage(self) + 2;
 
-    internal static unsafe rn* GetSubPathAllocator(WideNativeRecord40* self) => (rn*)self;
+    internal static unsafe TACSubPathBlockAllocator* GetSubPathAllocator(SubPathVectorPointers* self) => (TACSubPathBlockAllocator*)self;
 
-    internal static unsafe _Container_base0* GetPathSegmentPair(WideNativeRecord38* self) => (_Container_base0*)self;
+    internal static unsafe _Container_base0* GetPathSegmentPair(PathSegmentVectorPointers* self) => (_Container_base0*)self;
 
     internal static unsafe PathSegmentAllocator* GetSegmentBaseAllocator(SegmentBase* self) => (PathSegmentAllocator*)self;
 
-    internal static unsafe TACPathSegment** GetPathSegmentLast(WideNativeRecord38* self) => GetPathSegmentStorage(self) + 1;
+    internal static unsafe TACPathSegment** GetPathSegmentLast(PathSegmentVectorPointers* self) => GetPathSegmentStorage(self) + 1;
 
-    internal static unsafe TACPathSegment** GetPathSegmentEnd(WideNativeRecord38* self) => GetPathSegmentStorage(self) + 2;
+    internal static unsafe TACPathSegment** GetPathSegmentEnd(PathSegmentVectorPointers* self) => GetPathSegmentStorage(self) + 2;
 
-    internal static unsafe _Container_base0* GetDoublePair(WideNativeRecord45* self) => (_Container_base0*)self;
+    internal static unsafe _Container_base0* GetDoublePair(DoubleVectorPointers* self) => (_Container_base0*)self;
 
     internal static unsafe DoubleAllocator* GetDoubleBaseAllocator(DoubleVectorBase* self) => (DoubleAllocator*)self;
 
-    internal static unsafe double** GetDoubleLast(WideNativeRecord45* self) => GetDoubleStorage(self) + 1;
+    internal static unsafe double** GetDoubleLast(DoubleVectorPointers* self) => GetDoubleStorage(self) + 1;
 
-    internal static unsafe double** GetDoubleEnd(WideNativeRecord45* self) => GetDoubleStorage(self) + 2;
+    internal static unsafe double** GetDoubleEnd(DoubleVectorPointers* self) => GetDoubleStorage(self) + 2;
 
-    internal static unsafe void DestroyContainerBxty(ContainerHandle._Bxty* self)
+    internal static unsafe void DestroyWideStringBxty(ContainerHandle._Bxty* self)
     {
     }
 
     // A wide string: 8 characters inline, else a heap pointer in the first 8 bytes; size at 16, capacity at 24.
-    internal static unsafe void CopyCrContents(CrElement* self, CrElement* _Right)
+    internal static unsafe void CopyWideStringContents(CrElement* self, CrElement* _Right)
     {
         ulong count = (ulong)*GetRangeSize((RangeIteratorBase*)_Right);
         if (count > 7 && (ulong)*(long*)((byte*)self + 24) < count)
         {
-            char* ptr = AllocateChars(ujx((RangeIteratorBase*)self), count + 1);
-            ufw(self);
+            char* ptr = AllocateChars(GetWideStringAllocator((RangeIteratorBase*)self), count + 1);
+            TidyWideString(self);
             *(char**)self = ptr;
             *(long*)((byte*)self + 24) = (long)count;
         }
         MoveWideChars(GetRangeData((RangeIteratorBase*)self), GetRangeData((RangeIteratorBase*)_Right), count);
-        unk(self, count);
+        SetWideStringEnd(self, count);
     }
 }

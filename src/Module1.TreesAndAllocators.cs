@@ -1,10 +1,10 @@
 /*
  * Provides the low-level buffer and tree routines for the geometry containers. Each allocate or
- * release routine passes an element count and a fixed per-element constant to tyb or tyc, and each
+ * release routine passes an element count and a fixed per-element constant to AllocateElementBlock or DeallocateElementBlock, and each
  * max-count query ends in a fixed constant. Most construct, copy and destroy helpers run through
  * functions that return their argument unchanged, so only the few callees they reach change any
- * state. The tree code uses three links per node: its first pointer field, the slot from upl and
- * the slot from upm. A nonzero byte read through uqm stops every walk. FindMinNode, FindMaxNode
+ * state. The tree code uses three links per node: its first pointer field, the slot from GetMapNodeRightLink and
+ * the slot from GetMapNodeParentLink. A nonzero byte read through GetMapNodeNilFlag stops every walk. FindMinNode, FindMaxNode
  * and CompressIteratorChain walk these links, ClearTreeLinks frees every node through
  * DestroyTreeRecursive and then resets the head, and an iterator keeps its node pointer in its
  * first eight bytes.
@@ -16,89 +16,89 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Applies uni and then unk to the same object with the same offset, always in that order, and
+    /// Applies uni and then SetWideStringEnd to the same object with the same offset, always in that order, and
     /// returns self so the call can be chained.
     /// </summary>
-    internal static unsafe CrElement* ResetTreeHeader(CrElement* self, ulong _Off)
+    internal static unsafe CrElement* TruncateWideStringAt(CrElement* self, ulong _Off)
     {
-        uni(self, _Off);
-        unk(self, _Off);
+        CheckWideStringOffset(self, _Off);
+        SetWideStringEnd(self, _Off);
         return self;
     }
 
     /// <summary>
-    /// Reinterprets the pointer without an offset, so the std.rj object and its std.ox view share
-    /// one address; the layout must begin with the std.ox part.
+    /// Reinterprets the pointer without an offset, so the std.PatternDataVectorAllocPair object and its std.PatternDataVectorAllocator view share
+    /// one address; the layout must begin with the std.PatternDataVectorAllocator part.
     /// </summary>
-    internal static unsafe std.ox* CastToHeaderNode(std.rj* self)
+    internal static unsafe std.PatternDataVectorAllocator* CastToPatternDataVectorAllocator(std.PatternDataVectorAllocPair* self)
     {
-        return (std.ox*)self;
+        return (std.PatternDataVectorAllocator*)self;
     }
 
     /// <summary>
     /// Both steps are plain reinterpretations, so the returned address equals the argument.
     /// </summary>
-    internal static unsafe std.rk* CastToNodeBase(WideNativeRecord41* self)
+    internal static unsafe std.PatternDataPointerTriple* CastPatternVectorToPointers(PatternDataVectorPointers* self)
     {
-        return CastToRkNode((std.rj*)self);
+        return CastToPatternDataPointerTriple((std.PatternDataVectorAllocPair*)self);
     }
 
     /// <summary>
-    /// Hands the pointer, _Count and the constant 72 to tyc and never reads self. tyc gets no other
+    /// Hands the pointer, _Count and the constant 72 to DeallocateElementBlock and never reads self. DeallocateElementBlock gets no other
     /// size information, so _Count must be the count the block was obtained with.
     /// </summary>
-    internal static unsafe void DeallocatePatternData(std.rl* self, TPatternData* _Ptr, ulong _Count)
+    internal static unsafe void DeallocatePatternData(std.PatternDataBlockAllocator* self, TPatternData* _Ptr, ulong _Count)
     {
-        tyc((void*)_Ptr, _Count, 72ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 72ul);
     }
 
     /// <summary>
     /// Reinterpretation only; the result has the same address as self.
     /// </summary>
-    internal static unsafe SubPathBlock* CastToPbNode(SubPathBase* self)
+    internal static unsafe SubPathBlock* CastToSubPathBlock(SubPathBase* self)
     {
         return (SubPathBlock*)self;
     }
 
-    internal static unsafe std.oz* CastToOzNode(SubPathBase* self)
+    internal static unsafe std.TACSubPathVectorAllocator* CastToTACSubPathVectorAllocator(SubPathBase* self)
     {
-        return (std.oz*)self;
+        return (std.TACSubPathVectorAllocator*)self;
     }
 
     /// <summary>
-    /// Releases through tyc with the constant 32 and the caller's count; self is not read.
+    /// Releases through DeallocateElementBlock with the constant 32 and the caller's count; self is not read.
     /// </summary>
-    internal static unsafe void DeallocateSubPaths(std.rn* self, TACSubPath* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateSubPaths(std.TACSubPathBlockAllocator* self, TACSubPath* _Ptr, ulong _Count)
     {
-        tyc((void*)_Ptr, _Count, 32ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 32ul);
     }
 
-    internal static unsafe SegmentBlock* CastToPeNode(SegmentBase* self)
+    internal static unsafe SegmentBlock* CastToSegmentBlock(SegmentBase* self)
     {
         return (SegmentBlock*)self;
     }
 
     /// <summary>
-    /// Releases through tyc with the constant 40; the caller must pass the count the block was
+    /// Releases through DeallocateElementBlock with the constant 40; the caller must pass the count the block was
     /// obtained with.
     /// </summary>
-    internal static unsafe void DeallocatePathSegments(std.rq* self, TACPathSegment* _Ptr, ulong _Count)
+    internal static unsafe void DeallocatePathSegments(std.PathSegmentElementAllocator* self, TACPathSegment* _Ptr, ulong _Count)
     {
-        tyc((void*)_Ptr, _Count, 40ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 40ul);
     }
 
     /// <summary>
     /// Changes no tree links. It only sets self up as an iterator on _Pnode tied to _Plist, through
     /// InitIterator, and returns it.
     /// </summary>
-    internal static unsafe std.pg* InsertTreeNode(std.pg* self, std.pf* _Pnode, std.rr* _Plist)
+    internal static unsafe std.MapTreeOuterIterator* InsertTreeNode(std.MapTreeOuterIterator* self, std.MapTreeNode* _Pnode, std.MapTreeState* _Plist)
     {
-        InitIterator((std.iz*)self, _Pnode, _Plist);
+        InitIterator((std.MapTreeIterator*)self, _Pnode, _Plist);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.iz* self, std.iz* _Right)
+    internal static unsafe bool IteratorNotEquals(std.MapTreeIterator* self, std.MapTreeIterator* _Right)
     {
         // Exact negation of IteratorEquals, so it compares only the stored node pointers as well.
         return !IteratorEquals(self, _Right);
@@ -109,86 +109,86 @@ internal unsafe partial class Module1
     /// InitIteratorFromNode writes at offset zero; anything else an iterator holds is ignored.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorEquals(std.iz* self, std.iz* _Right)
+    internal static unsafe bool IteratorEquals(std.MapTreeIterator* self, std.MapTreeIterator* _Right)
     {
         return *(long*)self == *(long*)_Right;
     }
 
-    internal static unsafe void DeallocateMapNodes(std.rs* self, std.pf* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateMapNodes(std.MapNodeAllocator* self, std.MapTreeNode* _Ptr, ulong _Count)
     {
         // Frees through DeallocateMapNodeBlock with the same 96 that AllocateMapNodeBlock passes
-        // to tyb; DestroyTreeRecursive calls this with a count of 1 for each node.
-        DeallocateMapNodeBlock((std.su*)self, _Ptr, _Count);
+        // to AllocateElementBlock; DestroyTreeRecursive calls this with a count of 1 for each node.
+        DeallocateMapNodeBlock((std.MapNodeBlockAllocator*)self, _Ptr, _Count);
     }
 
-    internal static unsafe std.rr* GetListHeadNode(std.mf* self)
+    internal static unsafe std.MapTreeState* GetListHeadNode(std.MapTreeCore* self)
     {
-        // Every cast step keeps the address, so the result is self seen as std.rr.
-        return CastToRrNode(CastToStNode((std.sr*)self));
+        // Every cast step keeps the address, so the result is self seen as std.MapTreeState.
+        return CastToMapTreeState(CastToMapTreeAllocStatePair((std.MapTreeOuterPair*)self));
     }
 
-    internal static unsafe std.rs* GetListSentinel(std.mf* self)
+    internal static unsafe std.MapNodeAllocator* GetListSentinel(std.MapTreeCore* self)
     {
-        // Same address as self seen as std.rs; DestroyTreeRecursive uses this as the handle for
+        // Same address as self seen as std.MapNodeAllocator; DestroyTreeRecursive uses this as the handle for
         // freeing both node values and node blocks.
-        return CastToRsNode(CastToStNode((std.sr*)self));
+        return CastToMapNodeAllocator(CastToMapTreeAllocStatePair((std.MapTreeOuterPair*)self));
     }
 
     /// <summary>
-    /// Stores the value upq gives for self into the head pointer slot; ClearTreeLinks later
+    /// Stores the value CreateMapHeadNode gives for self into the head pointer slot; ClearTreeLinks later
     /// copies that stored value into all three head links.
     /// </summary>
-    internal static unsafe void SetSizeField(std.mf* self)
+    internal static unsafe void SetSizeField(std.MapTreeCore* self)
     {
-        *(long*)GetHeadPointerSlot(self) = (long)upq(self);
+        *(long*)GetHeadPointerSlot(self) = (long)CreateMapHeadNode(self);
     }
 
     /// <summary>
-    /// The slot comes from upl; DestroyTreeRecursive recurses into this link and FindMaxNode
+    /// The slot comes from GetMapNodeRightLink; DestroyTreeRecursive recurses into this link and FindMaxNode
     /// follows it.
     /// </summary>
-    internal static unsafe std.pf** GetLeftChildSlot(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode** GetLeftChildSlot(std.MapTreeNode* _Pnode)
     {
-        return upl(_Pnode);
+        return GetMapNodeRightLink(_Pnode);
     }
 
     /// <summary>
-    /// The slot comes from upm; CompressIteratorChain climbs through it, and on the head it holds
+    /// The slot comes from GetMapNodeParentLink; CompressIteratorChain climbs through it, and on the head it holds
     /// the node ClearTreeLinks hands to DestroyTreeRecursive.
     /// </summary>
-    internal static unsafe std.pf** GetRightChildSlot(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode** GetRightChildSlot(std.MapTreeNode* _Pnode)
     {
-        return upm(_Pnode);
+        return GetMapNodeParentLink(_Pnode);
     }
 
     /// <summary>
-    /// CastToParentSlot adds no offset, so this is the node's first pointer field, the link
+    /// CastToMapNodeLeftLink adds no offset, so this is the node's first pointer field, the link
     /// FindMinNode descends through and DestroyTreeRecursive iterates along.
     /// </summary>
-    internal static unsafe std.pf** GetParentSlot(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode** GetParentSlot(std.MapTreeNode* _Pnode)
     {
-        return CastToParentSlot(_Pnode);
+        return CastToMapNodeLeftLink(_Pnode);
     }
 
     /// <summary>
     /// Reads the head node pointer stored at the start of self and returns that head's first
     /// pointer field.
     /// </summary>
-    internal static unsafe std.pf** GetHeadParentSlot(std.kr* self)
+    internal static unsafe std.MapTreeNode** GetHeadParentSlot(std.MapTree* self)
     {
-        return GetParentSlot(*GetHeadPointerSlot((std.mf*)self));
+        return GetParentSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
     }
 
-    internal static unsafe void ClearTreeLinks(std.kr* self)
+    internal static unsafe void ClearTreeLinks(std.MapTree* self)
     {
-        // Teardown has to come first: it starts from the node in the head's upm slot, and the
+        // Teardown has to come first: it starts from the node in the head's GetMapNodeParentLink slot, and the
         // writes below overwrite that slot, after which the nodes could no longer be reached or
         // freed.
         DestroyTreeRecursive(self, *GetHeadRightSlot(self));
-        *(long*)GetHeadRightSlot(self) = *(long*)GetHeadPointerSlot((std.mf*)self);
-        *(long*)GetHeadParentSlot(self) = *(long*)GetHeadPointerSlot((std.mf*)self);
-        *(long*)GetHeadLeftSlot(self) = *(long*)GetHeadPointerSlot((std.mf*)self);
-        *(long*)upp((std.mf*)self) = 0L;
+        *(long*)GetHeadRightSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
+        *(long*)GetHeadParentSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
+        *(long*)GetHeadLeftSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
+        *(long*)GetMapTreeSizeSlot((std.MapTreeCore*)self) = 0L;
     }
 
     internal static unsafe std.pi* CastToPiNode(std.ph* self)
@@ -196,32 +196,32 @@ internal unsafe partial class Module1
         return (std.pi*)self;
     }
 
-    internal static unsafe void DeallocateDoubles(std.rt* self, double* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateDoubles(std.DoubleElementAllocator* self, double* _Ptr, ulong _Count)
     {
-        // Releases through tyc with the constant 8 and the caller's count.
-        tyc((void*)_Ptr, _Count, 8ul);
+        // Releases through DeallocateElementBlock with the constant 8 and the caller's count.
+        DeallocateElementBlock((void*)_Ptr, _Count, 8ul);
     }
 
     /// <summary>
     /// The _Nil argument only selects this overload; the result is the fixed value from
     /// GetEdgeMaxCountConstant and never depends on self.
     /// </summary>
-    internal static unsafe ulong GetMaxEdgeAllocCount(std.nc* self, std._Nil unused)
+    internal static unsafe ulong GetMaxEdgeAllocCount(std.Edge3DVectorAllocator* self, std._Nil unused)
     {
-        return GetEdgeMaxSize((std.pv*)self);
+        return GetEdgeMaxSize((std.Edge3DBlockAllocator*)self);
     }
 
-    internal static unsafe Edge3D* AllocateEdges(std.pv* self, ulong _Count)
+    internal static unsafe Edge3D* AllocateEdges(std.Edge3DBlockAllocator* self, ulong _Count)
     {
-        // Requests _Count elements of the constant 56 from tyb with its flag set to true.
-        // DeallocateEdges passes the same 56 to tyc, so blocks from here must go back through it
+        // Requests _Count elements of the constant 56 from AllocateElementBlock with its flag set to true.
+        // DeallocateEdges passes the same 56 to DeallocateElementBlock, so blocks from here must go back through it
         // with the same count.
-        return (Edge3D*)tyb(_Count, 56ul, true);
+        return (Edge3D*)AllocateElementBlock(_Count, 56ul, true);
     }
 
-    internal static unsafe void DeallocateEdges(std.pv* self, Edge3D* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateEdges(std.Edge3DBlockAllocator* self, Edge3D* _Ptr, ulong _Count)
     {
-        tyc((void*)_Ptr, _Count, 56ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 56ul);
     }
 
     /// <summary>
@@ -229,82 +229,82 @@ internal unsafe partial class Module1
     /// another leaves both as they were; AssignEdgeAllocatorFrom relies on this.
     /// </summary>
     [SpecialName]
-    internal static unsafe std.pv* AssignEdgeAllocator(std.pv* self, std.pv* other)
+    internal static unsafe std.Edge3DBlockAllocator* AssignEdgeAllocator(std.Edge3DBlockAllocator* self, std.Edge3DBlockAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe ulong GetMaxPolyAllocCount(std.ng* self, std._Nil unused)
+    internal static unsafe ulong GetMaxPolyAllocCount(std.Poly3DVectorAllocator* self, std._Nil unused)
     {
         // Always ends at the fixed value of GetPolyMaxCountConstant, whatever self holds.
-        return GetPolyMaxSize((std.pz*)self);
+        return GetPolyMaxSize((std.Poly3DBlockAllocator*)self);
     }
 
-    internal static unsafe ulong GetPolyCount(std.jk* self)
+    internal static unsafe ulong GetPolyCount(std.Poly3DVector* self)
     {
         // Reads two eight-byte addresses through GetPolyLast and GetPolyFirst, subtracts them and
         // divides by 152, the same constant AllocatePolys uses. For example, a last address 456
         // bytes past the first one gives 3. The subtraction is signed, so a last address below the
         // first one would turn into a very large count after the cast.
-        return (ulong)((*(long*)GetPolyLast((WideNativeRecord31*)self) - *(long*)GetPolyFirst((WideNativeRecord31*)self)) / 152L);
+        return (ulong)((*(long*)GetPolyLast((PolyVectorPointers*)self) - *(long*)GetPolyFirst((PolyVectorPointers*)self)) / 152L);
     }
 
-    internal static unsafe Poly3D* AllocatePolys(std.pz* self, ulong _Count)
+    internal static unsafe Poly3D* AllocatePolys(std.Poly3DBlockAllocator* self, ulong _Count)
     {
-        // Allocates through tyb with the constant 152; DeallocatePolys frees with the same
+        // Allocates through AllocateElementBlock with the constant 152; DeallocatePolys frees with the same
         // constant and GetPolyCount divides by it.
-        return (Poly3D*)tyb(_Count, 152ul, true);
+        return (Poly3D*)AllocateElementBlock(_Count, 152ul, true);
     }
 
-    internal static unsafe void DeallocatePolys(std.pz* self, Poly3D* _Ptr, ulong _Count)
+    internal static unsafe void DeallocatePolys(std.Poly3DBlockAllocator* self, Poly3D* _Ptr, ulong _Count)
     {
         // Must receive the same count that AllocatePolys was given for this block.
-        tyc((void*)_Ptr, _Count, 152ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 152ul);
     }
 
     [SpecialName]
-    internal static unsafe std.pz* AssignPolyAllocator(std.pz* self, std.pz* other)
+    internal static unsafe std.Poly3DBlockAllocator* AssignPolyAllocator(std.Poly3DBlockAllocator* self, std.Poly3DBlockAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe ulong GetMaxPathAllocCount(std.nk* self, std._Nil unused)
+    internal static unsafe ulong GetMaxPathAllocCount(std.Path3DVectorAllocator* self, std._Nil unused)
     {
         // Fixed value from GetPathMaxCountConstant; self is ignored.
-        return GetPathMaxSize((std.qc*)self);
+        return GetPathMaxSize((std.Path3DBlockAllocator*)self);
     }
 
-    internal static unsafe Path3D* AllocatePaths(std.qc* self, ulong _Count)
+    internal static unsafe Path3D* AllocatePaths(std.Path3DBlockAllocator* self, ulong _Count)
     {
-        // Allocates through tyb with the constant 88 and the flag set to true.
-        return (Path3D*)tyb(_Count, 88ul, true);
+        // Allocates through AllocateElementBlock with the constant 88 and the flag set to true.
+        return (Path3D*)AllocateElementBlock(_Count, 88ul, true);
     }
 
     [SpecialName]
-    internal static unsafe std.qc* AssignPathAllocator(std.qc* self, std.qc* other)
+    internal static unsafe std.Path3DBlockAllocator* AssignPathAllocator(std.Path3DBlockAllocator* self, std.Path3DBlockAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe ulong GetMaxPointAllocCount(std.no* self, std._Nil unused)
+    internal static unsafe ulong GetMaxPointAllocCount(std.Point3DVectorAllocator* self, std._Nil unused)
     {
         // Fixed value from GetPointMaxCountConstant; self is ignored.
-        return GetPointMaxSize((std.qf*)self);
+        return GetPointMaxSize((std.Point3DBlockAllocator*)self);
     }
 
-    internal static unsafe Point3DBT* AllocatePoints(std.qf* self, ulong _Count)
+    internal static unsafe Point3DBT* AllocatePoints(std.Point3DBlockAllocator* self, ulong _Count)
     {
-        // Allocates through tyb with the constant 24 and the flag set to true.
-        return (Point3DBT*)tyb(_Count, 24ul, true);
+        // Allocates through AllocateElementBlock with the constant 24 and the flag set to true.
+        return (Point3DBT*)AllocateElementBlock(_Count, 24ul, true);
     }
 
     [SpecialName]
-    internal static unsafe std.qf* AssignPointAllocator(std.qf* self, std.qf* other)
+    internal static unsafe std.Point3DBlockAllocator* AssignPointAllocator(std.Point3DBlockAllocator* self, std.Point3DBlockAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe ContainerHandle* CastToEeNode(std.ea* self)
+    internal static unsafe ContainerHandle* CastToWideStringValue(std.WideStringAllocPair* self)
     {
         return (ContainerHandle*)self;
     }
@@ -314,9 +314,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe ulong GetAdjustedSize(CrElement* self)
     {
-        // GetStringMaxSize ignores what ujx yields and ends at GetCharMaxSize, which always
+        // GetStringMaxSize ignores what GetWideStringAllocator yields and ends at GetCharMaxSize, which always
         // returns 9223372036854775807, so this method always returns 9223372036854775806.
-        ulong maxSize = GetStringMaxSize(ujx((RangeIteratorBase*)self), default(std._Nil));
+        ulong maxSize = GetStringMaxSize(GetWideStringAllocator((RangeIteratorBase*)self), default(std._Nil));
         long adjusted;
         // Floor case: a maximum of 0 or 1 gives 1, while a maximum of 10 would give 9.
         if (maxSize <= 1ul)
@@ -330,136 +330,136 @@ internal unsafe partial class Module1
         return (ulong)adjusted;
     }
 
-    internal static unsafe void DeallocateChars(std.et* self, char* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateChars(std.WideCharBlockAllocator* self, char* _Ptr, ulong _Count)
     {
         // Frees with the constant 2, which matches AllocateCharBuffer.
-        tyc((void*)_Ptr, _Count, 2ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 2ul);
     }
 
-    internal static unsafe std.pf* GetNodeFromBase(std.sb* self)
+    internal static unsafe std.MapTreeNode* GetNodeFromBase(std.MapTreeIteratorBase* self)
     {
         // Reads the node pointer held in the first eight bytes of an iterator base, the same field
         // InitIteratorFromNode writes.
-        return *(std.pf**)self;
+        return *(std.MapTreeNode**)self;
     }
 
     /// <summary>
     /// This and the three casts below are address-preserving reinterpretations used to chain type
     /// views of one object.
     /// </summary>
-    internal static unsafe std.rk* CastToRkNode(std.rj* self)
+    internal static unsafe std.PatternDataPointerTriple* CastToPatternDataPointerTriple(std.PatternDataVectorAllocPair* self)
     {
-        return (std.rk*)self;
+        return (std.PatternDataPointerTriple*)self;
     }
 
-    internal static unsafe std.st* CastToStNode(std.sr* self)
+    internal static unsafe std.MapTreeAllocStatePair* CastToMapTreeAllocStatePair(std.MapTreeOuterPair* self)
     {
-        return (std.st*)self;
+        return (std.MapTreeAllocStatePair*)self;
     }
 
-    internal static unsafe std.rr* CastToRrNode(std.st* self)
+    internal static unsafe std.MapTreeState* CastToMapTreeState(std.MapTreeAllocStatePair* self)
     {
-        return (std.rr*)self;
+        return (std.MapTreeState*)self;
     }
 
-    internal static unsafe std.rs* CastToRsNode(std.st* self)
+    internal static unsafe std.MapNodeAllocator* CastToMapNodeAllocator(std.MapTreeAllocStatePair* self)
     {
-        return (std.rs*)self;
+        return (std.MapNodeAllocator*)self;
     }
 
     /// <summary>
     /// Moves self in place to the node CompressIteratorChain selects and returns the same iterator.
     /// </summary>
-    internal static unsafe std.iz* NormalizeIterator(std.iz* self)
+    internal static unsafe std.MapTreeIterator* NormalizeIterator(std.MapTreeIterator* self)
     {
-        CompressIteratorChain((std.sb*)self);
+        CompressIteratorChain((std.MapTreeIteratorBase*)self);
         return self;
     }
 
     /// <summary>
     /// Delegates to InitIteratorFromNode and returns self so the call can be chained.
     /// </summary>
-    internal static unsafe std.iz* InitIterator(std.iz* self, std.pf* _Pnode, std.rr* _Plist)
+    internal static unsafe std.MapTreeIterator* InitIterator(std.MapTreeIterator* self, std.MapTreeNode* _Pnode, std.MapTreeState* _Plist)
     {
-        InitIteratorFromNode((std.sb*)self, _Pnode, _Plist);
+        InitIteratorFromNode((std.MapTreeIteratorBase*)self, _Pnode, _Plist);
         return self;
     }
 
-    internal static unsafe std.pf** CastToParentSlot(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode** CastToMapNodeLeftLink(std.MapTreeNode* _Pnode)
     {
-        return (std.pf**)_Pnode;
+        return (std.MapTreeNode**)_Pnode;
     }
 
-    internal static unsafe void DeallocateMapNodeBlock(std.su* self, std.pf* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateMapNodeBlock(std.MapNodeBlockAllocator* self, std.MapTreeNode* _Ptr, ulong _Count)
     {
         // Frees with 96, the same constant AllocateMapNodeBlock requests.
-        tyc((void*)_Ptr, _Count, 96ul);
+        DeallocateElementBlock((void*)_Ptr, _Count, 96ul);
     }
 
-    internal static unsafe std.pf** GetHeadPointerSlot(std.mf* self)
+    internal static unsafe std.MapTreeNode** GetHeadPointerSlot(std.MapTreeCore* self)
     {
         // GetHeadBase only reinterprets self, so this slot is the container's first eight bytes,
         // which hold the head node pointer.
-        return (std.pf**)GetHeadBase(self);
+        return (std.MapTreeNode**)GetHeadBase(self);
     }
 
-    internal static unsafe std.pf* FindLeftmostNode(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode* FindLeftmostNode(std.MapTreeNode* _Pnode)
     {
         // Follows first pointer fields, through FindMinNode.
         return FindMinNode(_Pnode);
     }
 
-    internal static unsafe std.pf* FindRightmostNode(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode* FindRightmostNode(std.MapTreeNode* _Pnode)
     {
-        // Follows upl links, through FindMaxNode.
+        // Follows GetMapNodeRightLink links, through FindMaxNode.
         return FindMaxNode(_Pnode);
     }
 
-    internal static unsafe std.sv* GetNodeValueSlot(std.pf* _Pnode)
+    internal static unsafe std.MapNodeValue* GetNodeValueSlot(std.MapTreeNode* _Pnode)
     {
-        return uql(_Pnode);
+        return GetMapNodeValue(_Pnode);
     }
 
     /// <summary>
-    /// Returns the byte through uqm that every walk in this class tests: a nonzero value ends the
+    /// Returns the byte through GetMapNodeNilFlag that every walk in this class tests: a nonzero value ends the
     /// walk and marks a node DestroyTreeRecursive never frees.
     /// </summary>
-    internal static unsafe sbyte* GetNilFlagPointer(std.pf* _Pnode)
+    internal static unsafe sbyte* GetNilFlagPointer(std.MapTreeNode* _Pnode)
     {
-        return uqm(_Pnode);
+        return GetMapNodeNilFlag(_Pnode);
     }
 
-    internal static unsafe sbyte* GetNilFlagPointerAlt(std.pf* _Pnode)
+    internal static unsafe sbyte* GetNilFlagPointerAlt(std.MapTreeNode* _Pnode)
     {
-        // Goes through uqn instead of uqm; none of the walks here read this byte.
-        return uqn(_Pnode);
+        // Goes through GetMapNodeColor instead of GetMapNodeNilFlag; none of the walks here read this byte.
+        return GetMapNodeColor(_Pnode);
     }
 
-    internal static unsafe std.pf** GetHeadRightSlot(std.kr* self)
+    internal static unsafe std.MapTreeNode** GetHeadRightSlot(std.MapTree* self)
     {
-        // Gets the head from the container's first eight bytes and returns its upm slot, which
+        // Gets the head from the container's first eight bytes and returns its GetMapNodeParentLink slot, which
         // ClearTreeLinks both reads and overwrites.
-        return GetRightChildSlot(*GetHeadPointerSlot((std.mf*)self));
+        return GetRightChildSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
     }
 
-    internal static unsafe std.pf** GetHeadLeftSlot(std.kr* self)
+    internal static unsafe std.MapTreeNode** GetHeadLeftSlot(std.MapTree* self)
     {
-        // Returns the head's upl slot, one of the three links ClearTreeLinks resets.
-        return GetLeftChildSlot(*GetHeadPointerSlot((std.mf*)self));
+        // Returns the head's GetMapNodeRightLink slot, one of the three links ClearTreeLinks resets.
+        return GetLeftChildSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
     }
 
     /// <summary>
     /// Frees every node of the subtree rooted at _Rootnode, destroying the value before the node
-    /// block. It stops at any node whose uqm byte is nonzero, so flagged nodes such as the head are
+    /// block. It stops at any node whose GetMapNodeNilFlag byte is nonzero, so flagged nodes such as the head are
     /// never freed, and a flagged root does nothing.
     /// </summary>
-    internal static unsafe void DestroyTreeRecursive(std.kr* self, std.pf* _Rootnode)
+    internal static unsafe void DestroyTreeRecursive(std.MapTree* self, std.MapTreeNode* _Rootnode)
     {
-        std.pf* node = _Rootnode;
+        std.MapTreeNode* node = _Rootnode;
         while (*GetNilFlagPointer(node) == 0)
         {
-            // Recursion goes only into the upl subtree and the loop handles the first-field
-            // direction, so stack depth is bounded by the most upl links on any path rather than
+            // Recursion goes only into the GetMapNodeRightLink subtree and the loop handles the first-field
+            // direction, so stack depth is bounded by the most GetMapNodeRightLink links on any path rather than
             // by the node count.
             DestroyTreeRecursive(self, *GetLeftChildSlot(node));
             // The next node is read before _Rootnode is released, because the node's links cannot
@@ -467,30 +467,30 @@ internal unsafe partial class Module1
             node = *GetParentSlot(node);
             // The stored value is released through the sentinel handle before the node itself is
             // freed with a count of 1.
-            DeallocateNodeValue(GetListSentinel((std.mf*)self), ReturnNodeValue(GetNodeValueSlot(_Rootnode)));
-            DeallocateMapNodes(GetListSentinel((std.mf*)self), _Rootnode, 1ul);
+            DeallocateNodeValue(GetListSentinel((std.MapTreeCore*)self), ReturnNodeValue(GetNodeValueSlot(_Rootnode)));
+            DeallocateMapNodes(GetListSentinel((std.MapTreeCore*)self), _Rootnode, 1ul);
             _Rootnode = node;
         }
     }
 
-    internal static unsafe ulong GetEdgeMaxSize(std.pv* _Al)
+    internal static unsafe ulong GetEdgeMaxSize(std.Edge3DBlockAllocator* _Al)
     {
         // All four max-size helpers return a fixed constant from their matching Constant method,
         // and the allocator argument is never read.
         return GetEdgeMaxCountConstant(_Al);
     }
 
-    internal static unsafe ulong GetPolyMaxSize(std.pz* _Al)
+    internal static unsafe ulong GetPolyMaxSize(std.Poly3DBlockAllocator* _Al)
     {
         return GetPolyMaxCountConstant(_Al);
     }
 
-    internal static unsafe ulong GetPathMaxSize(std.qc* _Al)
+    internal static unsafe ulong GetPathMaxSize(std.Path3DBlockAllocator* _Al)
     {
         return GetPathMaxCountConstant(_Al);
     }
 
-    internal static unsafe ulong GetPointMaxSize(std.qf* _Al)
+    internal static unsafe ulong GetPointMaxSize(std.Point3DBlockAllocator* _Al)
     {
         return GetPointMaxCountConstant(_Al);
     }
@@ -499,41 +499,41 @@ internal unsafe partial class Module1
     {
         // The _Nil argument is ignored; the chain ends at GetCharMaxSize, which always returns
         // 9223372036854775807.
-        return GetCharMaxCount((std.et*)self);
+        return GetCharMaxCount((std.WideCharBlockAllocator*)self);
     }
 
     internal static unsafe char* AllocateChars(CharProxy* self, ulong _Count)
     {
         // Allocates with the constant 2 through AllocateCharBuffer.
-        return AllocateCharBuffer((std.et*)self, _Count);
+        return AllocateCharBuffer((std.WideCharBlockAllocator*)self, _Count);
     }
 
     /// <summary>
-    /// Moves the node pointer in self's first eight bytes and returns self; a node whose uqm byte
+    /// Moves the node pointer in self's first eight bytes and returns self; a node whose GetMapNodeNilFlag byte
     /// is nonzero stays where it is.
     /// </summary>
-    internal static unsafe std.sb* CompressIteratorChain(std.sb* self)
+    internal static unsafe std.MapTreeIteratorBase* CompressIteratorChain(std.MapTreeIteratorBase* self)
     {
-        std.pf** current = (std.pf**)self;
-        if (*uqm(*current) == 0)
+        std.MapTreeNode** current = (std.MapTreeNode**)self;
+        if (*GetMapNodeNilFlag(*current) == 0)
         {
-            // When the upl child is unflagged, the result is FindMinNode of that child, the last
+            // When the GetMapNodeRightLink child is unflagged, the result is FindMinNode of that child, the last
             // unflagged node along first pointer fields.
-            if (*uqm(*upl(*current)) == 0)
+            if (*GetMapNodeNilFlag(*GetMapNodeRightLink(*current)) == 0)
             {
-                *current = FindMinNode(*upl(*current));
+                *current = FindMinNode(*GetMapNodeRightLink(*current));
             }
             else
             {
-                std.pf* parent;
-                // Otherwise the loop climbs through upm while the parent is unflagged and the
-                // current node is that parent's upl child. Example: if C is B's upl child, B is
-                // A's upl child and A's upm holds the flagged head H, C moves to B, then A, then
+                std.MapTreeNode* parent;
+                // Otherwise the loop climbs through GetMapNodeParentLink while the parent is unflagged and the
+                // current node is that parent's GetMapNodeRightLink child. Example: if C is B's GetMapNodeRightLink child, B is
+                // A's GetMapNodeRightLink child and A's GetMapNodeParentLink holds the flagged head H, C moves to B, then A, then
                 // ends at H.
                 while (true)
                 {
-                    parent = *upm(*current);
-                    if (*uqm(parent) != 0 || *current != *upl(parent))
+                    parent = *GetMapNodeParentLink(*current);
+                    if (*GetMapNodeNilFlag(parent) != 0 || *current != *GetMapNodeRightLink(parent))
                     {
                         break;
                     }
@@ -545,9 +545,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static unsafe std.sb* InitIteratorFromNode(std.sb* self, std.pf* _Pnode, std.rr* _Plist)
+    internal static unsafe std.MapTreeIteratorBase* InitIteratorFromNode(std.MapTreeIteratorBase* self, std.MapTreeNode* _Pnode, std.MapTreeState* _Plist)
     {
-        *(std.pf**)self = _Pnode;
+        *(std.MapTreeNode**)self = _Pnode;
         SetIteratorBase0((std._Iterator_base0*)self, (void*)_Plist);
         return self;
     }
@@ -556,91 +556,91 @@ internal unsafe partial class Module1
     /// Checks the next node before moving, so it stops on the last unflagged node. For example,
     /// along A to B to flagged H it moves to B, then sees H flagged and returns B.
     /// </summary>
-    internal static unsafe std.pf* FindMinNode(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode* FindMinNode(std.MapTreeNode* _Pnode)
     {
-        while (*uqm(*CastToParentSlot(_Pnode)) == 0)
+        while (*GetMapNodeNilFlag(*CastToMapNodeLeftLink(_Pnode)) == 0)
         {
-            _Pnode = *CastToParentSlot(_Pnode);
+            _Pnode = *CastToMapNodeLeftLink(_Pnode);
         }
         return _Pnode;
     }
 
     /// <summary>
-    /// The same loop as FindMinNode, but it follows upl links.
+    /// The same loop as FindMinNode, but it follows GetMapNodeRightLink links.
     /// </summary>
-    internal static unsafe std.pf* FindMaxNode(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode* FindMaxNode(std.MapTreeNode* _Pnode)
     {
-        while (*uqm(*upl(_Pnode)) == 0)
+        while (*GetMapNodeNilFlag(*GetMapNodeRightLink(_Pnode)) == 0)
         {
-            _Pnode = *upl(_Pnode);
+            _Pnode = *GetMapNodeRightLink(_Pnode);
         }
         return _Pnode;
     }
 
-    internal static unsafe std.pf* AllocateMapNodes(std.rs* self, ulong _Count)
+    internal static unsafe std.MapTreeNode* AllocateMapNodes(std.MapNodeAllocator* self, ulong _Count)
     {
         // Block of 96 per node through AllocateMapNodeBlock; nodes go back one at a time through
         // DeallocateMapNodes.
-        return AllocateMapNodeBlock((std.su*)self, _Count);
+        return AllocateMapNodeBlock((std.MapNodeBlockAllocator*)self, _Count);
     }
 
-    internal static unsafe std.rr* GetHeadBase(std.mf* self)
+    internal static unsafe std.MapTreeState* GetHeadBase(std.MapTreeCore* self)
     {
         // Both casts keep the address, so the result equals self.
-        return CastToRrNodeAlt(CastToStNodeAlt((std.sr*)self));
+        return CastToMapTreeStateAlt(CastToMapTreeAllocStatePairAlt((std.MapTreeOuterPair*)self));
     }
 
-    internal static unsafe ulong GetEdgeMaxCountConstant(std.pv* self)
+    internal static unsafe ulong GetEdgeMaxCountConstant(std.Edge3DBlockAllocator* self)
     {
         // These fixed values are returned regardless of self and reach callers only through the
         // Get*MaxSize chain.
         return 329406144173384850ul;
     }
 
-    internal static unsafe ulong GetPolyMaxCountConstant(std.pz* self)
+    internal static unsafe ulong GetPolyMaxCountConstant(std.Poly3DBlockAllocator* self)
     {
         return 121360158379668102ul;
     }
 
-    internal static unsafe ulong GetPathMaxCountConstant(std.qc* self)
+    internal static unsafe ulong GetPathMaxCountConstant(std.Path3DBlockAllocator* self)
     {
         return 209622091746699450ul;
     }
 
-    internal static unsafe ulong GetPointMaxCountConstant(std.qf* self)
+    internal static unsafe ulong GetPointMaxCountConstant(std.Point3DBlockAllocator* self)
     {
         return 768614336404564650ul;
     }
 
-    internal static unsafe ulong GetCharMaxCount(std.et* _Al)
+    internal static unsafe ulong GetCharMaxCount(std.WideCharBlockAllocator* _Al)
     {
         return GetCharMaxSize(_Al);
     }
 
-    internal static unsafe char* AllocateCharBuffer(std.et* self, ulong _Count)
+    internal static unsafe char* AllocateCharBuffer(std.WideCharBlockAllocator* self, ulong _Count)
     {
-        // Asks tyb for _Count elements of the constant 2 with the flag true; DeallocateChars
+        // Asks AllocateElementBlock for _Count elements of the constant 2 with the flag true; DeallocateChars
         // releases with the same constant.
-        return (char*)tyb(_Count, 2ul, true);
+        return (char*)AllocateElementBlock(_Count, 2ul, true);
     }
 
-    internal static unsafe std.st* CastToStNodeAlt(std.sr* self)
+    internal static unsafe std.MapTreeAllocStatePair* CastToMapTreeAllocStatePairAlt(std.MapTreeOuterPair* self)
     {
-        return (std.st*)self;
+        return (std.MapTreeAllocStatePair*)self;
     }
 
-    internal static unsafe std.rr* CastToRrNodeAlt(std.st* self)
+    internal static unsafe std.MapTreeState* CastToMapTreeStateAlt(std.MapTreeAllocStatePair* self)
     {
-        return (std.rr*)self;
+        return (std.MapTreeState*)self;
     }
 
-    internal static unsafe std.pf* AllocateMapNodeBlock(std.su* self, ulong _Count)
+    internal static unsafe std.MapTreeNode* AllocateMapNodeBlock(std.MapNodeBlockAllocator* self, ulong _Count)
     {
         // The constant 96 must match DeallocateMapNodeBlock.
-        return (std.pf*)tyb(_Count, 96ul, true);
+        return (std.MapTreeNode*)AllocateElementBlock(_Count, 96ul, true);
     }
 
-    internal static unsafe ulong GetCharMaxSize(std.et* self)
+    internal static unsafe ulong GetCharMaxSize(std.WideCharBlockAllocator* self)
     {
         // This is long.MaxValue; GetAdjustedSize subtracts one from it.
         return 9223372036854775807ul;
@@ -662,19 +662,19 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe WideNativeRecord18* ConstructEdgeAllocator(WideNativeRecord18* self, std.nc* _Al)
+    internal static unsafe EdgeVectorPointers* ConstructEdgeAllocator(EdgeVectorPointers* self, std.Edge3DVectorAllocator* _Al)
     {
-        // ConstructEdgeFromAllocator first assigns the allocator from _Al and then applies utu to
+        // ConstructEdgeFromAllocator first assigns the allocator from _Al and then applies ClearEdge3DVectorPointers to
         // the same storage.
-        ConstructEdgeFromAllocator((std.pt*)self, default(std._One_then_variadic_args_t), ReturnEdgeAllocatorArg(_Al));
+        ConstructEdgeFromAllocator((std.Edge3DVectorAllocPair*)self, default(std._One_then_variadic_args_t), ReturnEdgeAllocatorArg(_Al));
         return self;
     }
 
-    internal static unsafe Edge3D* UninitializedCopyEdges(std.jl* self, NarrowNativeRecord18 _First, NarrowNativeRecord18 _Last, Edge3D* _Ptr)
+    internal static unsafe Edge3D* UninitializedCopyEdges(std.Edge3DVector* self, EdgeVectorIterator _First, EdgeVectorIterator _Last, Edge3D* _Ptr)
     {
-        // Copies from _First to _Last into storage at _Ptr through uuh, using the allocator that
-        // aijn takes from self, and returns uuh's result.
-        return uuh(_First, _Last, _Ptr, aijn((WideNativeRecord18*)self));
+        // Copies from _First to _Last into storage at _Ptr through UninitializedCopyEdgeIteratorRange, using the allocator that
+        // GetEdge3DVectorAllocator takes from self, and returns UninitializedCopyEdgeIteratorRange's result.
+        return UninitializedCopyEdgeIteratorRange(_First, _Last, _Ptr, GetEdge3DVectorAllocator((EdgeVectorPointers*)self));
     }
 
     internal static unsafe Poly3D* ReturnPolyValue(Poly3D* _Val)
@@ -687,10 +687,10 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void ConstructPolyAt(std.ng* self, Poly3D* _Ptr, Poly3D* source)
+    internal static unsafe void ConstructPolyAt(std.Poly3DVectorAllocator* self, Poly3D* _Ptr, Poly3D* source)
     {
-        // The argument passes through unchanged to uwx, which builds the Poly3D at _Ptr.
-        ConstructPolyAtAlt((std.pz*)self, _Ptr, ReturnPolyArgAlt(source));
+        // The argument passes through unchanged to ConstructPolyBytesAt, which builds the Poly3D at _Ptr.
+        ConstructPolyAtAlt((std.Poly3DBlockAllocator*)self, _Ptr, ReturnPolyArgAlt(source));
     }
 
     internal static unsafe Poly3D* ReturnPolyValueAlt(Poly3D* _Val)
@@ -703,23 +703,23 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructPolyCopyAt(std.ng* self, Poly3D* _Ptr, Poly3D* source)
+    internal static unsafe void ConstructPolyCopyAt(std.Poly3DVectorAllocator* self, Poly3D* _Ptr, Poly3D* source)
     {
-        // Builds the copy at _Ptr through uwy.
-        ConstructPolyCopyAtAlt((std.pz*)self, _Ptr, ReturnPolyArg(source));
+        // Builds the copy at _Ptr through ConstructPolyCopyBytesAt.
+        ConstructPolyCopyAtAlt((std.Poly3DBlockAllocator*)self, _Ptr, ReturnPolyArg(source));
     }
 
-    internal static unsafe WideNativeRecord31* ConstructPolyAllocator(WideNativeRecord31* self, std.ng* _Al)
+    internal static unsafe PolyVectorPointers* ConstructPolyAllocator(PolyVectorPointers* self, std.Poly3DVectorAllocator* _Al)
     {
-        // Assigns the polygon allocator from _Al first, then applies utv to the same object.
-        ConstructPolyFromAllocator((std.pw*)self, default(std._One_then_variadic_args_t), ReturnPolyAllocatorArg(_Al));
+        // Assigns the polygon allocator from _Al first, then applies ClearPoly3DVectorPointers to the same object.
+        ConstructPolyFromAllocator((std.Poly3DVectorAllocPair*)self, default(std._One_then_variadic_args_t), ReturnPolyAllocatorArg(_Al));
         return self;
     }
 
-    internal static unsafe Poly3D* UninitializedCopyPolys(std.jk* self, NarrowNativeRecord29 _First, NarrowNativeRecord29 _Last, Poly3D* _Ptr)
+    internal static unsafe Poly3D* UninitializedCopyPolys(std.Poly3DVector* self, PolyVectorIterator _First, PolyVectorIterator _Last, Poly3D* _Ptr)
     {
-        // Copies the range into _Ptr through uuo with the allocator from aijs.
-        return uuo(_First, _Last, _Ptr, aijs((WideNativeRecord31*)self));
+        // Copies the range into _Ptr through UninitializedCopyPolyIteratorRange with the allocator from GetPoly3DVectorAllocator.
+        return UninitializedCopyPolyIteratorRange(_First, _Last, _Ptr, GetPoly3DVectorAllocator((PolyVectorPointers*)self));
     }
 
     internal static unsafe Path3D* ReturnPathValue(Path3D* _Val)
@@ -732,10 +732,10 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void ConstructPathAt(std.nk* self, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void ConstructPathAt(std.Path3DVectorAllocator* self, Path3D* _Ptr, Path3D* source)
     {
-        // Builds the Path3D at _Ptr through uxd.
-        ConstructPathAtAlt((std.qc*)self, _Ptr, ReturnPathArgAlt(source));
+        // Builds the Path3D at _Ptr through ConstructPathBytesAt.
+        ConstructPathAtAlt((std.Path3DBlockAllocator*)self, _Ptr, ReturnPathArgAlt(source));
     }
 
     internal static unsafe Path3D* ReturnPathValueAlt(Path3D* _Val)
@@ -748,23 +748,23 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructPathCopyAt(std.nk* self, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void ConstructPathCopyAt(std.Path3DVectorAllocator* self, Path3D* _Ptr, Path3D* source)
     {
         // Copy construction goes through AllocatePathCopy.
-        ConstructPathCopyAtAlt((std.qc*)self, _Ptr, ReturnPathArg(source));
+        ConstructPathCopyAtAlt((std.Path3DBlockAllocator*)self, _Ptr, ReturnPathArg(source));
     }
 
-    internal static unsafe WideNativeRecord28* ConstructPathAllocator(WideNativeRecord28* self, std.nk* _Al)
+    internal static unsafe PathVectorPointers* ConstructPathAllocator(PathVectorPointers* self, std.Path3DVectorAllocator* _Al)
     {
-        // Assigns the allocator first, then applies utw, the same step ResetPathAllocator uses.
-        ConstructPathFromAllocator((std.qa*)self, default(std._One_then_variadic_args_t), ReturnPathAllocatorArg(_Al));
+        // Assigns the allocator first, then applies ClearPath3DVectorPointers, the same step ResetPathAllocator uses.
+        ConstructPathFromAllocator((std.Path3DVectorAllocPair*)self, default(std._One_then_variadic_args_t), ReturnPathAllocatorArg(_Al));
         return self;
     }
 
-    internal static unsafe Path3D* UninitializedCopyPaths(std.jh* self, NarrowNativeRecord27 _First, NarrowNativeRecord27 _Last, Path3D* _Ptr)
+    internal static unsafe Path3D* UninitializedCopyPaths(std.Path3DVector* self, PathVectorIterator _First, PathVectorIterator _Last, Path3D* _Ptr)
     {
-        // Copies the range into _Ptr through uuu with the allocator from aijx.
-        return uuu(_First, _Last, _Ptr, aijx((WideNativeRecord28*)self));
+        // Copies the range into _Ptr through UninitializedCopyPathIteratorRange with the allocator from GetPath3DVectorAllocator.
+        return UninitializedCopyPathIteratorRange(_First, _Last, _Ptr, GetPath3DVectorAllocator((PathVectorPointers*)self));
     }
 
     internal static unsafe Point3DBT* ReturnPointValue(Point3DBT* _Val)
@@ -777,10 +777,10 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void ConstructPointAt(std.no* self, Point3DBT* _Ptr, Point3DBT* source)
+    internal static unsafe void ConstructPointAt(std.Point3DVectorAllocator* self, Point3DBT* _Ptr, Point3DBT* source)
     {
-        // Builds the Point3DBT at _Ptr through uxj.
-        ConstructPointAtAlt((std.qf*)self, _Ptr, ReturnPointArgAlt(source));
+        // Builds the Point3DBT at _Ptr through ConstructPointBytesAt.
+        ConstructPointAtAlt((std.Point3DBlockAllocator*)self, _Ptr, ReturnPointArgAlt(source));
     }
 
     internal static unsafe Point3DBT* ReturnPointValueAlt(Point3DBT* _Val)
@@ -793,34 +793,34 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructPointCopyAt(std.no* self, Point3DBT* _Ptr, Point3DBT* source)
+    internal static unsafe void ConstructPointCopyAt(std.Point3DVectorAllocator* self, Point3DBT* _Ptr, Point3DBT* source)
     {
-        // Copy construction goes through uxl.
-        ConstructPointCopyAtAlt((std.qf*)self, _Ptr, ReturnPointArg(source));
+        // Copy construction goes through ConstructPointCopyBytesAt.
+        ConstructPointCopyAtAlt((std.Point3DBlockAllocator*)self, _Ptr, ReturnPointArg(source));
     }
 
-    internal static unsafe std.no* ReturnPointAllocArg(std.no* _Arg)
+    internal static unsafe std.Point3DVectorAllocator* ReturnPointAllocArg(std.Point3DVectorAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe WideNativeRecord30* ConstructPointAllocator(WideNativeRecord30* self, std.no* _Al)
+    internal static unsafe PointVectorPointers* ConstructPointAllocator(PointVectorPointers* self, std.Point3DVectorAllocator* _Al)
     {
-        // Assigns the allocator, then applies uty, the same step ResetPointAllocator uses.
-        ConstructPointFromAllocator((std.qd*)self, default(std._One_then_variadic_args_t), ReturnPointAllocatorArg(_Al));
+        // Assigns the allocator, then applies ClearPoint3DVectorPointers, the same step ResetPointAllocator uses.
+        ConstructPointFromAllocator((std.Point3DVectorAllocPair*)self, default(std._One_then_variadic_args_t), ReturnPointAllocatorArg(_Al));
         return self;
     }
 
-    internal static unsafe std.ji* ReturnPointIterArg(std.ji* _Arg)
+    internal static unsafe std.Point3DVector* ReturnPointIterArg(std.Point3DVector* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Point3DBT* UninitializedCopyPoints(std.ji* self, NarrowNativeRecord28 _First, NarrowNativeRecord28 _Last, Point3DBT* _Ptr)
+    internal static unsafe Point3DBT* UninitializedCopyPoints(std.Point3DVector* self, PointVectorIterator _First, PointVectorIterator _Last, Point3DBT* _Ptr)
     {
-        // Copies through uvb with the allocator from aikc; UninitializedCopyPointsAlt uses the
+        // Copies through UninitializedCopyPointIteratorRange with the allocator from GetPoint3DVectorAllocator; UninitializedCopyPointsAlt uses the
         // same allocator for raw pointer ranges.
-        return uvb(_First, _Last, _Ptr, aikc((WideNativeRecord30*)self));
+        return UninitializedCopyPointIteratorRange(_First, _Last, _Ptr, GetPoint3DVectorAllocator((PointVectorPointers*)self));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -837,9 +837,9 @@ internal unsafe partial class Module1
 
     internal static unsafe RangeIteratorBase* ConstructStringAllocator(RangeIteratorBase* self, CharProxy* _Al)
     {
-        // Assigns through AssignTokenBuffer and then uua, the step ResetStringAllocator also ends
+        // Assigns through AssignTokenBuffer and then InitEmptyWideStringValue, the step ResetStringAllocator also ends
         // with.
-        ConstructStringFromAllocator((std.ea*)self, default(std._One_then_variadic_args_t), ReturnStringArgAlt(_Al));
+        ConstructStringFromAllocator((std.WideStringAllocPair*)self, default(std._One_then_variadic_args_t), ReturnStringArgAlt(_Al));
         return self;
     }
 
@@ -855,96 +855,96 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.rj* ResetNodeHeader(std.rj* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe std.PatternDataVectorAllocPair* ResetNodeHeader(std.PatternDataVectorAllocPair* self, std._Zero_then_variadic_args_t unused)
     {
         // ResetHeaderAllocator only returns through ReturnPatternAllocator and writes no memory,
-        // so any change here comes from utq.
-        ResetHeaderAllocator((std.ox*)self);
-        utq((std.rk*)self);
+        // so any change here comes from ClearPatternDataPointerTriple.
+        ResetHeaderAllocator((std.PatternDataVectorAllocator*)self);
+        ClearPatternDataPointerTriple((std.PatternDataPointerTriple*)self);
         return self;
     }
 
-    internal static unsafe SubPathBase* ResetPbNode(SubPathBase* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe SubPathBase* ResetSubPathAllocator(SubPathBase* self, std._Zero_then_variadic_args_t unused)
     {
-        // ResetOzAllocator writes nothing either; the work falls to uts.
-        ResetOzAllocator((std.oz*)self);
-        uts((SubPathBlock*)self);
+        // ResetSubPathAllocatorBase writes nothing either; the work falls to ClearSubPathBlock.
+        ResetSubPathAllocatorBase((std.TACSubPathVectorAllocator*)self);
+        ClearSubPathBlock((SubPathBlock*)self);
         return self;
     }
 
-    internal static unsafe void DestroySubPathRange(TACSubPath* _First, TACSubPath* _Last, std.oz* _Al)
+    internal static unsafe void DestroySubPathRange(TACSubPath* _First, TACSubPath* _Last, std.TACSubPathVectorAllocator* _Al)
     {
-        // Forwards to uvg with a default IteratorTag to select the overload.
-        uvg(_First, _Last, _Al, default(IteratorTag));
+        // Forwards to DestroyEachSubPath with a default IteratorTag to select the overload.
+        DestroyEachSubPath(_First, _Last, _Al, default(IteratorTag));
     }
 
-    internal static unsafe std.nc* AssignEdgeAllocatorFrom(std.nc* self, std.pv* _Right)
+    internal static unsafe std.Edge3DVectorAllocator* AssignEdgeAllocatorFrom(std.Edge3DVectorAllocator* self, std.Edge3DBlockAllocator* _Right)
     {
         // AssignEdgeAllocator ignores its source, so self is returned unchanged.
-        AssignEdgeAllocator((std.pv*)self, ReturnEdgeAllocatorArgAlt(_Right));
+        AssignEdgeAllocator((std.Edge3DBlockAllocator*)self, ReturnEdgeAllocatorArgAlt(_Right));
         return self;
     }
 
-    internal static unsafe void DestroyEdgeRange(Edge3D* _First, Edge3D* _Last, std.nc* _Al)
+    internal static unsafe void DestroyEdgeRange(Edge3D* _First, Edge3D* _Last, std.Edge3DVectorAllocator* _Al)
     {
         // NoOpDestroyEdges has an empty body, so no per-element work happens; the memory must
         // still be returned through DeallocateEdges.
         NoOpDestroyEdges(_First, _Last, _Al, default(AllocatorTag));
     }
 
-    internal static unsafe std.ng* AssignPolyAllocatorFrom(std.ng* self, std.pz* _Right)
+    internal static unsafe std.Poly3DVectorAllocator* AssignPolyAllocatorFrom(std.Poly3DVectorAllocator* self, std.Poly3DBlockAllocator* _Right)
     {
         // The source is ignored as well, and self is returned unchanged.
-        AssignPolyAllocator((std.pz*)self, ReturnPolyAllocatorArgAlt(_Right));
+        AssignPolyAllocator((std.Poly3DBlockAllocator*)self, ReturnPolyAllocatorArgAlt(_Right));
         return self;
     }
 
-    internal static unsafe void DestroyPolyRange(Poly3D* _First, Poly3D* _Last, std.ng* _Al)
+    internal static unsafe void DestroyPolyRange(Poly3D* _First, Poly3D* _Last, std.Poly3DVectorAllocator* _Al)
     {
-        // Unlike edges and points, polygon ranges are handed to uvk for destruction.
-        uvk(_First, _Last, _Al, default(IteratorTag));
+        // Unlike edges and points, polygon ranges are handed to NoOpDestroyPolys for destruction.
+        NoOpDestroyPolys(_First, _Last, _Al, default(IteratorTag));
     }
 
-    internal static unsafe std.nk* AssignPathAllocatorFrom(std.nk* self, std.qc* _Right)
+    internal static unsafe std.Path3DVectorAllocator* AssignPathAllocatorFrom(std.Path3DVectorAllocator* self, std.Path3DBlockAllocator* _Right)
     {
-        AssignPathAllocator((std.qc*)self, ReturnPathAllocatorArgAlt(_Right));
+        AssignPathAllocator((std.Path3DBlockAllocator*)self, ReturnPathAllocatorArgAlt(_Right));
         return self;
     }
 
-    internal static unsafe std.qa* ResetPathAllocator(std.qa* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe std.Path3DVectorAllocPair* ResetPathAllocator(std.Path3DVectorAllocPair* self, std._Zero_then_variadic_args_t unused)
     {
-        // ResetPathAllocatorBase writes no memory, so only utw changes state.
-        ResetPathAllocatorBase((std.nk*)self);
-        utw((std.nn*)self);
+        // ResetPathAllocatorBase writes no memory, so only ClearPath3DVectorPointers changes state.
+        ResetPathAllocatorBase((std.Path3DVectorAllocator*)self);
+        ClearPath3DVectorPointers((std.Path3DVectorPointers*)self);
         return self;
     }
 
-    internal static unsafe void DestroyPathRange(Path3D* _First, Path3D* _Last, std.nk* _Al)
+    internal static unsafe void DestroyPathRange(Path3D* _First, Path3D* _Last, std.Path3DVectorAllocator* _Al)
     {
-        // Path ranges are destroyed through uvm.
-        uvm(_First, _Last, _Al, default(IteratorTag));
+        // Path ranges are destroyed through NoOpDestroyPaths.
+        NoOpDestroyPaths(_First, _Last, _Al, default(IteratorTag));
     }
 
-    internal static unsafe std.no* AssignPointAllocatorFrom(std.no* self, std.qf* _Right)
+    internal static unsafe std.Point3DVectorAllocator* AssignPointAllocatorFrom(std.Point3DVectorAllocator* self, std.Point3DBlockAllocator* _Right)
     {
-        AssignPointAllocator((std.qf*)self, ReturnPointAllocatorArgAlt(_Right));
+        AssignPointAllocator((std.Point3DBlockAllocator*)self, ReturnPointAllocatorArgAlt(_Right));
         return self;
     }
 
-    internal static unsafe std.qd* ResetPointAllocator(std.qd* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe std.Point3DVectorAllocPair* ResetPointAllocator(std.Point3DVectorAllocPair* self, std._Zero_then_variadic_args_t unused)
     {
-        // ResetPointAllocatorBase writes no memory, so only uty changes state.
-        ResetPointAllocatorBase((std.no*)self);
-        uty((std.ns*)self);
+        // ResetPointAllocatorBase writes no memory, so only ClearPoint3DVectorPointers changes state.
+        ResetPointAllocatorBase((std.Point3DVectorAllocator*)self);
+        ClearPoint3DVectorPointers((std.Point3DVectorPointers*)self);
         return self;
     }
 
-    internal static unsafe Point3DBT* UninitializedCopyPointsAlt(std.ji* self, Point3DBT* _First, Point3DBT* _Last, Point3DBT* _Ptr)
+    internal static unsafe Point3DBT* UninitializedCopyPointsAlt(std.Point3DVector* self, Point3DBT* _First, Point3DBT* _Last, Point3DBT* _Ptr)
     {
-        return uvo(_First, _Last, _Ptr, aikc((WideNativeRecord30*)self));
+        return UninitializedCopyPointPointerRange(_First, _Last, _Ptr, GetPoint3DVectorAllocator((PointVectorPointers*)self));
     }
 
-    internal static unsafe void DestroyPointRange(Point3DBT* _First, Point3DBT* _Last, std.no* _Al)
+    internal static unsafe void DestroyPointRange(Point3DBT* _First, Point3DBT* _Last, std.Point3DVectorAllocator* _Al)
     {
         // Empty callee, so point ranges need no per-element teardown before DeallocatePoints-style
         // release.
@@ -956,10 +956,10 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe CharProxy* AssignStringAllocator(CharProxy* self, std.et* _Right)
+    internal static unsafe CharProxy* AssignStringAllocator(CharProxy* self, std.WideCharBlockAllocator* _Right)
     {
-        // Assigns through AssignEt and returns self.
-        AssignEt((StatelessTypeT*)self, (StatelessTypeT*)ReturnCharAllocatorArg(_Right));
+        // Assigns through AssignCharAllocator and returns self.
+        AssignCharAllocator((StatelessCharAllocator*)self, (StatelessCharAllocator*)ReturnCharAllocatorArg(_Right));
         return self;
     }
 
@@ -969,11 +969,11 @@ internal unsafe partial class Module1
         NoOpDestroyStrings(_Left, _Right, default(IteratorTag));
     }
 
-    internal static unsafe std.ea* ResetStringAllocator(std.ea* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe std.WideStringAllocPair* ResetStringAllocator(std.WideStringAllocPair* self, std._Zero_then_variadic_args_t unused)
     {
-        // ResetStringAllocatorBase only returns its argument, so uua does the work.
+        // ResetStringAllocatorBase only returns its argument, so InitEmptyWideStringValue does the work.
         ResetStringAllocatorBase((CharProxy*)self);
-        uua((ContainerHandle*)self);
+        InitEmptyWideStringValue((ContainerHandle*)self);
         return self;
     }
 
@@ -999,112 +999,112 @@ internal unsafe partial class Module1
     internal static unsafe void DeallocateStringBuffer(CharProxy* self, char** _Ptr)
     {
         // Forwards to NoOpCharRelease through DeallocateCharBuffers.
-        DeallocateCharBuffers((std.et*)self, _Ptr);
+        DeallocateCharBuffers((std.WideCharBlockAllocator*)self, _Ptr);
     }
 
     internal static unsafe void CopyStringBuffer(CharProxy* self, char** _Ptr, char** source)
     {
         // Forwards to AllocateCharCopy with source passed through unchanged.
-        CopyCharBuffers((std.et*)self, _Ptr, ReturnCharPointerArg(source));
+        CopyCharBuffers((std.WideCharBlockAllocator*)self, _Ptr, ReturnCharPointerArg(source));
     }
 
-    internal static unsafe void DestroyPatternRange(TPatternData* _First, TPatternData* _Last, std.ox* _Al)
+    internal static unsafe void DestroyPatternRange(TPatternData* _First, TPatternData* _Last, std.PatternDataVectorAllocator* _Al)
     {
-        // Pattern ranges are destroyed through uvx.
-        uvx(_First, _Last, _Al, default(IteratorTag));
+        // Pattern ranges are destroyed through NoOpDestroyPatternData.
+        NoOpDestroyPatternData(_First, _Last, _Al, default(IteratorTag));
     }
 
-    internal static unsafe void DestroyPathSegmentRange(TACPathSegment* _First, TACPathSegment* _Last, std.md* _Al)
+    internal static unsafe void DestroyPathSegmentRange(TACPathSegment* _First, TACPathSegment* _Last, std.PathSegmentVectorAllocator* _Al)
     {
         // Forwards to NoOpPathSegments with a default AllocatorTag.
         NoOpPathSegments(_First, _Last, _Al, default(AllocatorTag));
     }
 
-    internal static unsafe std.pf** ReturnNodeSlot(std.pf** _Val)
+    internal static unsafe std.MapTreeNode** ReturnNodeSlot(std.MapTreeNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void DeallocateNodeSlot(std.rs* self, std.pf** _Ptr)
+    internal static unsafe void DeallocateNodeSlot(std.MapNodeAllocator* self, std.MapTreeNode** _Ptr)
     {
-        // Forwards to ForwardDestroyPtrs on the same object seen as std.su.
-        ForwardDestroyPtrs((std.su*)self, _Ptr);
+        // Forwards to ForwardDestroyPtrs on the same object seen as std.MapNodeBlockAllocator.
+        ForwardDestroyPtrs((std.MapNodeBlockAllocator*)self, _Ptr);
     }
 
-    internal static unsafe std.sr* ConstructNodeFromValue(std.sr* self, std._One_then_variadic_args_t unused, PairIterator* _Val1, std._Zero_then_variadic_args_t* zeroTag)
+    internal static unsafe std.MapTreeOuterPair* ConstructNodeFromValue(std.MapTreeOuterPair* self, std._One_then_variadic_args_t unused, PairIterator* _Val1, std._Zero_then_variadic_args_t* zeroTag)
     {
         ReturnNodeValueArg(_Val1);
         // Initialises the state block in self with the zero tag passed through PassZeroTag.
-        InitStateBlock((std.st*)self, *PassZeroTag(zeroTag));
+        InitStateBlock((std.MapTreeAllocStatePair*)self, *PassZeroTag(zeroTag));
         return self;
     }
 
-    internal static unsafe void DestroyDoubleRange(double* _First, double* _Last, std.mh* _Al)
+    internal static unsafe void DestroyDoubleRange(double* _First, double* _Last, std.DoubleVectorAllocator* _Al)
     {
         // Forwards to NoOpDoubleRange.
         NoOpDoubleRange(_First, _Last, _Al, default(AllocatorTag));
     }
 
-    internal static unsafe Poly3D* UninitializedCopyPolysAlt(std.jk* self, Poly3D* _First, Poly3D* _Last, Poly3D* _Ptr)
+    internal static unsafe Poly3D* UninitializedCopyPolysAlt(std.Poly3DVector* self, Poly3D* _First, Poly3D* _Last, Poly3D* _Ptr)
     {
-        // Raw-pointer variant of UninitializedCopyPolys, copying through uwc with the same aijs
+        // Raw-pointer variant of UninitializedCopyPolys, copying through UninitializedCopyPolyPointerRange with the same GetPoly3DVectorAllocator
         // allocator.
-        return uwc(_First, _Last, _Ptr, aijs((WideNativeRecord31*)self));
+        return UninitializedCopyPolyPointerRange(_First, _Last, _Ptr, GetPoly3DVectorAllocator((PolyVectorPointers*)self));
     }
 
-    internal static unsafe Path3D* UninitializedCopyPathsAlt(std.jh* self, Path3D* _First, Path3D* _Last, Path3D* _Ptr)
+    internal static unsafe Path3D* UninitializedCopyPathsAlt(std.Path3DVector* self, Path3D* _First, Path3D* _Last, Path3D* _Ptr)
     {
-        // Raw-pointer variant of UninitializedCopyPaths, copying through uwd with the aijx
+        // Raw-pointer variant of UninitializedCopyPaths, copying through UninitializedCopyPathPointerRange with the GetPath3DVectorAllocator
         // allocator.
-        return uwd(_First, _Last, _Ptr, aijx((WideNativeRecord28*)self));
+        return UninitializedCopyPathPointerRange(_First, _Last, _Ptr, GetPath3DVectorAllocator((PathVectorPointers*)self));
     }
 
-    internal static unsafe std.sv* ReturnNodeValue(std.sv* _Val)
+    internal static unsafe std.MapNodeValue* ReturnNodeValue(std.MapNodeValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void DeallocateNodeValue(std.rs* self, std.sv* _Ptr)
+    internal static unsafe void DeallocateNodeValue(std.MapNodeAllocator* self, std.MapNodeValue* _Ptr)
     {
         // DestroyTreeRecursive calls this for each node's value before freeing the node.
-        DestroyAllocatorWrapper((std.su*)self, _Ptr);
+        DestroyAllocatorWrapper((std.MapNodeBlockAllocator*)self, _Ptr);
     }
 
-    internal static unsafe void CopyNodeSlot(std.rs* self, std.pf** _Ptr, std.pf** source)
+    internal static unsafe void CopyNodeSlot(std.MapNodeAllocator* self, std.MapTreeNode** _Ptr, std.MapTreeNode** source)
     {
         // The source array passes through PassThroughPtrArray and is copied with
         // CopyAllocatePtrArray.
-        CopyAllocatePtrArray((std.su*)self, _Ptr, PassThroughPtrArray(source));
+        CopyAllocatePtrArray((std.MapNodeBlockAllocator*)self, _Ptr, PassThroughPtrArray(source));
     }
 
-    internal static unsafe std.ox* ResetHeaderAllocator(std.ox* self)
+    internal static unsafe std.PatternDataVectorAllocator* ResetHeaderAllocator(std.PatternDataVectorAllocator* self)
     {
         // ReturnPatternAllocator only returns its argument, so this call changes nothing.
-        ReturnPatternAllocator((std.rl*)self);
+        ReturnPatternAllocator((std.PatternDataBlockAllocator*)self);
         return self;
     }
 
-    internal static unsafe std.oz* ResetOzAllocator(std.oz* self)
+    internal static unsafe std.TACSubPathVectorAllocator* ResetSubPathAllocatorBase(std.TACSubPathVectorAllocator* self)
     {
-        ReturnSubPathAllocator((std.rn*)self);
+        ReturnSubPathAllocator((std.TACSubPathBlockAllocator*)self);
         return self;
     }
 
-    internal static unsafe std.nk* ResetPathAllocatorBase(std.nk* self)
+    internal static unsafe std.Path3DVectorAllocator* ResetPathAllocatorBase(std.Path3DVectorAllocator* self)
     {
-        ReturnPathAllocator((std.qc*)self);
+        ReturnPathAllocator((std.Path3DBlockAllocator*)self);
         return self;
     }
 
-    internal static unsafe std.no* ResetPointAllocatorBase(std.no* self)
+    internal static unsafe std.Point3DVectorAllocator* ResetPointAllocatorBase(std.Point3DVectorAllocator* self)
     {
-        ReturnPointAllocator((std.qf*)self);
+        ReturnPointAllocator((std.Point3DBlockAllocator*)self);
         return self;
     }
 
     internal static unsafe CharProxy* ResetStringAllocatorBase(CharProxy* self)
     {
-        ReturnCharAllocator((std.et*)self);
+        ReturnCharAllocator((std.WideCharBlockAllocator*)self);
         return self;
     }
 
@@ -1114,27 +1114,27 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static unsafe std.et* ReturnCharAllocator(std.et* self)
+    internal static unsafe std.WideCharBlockAllocator* ReturnCharAllocator(std.WideCharBlockAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.rl* ReturnPatternAllocator(std.rl* self)
+    internal static unsafe std.PatternDataBlockAllocator* ReturnPatternAllocator(std.PatternDataBlockAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.rn* ReturnSubPathAllocator(std.rn* self)
+    internal static unsafe std.TACSubPathBlockAllocator* ReturnSubPathAllocator(std.TACSubPathBlockAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.qc* ReturnPathAllocator(std.qc* self)
+    internal static unsafe std.Path3DBlockAllocator* ReturnPathAllocator(std.Path3DBlockAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.qf* ReturnPointAllocator(std.qf* self)
+    internal static unsafe std.Point3DBlockAllocator* ReturnPointAllocator(std.Point3DBlockAllocator* self)
     {
         return self;
     }
@@ -1144,16 +1144,16 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static unsafe std.nc* ReturnEdgeAllocatorArg(std.nc* _Arg)
+    internal static unsafe std.Edge3DVectorAllocator* ReturnEdgeAllocatorArg(std.Edge3DVectorAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.pt* ConstructEdgeFromAllocator(std.pt* self, std._One_then_variadic_args_t unused, std.nc* _Val1)
+    internal static unsafe std.Edge3DVectorAllocPair* ConstructEdgeFromAllocator(std.Edge3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Edge3DVectorAllocator* _Val1)
     {
-        // Assigns from _Val1 through AssignEdgeBuffer before utu runs on the same object.
-        AssignEdgeBuffer((std.nc*)self, ReturnEdgeAllocatorArg(_Val1));
-        utu((std.nf*)self);
+        // Assigns from _Val1 through AssignEdgeBuffer before ClearEdge3DVectorPointers runs on the same object.
+        AssignEdgeBuffer((std.Edge3DVectorAllocator*)self, ReturnEdgeAllocatorArg(_Val1));
+        ClearEdge3DVectorPointers((std.Edge3DVectorPointers*)self);
         return self;
     }
 
@@ -1162,26 +1162,26 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructPolyAtAlt(std.pz* _Al, Poly3D* _Ptr, Poly3D* source)
+    internal static unsafe void ConstructPolyAtAlt(std.Poly3DBlockAllocator* _Al, Poly3D* _Ptr, Poly3D* source)
     {
-        uwx(_Al, _Ptr, ReturnPolyArgAlt(source));
+        ConstructPolyBytesAt(_Al, _Ptr, ReturnPolyArgAlt(source));
     }
 
-    internal static unsafe void ConstructPolyCopyAtAlt(std.pz* _Al, Poly3D* _Ptr, Poly3D* source)
+    internal static unsafe void ConstructPolyCopyAtAlt(std.Poly3DBlockAllocator* _Al, Poly3D* _Ptr, Poly3D* source)
     {
-        uwy(_Al, _Ptr, ReturnPolyArg(source));
+        ConstructPolyCopyBytesAt(_Al, _Ptr, ReturnPolyArg(source));
     }
 
-    internal static unsafe std.ng* ReturnPolyAllocatorArg(std.ng* _Arg)
+    internal static unsafe std.Poly3DVectorAllocator* ReturnPolyAllocatorArg(std.Poly3DVectorAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.pw* ConstructPolyFromAllocator(std.pw* self, std._One_then_variadic_args_t unused, std.ng* _Val1)
+    internal static unsafe std.Poly3DVectorAllocPair* ConstructPolyFromAllocator(std.Poly3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Poly3DVectorAllocator* _Val1)
     {
-        // Assigns through AssignPolyBuffer before utv runs.
-        AssignPolyBuffer((std.ng*)self, ReturnPolyAllocatorArg(_Val1));
-        utv((std.nj*)self);
+        // Assigns through AssignPolyBuffer before ClearPoly3DVectorPointers runs.
+        AssignPolyBuffer((std.Poly3DVectorAllocator*)self, ReturnPolyAllocatorArg(_Val1));
+        ClearPoly3DVectorPointers((std.Poly3DVectorPointers*)self);
         return self;
     }
 
@@ -1190,26 +1190,26 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructPathAtAlt(std.qc* _Al, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void ConstructPathAtAlt(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
     {
-        uxd(_Al, _Ptr, ReturnPathArgAlt(source));
+        ConstructPathBytesAt(_Al, _Ptr, ReturnPathArgAlt(source));
     }
 
-    internal static unsafe void ConstructPathCopyAtAlt(std.qc* _Al, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void ConstructPathCopyAtAlt(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
     {
         AllocatePathCopy(_Al, _Ptr, ReturnPathArg(source));
     }
 
-    internal static unsafe std.nk* ReturnPathAllocatorArg(std.nk* _Arg)
+    internal static unsafe std.Path3DVectorAllocator* ReturnPathAllocatorArg(std.Path3DVectorAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.qa* ConstructPathFromAllocator(std.qa* self, std._One_then_variadic_args_t unused, std.nk* _Val1)
+    internal static unsafe std.Path3DVectorAllocPair* ConstructPathFromAllocator(std.Path3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Path3DVectorAllocator* _Val1)
     {
-        // Assigns through AssignPathBuffer before utw runs.
-        AssignPathBuffer((std.nk*)self, ReturnPathAllocatorArg(_Val1));
-        utw((std.nn*)self);
+        // Assigns through AssignPathBuffer before ClearPath3DVectorPointers runs.
+        AssignPathBuffer((std.Path3DVectorAllocator*)self, ReturnPathAllocatorArg(_Val1));
+        ClearPath3DVectorPointers((std.Path3DVectorPointers*)self);
         return self;
     }
 
@@ -1224,35 +1224,35 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructPointAtAlt(std.qf* _Al, Point3DBT* _Ptr, Point3DBT* source)
+    internal static unsafe void ConstructPointAtAlt(std.Point3DBlockAllocator* _Al, Point3DBT* _Ptr, Point3DBT* source)
     {
-        uxj(_Al, _Ptr, ReturnPointArgAlt(source));
+        ConstructPointBytesAt(_Al, _Ptr, ReturnPointArgAlt(source));
     }
 
-    internal static unsafe void ConstructPointCopyAtAlt(std.qf* _Al, Point3DBT* _Ptr, Point3DBT* source)
+    internal static unsafe void ConstructPointCopyAtAlt(std.Point3DBlockAllocator* _Al, Point3DBT* _Ptr, Point3DBT* source)
     {
-        uxl(_Al, _Ptr, ReturnPointArg(source));
+        ConstructPointCopyBytesAt(_Al, _Ptr, ReturnPointArg(source));
     }
 
-    internal static unsafe std.no* ReturnPointAllocatorArg(std.no* _Arg)
+    internal static unsafe std.Point3DVectorAllocator* ReturnPointAllocatorArg(std.Point3DVectorAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.qd* ConstructPointFromAllocator(std.qd* self, std._One_then_variadic_args_t unused, std.no* _Val1)
+    internal static unsafe std.Point3DVectorAllocPair* ConstructPointFromAllocator(std.Point3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Point3DVectorAllocator* _Val1)
     {
-        // Assigns through AssignFlagBuffer before uty runs.
-        AssignFlagBuffer((std.no*)self, ReturnPointAllocatorArg(_Val1));
-        uty((std.ns*)self);
+        // Assigns through AssignFlagBuffer before ClearPoint3DVectorPointers runs.
+        AssignFlagBuffer((std.Point3DVectorAllocator*)self, ReturnPointAllocatorArg(_Val1));
+        ClearPoint3DVectorPointers((std.Point3DVectorPointers*)self);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringEquals(CharProxy* _Left, CharProxy* _Right)
     {
-        // Compares both sides as std.et through AlwaysEqualIterators; StringNotEquals returns the
+        // Compares both sides as std.WideCharBlockAllocator through AlwaysEqualIterators; StringNotEquals returns the
         // negation.
-        return AlwaysEqualIterators((std.et*)_Left, (std.et*)_Right);
+        return AlwaysEqualIterators((std.WideCharBlockAllocator*)_Left, (std.WideCharBlockAllocator*)_Right);
     }
 
     internal static unsafe CharProxy* ReturnStringArgAlt(CharProxy* _Arg)
@@ -1260,11 +1260,11 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ea* ConstructStringFromAllocator(std.ea* self, std._One_then_variadic_args_t unused, CharProxy* _Val1)
+    internal static unsafe std.WideStringAllocPair* ConstructStringFromAllocator(std.WideStringAllocPair* self, std._One_then_variadic_args_t unused, CharProxy* _Val1)
     {
-        // Assigns through AssignTokenBuffer before uua runs on the same object.
+        // Assigns through AssignTokenBuffer before InitEmptyWideStringValue runs on the same object.
         AssignTokenBuffer((CharProxy*)self, ReturnStringArgAlt(_Val1));
-        uua((ContainerHandle*)self);
+        InitEmptyWideStringValue((ContainerHandle*)self);
         return self;
     }
 
@@ -1275,7 +1275,7 @@ internal unsafe partial class Module1
         return AlwaysEqualBuffers((ValueWrapper*)_Left, (ValueWrapper*)_Right);
     }
 
-    internal static unsafe std.pv* ReturnEdgeAllocatorArgAlt(std.pv* _Arg)
+    internal static unsafe std.Edge3DBlockAllocator* ReturnEdgeAllocatorArgAlt(std.Edge3DBlockAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1283,21 +1283,21 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empty body, so callers that destroy edge ranges do no per-element work.
     /// </summary>
-    internal static unsafe void NoOpDestroyEdges(Edge3D* first, Edge3D* last, std.nc* allocator, AllocatorTag tag)
+    internal static unsafe void NoOpDestroyEdges(Edge3D* first, Edge3D* last, std.Edge3DVectorAllocator* allocator, AllocatorTag tag)
     {
     }
 
-    internal static unsafe std.pz* ReturnPolyAllocatorArgAlt(std.pz* _Arg)
-    {
-        return _Arg;
-    }
-
-    internal static unsafe std.qc* ReturnPathAllocatorArgAlt(std.qc* _Arg)
+    internal static unsafe std.Poly3DBlockAllocator* ReturnPolyAllocatorArgAlt(std.Poly3DBlockAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.qf* ReturnPointAllocatorArgAlt(std.qf* _Arg)
+    internal static unsafe std.Path3DBlockAllocator* ReturnPathAllocatorArgAlt(std.Path3DBlockAllocator* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.Point3DBlockAllocator* ReturnPointAllocatorArgAlt(std.Point3DBlockAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1310,11 +1310,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empty body, like NoOpDestroyEdges.
     /// </summary>
-    internal static unsafe void NoOpDestroyPoints(Point3DBT* first, Point3DBT* last, std.no* allocator, AllocatorTag tag)
+    internal static unsafe void NoOpDestroyPoints(Point3DBT* first, Point3DBT* last, std.Point3DVectorAllocator* allocator, AllocatorTag tag)
     {
     }
 
-    internal static unsafe std.et* ReturnCharAllocatorArg(std.et* _Arg)
+    internal static unsafe std.WideCharBlockAllocator* ReturnCharAllocatorArg(std.WideCharBlockAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1330,7 +1330,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static unsafe void DeallocateCharBuffers(std.et* _Al, char** _Ptr)
+    internal static unsafe void DeallocateCharBuffers(std.WideCharBlockAllocator* _Al, char** _Ptr)
     {
         NoOpCharRelease(_Al, _Ptr);
     }
@@ -1340,7 +1340,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void CopyCharBuffers(std.et* _Al, char** _Ptr, char** source)
+    internal static unsafe void CopyCharBuffers(std.WideCharBlockAllocator* _Al, char** _Ptr, char** source)
     {
         // The source pointer slot passes through unchanged to AllocateCharCopy.
         AllocateCharCopy(_Al, _Ptr, ReturnCharPointerArg(source));
@@ -1355,7 +1355,7 @@ internal unsafe partial class Module1
     /// The C++ library's allocate: no block for a zero count, a length error when _Count elements
     /// of _Size bytes overflow, else a block of that many bytes from @new.
     /// </summary>
-    internal static unsafe void* tyb(ulong _Count, ulong _Size, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+    internal static unsafe void* AllocateElementBlock(ulong _Count, ulong _Size, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
     {
         if (_Count == 0ul)
         {
@@ -1369,9 +1369,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The C++ library's deallocate: gives a block from tyb back through delete.
+    /// The C++ library's deallocate: gives a block from AllocateElementBlock back through delete.
     /// </summary>
-    internal static unsafe void tyc(void* _Ptr, ulong _Count, ulong _Size)
+    internal static unsafe void DeallocateElementBlock(void* _Ptr, ulong _Count, ulong _Size)
     {
         delete(_Ptr);
     }
@@ -1379,7 +1379,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The wide string's offset check: an offset past the size (offset 16) is a range error.
     /// </summary>
-    internal static unsafe void uni(CrElement* self, ulong _Off)
+    internal static unsafe void CheckWideStringOffset(CrElement* self, ulong _Off)
     {
         if ((ulong)*GetRangeSize((RangeIteratorBase*)self) < _Off)
         {
@@ -1390,13 +1390,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Ends the wide string at _Off: stores the size and writes the terminating null there.
     /// </summary>
-    internal static unsafe void unk(CrElement* self, ulong _Off)
+    internal static unsafe void SetWideStringEnd(CrElement* self, ulong _Off)
     {
         *GetRangeSize((RangeIteratorBase*)self) = (long)_Off;
         GetRangeData((RangeIteratorBase*)self)[_Off] = '\0';
     }
 
-    internal static unsafe CharProxy* ujx(RangeIteratorBase* self)
+    internal static unsafe CharProxy* GetWideStringAllocator(RangeIteratorBase* self)
     {
         // The string's allocator shares its address.
         return (CharProxy*)self;
@@ -1404,35 +1404,35 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// A tree node is laid out as the C++ library's: left link at 0 (the first pointer field),
-    /// parent link at 8 (upm), right link at 16 (upl), colour byte at 24 (uqn), nil flag byte at 25
-    /// (uqm), and the value from 32 (uql).
+    /// parent link at 8 (GetMapNodeParentLink), right link at 16 (GetMapNodeRightLink), colour byte at 24 (GetMapNodeColor), nil flag byte at 25
+    /// (GetMapNodeNilFlag), and the value from 32 (GetMapNodeValue).
     /// </summary>
-    internal static unsafe std.pf** upl(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode** GetMapNodeRightLink(std.MapTreeNode* _Pnode)
     {
-        return (std.pf**)((byte*)_Pnode + 16);
+        return (std.MapTreeNode**)((byte*)_Pnode + 16);
     }
 
-    internal static unsafe std.pf** upm(std.pf* _Pnode)
+    internal static unsafe std.MapTreeNode** GetMapNodeParentLink(std.MapTreeNode* _Pnode)
     {
-        return (std.pf**)((byte*)_Pnode + 8);
+        return (std.MapTreeNode**)((byte*)_Pnode + 8);
     }
 
-    internal static unsafe sbyte* uqn(std.pf* _Pnode)
+    internal static unsafe sbyte* GetMapNodeColor(std.MapTreeNode* _Pnode)
     {
         return (sbyte*)_Pnode + 24;
     }
 
-    internal static unsafe sbyte* uqm(std.pf* _Pnode)
+    internal static unsafe sbyte* GetMapNodeNilFlag(std.MapTreeNode* _Pnode)
     {
         return (sbyte*)_Pnode + 25;
     }
 
-    internal static unsafe std.sv* uql(std.pf* _Pnode)
+    internal static unsafe std.MapNodeValue* GetMapNodeValue(std.MapTreeNode* _Pnode)
     {
-        return (std.sv*)((byte*)_Pnode + 32);
+        return (std.MapNodeValue*)((byte*)_Pnode + 32);
     }
 
-    internal static unsafe ulong* upp(std.mf* self)
+    internal static unsafe ulong* GetMapTreeSizeSlot(std.MapTreeCore* self)
     {
         // The node count follows the head pointer.
         return (ulong*)((byte*)self + 8);
@@ -1442,23 +1442,23 @@ internal unsafe partial class Module1
     /// Makes the head node: one node whose three links point at itself, black (colour 1) and
     /// flagged nil, so every walk stops on it.
     /// </summary>
-    internal static unsafe std.pf* upq(std.mf* self)
+    internal static unsafe std.MapTreeNode* CreateMapHeadNode(std.MapTreeCore* self)
     {
-        std.pf* head = AllocateMapNodes(GetListSentinel(self), 1ul);
+        std.MapTreeNode* head = AllocateMapNodes(GetListSentinel(self), 1ul);
         CopyNodeSlot(GetListSentinel(self), GetParentSlot(head), &head);
         CopyNodeSlot(GetListSentinel(self), GetRightChildSlot(head), &head);
         CopyNodeSlot(GetListSentinel(self), GetLeftChildSlot(head), &head);
-        *uqn(head) = 1;
-        *uqm(head) = 1;
+        *GetMapNodeColor(head) = 1;
+        *GetMapNodeNilFlag(head) = 1;
         return head;
     }
 
-    internal static unsafe void CopyAllocatePtrArray(std.su* self, std.pf** _Ptr, std.pf** source)
+    internal static unsafe void CopyAllocatePtrArray(std.MapNodeBlockAllocator* self, std.MapTreeNode** _Ptr, std.MapTreeNode** source)
     {
         *_Ptr = *source;
     }
 
-    internal static unsafe std.pf** PassThroughPtrArray(std.pf** _Arg)
+    internal static unsafe std.MapTreeNode** PassThroughPtrArray(std.MapTreeNode** _Arg)
     {
         return _Arg;
     }
@@ -1466,7 +1466,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// A node link is a plain pointer: destroying one leaves nothing to release.
     /// </summary>
-    internal static unsafe void ForwardDestroyPtrs(std.su* self, std.pf** _Ptr)
+    internal static unsafe void ForwardDestroyPtrs(std.MapNodeBlockAllocator* self, std.MapTreeNode** _Ptr)
     {
     }
 
@@ -1475,11 +1475,11 @@ internal unsafe partial class Module1
     /// storage of its own), so nothing is released; the node block goes back through
     /// DeallocateMapNodes.
     /// </summary>
-    internal static unsafe void DestroyAllocatorWrapper(std.su* self, std.sv* _Ptr)
+    internal static unsafe void DestroyAllocatorWrapper(std.MapNodeBlockAllocator* self, std.MapNodeValue* _Ptr)
     {
     }
 
-    internal static unsafe std.st* InitStateBlock(std.st* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe std.MapTreeAllocStatePair* InitStateBlock(std.MapTreeAllocStatePair* self, std._Zero_then_variadic_args_t unused)
     {
         // A new tree has no head node yet and no elements.
         *(long*)self = 0L;
@@ -1496,63 +1496,63 @@ internal unsafe partial class Module1
     /// These allocator getters and the six vector-value constructors below work on a vector whose
     /// empty allocator shares its address and whose first, last and end pointers sit at 0, 8, 16.
     /// </summary>
-    internal static unsafe std.nc* aijn(WideNativeRecord18* self)
+    internal static unsafe std.Edge3DVectorAllocator* GetEdge3DVectorAllocator(EdgeVectorPointers* self)
     {
-        return (std.nc*)self;
+        return (std.Edge3DVectorAllocator*)self;
     }
 
-    internal static unsafe std.ng* aijs(WideNativeRecord31* self)
+    internal static unsafe std.Poly3DVectorAllocator* GetPoly3DVectorAllocator(PolyVectorPointers* self)
     {
-        return (std.ng*)self;
+        return (std.Poly3DVectorAllocator*)self;
     }
 
-    internal static unsafe std.nk* aijx(WideNativeRecord28* self)
+    internal static unsafe std.Path3DVectorAllocator* GetPath3DVectorAllocator(PathVectorPointers* self)
     {
-        return (std.nk*)self;
+        return (std.Path3DVectorAllocator*)self;
     }
 
-    internal static unsafe std.no* aikc(WideNativeRecord30* self)
+    internal static unsafe std.Point3DVectorAllocator* GetPoint3DVectorAllocator(PointVectorPointers* self)
     {
-        return (std.no*)self;
+        return (std.Point3DVectorAllocator*)self;
     }
 
-    internal static unsafe std.rk* utq(std.rk* self)
-    {
-        NativeMemory.Clear(self, 24);
-        return self;
-    }
-
-    internal static unsafe SubPathBlock* uts(SubPathBlock* self)
+    internal static unsafe std.PatternDataPointerTriple* ClearPatternDataPointerTriple(std.PatternDataPointerTriple* self)
     {
         NativeMemory.Clear(self, 24);
         return self;
     }
 
-    internal static unsafe std.nf* utu(std.nf* self)
+    internal static unsafe SubPathBlock* ClearSubPathBlock(SubPathBlock* self)
     {
         NativeMemory.Clear(self, 24);
         return self;
     }
 
-    internal static unsafe std.nj* utv(std.nj* self)
+    internal static unsafe std.Edge3DVectorPointers* ClearEdge3DVectorPointers(std.Edge3DVectorPointers* self)
     {
         NativeMemory.Clear(self, 24);
         return self;
     }
 
-    internal static unsafe std.nn* utw(std.nn* self)
+    internal static unsafe std.Poly3DVectorPointers* ClearPoly3DVectorPointers(std.Poly3DVectorPointers* self)
     {
         NativeMemory.Clear(self, 24);
         return self;
     }
 
-    internal static unsafe std.ns* uty(std.ns* self)
+    internal static unsafe std.Path3DVectorPointers* ClearPath3DVectorPointers(std.Path3DVectorPointers* self)
     {
         NativeMemory.Clear(self, 24);
         return self;
     }
 
-    internal static unsafe ContainerHandle* uua(ContainerHandle* self)
+    internal static unsafe std.Point3DVectorPointers* ClearPoint3DVectorPointers(std.Point3DVectorPointers* self)
+    {
+        NativeMemory.Clear(self, 24);
+        return self;
+    }
+
+    internal static unsafe ContainerHandle* InitEmptyWideStringValue(ContainerHandle* self)
     {
         // A new wide string value: empty, held in the inline buffer of 7 characters and a terminator.
         NativeMemory.Clear(self, 32);
@@ -1563,22 +1563,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// The allocators are stateless: constructing one from another copies nothing.
     /// </summary>
-    internal static unsafe std.nc* AssignEdgeBuffer(std.nc* self, std.nc* _Right)
+    internal static unsafe std.Edge3DVectorAllocator* AssignEdgeBuffer(std.Edge3DVectorAllocator* self, std.Edge3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.ng* AssignPolyBuffer(std.ng* self, std.ng* _Right)
+    internal static unsafe std.Poly3DVectorAllocator* AssignPolyBuffer(std.Poly3DVectorAllocator* self, std.Poly3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.nk* AssignPathBuffer(std.nk* self, std.nk* _Right)
+    internal static unsafe std.Path3DVectorAllocator* AssignPathBuffer(std.Path3DVectorAllocator* self, std.Path3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.no* AssignFlagBuffer(std.no* self, std.no* _Right)
+    internal static unsafe std.Point3DVectorAllocator* AssignFlagBuffer(std.Point3DVectorAllocator* self, std.Point3DVectorAllocator* _Right)
     {
         return self;
     }
@@ -1589,7 +1589,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AlwaysEqualIterators(std.et* _Left, std.et* _Right)
+    internal static unsafe bool AlwaysEqualIterators(std.WideCharBlockAllocator* _Left, std.WideCharBlockAllocator* _Right)
     {
         // Stateless allocators always compare equal.
         return true;
@@ -1605,29 +1605,29 @@ internal unsafe partial class Module1
     /// Copies an edge range byte for byte to _Dest; each iterator holds its element pointer in its
     /// eight bytes. Returns the end of the copies.
     /// </summary>
-    internal static unsafe Edge3D* uuh(NarrowNativeRecord18 _First, NarrowNativeRecord18 _Last, Edge3D* _Dest, std.nc* _Al)
+    internal static unsafe Edge3D* UninitializedCopyEdgeIteratorRange(EdgeVectorIterator _First, EdgeVectorIterator _Last, Edge3D* _Dest, std.Edge3DVectorAllocator* _Al)
     {
         ulong bytes = (ulong)(*(long*)&_Last - *(long*)&_First);
         memmove((void*)_Dest, *(void**)&_First, bytes);
         return (Edge3D*)((byte*)_Dest + bytes);
     }
 
-    internal static unsafe Poly3D* uuo(NarrowNativeRecord29 _First, NarrowNativeRecord29 _Last, Poly3D* _Dest, std.ng* _Al)
+    internal static unsafe Poly3D* UninitializedCopyPolyIteratorRange(PolyVectorIterator _First, PolyVectorIterator _Last, Poly3D* _Dest, std.Poly3DVectorAllocator* _Al)
     {
-        return uwc(*(Poly3D**)&_First, *(Poly3D**)&_Last, _Dest, _Al);
+        return UninitializedCopyPolyPointerRange(*(Poly3D**)&_First, *(Poly3D**)&_Last, _Dest, _Al);
     }
 
-    internal static unsafe Path3D* uuu(NarrowNativeRecord27 _First, NarrowNativeRecord27 _Last, Path3D* _Dest, std.nk* _Al)
+    internal static unsafe Path3D* UninitializedCopyPathIteratorRange(PathVectorIterator _First, PathVectorIterator _Last, Path3D* _Dest, std.Path3DVectorAllocator* _Al)
     {
-        return uwd(*(Path3D**)&_First, *(Path3D**)&_Last, _Dest, _Al);
+        return UninitializedCopyPathPointerRange(*(Path3D**)&_First, *(Path3D**)&_Last, _Dest, _Al);
     }
 
-    internal static unsafe Point3DBT* uvb(NarrowNativeRecord28 _First, NarrowNativeRecord28 _Last, Point3DBT* _Dest, std.no* _Al)
+    internal static unsafe Point3DBT* UninitializedCopyPointIteratorRange(PointVectorIterator _First, PointVectorIterator _Last, Point3DBT* _Dest, std.Point3DVectorAllocator* _Al)
     {
-        return uvo(*(Point3DBT**)&_First, *(Point3DBT**)&_Last, _Dest, _Al);
+        return UninitializedCopyPointPointerRange(*(Point3DBT**)&_First, *(Point3DBT**)&_Last, _Dest, _Al);
     }
 
-    internal static unsafe Poly3D* uwc(Poly3D* _First, Poly3D* _Last, Poly3D* _Dest, std.ng* _Al)
+    internal static unsafe Poly3D* UninitializedCopyPolyPointerRange(Poly3D* _First, Poly3D* _Last, Poly3D* _Dest, std.Poly3DVectorAllocator* _Al)
     {
         // Copy-constructs each element in place and returns the end of the copies.
         for (; _First != _Last; _First = (Poly3D*)((byte*)_First + 152), _Dest = (Poly3D*)((byte*)_Dest + 152))
@@ -1637,7 +1637,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe Path3D* uwd(Path3D* _First, Path3D* _Last, Path3D* _Dest, std.nk* _Al)
+    internal static unsafe Path3D* UninitializedCopyPathPointerRange(Path3D* _First, Path3D* _Last, Path3D* _Dest, std.Path3DVectorAllocator* _Al)
     {
         for (; _First != _Last; _First = (Path3D*)((byte*)_First + 88), _Dest = (Path3D*)((byte*)_Dest + 88))
         {
@@ -1646,7 +1646,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe Point3DBT* uvo(Point3DBT* _First, Point3DBT* _Last, Point3DBT* _Dest, std.no* _Al)
+    internal static unsafe Point3DBT* UninitializedCopyPointPointerRange(Point3DBT* _First, Point3DBT* _Last, Point3DBT* _Dest, std.Point3DVectorAllocator* _Al)
     {
         // Points are trivially copyable (see ReturnIteratorTag): one block move.
         ulong bytes = (ulong)((long)_Last - (long)_First);
@@ -1658,37 +1658,37 @@ internal unsafe partial class Module1
     /// Element constructions: the geometry records are plain data to this code, built by copying
     /// their bytes (152 for a Poly3D, 88 for a Path3D, 24 for a Point3DBT).
     /// </summary>
-    internal static unsafe void uwx(std.pz* _Al, Poly3D* _Ptr, Poly3D* source)
+    internal static unsafe void ConstructPolyBytesAt(std.Poly3DBlockAllocator* _Al, Poly3D* _Ptr, Poly3D* source)
     {
         memcpy((void*)_Ptr, (void*)source, 152ul);
     }
 
-    internal static unsafe void uwy(std.pz* _Al, Poly3D* _Ptr, Poly3D* source)
+    internal static unsafe void ConstructPolyCopyBytesAt(std.Poly3DBlockAllocator* _Al, Poly3D* _Ptr, Poly3D* source)
     {
         memcpy((void*)_Ptr, (void*)source, 152ul);
     }
 
-    internal static unsafe void uxd(std.qc* _Al, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void ConstructPathBytesAt(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
     {
         memcpy((void*)_Ptr, (void*)source, 88ul);
     }
 
-    internal static unsafe void AllocatePathCopy(std.qc* _Al, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void AllocatePathCopy(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
     {
         memcpy((void*)_Ptr, (void*)source, 88ul);
     }
 
-    internal static unsafe void uxj(std.qf* _Al, Point3DBT* _Ptr, Point3DBT* source)
+    internal static unsafe void ConstructPointBytesAt(std.Point3DBlockAllocator* _Al, Point3DBT* _Ptr, Point3DBT* source)
     {
         memcpy((void*)_Ptr, (void*)source, 24ul);
     }
 
-    internal static unsafe void uxl(std.qf* _Al, Point3DBT* _Ptr, Point3DBT* source)
+    internal static unsafe void ConstructPointCopyBytesAt(std.Point3DBlockAllocator* _Al, Point3DBT* _Ptr, Point3DBT* source)
     {
         memcpy((void*)_Ptr, (void*)source, 24ul);
     }
 
-    internal static unsafe void uvg(TACSubPath* _First, TACSubPath* _Last, std.oz* _Al, IteratorTag tag)
+    internal static unsafe void DestroyEachSubPath(TACSubPath* _First, TACSubPath* _Last, std.TACSubPathVectorAllocator* _Al, IteratorTag tag)
     {
         // Each 32-byte sub-path owns a segment vector, which DestroySubPath releases.
         for (; _First != _Last; _First = (TACSubPath*)((byte*)_First + 32))
@@ -1699,33 +1699,33 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Polygon, path and pattern records are plain data to this code (copied byte for byte above),
-    /// so destroying a range of them releases nothing; their blocks go back through tyc.
+    /// so destroying a range of them releases nothing; their blocks go back through DeallocateElementBlock.
     /// </summary>
-    internal static unsafe void uvk(Poly3D* _First, Poly3D* _Last, std.ng* _Al, IteratorTag tag)
+    internal static unsafe void NoOpDestroyPolys(Poly3D* _First, Poly3D* _Last, std.Poly3DVectorAllocator* _Al, IteratorTag tag)
     {
     }
 
-    internal static unsafe void uvm(Path3D* _First, Path3D* _Last, std.nk* _Al, IteratorTag tag)
+    internal static unsafe void NoOpDestroyPaths(Path3D* _First, Path3D* _Last, std.Path3DVectorAllocator* _Al, IteratorTag tag)
     {
     }
 
-    internal static unsafe void uvx(TPatternData* _First, TPatternData* _Last, std.ox* _Al, IteratorTag tag)
+    internal static unsafe void NoOpDestroyPatternData(TPatternData* _First, TPatternData* _Last, std.PatternDataVectorAllocator* _Al, IteratorTag tag)
     {
     }
 
-    internal static unsafe void NoOpPathSegments(TACPathSegment* first, TACPathSegment* last, std.md* allocator, AllocatorTag tag)
+    internal static unsafe void NoOpPathSegments(TACPathSegment* first, TACPathSegment* last, std.PathSegmentVectorAllocator* allocator, AllocatorTag tag)
     {
     }
 
-    internal static unsafe void NoOpDoubleRange(double* first, double* last, std.mh* allocator, AllocatorTag tag)
+    internal static unsafe void NoOpDoubleRange(double* first, double* last, std.DoubleVectorAllocator* allocator, AllocatorTag tag)
     {
     }
 
-    internal static unsafe void NoOpCharRelease(std.et* _Al, char** _Ptr)
+    internal static unsafe void NoOpCharRelease(std.WideCharBlockAllocator* _Al, char** _Ptr)
     {
     }
 
-    internal static unsafe void AllocateCharCopy(std.et* _Al, char** _Ptr, char** source)
+    internal static unsafe void AllocateCharCopy(std.WideCharBlockAllocator* _Al, char** _Ptr, char** source)
     {
         *_Ptr = *source;
     }

@@ -37,12 +37,12 @@ internal struct EventHandlerHandle { }
 internal struct FaceStyleTreeHandle { }
 internal struct FillStruct { }
 internal struct FillingComboBoxHandle { }
-internal struct FixedBlock24G { }
-internal struct FixedBlock24I { }
-internal struct FixedBlock24J { }
-internal struct FixedBlock24L { }
-internal struct FixedBlock24N { }
-internal struct FixedBlock24Y { }
+internal struct PathSegmentVector { }
+internal struct SubPathVector { }
+internal struct PatternDataVector { }
+internal struct DocumentTextureVector { }
+internal struct DoubleVector { }
+internal struct HandlePointerVector { }
 internal struct FreeAttribute { }
 internal struct FreeAttributeDef { }
 internal struct FreeAttributeNode { }
@@ -54,10 +54,10 @@ internal struct LabelHandle { }
 internal struct ListOfPairsBase { }
 internal struct MaterialHandle { }
 internal struct MaterialStruct { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord18 { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord27 { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord28 { }
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct NarrowNativeRecord29 { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct EdgeVectorIterator { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct PathVectorIterator { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct PointVectorIterator { }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)] internal struct PolyVectorIterator { }
 internal struct NativeReference { }
 internal struct ObjectStorage { }
 internal struct PairAllocatorRef { }
@@ -78,12 +78,12 @@ internal struct PolyVector { }
 internal struct Polyhedron3DHandle { }
 internal struct RangeIteratorLayer { }
 internal struct RefHandleBvb { }
-internal struct RefHandleBvc { }
+internal struct ResourceLayerNodeHandle { }
 internal struct RefHandleBvd { }
 internal struct RefHandleBve { }
-internal struct RefHandleBvg { }
+internal struct HostRefVectorItem { }
 internal struct RefHandleBvh { }
-internal struct RefHandleBvj { }
+internal struct CountAccessorItem { }
 internal struct RefHandleBvk { }
 internal struct RefHandleBvl { }
 internal struct RefHandleBvm { }
@@ -94,7 +94,7 @@ internal struct RefHandleBvr { }
 internal struct RefHandleBvs { }
 internal struct RefHandleBvt { }
 internal struct RefHandleBvu { }
-internal struct RefHandleBvv { }
+internal struct GeoArc2DHandle { }
 internal struct RefHandleBvw { }
 internal struct SandwichAnchor { }
 internal struct SandwichEventHandle { }
@@ -110,7 +110,7 @@ internal struct SkinListStorage { }
 internal struct SkinStruct { }
 internal struct StatelessTypeF { }
 internal struct StatelessTypeQ { }
-internal struct StatelessTypeT { }
+internal struct StatelessCharAllocator { }
 internal struct StatusHandler { }
 internal struct StringHandle { }
 internal struct SubPathBase { }
@@ -130,41 +130,41 @@ internal struct TiXmlString { }
 internal struct TiXmlText { }
 internal struct TiXmlUnknown { }
 internal struct TriangleVector { }
-internal struct WideNativeRecord07 { }
-internal struct WideNativeRecord09 { }
-internal struct WideNativeRecord18 { }
-internal struct WideNativeRecord28 { }
-internal struct WideNativeRecord30 { }
-internal struct WideNativeRecord31 { }
-internal struct WideNativeRecord38 { }
-internal struct WideNativeRecord40 { }
-internal struct WideNativeRecord41 { }
-internal struct WideNativeRecord45 { }
-internal struct WideNativeRecord56 { }
+internal struct CountAccessorData { }
+internal struct HostRefVectorData { }
+internal struct EdgeVectorPointers { }
+internal struct PathVectorPointers { }
+internal struct PointVectorPointers { }
+internal struct PolyVectorPointers { }
+internal struct PathSegmentVectorPointers { }
+internal struct SubPathVectorPointers { }
+internal struct PatternDataVectorPointers { }
+internal struct DoubleVectorPointers { }
+internal struct HandlePointerVectorData { }
 internal struct _Container_base12 { }
 internal struct _Container_proxy { }
 internal struct _Iterator_base12 { }
 internal struct _System_error { }
 internal struct bad_cast { }
-internal struct bgw { }
-internal struct bgy { }
+internal struct DatabaseRefHandle { }
+internal struct TableDequeItem { }
 internal struct bha { }
-internal struct bhc { }
-internal struct bhd { }
+internal struct FileRefHandle { }
+internal struct AreaPaintStyleRefHandle { }
 internal struct bhe { }
-internal struct bhg { }
-internal struct bhk { }
-internal struct bhs { }
-internal struct bht { }
-internal struct bhu { }
-internal struct bhv { }
-internal struct bhw { }
-internal struct bhx { }
+internal struct HeightDefinitionStyleHandle { }
+internal struct TableVectorItem { }
+internal struct GridHandle { }
+internal struct DialogFactorySlot { }
+internal struct MaterialListHelperHandle { }
+internal struct ComboBoxHandle { }
+internal struct DockPanelHandle { }
+internal struct StackPanelHandle { }
 internal struct big { }
 internal struct bih { }
 internal struct bij { }
-internal struct bik { }
-internal struct bil { }
+internal struct SetterHandle { }
+internal struct StyleHandle { }
 internal struct bir { }
 internal struct bis { }
 internal struct bit { }
@@ -173,18 +173,18 @@ internal struct bix { }
 internal struct biz { }
 internal struct bja { }
 internal struct bjb { }
-internal struct bje { }
+internal struct ResourceFreeAttributeRef { }
 internal struct bjf { }
 internal struct bjk { }
-internal struct bjt { }
-internal struct bju { }
-internal struct bjv { }
-internal struct bjx { }
+internal struct TableListItem { }
+internal struct TableSetItem { }
+internal struct TableMapItem { }
+internal struct ElementBufferItem { }
 internal struct bkb { }
 internal struct bkc { }
 internal struct bkd { }
 internal struct bkh { }
-internal struct bto { }
+internal struct GCHandleHolder { }
 internal struct bva { }
 internal struct exception { }
 internal struct exception_ptr { }
@@ -202,9 +202,9 @@ namespace Json
 namespace boost
 {
     internal struct ExceptionTraits { }
-    internal struct aaj { }
-    internal struct aak { }
-    internal struct aal { }
+    internal struct ThrowFunctionInfo { }
+    internal struct ThrowFileInfo { }
+    internal struct ThrowLineInfo { }
     internal struct abf { }
 }
 
@@ -262,13 +262,13 @@ namespace std
     internal struct FillIteratorBase { }
     internal struct FillIteratorBase2 { }
     internal struct FillVectorRange { }
-    internal struct FixedBlock24D { }
-    internal struct FixedBlock24E { }
-    internal struct FixedBlock24K { }
-    internal struct FixedBlock24O { }
-    internal struct FixedBlock24Q { }
-    internal struct FixedBlock24U { }
-    internal struct FixedBlock24X { }
+    internal struct SkinFaceLineVector { }
+    internal struct SkinVector { }
+    internal struct SimpleSelectParamVector { }
+    internal struct TextBoxHandleVector { }
+    internal struct PolylinePointVector { }
+    internal struct EntryBufferVector { }
+    internal struct UIntVector { }
     internal struct FreeAttributeBase { }
     internal struct FreeAttributeCore { }
     internal struct FreeAttributeSet { }
@@ -286,28 +286,28 @@ namespace std
     internal struct MaterialCore { }
     internal struct MaterialMap { }
     internal struct MaterialRange { }
-    internal struct NarrowNativeRecord01 { }
-    internal struct NarrowNativeRecord02 { }
-    internal struct NarrowNativeRecord03 { }
-    internal struct NarrowNativeRecord04 { }
-    internal struct NarrowNativeRecord08 { }
-    internal struct NarrowNativeRecord09 { }
-    internal struct NarrowNativeRecord10 { }
-    internal struct NarrowNativeRecord11 { }
-    internal struct NarrowNativeRecord12 { }
-    internal struct NarrowNativeRecord13 { }
-    internal struct NarrowNativeRecord14 { }
+    internal struct ArcPointerHolder { }
+    internal struct Point2DPointerHolder { }
+    internal struct Point3DPointerHolder { }
+    internal struct BuildingMaterialIterator { }
+    internal struct ElementBufferIterator { }
+    internal struct TableMapIterator { }
+    internal struct TableSetIterator { }
+    internal struct TableVectorIterator { }
+    internal struct TableListIterator { }
+    internal struct TableDequeIterator { }
+    internal struct BufferHandleConstIterator { }
     internal struct NarrowNativeRecord15 { }
-    internal struct NarrowNativeRecord16 { }
-    internal struct NarrowNativeRecord17 { }
-    internal struct NarrowNativeRecord19 { }
-    internal struct NarrowNativeRecord20 { }
-    internal struct NarrowNativeRecord21 { }
-    internal struct NarrowNativeRecord26 { }
-    internal struct NarrowNativeRecord39 { }
-    internal struct NarrowNativeRecord44 { }
-    internal struct NarrowNativeRecord46 { }
-    internal struct NarrowNativeRecord63 { }
+    internal struct HostObjectRefConstIterator { }
+    internal struct CompositeIterator { }
+    internal struct FillIterator { }
+    internal struct FreeAttributeIterator { }
+    internal struct FreeAttributeDefIterator { }
+    internal struct MaterialIterator { }
+    internal struct UIntConstIterator { }
+    internal struct BufferHandleIterator { }
+    internal struct HostObjectRefIterator { }
+    internal struct UIntIterator { }
     internal struct NodeBase { }
     internal struct NodeStorage { }
     internal struct ObjectArrayRep { }
@@ -359,27 +359,27 @@ namespace std
     internal struct UuidSlot { }
     internal struct ValueWrapper { }
     internal struct VectorBase { }
-    internal struct WideNativeRecord02 { }
+    internal struct BufferHandleVectorData { }
     internal struct WideNativeRecord03 { }
-    internal struct WideNativeRecord04 { }
-    internal struct WideNativeRecord08 { }
-    internal struct WideNativeRecord10 { }
+    internal struct CompositeRecordVectorData { }
+    internal struct ResourceFreeAttributeRefVectorAllocBase { }
+    internal struct HostObjectRefVectorAllocBase { }
     internal struct WideNativeRecord11 { }
     internal struct WideNativeRecord13 { }
     internal struct WideNativeRecord14 { }
-    internal struct WideNativeRecord16 { }
-    internal struct WideNativeRecord19 { }
-    internal struct WideNativeRecord20 { }
-    internal struct WideNativeRecord21 { }
-    internal struct WideNativeRecord26 { }
-    internal struct WideNativeRecord35 { }
-    internal struct WideNativeRecord36 { }
-    internal struct WideNativeRecord42 { }
-    internal struct WideNativeRecord46 { }
-    internal struct WideNativeRecord52 { }
-    internal struct WideNativeRecord55 { }
-    internal struct WideNativeRecord66 { }
-    internal struct WideNativeRecord67 { }
+    internal struct CompositeVectorAllocBase { }
+    internal struct FillVectorAllocBase { }
+    internal struct FreeAttributeSetAllocBase { }
+    internal struct AttributeDefVectorData { }
+    internal struct MaterialVectorAllocBase { }
+    internal struct SkinFaceLineVectorAllocBase { }
+    internal struct SkinVectorAllocBase { }
+    internal struct SimpleSelectParamVectorAllocBase { }
+    internal struct TextBoxHandleVectorAllocBase { }
+    internal struct EntryBufferVectorAllocBase { }
+    internal struct UIntVectorAllocBase { }
+    internal struct BuildingMaterialVectorData { }
+    internal struct BuildingMaterialDefinitionVectorProxy { }
     internal struct _Container_base0 { }
     internal struct _Exact_args_t { }
     internal struct _Iterator_base0 { }
@@ -389,13 +389,13 @@ namespace std
     internal struct _Zero_then_variadic_args_t { }
     internal struct acu { }
     internal struct acy { }
-    internal struct ahe { }
-    internal struct ajp { }
+    internal struct TreeNodeIterator { }
+    internal struct WideStringDeleter { }
     internal struct aks { }
-    internal struct apm { }
-    internal struct aqc { }
-    internal struct baw { }
-    internal struct bax { }
+    internal struct TypeInfoKeyTuple { }
+    internal struct TypeInfoRefHolder { }
+    internal struct WindowHandleVector { }
+    internal struct AddonHandlerCollection { }
     internal struct bay { }
     internal struct baz { }
     internal struct bba { }
@@ -408,153 +408,153 @@ namespace std
     internal struct bbh { }
     internal struct bbi { }
     internal struct bbj { }
-    internal struct bec { }
-    internal struct bed { }
-    internal struct bee { }
-    internal struct bei { }
-    internal struct bem { }
-    internal struct bgs { }
+    internal struct SpecificPolylineDeleter { }
+    internal struct PolylineDeleter { }
+    internal struct BorderPolyLineDeleter { }
+    internal struct TextDefinitionDeleter { }
+    internal struct TextureImageInfoDeleter { }
+    internal struct WideStringSetIterator { }
     internal struct bgx { }
-    internal struct bhm { }
-    internal struct bio { }
-    internal struct biy { }
-    internal struct bjd { }
-    internal struct bjo { }
-    internal struct bko { }
-    internal struct bkr { }
-    internal struct bku { }
-    internal struct bkx { }
-    internal struct bla { }
+    internal struct CompositeRecordVector { }
+    internal struct FreeAttributeDefVector { }
+    internal struct HostObjectRefVector { }
+    internal struct ResourceFreeAttributeRefVector { }
+    internal struct MaterialHandleVector { }
+    internal struct TableVectorAllocator { }
+    internal struct TableSetAllocator { }
+    internal struct TableMapAllocator { }
+    internal struct TableDequeAllocator { }
+    internal struct TableListAllocator { }
     internal struct blg { }
-    internal struct blj { }
-    internal struct blm { }
+    internal struct WideStringSet { }
+    internal struct CompositeRecordAllocator { }
     internal struct blp { }
     internal struct blq { }
-    internal struct bls { }
-    internal struct blt { }
-    internal struct blv { }
-    internal struct blz { }
-    internal struct bma { }
-    internal struct bmc { }
-    internal struct bmd { }
-    internal struct bme { }
-    internal struct bmk { }
-    internal struct bml { }
-    internal struct bmn { }
-    internal struct bmo { }
-    internal struct bmp { }
-    internal struct bmr { }
-    internal struct bmt { }
-    internal struct bmu { }
-    internal struct bmw { }
-    internal struct bmx { }
-    internal struct bmy { }
-    internal struct bna { }
-    internal struct bnb { }
-    internal struct bnc { }
-    internal struct bne { }
-    internal struct bnf { }
-    internal struct bng { }
+    internal struct MaterialHandleVectorData { }
+    internal struct MaterialHandleAllocator { }
+    internal struct ElementBufferAllocator { }
+    internal struct RangeViewData { }
+    internal struct RangeViewAllocator { }
+    internal struct WideStringSetConstIterator { }
+    internal struct WideStringSetNode { }
+    internal struct AttributeDefAllocator { }
+    internal struct ElementBufferVectorValue { }
+    internal struct TableVectorPair { }
+    internal struct TableVectorElementAllocator { }
+    internal struct TableVectorValue { }
+    internal struct TableSetPair { }
+    internal struct TableSetElementAllocator { }
+    internal struct TableSetValue { }
+    internal struct TableMapPair { }
+    internal struct TableMapElementAllocator { }
+    internal struct TableMapValue { }
+    internal struct TableDequePair { }
+    internal struct TableDequeElementAllocator { }
+    internal struct TableDequeValue { }
+    internal struct TableListPair { }
+    internal struct TableListElementAllocator { }
+    internal struct TableListValue { }
+    internal struct MaterialVectorValue { }
     internal struct bnk { }
     internal struct bnl { }
-    internal struct bnn { }
-    internal struct bnp { }
-    internal struct bnq { }
-    internal struct bnr { }
-    internal struct bns { }
-    internal struct bnu { }
-    internal struct bnv { }
+    internal struct ResourceAttributeAllocator { }
+    internal struct ResourceAttributeVectorValue { }
+    internal struct WideStringSetValue { }
+    internal struct WideStringSetValuePair { }
+    internal struct WideStringSetComparer { }
+    internal struct CompositeVectorPair { }
+    internal struct CompositeVectorValue { }
     internal struct bnw { }
-    internal struct bnx { }
-    internal struct bny { }
-    internal struct bnz { }
-    internal struct bob { }
-    internal struct boc { }
-    internal struct bod { }
-    internal struct bok { }
-    internal struct bom { }
+    internal struct MaterialHandleVectorPair { }
+    internal struct MaterialHandleVectorValue { }
+    internal struct TableIteratorPair { }
+    internal struct TableIteratorElementAllocator { }
+    internal struct TableIteratorValue { }
+    internal struct RangeViewPair { }
+    internal struct MaterialVectorPair { }
+    internal struct AttributeDefBlockAllocator { }
     internal struct bon { }
-    internal struct boo { }
-    internal struct bop { }
-    internal struct bos { }
+    internal struct ResourceAttributeVectorPair { }
+    internal struct WideStringSetPair { }
+    internal struct ResourceAttributeBlockAllocator { }
     internal struct bou { }
-    internal struct btr { }
-    internal struct buz { }
-    internal struct bvf { }
-    internal struct cq { }
-    internal struct ea { }
-    internal struct et { }
+    internal struct AllocatorOfElementBuffers { }
+    internal struct BTTriangleVector { }
+    internal struct HostRefVector { }
+    internal struct EmptyValueTuple { }
+    internal struct WideStringAllocPair { }
+    internal struct WideCharBlockAllocator { }
     internal struct ios_base
     {
         internal struct failure { }
     }
-    internal struct iz { }
-    internal struct jh { }
-    internal struct ji { }
-    internal struct jk { }
-    internal struct jl { }
+    internal struct MapTreeIterator { }
+    internal struct Path3DVector { }
+    internal struct Point3DVector { }
+    internal struct Poly3DVector { }
+    internal struct Edge3DVector { }
     internal struct jp { }
     internal struct kf { }
-    internal struct kr { }
-    internal struct md { }
-    internal struct mf { }
-    internal struct mh { }
-    internal struct nc { }
-    internal struct nf { }
-    internal struct ng { }
-    internal struct nj { }
-    internal struct nk { }
-    internal struct nn { }
-    internal struct no { }
-    internal struct ns { }
-    internal struct ox { }
-    internal struct oz { }
-    internal struct pf { }
-    internal struct pg { }
+    internal struct MapTree { }
+    internal struct PathSegmentVectorAllocator { }
+    internal struct MapTreeCore { }
+    internal struct DoubleVectorAllocator { }
+    internal struct Edge3DVectorAllocator { }
+    internal struct Edge3DVectorPointers { }
+    internal struct Poly3DVectorAllocator { }
+    internal struct Poly3DVectorPointers { }
+    internal struct Path3DVectorAllocator { }
+    internal struct Path3DVectorPointers { }
+    internal struct Point3DVectorAllocator { }
+    internal struct Point3DVectorPointers { }
+    internal struct PatternDataVectorAllocator { }
+    internal struct TACSubPathVectorAllocator { }
+    internal struct MapTreeNode { }
+    internal struct MapTreeOuterIterator { }
     internal struct ph { }
     internal struct pi { }
     internal struct piecewise_construct_t { }
-    internal struct pt { }
-    internal struct pv { }
-    internal struct pw { }
-    internal struct pz { }
-    internal struct qa { }
-    internal struct qc { }
-    internal struct qd { }
-    internal struct qf { }
-    internal struct qs { }
-    internal struct qv { }
-    internal struct rj { }
-    internal struct rk { }
-    internal struct rl { }
-    internal struct rn { }
-    internal struct rq { }
-    internal struct rr { }
-    internal struct rs { }
-    internal struct rt { }
-    internal struct sb { }
-    internal struct sh { }
-    internal struct si { }
+    internal struct Edge3DVectorAllocPair { }
+    internal struct Edge3DBlockAllocator { }
+    internal struct Poly3DVectorAllocPair { }
+    internal struct Poly3DBlockAllocator { }
+    internal struct Path3DVectorAllocPair { }
+    internal struct Path3DBlockAllocator { }
+    internal struct Point3DVectorAllocPair { }
+    internal struct Point3DBlockAllocator { }
+    internal struct SkinFaceLineVectorValue { }
+    internal struct SkinListVectorValue { }
+    internal struct PatternDataVectorAllocPair { }
+    internal struct PatternDataPointerTriple { }
+    internal struct PatternDataBlockAllocator { }
+    internal struct TACSubPathBlockAllocator { }
+    internal struct PathSegmentElementAllocator { }
+    internal struct MapTreeState { }
+    internal struct MapNodeAllocator { }
+    internal struct DoubleElementAllocator { }
+    internal struct MapTreeIteratorBase { }
+    internal struct PairElementAllocator { }
+    internal struct PairElement { }
     internal struct sl { }
     internal struct sm { }
-    internal struct so { }
-    internal struct sr { }
-    internal struct st { }
-    internal struct su { }
-    internal struct sv { }
-    internal struct te { }
-    internal struct tn { }
-    internal struct to
+    internal struct UIntVectorAllocator { }
+    internal struct MapTreeOuterPair { }
+    internal struct MapTreeAllocStatePair { }
+    internal struct MapNodeBlockAllocator { }
+    internal struct MapNodeValue { }
+    internal struct UIntVectorPair { }
+    internal struct ByteVector { }
+    internal struct StringKeyTree
     {
         internal struct _Copy_tag { }
     }
-    internal struct tp { }
-    internal struct tq { }
-    internal struct tt { }
-    internal struct tv { }
-    internal struct tw { }
-    internal struct tx { }
-    internal struct ty { }
-    internal struct yr { }
-    internal struct ys { }
+    internal struct StringKeyTreeData { }
+    internal struct StringKeyTreeNode { }
+    internal struct StringKeyTreeNodeAllocatorRef { }
+    internal struct StringKeyTreeComparePair { }
+    internal struct StringKeyTreeAllocatorAndData { }
+    internal struct StringKeyTreeNodeAllocator { }
+    internal struct StringKeyTreeEntry { }
+    internal struct ValueTupleIndices { }
+    internal struct KeyTupleIndices { }
 }

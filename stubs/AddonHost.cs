@@ -22,45 +22,45 @@ internal static class AddonHost
 
 internal partial class Module1
 {
-    internal static unsafe void aduc(AddonBase* self, AddonBase.UserMessage message, int parameter, void* data)
+    internal static unsafe void SendAddonUserMessage(AddonBase* self, AddonBase.UserMessage message, int parameter, void* data)
     {
         AddonHost.UserMessages.Add(((nint)self, message, parameter, (nint)data));
     }
 
-    internal static unsafe void adtx(AddonBase* self, std.CrElement* aText, LocalizedStringCode aTitle)
+    internal static unsafe void ShowAddonBaseMessage(AddonBase* self, std.CrElement* aText, LocalizedStringCode aTitle)
     {
         AddonHost.Messages.Add(((nint)self, AddonHost.Text(aText), aTitle.ToString()));
     }
 
-    internal static unsafe void adtx(AddonBase* self, std.CrElement* aText, std.CrElement* aTitle)
+    internal static unsafe void ShowAddonBaseMessage(AddonBase* self, std.CrElement* aText, std.CrElement* aTitle)
     {
         AddonHost.Messages.Add(((nint)self, AddonHost.Text(aText), AddonHost.Text(aTitle)));
     }
 
-    internal static unsafe void wyd(Addon* self)
+    internal static unsafe void ShutdownAddonBase(Addon* self)
     {
         AddonHost.ShutDown.Add((nint)self);
     }
 
-    internal static unsafe void wvv(CACDocument* self) => AddonHost.Destroyed.Add((nameof(CACDocument), (nint)self));
+    internal static unsafe void DestructCacDocument(CACDocument* self) => AddonHost.Destroyed.Add((nameof(CACDocument), (nint)self));
 
-    internal static unsafe void advd(CDBAccess* self) => AddonHost.Destroyed.Add((nameof(CDBAccess), (nint)self));
+    internal static unsafe void DestructDatabaseAccess(CDBAccess* self) => AddonHost.Destroyed.Add((nameof(CDBAccess), (nint)self));
 
-    internal static unsafe void wza(FileProcessor* self) => AddonHost.Destroyed.Add((nameof(FileProcessor), (nint)self));
+    internal static unsafe void DestructFileProcessor(FileProcessor* self) => AddonHost.Destroyed.Add((nameof(FileProcessor), (nint)self));
 
-    internal static unsafe void wvu(TACPattern* self) => AddonHost.Destroyed.Add((nameof(TACPattern), (nint)self));
+    internal static unsafe void DestructPattern(TACPattern* self) => AddonHost.Destroyed.Add((nameof(TACPattern), (nint)self));
 
-    internal static unsafe void adwb(BTThrowable* self) => AddonHost.Destroyed.Add((nameof(BTThrowable), (nint)self));
+    internal static unsafe void DestructBtThrowable(BTThrowable* self) => AddonHost.Destroyed.Add((nameof(BTThrowable), (nint)self));
 
-    internal static unsafe void ucm(AABB* self)
+    internal static unsafe void MakeEmptyBounds(AABB* self)
     {
         double* bounds = (double*)self;
         for (int i = 0; i < 3; i++) { bounds[i] = double.MaxValue; bounds[i + 3] = -double.MaxValue; }
     }
 
-    internal static unsafe void wyy(CTBoundingBox* self) => ucm((AABB*)self);
+    internal static unsafe void MakeEmptyBounds(CTBoundingBox* self) => MakeEmptyBounds((AABB*)self);
 
-    internal static unsafe void wvs(TACTransformation* self)
+    internal static unsafe void SetIdentityTransformation(TACTransformation* self)
     {
         double* matrix = (double*)self;
         for (int i = 0; i < 16; i++) { matrix[i] = i % 5 == 0 ? 1.0 : 0.0; }

@@ -9,16 +9,16 @@ internal partial class Module1
 {
     static unsafe CDBAccess* hostDatabaseAccess;
 
-    internal static unsafe CDBAccess* adjh()
+    internal static unsafe CDBAccess* GetHostDatabaseAccess()
     {
         if (hostDatabaseAccess == null)
             hostDatabaseAccess = (CDBAccess*)NativeMemory.AllocZeroed(48);
         return hostDatabaseAccess;
     }
 
-    internal static unsafe void yfm(TTextureImageInfo* self) => new Span<byte>(self, 88).Clear();
+    internal static unsafe void DestroyTextureImageInfo(TTextureImageInfo* self) => new Span<byte>(self, 88).Clear();
 
-    internal static unsafe void yfp(CTBorderPolyLine* self) => new Span<byte>(self, 104).Clear();
+    internal static unsafe void DestroyBorderPolyLine(CTBorderPolyLine* self) => new Span<byte>(self, 104).Clear();
 
-    internal static unsafe void yel(CTTextDefinition* self) => new Span<byte>(self, 64).Clear();
+    internal static unsafe void DestroyTextDefinition(CTTextDefinition* self) => new Span<byte>(self, 64).Clear();
 }

@@ -7,22 +7,22 @@ internal partial class Module1
 {
     static unsafe void* dialogFactoryService;
 
-    internal static unsafe void* zzq()
+    internal static unsafe void* GetDialogFactoryService()
     {
         if (dialogFactoryService == null)
             dialogFactoryService = NativeMemory.AllocZeroed(16);
         return dialogFactoryService;
     }
 
-    internal static unsafe void zmb(INemWpfDialogFactory** slot)
+    internal static unsafe void CreateDialogFactoryInSlot(INemWpfDialogFactory** slot)
     {
         var factory = (void**)NativeMemory.AllocZeroed(16);
-        factory[0] = zzq();
+        factory[0] = GetDialogFactoryService();
         *slot = (INemWpfDialogFactory*)factory;
     }
 
     // A null factory, or one of another service, is left alone.
-    internal static unsafe void adzj(long factory, void* service)
+    internal static unsafe void ReturnDialogFactoryToService(long factory, void* service)
     {
         if (factory != 0L && *(void**)factory == service)
             NativeMemory.Free((void*)factory);

@@ -29,24 +29,24 @@ internal static class DocumentCreator
 
 internal partial class Module1
 {
-    internal static unsafe int acle(CAllplanDocumentCreator* creator, TACTransformation* aTransformation, CACPath* aPath, int aLayer, short aFloorIndex, TACDrawAttributes* aDrawAttr, void* aGroupPointer, bool aFlag)
+    internal static unsafe int CreateHostPath(CAllplanDocumentCreator* creator, TACTransformation* aTransformation, CACPath* aPath, int aLayer, short aFloorIndex, TACDrawAttributes* aDrawAttr, void* aGroupPointer, bool aFlag)
     {
         return DocumentCreator.Add(new CreatedItem { Kind = "path", Creator = (nint)creator, Geometry = (nint)aPath, Layer = aLayer, FloorIndex = aFloorIndex, Group = (nint)aGroupPointer });
     }
 
-    internal static unsafe int acma(CAllplanDocumentCreator* creator, TACTransformation* aTransformation, CACSpline* aSpline, int aLayer, short aFloorIndex, TACDrawAttributes* aDrawAttr, void* aGroupPointer)
+    internal static unsafe int CreateHostSpline(CAllplanDocumentCreator* creator, TACTransformation* aTransformation, CACSpline* aSpline, int aLayer, short aFloorIndex, TACDrawAttributes* aDrawAttr, void* aGroupPointer)
     {
         return DocumentCreator.Add(new CreatedItem { Kind = "spline", Creator = (nint)creator, Geometry = (nint)aSpline, Layer = aLayer, FloorIndex = aFloorIndex, Group = (nint)aGroupPointer });
     }
 
     // The hatches of the host's hatch table, drawn as one table whose corner is at (dX, dY).
-    internal static void aclx(double dX, double dY)
+    internal static void DrawHostHatchTable(double dX, double dY)
     {
         DocumentCreator.Add(new CreatedItem { Kind = "hatch table", X = dX, Y = dY });
     }
 
     // A document made from aDoc: only recorded, so it holds no text and its highest text is 0.
-    internal static unsafe int aelu(CDocumentCreatorBase* creator, CACDocument* aDoc, std.ConstPointerHolder* aOutName, double aScale, TACTransformation* aInitialTransformation, bool aOnlyComputeBB, bool aPerformCreate, double* outMaxTextHeight, FixedBlock24L* aOutTextures, MBTProgressListener* aProgressListener, int aIndexInName, TACBoundingBox aCroppingBoundingBox)
+    internal static unsafe int CreateHostDocument(CDocumentCreatorBase* creator, CACDocument* aDoc, std.ConstPointerHolder* aOutName, double aScale, TACTransformation* aInitialTransformation, bool aOnlyComputeBB, bool aPerformCreate, double* outMaxTextHeight, DocumentTextureVector* aOutTextures, MBTProgressListener* aProgressListener, int aIndexInName, TACBoundingBox aCroppingBoundingBox)
     {
         if (outMaxTextHeight != null)
             *outMaxTextHeight = 0.0;

@@ -28,7 +28,7 @@ internal partial class Module1
     }
 
     // CGdiObject::Attach: fails on a null handle, else the object holds the handle from now on.
-    internal static unsafe int aejo(CGdiObject* self, void* hObject)
+    internal static unsafe int AttachGdiHandle(CGdiObject* self, void* hObject)
     {
         if (hObject == null)
             return 0;

@@ -31,7 +31,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void adzu(CDialog* self)
+    internal static unsafe void PreInitMfcDialogBase(CDialog* self)
     {
     }
 
@@ -108,14 +108,14 @@ internal partial class Module1
         return SendMessageW(GetSafeHwnd(self), message, wParam, lParam);
     }
 
-    internal static unsafe long acjy(CWnd* self, uint message, ulong wParam, long lParam)
+    internal static unsafe long CallDefaultWindowProc(CWnd* self, uint message, ulong wParam, long lParam)
     {
         if (message == 0x0112u)
             HandleDefaultSysCommand(self, (uint)wParam, lParam);
         return 0L;
     }
 
-    internal static unsafe int aekf(CWnd* self, char* lpszText, char* lpszCaption, uint nType)
+    internal static unsafe int ShowWindowMessageBox(CWnd* self, char* lpszText, char* lpszCaption, uint nType)
     {
         return MessageBoxW(GetSafeHwnd(self), lpszText, lpszCaption, nType);
     }

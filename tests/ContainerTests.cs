@@ -49,25 +49,25 @@ public unsafe class ContainerTests
         AtCount(648, v => GetBuildingMaterialCount((MaterialMap*)v), (v, i) => (nint)GetBuildingMaterialAt((MaterialMap*)v, i));
         AtCount(392, v => CountBuildingElements((BuildingVectorRange*)v));
         AtCount(472, v => CountCompositeElements((CompositeVectorRange*)v));
-        AtCount(24, v => GetEntryCount((FixedBlock24U*)v), (v, i) => (nint)GetEntryAt((FixedBlock24U*)v, i));
-        AtCount(32, v => GetSkinFaceLineCount((FixedBlock24D*)v), (v, i) => (nint)GetSkinFaceLineAt((FixedBlock24D*)v, i));
-        AtCount(32, v => GetSkinCount2((FixedBlock24E*)v), (v, i) => (nint)GetSkinAt((FixedBlock24E*)v, i));
-        AtCount(72, v => GetParamCount((FixedBlock24K*)v), (v, i) => (nint)GetParamAt((FixedBlock24K*)v, i));
-        AtCount(24, v => GetJiCount((PointVector*)v), (v, i) => (nint)GetJiAt((PointVector*)v, i));
-        AtCount(88, v => GetJhCount((PathVector*)v), (v, i) => (nint)GetJhAt((PathVector*)v, i));
-        AtCount(152, v => GetJkCount((PolyVector*)v), (v, i) => (nint)GetJkAt((PolyVector*)v, i));
-        AtCount(56, v => GetJlCount((EdgeVector*)v));
-        AtCount(76, v => GetTriangleCount((buz*)v), (v, i) => (nint)GetTriangleAt((buz*)v, i));
-        AtCount(32, v => GetSubPathCount((FixedBlock24I*)v), (v, i) => (nint)GetSubPathAt((FixedBlock24I*)v, i));
-        AtCount(40, v => GetSegmentCount((FixedBlock24G*)v), (v, i) => (nint)GetSegmentAt((FixedBlock24G*)v, i));
-        AtCount(8, v => GetHandleCount((FixedBlock24Y*)v), (v, i) => (nint)GetHandleAt((FixedBlock24Y*)v, i));
+        AtCount(24, v => GetEntryCount((EntryBufferVector*)v), (v, i) => (nint)GetEntryAt((EntryBufferVector*)v, i));
+        AtCount(32, v => GetSkinFaceLineCount((SkinFaceLineVector*)v), (v, i) => (nint)GetSkinFaceLineAt((SkinFaceLineVector*)v, i));
+        AtCount(32, v => GetSkinCount2((SkinVector*)v), (v, i) => (nint)GetSkinAt((SkinVector*)v, i));
+        AtCount(72, v => GetParamCount((SimpleSelectParamVector*)v), (v, i) => (nint)GetParamAt((SimpleSelectParamVector*)v, i));
+        AtCount(24, v => GetPointVectorCount((PointVector*)v), (v, i) => (nint)GetPointVectorAt((PointVector*)v, i));
+        AtCount(88, v => GetPathVectorCount((PathVector*)v), (v, i) => (nint)GetPathVectorAt((PathVector*)v, i));
+        AtCount(152, v => GetPolyVectorCount((PolyVector*)v), (v, i) => (nint)GetPolyVectorAt((PolyVector*)v, i));
+        AtCount(56, v => GetEdgeVectorCount((EdgeVector*)v));
+        AtCount(76, v => GetTriangleCount((BTTriangleVector*)v), (v, i) => (nint)GetTriangleAt((BTTriangleVector*)v, i));
+        AtCount(32, v => GetSubPathCount((SubPathVector*)v), (v, i) => (nint)GetSubPathAt((SubPathVector*)v, i));
+        AtCount(40, v => GetSegmentCount((PathSegmentVector*)v), (v, i) => (nint)GetSegmentAt((PathSegmentVector*)v, i));
+        AtCount(8, v => GetHandleCount((HandlePointerVector*)v), (v, i) => (nint)GetHandleAt((HandlePointerVector*)v, i));
     }
 
     [Fact]
     public void RecordVectors_IterateFromBeginToEnd()
     {
         var m = Native.Vector<MaterialRange>(3, 216);
-        var mb = Native.Alloc<NarrowNativeRecord26>(8); var me = Native.Alloc<NarrowNativeRecord26>(8);
+        var mb = Native.Alloc<MaterialIterator>(8); var me = Native.Alloc<MaterialIterator>(8);
         GetMaterialBegin(m, mb); GetMaterialEnd(m, me);
         Assert.Equal(Idx, Walk(() => NotEqualMaterial(mb, me), () => (nint)GetMaterialData(mb), () => AdvanceMaterial(mb)));
         var none = Native.Vector<MaterialRange>(0, 216);
@@ -75,34 +75,34 @@ public unsafe class ContainerTests
         Assert.False(NotEqualMaterial(mb, me));
 
         var c = Native.Vector<CompositeVectorRange>(3, 472);
-        var cb = Native.Alloc<NarrowNativeRecord17>(8); var ce = Native.Alloc<NarrowNativeRecord17>(8);
+        var cb = Native.Alloc<CompositeIterator>(8); var ce = Native.Alloc<CompositeIterator>(8);
         GetCompositeBegin(c, cb); GetCompositeEnd(c, ce);
         Assert.Equal(Idx, Walk(() => NotEqualComposite(cb, ce), () => (nint)GetCompositeData(cb), () => AdvanceComposite(cb)));
 
         var b = Native.Vector<BuildingVectorRange>(3, 392);
-        var bb = Native.Alloc<NarrowNativeRecord04>(8); var be = Native.Alloc<NarrowNativeRecord04>(8);
+        var bb = Native.Alloc<BuildingMaterialIterator>(8); var be = Native.Alloc<BuildingMaterialIterator>(8);
         GetBuildingBegin(b, bb); GetBuildingEnd(b, be);
         Assert.Equal(Idx, Walk(() => NotEqualBuildingMaterial(bb, be), () => (nint)GetBuildingMaterialData(bb), () => AdvanceBuilding(bb)));
 
         var e = Native.Vector<EdgeVector>(3, 56);
-        var eb = Native.Alloc<NarrowNativeRecord18>(8); var ee = Native.Alloc<NarrowNativeRecord18>(8);
-        GetJlBegin(e, eb); GetJlEnd(e, ee);
-        Assert.Equal(Idx, Walk(() => IsImNotEqual(eb, ee), () => (nint)GetEdgeFromIm(eb), () => IncrementIm(eb)));
+        var eb = Native.Alloc<EdgeVectorIterator>(8); var ee = Native.Alloc<EdgeVectorIterator>(8);
+        GetEdgeVectorBegin(e, eb); GetEdgeVectorEnd(e, ee);
+        Assert.Equal(Idx, Walk(() => IsEdgeIteratorNotEqual(eb, ee), () => (nint)GetEdgeFromIterator(eb), () => IncrementEdgeIterator(eb)));
 
         // Points, paths and polygons: begin is the first record, end one past the last.
         var p = Native.Vector<PointVector>(3, 24);
-        var pb = Native.Alloc<NarrowNativeRecord28>(8); var pe = Native.Alloc<NarrowNativeRecord28>(8);
-        GetJiBegin(p, pb); GetJiEnd(p, pe);
-        Assert.Equal(new[] { (nint)GetJiAt(p, 0), (nint)GetJiAt(p, 3) }, new[] { (nint)GetPointFromIg(pb), (nint)DerefIg(pe) });
-        Assert.True(IsIgNotEqual(pb, pe));
+        var pb = Native.Alloc<PointVectorIterator>(8); var pe = Native.Alloc<PointVectorIterator>(8);
+        GetPointVectorBegin(p, pb); GetPointVectorEnd(p, pe);
+        Assert.Equal(new[] { (nint)GetPointVectorAt(p, 0), (nint)GetPointVectorAt(p, 3) }, new[] { (nint)GetPointFromIterator(pb), (nint)DerefPointIterator(pe) });
+        Assert.True(IsPointIteratorNotEqual(pb, pe));
         var h = Native.Vector<PathVector>(3, 88);
-        var hb = Native.Alloc<NarrowNativeRecord27>(8); var he = Native.Alloc<NarrowNativeRecord27>(8);
-        GetJhBegin(h, hb); GetJhEnd(h, he);
-        Assert.Equal(new[] { (nint)GetJhAt(h, 0), (nint)GetJhAt(h, 3) }, new[] { (nint)GetPathFromIt(hb), (nint)DerefIt(he) });
+        var hb = Native.Alloc<PathVectorIterator>(8); var he = Native.Alloc<PathVectorIterator>(8);
+        GetPathVectorBegin(h, hb); GetPathVectorEnd(h, he);
+        Assert.Equal(new[] { (nint)GetPathVectorAt(h, 0), (nint)GetPathVectorAt(h, 3) }, new[] { (nint)GetPathFromIterator(hb), (nint)DerefPathIterator(he) });
         var k = Native.Vector<PolyVector>(3, 152);
-        var kb = Native.Alloc<NarrowNativeRecord29>(8); var ke = Native.Alloc<NarrowNativeRecord29>(8);
-        GetJkBegin(k, kb); GetJkEnd(k, ke);
-        Assert.Equal(new[] { (nint)GetJkAt(k, 0), (nint)GetJkAt(k, 3) }, new[] { (nint)GetPolyFromIi(kb), (nint)DerefIi(ke) });
+        var kb = Native.Alloc<PolyVectorIterator>(8); var ke = Native.Alloc<PolyVectorIterator>(8);
+        GetPolyVectorBegin(k, kb); GetPolyVectorEnd(k, ke);
+        Assert.Equal(new[] { (nint)GetPolyVectorAt(k, 0), (nint)GetPolyVectorAt(k, 3) }, new[] { (nint)GetPolyFromIterator(kb), (nint)DerefPolyIterator(ke) });
     }
 
     [Fact]
@@ -110,33 +110,33 @@ public unsafe class ContainerTests
     {
         var p = Native.Vector<PointVector>(3, 24);
         var q = (long*)p; var first = q[0]; var end = q[2];
-        DestroyJi(p);
+        DestroyPointVectorElements(p);
         Assert.Equal(new[] { first, first, end }, new[] { q[0], q[1], q[2] });
-        ClearJi(p); Null(p);
-        ClearJi(p); Null(p);
+        ClearPointVector(p); Null(p);
+        ClearPointVector(p); Null(p);
         var h = Native.Vector<PathVector>(2, 88);
-        DestroyJh(h);
-        Assert.Equal(0ul, GetJhCount(h)); Assert.NotEqual(0L, *(long*)h);
-        ClearJh(h); Null(h);
-        var k = Native.Vector<PolyVector>(2, 152); DestroyJk(k); Null(k);
-        var e = Native.Vector<EdgeVector>(2, 56); DestroyJl(e); Null(e);
-        var g = Native.Vector<FixedBlock24G>(2, 40); ClearKq(g); Null(g);
+        DestroyPathVectorElements(h);
+        Assert.Equal(0ul, GetPathVectorCount(h)); Assert.NotEqual(0L, *(long*)h);
+        ClearPathVector(h); Null(h);
+        var k = Native.Vector<PolyVector>(2, 152); DestroyPolyVector(k); Null(k);
+        var e = Native.Vector<EdgeVector>(2, 56); DestroyEdgeVector(e); Null(e);
+        var g = Native.Vector<PathSegmentVector>(2, 40); ClearPathSegmentVector(g); Null(g);
 
         // Each 32-byte sub-path owns a segment vector in its first 24 bytes; clearing the
         // sub-paths tidies those away too.
-        var s = Native.Vector<FixedBlock24I>(2, 32);
+        var s = Native.Vector<SubPathVector>(2, 32);
         var s0 = *(long**)s;
         for (var i = 0; i < 2; i++) Buffer.MemoryCopy(Native.Vector<long>(2, 40), s0 + 4 * i, 24, 24);
-        ReleaseKnStorage(s);
+        ReleaseSubPathVectorElements(s);
         Assert.Equal(0ul, GetSubPathCount(s)); Assert.Equal((long)s0, *(long*)s);
         Null(s0); Null(s0 + 4);
-        ClearKn(s); Null(s);
+        ClearSubPathVector(s); Null(s);
     }
 
     [Fact]
     public void SimpleSelectParams_ReserveCountClear()
     {
-        var v = Native.Alloc<FixedBlock24K>(24);
+        var v = Native.Alloc<SimpleSelectParamVector>(24);
         var q = (long*)v;
         Assert.False(ReserveParams(v, 0)); Null(v);
         Assert.True(ReserveParams(v, 3));
@@ -159,12 +159,12 @@ public unsafe class ContainerTests
     [Fact]
     public void CheckedAccess_OutOfRange_Throws()
     {
-        var p = Native.Vector<ji>(3, 24);
+        var p = Native.Vector<Point3DVector>(3, 24);
         Assert.Equal(*(long*)p + 48, (long)GetPointAtChecked(p, 2));
         var ex = Assert.Throws<ArgumentOutOfRangeException>(() => (nint)GetPointAtChecked(p, 3));
         Assert.Equal("invalid vector subscript", ex.Message);
-        Assert.Throws<ArgumentOutOfRangeException>(() => (nint)GetPointAtChecked(Native.Vector<ji>(0, 24), 0));
-        var h = Native.Vector<FixedBlock24Y>(2, 8);
+        Assert.Throws<ArgumentOutOfRangeException>(() => (nint)GetPointAtChecked(Native.Vector<Point3DVector>(0, 24), 0));
+        var h = Native.Vector<HandlePointerVector>(2, 8);
         Assert.Equal(*(long*)h + 8, (long)GetHandleAtChecked(h, 1));
         Assert.Throws<ArgumentOutOfRangeException>(() => (nint)GetHandleAtChecked(h, 2));
     }
@@ -193,9 +193,9 @@ public unsafe class ContainerTests
     private static long[] Three(long* n) => new[] { (long)n, (long)n, (long)n };
 
     // The map 40 (20 (10, 30), 60), head made by SetSizeField; head pointer at 0, size at 8.
-    private static mf* Map(out long* head)
+    private static MapTreeCore* Map(out long* head)
     {
-        var t = Native.Alloc<mf>(16);
+        var t = Native.Alloc<MapTreeCore>(16);
         SetSizeField(t);
         head = *(long**)t;
         var root = Node(head, head, 0, 40);
@@ -211,14 +211,14 @@ public unsafe class ContainerTests
     public void TreeWalk_VisitsKeysInOrder_ThenStaysAtEnd_AndStepsBack()
     {
         Map(out var head);
-        var root = (pf*)head[1];
+        var root = (MapTreeNode*)head[1];
         Assert.Equal(60, Key((long)FindMaxNode(root)));
         long it = (long)FindMinNode(root), end = (long)head;
         var keys = new List<long>();
-        for (; IteratorNotEquals((iz*)&it, (iz*)&end); NormalizeIterator((iz*)&it)) keys.Add(Key(it));
+        for (; IteratorNotEquals((MapTreeIterator*)&it, (MapTreeIterator*)&end); NormalizeIterator((MapTreeIterator*)&it)) keys.Add(Key(it));
         Assert.Equal(new long[] { 10, 20, 30, 40, 60 }, keys);
-        NormalizeIterator((iz*)&it);
-        Assert.True(IteratorEquals((iz*)&it, (iz*)&end));
+        NormalizeIterator((MapTreeIterator*)&it);
+        Assert.True(IteratorEquals((MapTreeIterator*)&it, (MapTreeIterator*)&end));
         // Stepping back from the end: the right-most key, then each one before it.
         keys.Clear();
         for (it = end; keys.Count < 5; keys.Add(Key(it))) ResetNodeHead((ListIteratorBase*)&it);
@@ -229,17 +229,17 @@ public unsafe class ContainerTests
     public void ClearTreeLinks_FreesTheNodesAndResetsTheHead()
     {
         var t = Map(out var head);
-        ClearTreeLinks((kr*)t);
+        ClearTreeLinks((MapTree*)t);
         Assert.Equal(Three(head), Links(head));
         Assert.Equal(0L, ((long*)t)[1]);
         Assert.Equal(1, ((byte*)head)[25]);
 
-        var e = Native.Alloc<mf>(16);
+        var e = Native.Alloc<MapTreeCore>(16);
         SetSizeField(e);
         var eh = *(long**)e;
         Assert.Equal(Three(eh), Links(eh));
         Assert.Equal(new long[] { 1, 1 }, new long[] { ((byte*)eh)[24], ((byte*)eh)[25] });
-        ClearTreeLinks((kr*)e);
+        ClearTreeLinks((MapTree*)e);
         Assert.Equal(Three(eh), Links(eh));
     }
 
@@ -247,9 +247,9 @@ public unsafe class ContainerTests
     private static long Insert(long* map, long key)
     {
         var typeInfo = Native.Alloc<long>(8); *typeInfo = key;
-        var keyArgs = Native.Alloc<apm>(8); *(long**)keyArgs = typeInfo;
+        var keyArgs = Native.Alloc<TypeInfoKeyTuple>(8); *(long**)keyArgs = typeInfo;
         long result;
-        InsertNodeWithArgs((TreeContainerBase*)map, (ListIteratorState*)&result, default, Native.Alloc<piecewise_construct_t>(8), keyArgs, Native.Alloc<cq>(8));
+        InsertNodeWithArgs((TreeContainerBase*)map, (ListIteratorState*)&result, default, Native.Alloc<piecewise_construct_t>(8), keyArgs, Native.Alloc<EmptyValueTuple>(8));
         return result;
     }
 
@@ -284,7 +284,7 @@ public unsafe class ContainerTests
     private static long Lower(long* set, string key)
     {
         long r;
-        InsertBljKeyValue((blj*)set, (bgs*)&r, (CrElement*)WStr(Native.Alloc<long>(32), key));
+        InsertWideStringSetKeyValue((WideStringSet*)set, (WideStringSetIterator*)&r, (CrElement*)WStr(Native.Alloc<long>(32), key));
         return r;
     }
 
@@ -299,7 +299,7 @@ public unsafe class ContainerTests
         head[0] = (long)b; head[2] = (long)d;
         Assert.Equal(new[] { (long)b, (long)b, (long)d, (long)d, (long)head },
             new[] { Lower(set, "a"), Lower(set, "b"), Lower(set, "bb"), Lower(set, "c"), Lower(set, "e") });
-        ResetBlj((blj*)set);
+        ResetWideStringSet((WideStringSet*)set);
         Assert.Equal(Three(head), Links(head));
         Assert.Equal(0L, set[1]);
     }
@@ -319,15 +319,15 @@ public unsafe class ContainerTests
     [Fact]
     public void CopyTree_CopiesNodesLinksAndEnds()
     {
-        var src = Native.Alloc<tp>(16); ResetTreeHead(src);
-        var sh = *(long**)src;
-        var m = SNode(sh, sh, 0, "m", 1, 1);
-        sh[0] = (long)SNode(sh, m, 0, "a", 2, 0);
-        sh[2] = (long)SNode(sh, m, 2, "z", 3, 0);
+        var src = Native.Alloc<StringKeyTreeData>(16); ResetTreeHead(src);
+        var head = *(long**)src;
+        var m = SNode(head, head, 0, "m", 1, 1);
+        head[0] = (long)SNode(head, m, 0, "a", 2, 0);
+        head[2] = (long)SNode(head, m, 2, "z", 3, 0);
         ((long*)src)[1] = 3;
-        var dst = Native.Alloc<tp>(16); ResetTreeHead(dst);
+        var dst = Native.Alloc<StringKeyTreeData>(16); ResetTreeHead(dst);
         var dh = *(long**)dst;
-        CopyTree((to*)dst, (to*)src, default);
+        CopyTree((StringKeyTree*)dst, (StringKeyTree*)src, default);
 
         var root = (long*)dh[1];
         var l = (long*)root[0];
@@ -338,9 +338,9 @@ public unsafe class ContainerTests
         Assert.Equal(new[] { (long)dh, (long)dh, (long)root, (long)dh }, new[] { root[1], l[0], l[1], l[2] });
         Assert.Equal(new[] { (long)l, root[2] }, new[] { dh[0], dh[2] });
 
-        var empty = Native.Alloc<tp>(16); ResetTreeHead(empty);
-        var dst2 = Native.Alloc<tp>(16); ResetTreeHead(dst2);
-        CopyTree((to*)dst2, (to*)empty, default);
+        var empty = Native.Alloc<StringKeyTreeData>(16); ResetTreeHead(empty);
+        var dst2 = Native.Alloc<StringKeyTreeData>(16); ResetTreeHead(dst2);
+        CopyTree((StringKeyTree*)dst2, (StringKeyTree*)empty, default);
         var dh2 = *(long**)dst2;
         Assert.Equal(Three(dh2), Links(dh2));
     }

@@ -208,7 +208,7 @@ public unsafe class DialogTests : IDisposable
         Assert.Equal(new[] { (1u, 0uL, 0L), (0x110u, 0uL, 200L) }, Window(select).Received);
         Module1.SetItemByte(select, 1201, 1);
         Assert.Equal(1, Item(select, 1201).Value);
-        var parameters = Native.Vector<std.FixedBlock24K>(3, 72);
+        var parameters = Native.Vector<std.SimpleSelectParamVector>(3, 72);
         Assert.Equal(3uL, Module1.GetParamCount(parameters));
         Assert.Equal(2L, *(long*)Module1.GetParamAt(parameters, 2));
         Module1.ClearParams(parameters);
@@ -262,7 +262,7 @@ public unsafe class DialogTests : IDisposable
         var item = Module1.GetSafeHwnd(Module1.GetDialogItem((CWnd*)inner, 1001));
         Assert.True(Module1.GetRootWindow(item) == outerWindow);
         Assert.True(Module1.GetRootWindow(outerWindow) == outerWindow);
-        var handles = Native.Vector<std.baw>(2, 8);
+        var handles = Native.Vector<std.WindowHandleVector>(2, 8);
         ((long**)handles)[0][0] = (long)outerWindow;
         ((long**)handles)[0][1] = (long)item;
         Assert.Equal(1, Module1.ContainsWindowHandle(handles, item));

@@ -60,31 +60,31 @@ public unsafe class HandleTests
     public void ReplacingAHandleMovesTheHoldsAndNullEmptiesIt()
     {
         long* a = HostObject(1), b = HostObject(1);
-        var slot = Native.Alloc<bhg>(8);
-        Assert.True(Module1.IsBhgNull(slot));
-        Module1.ReplaceBhgRef(slot, (CNOI_HeightDefinitionStyle*)a);
+        var slot = Native.Alloc<HeightDefinitionStyleHandle>(8);
+        Assert.True(Module1.IsHeightDefinitionStyleRefNull(slot));
+        Module1.ReplaceHeightDefinitionStyleRef(slot, (CNOI_HeightDefinitionStyle*)a);
         Assert.Equal(2, a[1]);
-        Module1.ReplaceBhgRef(slot, (CNOI_HeightDefinitionStyle*)b);
+        Module1.ReplaceHeightDefinitionStyleRef(slot, (CNOI_HeightDefinitionStyle*)b);
         Assert.Equal((1L, 2L), (a[1], b[1]));
-        Assert.False(Module1.IsBhgNull(slot));
-        Module1.ReplaceBhgRef(slot, null);
+        Assert.False(Module1.IsHeightDefinitionStyleRefNull(slot));
+        Module1.ReplaceHeightDefinitionStyleRef(slot, null);
         Assert.Equal((1L, 1L), (a[1], b[1]));
-        Assert.True(Module1.IsBhgNull(slot));
+        Assert.True(Module1.IsHeightDefinitionStyleRefNull(slot));
     }
 
     [Fact]
     public void HandleReplacedWithItsOwnObjectKeepsIt()
     {
         var a = HostObject(0);
-        var slot = Native.Alloc<bhc>(8);
-        Module1.ReplaceBhcRef(slot, (CNOI_FileHandle*)a);
+        var slot = Native.Alloc<FileRefHandle>(8);
+        Module1.ReplaceFileHandleRef(slot, (CNOI_FileHandle*)a);
         Assert.Equal(1, a[1]);
         // The slot is the only holder: keep before keep2 means the count never reaches zero.
-        Module1.ReplaceBhcRef(slot, (CNOI_FileHandle*)a);
+        Module1.ReplaceFileHandleRef(slot, (CNOI_FileHandle*)a);
         Assert.Equal(1, a[1]);
         Assert.Equal((long)a, *(long*)slot);
-        Module1.ReplaceBhcRef(slot, null);
-        Assert.True(Module1.IsBhcNull(slot));
+        Module1.ReplaceFileHandleRef(slot, null);
+        Assert.True(Module1.IsFileHandleRefNull(slot));
     }
 
     [Fact]
@@ -110,27 +110,27 @@ public unsafe class HandleTests
 
         // Self-assignment of a handle that is the object's only holder keeps it alive.
         var q = HostObject(0);
-        var c = Native.Alloc<RefHandleBvc>(8);
-        Module1.AssignHandleBvc(c, (CNOI_ResourceLayerNode*)q);
-        Module1.AssignBvc(c, c);
+        var c = Native.Alloc<ResourceLayerNodeHandle>(8);
+        Module1.AssignResourceLayerNode(c, (CNOI_ResourceLayerNode*)q);
+        Module1.AssignResourceLayerNodeHandle(c, c);
         Assert.Equal(1, q[1]);
-        Assert.False(Module1.IsBvcEmpty(c));
-        Module1.ReleaseBvc(c);
+        Assert.False(Module1.IsResourceLayerNodeHandleEmpty(c));
+        Module1.ReleaseResourceLayerNodeHandle(c);
     }
 
     [Fact]
     public void ClearingAHandleVectorReleasesEachHeldObject()
     {
         long* p = HostObject(2), q = HostObject(2);
-        var vector = Native.Vector<std.bvf>(3, 8);
+        var vector = Native.Vector<std.HostRefVector>(3, 8);
         var items = *(long**)vector;
         items[0] = (long)p;
         items[1] = 0;
         items[2] = (long)q;
-        Assert.Equal(3uL, Module1.GetBvgCount(vector));
-        Module1.ClearBvgVector(vector);
+        Assert.Equal(3uL, Module1.GetHostRefVectorCount(vector));
+        Module1.ClearHostRefVector(vector);
         Assert.Equal((1L, 1L), (p[1], q[1]));
-        Assert.Equal(0uL, Module1.GetBvgCount(vector));
+        Assert.Equal(0uL, Module1.GetHostRefVectorCount(vector));
     }
 
     // A vector's teardown destroys its elements before it frees the block: each host handle is released once.
@@ -138,12 +138,12 @@ public unsafe class HandleTests
     public void TidyingAHandleVectorReleasesItsElementsOnce()
     {
         var p = HostObject(3);
-        var list = Native.Vector<std.bjd>(2, 8);
+        var list = Native.Vector<std.ResourceFreeAttributeRefVector>(2, 8);
         (*(long**)list)[0] = (long)p;
         (*(long**)list)[1] = 0;
         Module1.ClearList(list);
         Assert.Equal((2L, 0L, 0L), (p[1], ((long*)list)[0], ((long*)list)[2]));
-        var tree = Native.Vector<std.biy>(1, 8);
+        var tree = Native.Vector<std.HostObjectRefVector>(1, 8);
         **(long**)tree = (long)p;
         Module1.ResetTree(tree);
         Assert.Equal((1L, 0L), (p[1], *(long*)tree));
@@ -163,7 +163,7 @@ public unsafe class HandleTests
         Assert.Equal(0L, *(long*)s);
 
         var list = new MaterialListDialogEventHandlerHelper(null);
-        var m = Native.Alloc<bhu>(8);
+        var m = Native.Alloc<MaterialListHelperHandle>(8);
         Module1.AllocMaterialHelperHandle(m);
         Module1.SetMaterialHelperHandle(m, list);
         Assert.Same(list, Module1.GetMaterialHelperFromHandle(m));

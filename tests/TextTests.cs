@@ -193,9 +193,9 @@ public unsafe class TextTests
         *(int*)line = 42;
         var x = Native.Alloc<boost.exception_detail.yq>(40);
 
-        Assert.True(AddErrorInfoA(x, (boost.aaj*)function) == x);
-        AddErrorInfoB(x, (boost.aak*)file);
-        AddErrorInfoC(x, (boost.aal*)line);
+        Assert.True(AddErrorInfoA(x, (boost.ThrowFunctionInfo*)function) == x);
+        AddErrorInfoB(x, (boost.ThrowFileInfo*)file);
+        AddErrorInfoC(x, (boost.ThrowLineInfo*)line);
         Assert.Equal(function[0], ((long*)x)[2]);
         Assert.Equal(file[0], ((long*)x)[3]);
         Assert.Equal(42, *(int*)((long*)x + 4));
