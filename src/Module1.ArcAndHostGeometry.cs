@@ -3,7 +3,7 @@ internal partial class Module1 {
     internal static unsafe void* DestroyBuildingMaterialStructDefinition(BuildingMaterialStructDefinition* self, uint flags) { DestructBuildingMaterialStructDefinition(self); if ((flags & 1u) != 0u) { delete(self, 648ul); }; return self; }
     internal static unsafe void* DestroyFreeAttribute(FreeAttribute* self, uint flags) { DestructFreeAttribute(self); if ((flags & 1u) != 0u) { delete(self, 168ul); }; return self; }
     internal static unsafe void* DestroySandwichAnchor(SandwichAnchor* self, uint flags) { DestructSandwichAnchor(self); if ((flags & 1u) != 0u) { delete(self, 136ul); }; return self; }
-    internal static unsafe void* DestroyElementBuffer(ElementBuffer* self, uint flags) { ClearStringBase(self); if ((flags & 1u) != 0u) { delete(self, 24ul); }; return self; }
+    internal static unsafe void* DestroyElementBuffer(ElementBuffer* self, uint flags) { DestructElementBuffer(self); if ((flags & 1u) != 0u) { delete(self, 24ul); }; return self; }
     internal static unsafe void* DestroyGCHandleHolder(GCHandleHolder* self, uint flags) { FreeGCHandle(self); if ((flags & 1u) != 0u) { delete(self, 8ul); }; return self; }
     internal static unsafe void* DestroyCompositeStructWrapper(CompositeStructWrapper* self, uint flags) { DestructCompositeStructWrapper(self); if ((flags & 1u) != 0u) { delete(self, 72ul); }; return self; }
     [System.Diagnostics.DebuggerStepThrough][System.Security.SecurityCritical]internal static unsafe void FreeGCHandle(GCHandleHolder* holder) { var pointer = new System.IntPtr(*(long*)holder); var handle = (System.Runtime.InteropServices.GCHandle)pointer; handle.Free(); *(long*)holder = 0; }
@@ -62,8 +62,8 @@ internal partial class Module1 {
     internal static unsafe PairAllocatorRef* InitPairAllocatorRef(PairAllocatorRef* self, std.PairElementAllocator* _Right) { InitPairElementAllocator((std.PairElementAllocator*)self, ForwardPairElementAllocator(_Right)); return self; }
     internal static unsafe std.StringKeyTreeNodeAllocatorRef* InitNodeAllocatorRef(std.StringKeyTreeNodeAllocatorRef* self, std.StringKeyTreeNodeAllocator* _Right) { InitStringKeyTreeNodeAllocator((std.StringKeyTreeNodeAllocator*)self, ForwardStringKeyTreeNodeAllocator(_Right)); return self; }
     internal static unsafe PairIterator* GetPairMapIterator(PairMap* map, PairIterator* result) { GetPairIteratorBase((ListOfPairsBase*)map); return result; }
-    internal static unsafe PairIterator* GetTreeIterator(std.StringKeyTree* tree, PairIterator* result) { GetTreeHead((std.StringKeyTreeData*)tree); return result; }
-    internal static unsafe PairIterator* GetTreeHead(std.StringKeyTreeData* tree) { return AsPairIterator((std.StringKeyTreeComparePair*)tree); }
+    internal static unsafe PairIterator* GetTreeIterator(std.StringKeyTree* tree, PairIterator* result) { GetTreeHeadSlotAsIterator((std.StringKeyTreeData*)tree); return result; }
+    internal static unsafe PairIterator* GetTreeHeadSlotAsIterator(std.StringKeyTreeData* tree) { return AsPairIterator((std.StringKeyTreeComparePair*)tree); }
     internal static unsafe PairIterator* AsPairIterator(std.StringKeyTreeComparePair* value) { return (PairIterator*)value; }
     internal static unsafe PairAllocatorRef* ForwardPairAllocatorRef(PairAllocatorRef* _Arg) { return _Arg; }
     internal static unsafe std.StringKeyTreeNodeAllocatorRef* ForwardNodeAllocatorRef(std.StringKeyTreeNodeAllocatorRef* _Arg) { return _Arg; }
@@ -130,13 +130,13 @@ internal partial class Module1 {
     internal static unsafe bool HasBvd(RefHandleBvd* handle) { int present; if (*(long*)handle != 0) { present = 1; } else { present = 0; }; return present != 0; }
     internal static unsafe void ReleaseBvd(RefHandleBvd* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     internal static unsafe void ReleaseBve(RefHandleBve* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
-    internal static unsafe HostRefVectorItem* GetHostRefVectorItemAt(std.HostRefVector* vector, ulong _Pos) { return (HostRefVectorItem*)(*(long*)GetCountVectorBegin((HostRefVectorData*)vector) + (long)(_Pos * 8)); }
-    internal static unsafe ulong GetHostRefVectorCount(std.HostRefVector* vector) { return (ulong)(*(long*)GetCountVectorLast((HostRefVectorData*)vector) - *(long*)GetCountVectorBegin((HostRefVectorData*)vector) >> 3); }
+    internal static unsafe HostRefVectorItem* GetHostRefVectorItemAt(std.HostRefVector* vector, ulong _Pos) { return (HostRefVectorItem*)(*(long*)GetHostRefVectorBegin((HostRefVectorData*)vector) + (long)(_Pos * 8)); }
+    internal static unsafe ulong GetHostRefVectorCount(std.HostRefVector* vector) { return (ulong)(*(long*)GetHostRefVectorLast((HostRefVectorData*)vector) - *(long*)GetHostRefVectorBegin((HostRefVectorData*)vector) >> 3); }
     internal static unsafe void ClearHostRefVector(std.HostRefVector* vector) { ClearRefVector(vector); }
     internal static unsafe void ReleaseBvh(RefHandleBvh* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
-    internal static unsafe CountAccessorItem* GetCountAccessorItemAt(CountAccessor* vector, ulong _Pos) { return (CountAccessorItem*)(*(long*)GetCountBegin((CountAccessorData*)vector) + (long)(_Pos * 8)); }
-    internal static unsafe ulong GetCountAccessorItemCount(CountAccessor* vector) { return (ulong)(*(long*)GetCountAccessorLast((CountAccessorData*)vector) - *(long*)GetCountBegin((CountAccessorData*)vector) >> 3); }
-    internal static unsafe void ClearCountAccessorItems(CountAccessor* vector) { ClearCountVector(vector); }
+    internal static unsafe HostRefVectorAltItem* GetHostRefVectorAltItemAt(HostRefVectorAlt* vector, ulong _Pos) { return (HostRefVectorAltItem*)(*(long*)GetHostRefVectorAltBegin((HostRefVectorAltData*)vector) + (long)(_Pos * 8)); }
+    internal static unsafe ulong GetHostRefVectorAltCount(HostRefVectorAlt* vector) { return (ulong)(*(long*)GetHostRefVectorAltLast((HostRefVectorAltData*)vector) - *(long*)GetHostRefVectorAltBegin((HostRefVectorAltData*)vector) >> 3); }
+    internal static unsafe void ClearHostRefVectorAlt(HostRefVectorAlt* vector) { ClearAltRefVector(vector); }
     internal static unsafe void ReleaseBvk(RefHandleBvk* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     internal static unsafe void ReleaseBvl(RefHandleBvl* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
     internal static unsafe void ReleaseBvm(RefHandleBvm* handle) { if (*(long*)handle != 0) { keep2((CNOI_BaseRefCount*)*(long*)handle); }; }
@@ -167,7 +167,7 @@ internal partial class Module1 {
     internal static unsafe void DestructBuildingMaterialStructDefinition(BuildingMaterialStructDefinition* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 648); }
     internal static unsafe void DestructFreeAttribute(FreeAttribute* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 168); }
     internal static unsafe void DestructSandwichAnchor(SandwichAnchor* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 136); }
-    internal static unsafe void ClearStringBase(ElementBuffer* self) { FreeVectorSlots(self, 8ul); }
+    internal static unsafe void DestructElementBuffer(ElementBuffer* self) { FreeVectorSlots(self, 8ul); }
     internal static unsafe void DestructCompositeStructWrapper(CompositeStructWrapper* self) { System.Runtime.InteropServices.NativeMemory.Clear(self, 72); }
     internal static unsafe void* ForwardVoidPointer(void* _Arg) { return _Arg; }
     internal static unsafe FreeAttributeStorage* MoveAssignFreeAttributeStorage(FreeAttributeStorage* self, FreeAttributeStorage* _Right) { if (self != _Right) { for (var attribute = *(long*)self; attribute != *((long*)self + 1); attribute += 168) { DestructFreeAttribute((FreeAttribute*)attribute); }; FreeVectorSlots(self, 168ul); MoveFreeAttributeSet((FreeAttributeSet*)self, (FreeAttributeSet*)_Right, default(AllocatorTag)); }; return self; }
@@ -224,12 +224,12 @@ internal partial class Module1 {
     internal static unsafe void*** GetHandleVectorLast(HandlePointerVectorData* handles) { return (void***)handles + 1; }
     internal static unsafe void ThrowInvalidVectorSubscript(void* vector) { throw new System.ArgumentOutOfRangeException(null, "invalid vector subscript"); }
     internal static unsafe void AssignResourceLayerNode(ResourceLayerNodeHandle* self, CNOI_ResourceLayerNode* other_pRep) { ReplaceHeightDefinitionStyleRef((HeightDefinitionStyleHandle*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
-    internal static unsafe HostRefVectorItem** GetCountVectorBegin(HostRefVectorData* vector) { return (HostRefVectorItem**)vector; }
-    internal static unsafe HostRefVectorItem** GetCountVectorLast(HostRefVectorData* vector) { return (HostRefVectorItem**)vector + 1; }
-    internal static unsafe void ClearRefVector(std.HostRefVector* vector) { for (var handle = *(long**)GetCountVectorBegin((HostRefVectorData*)vector); handle != *(long**)GetCountVectorLast((HostRefVectorData*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *GetCountVectorLast((HostRefVectorData*)vector) = *GetCountVectorBegin((HostRefVectorData*)vector); }
-    internal static unsafe CountAccessorItem** GetCountBegin(CountAccessorData* vector) { return (CountAccessorItem**)vector; }
-    internal static unsafe CountAccessorItem** GetCountAccessorLast(CountAccessorData* vector) { return (CountAccessorItem**)vector + 1; }
-    internal static unsafe void ClearCountVector(CountAccessor* vector) { ClearRefVector((std.HostRefVector*)vector); }
+    internal static unsafe HostRefVectorItem** GetHostRefVectorBegin(HostRefVectorData* vector) { return (HostRefVectorItem**)vector; }
+    internal static unsafe HostRefVectorItem** GetHostRefVectorLast(HostRefVectorData* vector) { return (HostRefVectorItem**)vector + 1; }
+    internal static unsafe void ClearRefVector(std.HostRefVector* vector) { for (var handle = *(long**)GetHostRefVectorBegin((HostRefVectorData*)vector); handle != *(long**)GetHostRefVectorLast((HostRefVectorData*)vector); handle++) { if (*handle != 0) { keep2((CNOI_BaseRefCount*)*handle); }; }; *GetHostRefVectorLast((HostRefVectorData*)vector) = *GetHostRefVectorBegin((HostRefVectorData*)vector); }
+    internal static unsafe HostRefVectorAltItem** GetHostRefVectorAltBegin(HostRefVectorAltData* vector) { return (HostRefVectorAltItem**)vector; }
+    internal static unsafe HostRefVectorAltItem** GetHostRefVectorAltLast(HostRefVectorAltData* vector) { return (HostRefVectorAltItem**)vector + 1; }
+    internal static unsafe void ClearAltRefVector(HostRefVectorAlt* vector) { ClearRefVector((std.HostRefVector*)vector); }
     internal static unsafe void AssignPresentationStyle(NativeReference* self, CNOI_PresentationStyle* other_pRep) { ReplaceHeightDefinitionStyleRef((HeightDefinitionStyleHandle*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
     internal static unsafe void AssignBasisLine2D(BasisLine2DHandle* self, CNOI_BasisLine2D* other_pRep) { ReplaceHeightDefinitionStyleRef((HeightDefinitionStyleHandle*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }
     internal static unsafe void AssignBasisArc2D(BasisArc2DHandle* self, CNOI_BasisArc2D* other_pRep) { ReplaceHeightDefinitionStyleRef((HeightDefinitionStyleHandle*)self, (CNOI_HeightDefinitionStyle*)other_pRep); }

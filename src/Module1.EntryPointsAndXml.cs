@@ -1,24 +1,24 @@
 internal partial class Module1
 {
-    internal static unsafe std.TreeIteratorState* DereferenceAndAssign(std.TreeIteratorState* iterator)
+    internal static unsafe std.TreeIteratorState* StepIteratorToFirstLink(std.TreeIteratorState* iterator)
     {
         *(long*)iterator = *(long*)GetNodeFirstLink(*(long*)iterator);
         return iterator;
     }
 
-    internal static unsafe std.ListNodeAllocatorBase* ReturnSelfAfterCast(std.ListNodeAllocatorBase* allocator)
+    internal static unsafe std.ErrorInfoNodeAllocatorBase* ReturnSelfAfterCast(std.ErrorInfoNodeAllocatorBase* allocator)
     {
-        ReturnSameAllocator((std.ListNodeAllocator*)allocator); return allocator;
+        ReturnSameAllocator((std.ErrorInfoNodeAllocator*)allocator); return allocator;
     }
 
-    internal static unsafe std.ListValueArg* CastToNodeHeader(std.ListHeaderBase* header)
+    internal static unsafe std.ErrorInfoTreeState* CastToNodeHeader(std.ErrorInfoTreeBase* header)
     {
-        return CastToHeaderPointer((std.ListContainerBase*)header);
+        return CastToHeaderPointer((std.ErrorInfoContainerBase*)header);
     }
 
-    internal static unsafe std.ListIteratorState* AssignNodeValue(std.TreeContainerBase* container, std.ListIteratorState* result, boost.exception_detail.type_info_* _Keyval)
+    internal static unsafe std.ErrorInfoIterator* GetErrorInfoLowerBoundIterator(std.TreeContainerBase* container, std.ErrorInfoIterator* result, boost.exception_detail.type_info_* _Keyval)
     {
-        MakeErrorInfoIterator(result, FindErrorInfoLowerBound(container, _Keyval), CastToNodeHeader((std.ListHeaderBase*)container)); return result;
+        MakeErrorInfoIterator(result, FindErrorInfoLowerBound(container, _Keyval), CastToNodeHeader((std.ErrorInfoTreeBase*)container)); return result;
     }
 
     internal static unsafe std.PointerBlock* ReadPointerValue(std.SpanIterator* iterator)
@@ -31,12 +31,12 @@ internal partial class Module1
         return (std.TreeNode*)*(long*)iterator;
     }
 
-    internal static unsafe std.ListValueArg* CastToHeaderPointer(std.ListContainerBase* container)
+    internal static unsafe std.ErrorInfoTreeState* CastToHeaderPointer(std.ErrorInfoContainerBase* container)
     {
-        return (std.ListValueArg*)container;
+        return (std.ErrorInfoTreeState*)container;
     }
 
-    internal static unsafe std.ListNodeAllocator* ReturnSameAllocator(std.ListNodeAllocator* allocator)
+    internal static unsafe std.ErrorInfoNodeAllocator* ReturnSameAllocator(std.ErrorInfoNodeAllocator* allocator)
     {
         return allocator;
     }
@@ -113,12 +113,12 @@ internal partial class Module1
 
     internal static unsafe std.VectorBase* ConstructWithOneArg(std.VectorBase* vector, std._One_then_variadic_args_t tag, std.PointerVectorBase* _Val1)
     {
-        AssignFromRight((std.PointerVectorBase*)vector, ReturnPointerVectorBase(_Val1)); ZeroVectorPointers((std.TreeNodeHeader*)vector); return vector;
+        AssignFromRight((std.PointerVectorBase*)vector, ReturnPointerVectorBase(_Val1)); ZeroVectorPointers((std.PointerVectorPointers*)vector); return vector;
     }
 
     internal static unsafe std.AllocatorCoreBase* ConstructWithOneArgAlt(std.AllocatorCoreBase* core, std._One_then_variadic_args_t tag, std.TreeNodeAllocatorBase* _Val1)
     {
-        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, ReturnTreeNodeAllocatorBase(_Val1)); ZeroVectorPointers((std.TreeNodeList*)core); return core;
+        AssignFromRightAlt((std.TreeNodeAllocatorBase*)core, ReturnTreeNodeAllocatorBase(_Val1)); ZeroVectorPointers((std.ExceptionContextVectorPointers*)core); return core;
     }
 
     internal static unsafe std.TypeInfoKeyTuple* AssignTypeInfo(std.TypeInfoKeyTuple* tuple, boost.exception_detail.type_info_* typeInfo)
@@ -131,9 +131,9 @@ internal partial class Module1
         ReturnTupleB(tuple); return tuple;
     }
 
-    internal static unsafe std.ListIteratorState* InsertNodeWithArgs(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
+    internal static unsafe std.ErrorInfoIterator* InsertNodeWithArgs(std.TreeContainerBase* container, std.ErrorInfoIterator* result, std.ErrorInfoIteratorBase _Where, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
-        std.ListNode* node = BuyErrorInfoNode((std.ListHeaderBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); InsertErrorInfoNode(container, result, _Where, GetErrorInfoNodeValue(node), node); return result;
+        std.RedBlackNode* node = BuyErrorInfoNode((std.ErrorInfoTreeBase*)container, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs)); InsertErrorInfoNode(container, result, _Where, GetErrorInfoNodeValue(node), node); return result;
     }
 
     internal static unsafe void NoOpPointerDestroy(std.PointerVectorAllocator* allocator, std.PointerBlock** _Ptr)
@@ -144,7 +144,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void NoOpNodePointerDestroy(std.ListNodeAllocator* allocator, std.ListNode** _Ptr)
+    internal static unsafe void NoOpNodePointerDestroy(std.ErrorInfoNodeAllocator* allocator, std.RedBlackNode** _Ptr)
     {
     }
 
@@ -156,7 +156,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void DestroyTypeInfoNodeInPlace(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr)
+    internal static unsafe void DestroyTypeInfoNodeInPlace(std.ErrorInfoNodeAllocator* allocator, std.TypeInfoNode* _Ptr)
     {
         DestroyAndFreeBuffer(_Ptr, 0);
     }
@@ -177,11 +177,11 @@ internal partial class Module1
         else { constructed = null; }
     }
 
-    internal static unsafe void AllocateAndCopyNodePointer(std.ListNodeAllocator* allocator, std.ListNode** _Ptr, std.ListNode** source)
+    internal static unsafe void AllocateAndCopyNodePointer(std.ErrorInfoNodeAllocator* allocator, std.RedBlackNode** _Ptr, std.RedBlackNode** source)
     {
-        std.ListNode** memory = (std.ListNode**)@new(8ul, (void*)_Ptr);
-        std.ListNode** constructed;
-        if (memory != (void*)0) { *(long*)memory = *(long*)ReturnSameListNodeSlot(source); constructed = memory; }
+        std.RedBlackNode** memory = (std.RedBlackNode**)@new(8ul, (void*)_Ptr);
+        std.RedBlackNode** constructed;
+        if (memory != (void*)0) { *(long*)memory = *(long*)ReturnSameRedBlackNodeSlot(source); constructed = memory; }
         else { constructed = null; }
     }
 
@@ -247,19 +247,19 @@ internal partial class Module1
         CopyStatelessAllocator((std.TreeNodeAllocator*)target, (std.TreeNodeAllocator*)ReturnTreeNodeAllocatorBase(_Right)); return target;
     }
 
-    internal static unsafe std.ListIteratorState* ClearAndReturn(std.ListIteratorState* iterator)
+    internal static unsafe std.ErrorInfoIterator* DecrementErrorInfoIterator(std.ErrorInfoIterator* iterator)
     {
-        ResetNodeHead((std.ListIteratorBase*)iterator); return iterator;
+        DecrementErrorInfoIteratorBase((std.ErrorInfoIteratorBase*)iterator); return iterator;
     }
 
-    internal static unsafe void DetachNodeFromTree(std.ListHeaderBase* header, std.ListNode* _Pnode)
+    internal static unsafe void FreeErrorInfoNodeWithoutValue(std.ErrorInfoTreeBase* header, std.RedBlackNode* _Pnode)
     {
-        DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameListNodeSlot(GetNodeLeftLink(_Pnode))); DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameListNodeSlot(GetNodeParentLink(_Pnode))); DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameListNodeSlot(GetNodeRightLink(_Pnode))); DeallocateErrorInfoNodes((GetNodeAllocator(header)), _Pnode, 1ul);
+        DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameRedBlackNodeSlot(GetNodeLeftLink(_Pnode))); DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameRedBlackNodeSlot(GetNodeParentLink(_Pnode))); DestroyNodeLinkSlot((GetNodeAllocator(header)), ReturnSameRedBlackNodeSlot(GetNodeRightLink(_Pnode))); DeallocateErrorInfoNodes((GetNodeAllocator(header)), _Pnode, 1ul);
     }
 
-    internal static unsafe void FreeErrorInfoNode(std.TreeContainerBase* container, std.ListNode* _Newnode)
+    internal static unsafe void FreeErrorInfoNode(std.TreeContainerBase* container, std.RedBlackNode* _Newnode)
     {
-        DestroyErrorInfoValue(GetNodeAllocator((std.ListHeaderBase*)container), ReturnSameBuffer(GetErrorInfoNodeValue(_Newnode))); DeallocateErrorInfoNodes(GetNodeAllocator((std.ListHeaderBase*)container), _Newnode, 1ul);
+        DestroyErrorInfoValue(GetNodeAllocator((std.ErrorInfoTreeBase*)container), ReturnSameBuffer(GetErrorInfoNodeValue(_Newnode))); DeallocateErrorInfoNodes(GetNodeAllocator((std.ErrorInfoTreeBase*)container), _Newnode, 1ul);
     }
 
     internal static unsafe void ReleaseSharedCount(boost.detail.app* counter)
@@ -272,17 +272,17 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe ulong ComputeMaxSizeA(std.acu* container)
+    internal static unsafe ulong ComputePointerVectorMaxSize(std.acu* container)
     {
         std._Nil nil; return MaxSizeFromPointerVectorBase(CastToPointerVectorBase((std.PointerVectorAllocatorBase*)container), nil);
     }
 
-    internal static unsafe ulong ComputeMaxSizeB(std.acy* container)
+    internal static unsafe ulong ComputeExceptionContextVectorMaxSize(std.acy* container)
     {
         std._Nil nil; return MaxSizeFromTreeNodeAllocatorBase(CastToTreeNodeAllocatorBase((std.TreeAllocatorBase*)container), nil);
     }
 
-    internal static unsafe std.ListIteratorBase* ResetNodeHead(std.ListIteratorBase* iterator)
+    internal static unsafe std.ErrorInfoIteratorBase* DecrementErrorInfoIteratorBase(std.ErrorInfoIteratorBase* iterator)
     {
         StepTreeIteratorBack((std.TreeNodeIterator*)iterator); return iterator;
     }
@@ -299,7 +299,7 @@ internal partial class Module1
 
     internal static unsafe std.TreeNodeIterator* StepTreeIteratorBack(std.TreeNodeIterator* iterator)
     {
-        std.ListNode* parent;
+        std.RedBlackNode* parent;
         if (*GetNodeNilFlag(*(long*)iterator) != 0)
         { *(long*)iterator = *(long*)GetNodeRightLink(*(long*)iterator); }
         else if (*GetNodeNilFlag(*(long*)GetNodeLeftLinkAlt(*(long*)iterator)) == 0)
@@ -308,7 +308,7 @@ internal partial class Module1
          {
             while (true)
             {
-                parent = (std.ListNode*)*(long*)GetNodeParentLink(*(long*)iterator);
+                parent = (std.RedBlackNode*)*(long*)GetNodeParentLink(*(long*)iterator);
                 if (*GetNodeNilFlag(parent) != 0 || *(long*)iterator != *(long*)GetNodeLeftLinkAlt(parent)) { break; }
                 *(long*)iterator = (long)parent;
             }
@@ -338,9 +338,9 @@ internal partial class Module1
         return 0x666666666666666ul;
     }
 
-    internal static unsafe void ConstructBuffer(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
+    internal static unsafe void ConstructBuffer(std.ErrorInfoNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
     {
-        ConstructBufferAlt((std.ListNodeAllocator*)allocator, _Ptr, ReturnSameTypeInfoKey(key));
+        ConstructBufferAlt((std.ErrorInfoNodeAllocator*)allocator, _Ptr, ReturnSameTypeInfoKey(key));
     }
 
     internal static unsafe std.TypeInfoNode* ReturnSameBuffer(std.TypeInfoNode* _Arg)
@@ -418,7 +418,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ListIteratorState* ReturnNodeValue(std.ListIteratorState* _Arg)
+    internal static unsafe std.ErrorInfoIterator* ReturnNodeValue(std.ErrorInfoIterator* _Arg)
     {
         return _Arg;
     }
@@ -428,7 +428,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ListIteratorState* ReturnNodeValueAlt(std.ListIteratorState* _Arg)
+    internal static unsafe std.ErrorInfoIterator* ReturnNodeValueAlt(std.ErrorInfoIterator* _Arg)
     {
         return _Arg;
     }
@@ -443,19 +443,19 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ListIteratorBase* ResetNodeHeadAndReturn(std.ListIteratorBase* iterator)
+    internal static unsafe std.ErrorInfoIteratorBase* ClearErrorInfoIteratorBase(std.ErrorInfoIteratorBase* iterator)
     {
         ClearLinkToNull((std.TreeNodeIterator*)iterator); return iterator;
     }
 
     internal static unsafe ulong ComputeMaxSizeFromContainer(std.TreeContainerBase* container)
     {
-        std._Nil nil; return MaxSizeFromAllocatorNode(GetNodeAllocator((std.ListHeaderBase*)container), nil);
+        std._Nil nil; return MaxSizeFromAllocatorNode(GetNodeAllocator((std.ErrorInfoTreeBase*)container), nil);
     }
 
     internal static unsafe ulong ReadContainerSize(std.TreeContainerBase* container)
     {
-        return (ulong)(*(long*)GetTreeSizeSlot((std.ListHeaderBase*)container));
+        return (ulong)(*(long*)GetTreeSizeSlot((std.ErrorInfoTreeBase*)container));
     }
 
     internal static unsafe std.ConstPointerHolder* InitStringFromPointer(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr)
@@ -468,27 +468,27 @@ internal partial class Module1
         *(long*)link = 0L; return link;
     }
 
-    internal static unsafe ulong MaxSizeFromAllocatorNode(std.ListNodeAllocatorBase* allocator, std._Nil nil)
+    internal static unsafe ulong MaxSizeFromAllocatorNode(std.ErrorInfoNodeAllocatorBase* allocator, std._Nil nil)
     {
-        return MaxSizeForNodeAllocator((std.ListNodeAllocator*)allocator);
+        return MaxSizeForNodeAllocator((std.ErrorInfoNodeAllocator*)allocator);
     }
 
-    internal static unsafe std.ListNodeAllocatorBase* GetNodeAllocator(std.ListHeaderBase* header)
+    internal static unsafe std.ErrorInfoNodeAllocatorBase* GetNodeAllocator(std.ErrorInfoTreeBase* header)
     {
-        return CastToAllocatorBase(CastToContainerCore((std.ListContainerBase*)header));
+        return CastToAllocatorBase(CastToContainerCore((std.ErrorInfoContainerBase*)header));
     }
 
-    internal static unsafe std.ListNodeAllocatorBase* CastToAllocatorBase(std.ListContainerCore* core)
+    internal static unsafe std.ErrorInfoNodeAllocatorBase* CastToAllocatorBase(std.ErrorInfoContainerCore* core)
     {
-        return (std.ListNodeAllocatorBase*)core;
+        return (std.ErrorInfoNodeAllocatorBase*)core;
     }
 
-    internal static unsafe ulong MaxSizeForNodeAllocator(std.ListNodeAllocator* _Al)
+    internal static unsafe ulong MaxSizeForNodeAllocator(std.ErrorInfoNodeAllocator* _Al)
     {
         return MaxNodeAllocatorCount(_Al);
     }
 
-    internal static unsafe ulong MaxNodeAllocatorCount(std.ListNodeAllocator* allocator)
+    internal static unsafe ulong MaxNodeAllocatorCount(std.ErrorInfoNodeAllocator* allocator)
     {
         return 0x492492492492492ul;
     }
@@ -498,12 +498,12 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void ConstructBufferAlt(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
+    internal static unsafe void ConstructBufferAlt(std.ErrorInfoNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
     {
         AllocateAndConstructBuffer(_Al, _Ptr, ReturnSameTypeInfoKey(key));
     }
 
-    internal static unsafe std.ListNode* ReturnNodeFromContainer(std.TreeContainerBase* container, std.ListNode* _Node, std.TypeInfoNode* buffer)
+    internal static unsafe std.RedBlackNode* ReturnNodeFromContainer(std.TreeContainerBase* container, std.RedBlackNode* _Node, std.TypeInfoNode* buffer)
     {
         return _Node;
     }
@@ -543,9 +543,9 @@ internal partial class Module1
         *(long*)holder = (long)ReturnTypeInfo(_Arg); return holder;
     }
 
-    internal static unsafe void ConstructPiecewiseElement(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
+    internal static unsafe void ConstructPiecewiseElement(std.ErrorInfoNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
-        ConstructPiecewiseAtAllocator((std.ListNodeAllocator*)allocator, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
+        ConstructPiecewiseAtAllocator((std.ErrorInfoNodeAllocator*)allocator, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
     }
 
     internal static unsafe void* ReturnNullAqd(boost.detail.aqd* counter)
@@ -588,7 +588,7 @@ internal partial class Module1
         ReleaseCountedBase((boost.detail.sp_counted_base*)counter);
     }
 
-    internal static unsafe void AllocateAndConstructBuffer(std.ListNodeAllocator* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
+    internal static unsafe void AllocateAndConstructBuffer(std.ErrorInfoNodeAllocator* allocator, std.TypeInfoNode* _Ptr, std.TypeInfoKey* key)
     {
         std.TypeInfoNode* memory = (std.TypeInfoNode*)@new(24ul, (void*)_Ptr);
         std.TypeInfoNode* constructed;
@@ -616,7 +616,7 @@ internal partial class Module1
         AllocateAndCopyContext(_Al, _Ptr, ReturnContextPointer(source));
     }
 
-    internal static unsafe void ConstructPiecewiseAtAllocator(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
+    internal static unsafe void ConstructPiecewiseAtAllocator(std.ErrorInfoNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
         AllocateAndConstructPiecewiseBuffer(_Al, _Ptr, ReturnPiecewiseTag(tag), ReturnTupleA(keyArgs), ReturnTupleB(valueArgs));
     }
@@ -710,7 +710,7 @@ internal partial class Module1
         return (void*)pattern;
     }
 
-    internal static unsafe void ReleaseKernelFrame(std.jp* frame)
+    internal static unsafe void ReleaseTreeContainerAlt(std.jp* frame)
     {
         TidyTreeStorage((std.kf*)frame);
     }
@@ -964,7 +964,7 @@ internal partial class Module1
         TidyPlainVector(node);
     }
 
-    internal static unsafe std.bbg* ResetPlainVector(std.bbg* node)
+    internal static unsafe std.bbg* InitEmptyPlainVector(std.bbg* node)
     {
         ZeroVectorPointers((std.WideNativeRecord14*)node); return node;
     }
@@ -974,7 +974,7 @@ internal partial class Module1
         TidyPlainVector(node);
     }
 
-    internal static unsafe std.bbh* ResetPlainVector(std.bbh* node)
+    internal static unsafe std.bbh* InitEmptyPlainVector(std.bbh* node)
     {
         ZeroVectorPointers((std.WideNativeRecord13*)node); return node;
     }
@@ -984,7 +984,7 @@ internal partial class Module1
         TidyPlainVector(node);
     }
 
-    internal static unsafe std.bbi* ResetPlainVector(std.bbi* node)
+    internal static unsafe std.bbi* InitEmptyPlainVector(std.bbi* node)
     {
         ZeroVectorPointers((std.WideNativeRecord11*)node); return node;
     }
@@ -999,16 +999,16 @@ internal partial class Module1
         return (std.TreeNode**)node;
     }
 
-    internal static unsafe std.ListIteratorState* MakeErrorInfoIterator(std.ListIteratorState* iterator, std.ListNode* node, std.ListValueArg* data)
+    internal static unsafe std.ErrorInfoIterator* MakeErrorInfoIterator(std.ErrorInfoIterator* iterator, std.RedBlackNode* node, std.ErrorInfoTreeState* data)
     {
         *(long*)iterator = (long)node; return iterator;
     }
 
-    internal static unsafe std.ListNode* FindErrorInfoLowerBound(std.TreeContainerBase* container, boost.exception_detail.type_info_* _Keyval)
+    internal static unsafe std.RedBlackNode* FindErrorInfoLowerBound(std.TreeContainerBase* container, boost.exception_detail.type_info_* _Keyval)
     {
         // Lower bound: the first node whose key (the type_info address held by the type_info_) is not less than _Keyval, else the head.
-        std.ListNode* where = *(std.ListNode**)container;
-        std.ListNode* node = *GetNodeParentLink(where);
+        std.RedBlackNode* where = *(std.RedBlackNode**)container;
+        std.RedBlackNode* node = *GetNodeParentLink(where);
         while (*GetNodeNilFlag(node) == 0)
         {
             if (*(ulong*)GetErrorInfoNodeValue(node) < *(ulong*)_Keyval) { node = *GetNodeRightLink(node); }
@@ -1017,12 +1017,12 @@ internal partial class Module1
         return where;
     }
 
-    internal static unsafe void ZeroVectorPointers(std.TreeNodeHeader* value)
+    internal static unsafe void ZeroVectorPointers(std.PointerVectorPointers* value)
     {
         ClearVectorPointers(value);
     }
 
-    internal static unsafe void ZeroVectorPointers(std.TreeNodeList* value)
+    internal static unsafe void ZeroVectorPointers(std.ExceptionContextVectorPointers* value)
     {
         ClearVectorPointers(value);
     }
@@ -1032,27 +1032,27 @@ internal partial class Module1
         AssignTypeInfoPointer((std.TypeInfoRefHolder*)tuple, typeInfo); return tuple;
     }
 
-    internal static unsafe std.ListNode* BuyErrorInfoNode(std.ListHeaderBase* header, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
+    internal static unsafe std.RedBlackNode* BuyErrorInfoNode(std.ErrorInfoTreeBase* header, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
-        std.ListNode* head = *(std.ListNode**)header;
-        std.ListNode* node = (std.ListNode*)AllocateElementBlock(1ul, 56ul, true);
+        std.RedBlackNode* head = *(std.RedBlackNode**)header;
+        std.RedBlackNode* node = (std.RedBlackNode*)AllocateElementBlock(1ul, 56ul, true);
         *GetNodeLeftLink(node) = head; *GetNodeParentLink(node) = head; *GetNodeRightLink(node) = head;
         *((sbyte*)node + 24) = 0; *GetNodeNilFlag(node) = 0;
         ConstructPiecewiseElement(GetNodeAllocator(header), GetErrorInfoNodeValue(node), tag, keyArgs, valueArgs);
         return node;
     }
 
-    internal static unsafe std.ListIteratorState* InsertErrorInfoNode(std.TreeContainerBase* container, std.ListIteratorState* result, std.ListIteratorBase _Where, std.TypeInfoNode* _Val, std.ListNode* _Newnode)
+    internal static unsafe std.ErrorInfoIterator* InsertErrorInfoNode(std.TreeContainerBase* container, std.ErrorInfoIterator* result, std.ErrorInfoIteratorBase _Where, std.TypeInfoNode* _Val, std.RedBlackNode* _Newnode)
     {
         // The hint carries no position here, so the node is placed by its key; a key already present keeps its node and the new one is freed.
-        std.ListNode* head = *(std.ListNode**)container;
-        std.ListNode* bound = FindErrorInfoLowerBound(container, (boost.exception_detail.type_info_*)_Val);
+        std.RedBlackNode* head = *(std.RedBlackNode**)container;
+        std.RedBlackNode* bound = FindErrorInfoLowerBound(container, (boost.exception_detail.type_info_*)_Val);
         if (*GetNodeNilFlag(bound) == 0 && *(ulong*)_Val == *(ulong*)GetErrorInfoNodeValue(bound))
         {
             FreeErrorInfoNode(container, _Newnode); *(long*)result = (long)bound; return result;
         }
-        std.ListNode* where = head; bool addLeft = true;
-        for (std.ListNode* node = *GetNodeParentLink(head); *GetNodeNilFlag(node) == 0; node = addLeft ? *GetNodeLeftLink(node) : *GetNodeRightLink(node))
+        std.RedBlackNode* where = head; bool addLeft = true;
+        for (std.RedBlackNode* node = *GetNodeParentLink(head); *GetNodeNilFlag(node) == 0; node = addLeft ? *GetNodeLeftLink(node) : *GetNodeRightLink(node))
         {
             where = node; addLeft = *(ulong*)_Val < *(ulong*)GetErrorInfoNodeValue(node);
         }
@@ -1060,14 +1060,14 @@ internal partial class Module1
         if (where == head) { *GetNodeParentLink(head) = _Newnode; *GetNodeLeftLink(head) = _Newnode; *GetNodeRightLink(head) = _Newnode; }
         else if (addLeft) { *GetNodeLeftLink(where) = _Newnode; if (where == *GetNodeLeftLink(head)) { *GetNodeLeftLink(head) = _Newnode; } }
         else { *GetNodeRightLink(where) = _Newnode; if (where == *GetNodeRightLink(head)) { *GetNodeRightLink(head) = _Newnode; } }
-        *(long*)GetTreeSizeSlot((std.ListHeaderBase*)container) += 1L;
+        *(long*)GetTreeSizeSlot((std.ErrorInfoTreeBase*)container) += 1L;
         // Red-black balance (colour byte at 24: 0 red, 1 black; the head is black).
-        std.ListNode* n = _Newnode;
+        std.RedBlackNode* n = _Newnode;
         while (*Color(*GetNodeParentLink(n)) == 0)
         {
-            std.ListNode* parent = *GetNodeParentLink(n); std.ListNode* grand = *GetNodeParentLink(parent);
+            std.RedBlackNode* parent = *GetNodeParentLink(n); std.RedBlackNode* grand = *GetNodeParentLink(parent);
             bool right = parent == *GetNodeRightLink(grand);
-            std.ListNode* uncle = *Child(grand, !right);
+            std.RedBlackNode* uncle = *Child(grand, !right);
             if (*Color(uncle) == 0) { *Color(parent) = 1; *Color(uncle) = 1; *Color(grand) = 0; n = grand; }
             else
             {
@@ -1078,11 +1078,11 @@ internal partial class Module1
         *Color(*GetNodeParentLink(head)) = 1;
         *(long*)result = (long)_Newnode; return result;
 
-        static sbyte* Color(std.ListNode* node) => (sbyte*)node + 24;
-        static std.ListNode** Child(std.ListNode* node, bool right) => right ? GetNodeRightLink(node) : GetNodeLeftLink(node);
-        static void Rotate(std.ListNode* head, std.ListNode* where, bool left)
+        static sbyte* Color(std.RedBlackNode* node) => (sbyte*)node + 24;
+        static std.RedBlackNode** Child(std.RedBlackNode* node, bool right) => right ? GetNodeRightLink(node) : GetNodeLeftLink(node);
+        static void Rotate(std.RedBlackNode* head, std.RedBlackNode* where, bool left)
         {
-            std.ListNode* pnode = *Child(where, left);
+            std.RedBlackNode* pnode = *Child(where, left);
             *Child(where, left) = *Child(pnode, !left);
             if (*GetNodeNilFlag(*Child(pnode, !left)) == 0) { *GetNodeParentLink(*Child(pnode, !left)) = where; }
             *GetNodeParentLink(pnode) = *GetNodeParentLink(where);
@@ -1093,7 +1093,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.TypeInfoNode* GetErrorInfoNodeValue(std.ListNode* node)
+    internal static unsafe std.TypeInfoNode* GetErrorInfoNodeValue(std.RedBlackNode* node)
     {
         return (std.TypeInfoNode*)((byte*)node + 32);
     }
@@ -1108,7 +1108,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ListNode** ReturnSameListNodeSlot(std.ListNode** _Arg)
+    internal static unsafe std.RedBlackNode** ReturnSameRedBlackNodeSlot(std.RedBlackNode** _Arg)
     {
         return _Arg;
     }
@@ -1129,69 +1129,69 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe void DestroyNodeLinkSlot(std.ListNodeAllocatorBase* allocator, std.ListNode** _Ptr)
+    internal static unsafe void DestroyNodeLinkSlot(std.ErrorInfoNodeAllocatorBase* allocator, std.RedBlackNode** _Ptr)
     {
-        NoOpNodePointerDestroy((std.ListNodeAllocator*)allocator, _Ptr);
+        NoOpNodePointerDestroy((std.ErrorInfoNodeAllocator*)allocator, _Ptr);
     }
 
-    internal static unsafe void DestroyErrorInfoValue(std.ListNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr)
+    internal static unsafe void DestroyErrorInfoValue(std.ErrorInfoNodeAllocatorBase* allocator, std.TypeInfoNode* _Ptr)
     {
-        DestroyTypeInfoNodeInPlace((std.ListNodeAllocator*)allocator, _Ptr);
+        DestroyTypeInfoNodeInPlace((std.ErrorInfoNodeAllocator*)allocator, _Ptr);
     }
 
-    internal static unsafe void DeallocateErrorInfoNodes(std.ListNodeAllocatorBase* allocator, std.ListNode* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateErrorInfoNodes(std.ErrorInfoNodeAllocatorBase* allocator, std.RedBlackNode* _Ptr, ulong _Count)
     {
         DeallocateElementBlock((void*)_Ptr, _Count, 56ul);
     }
 
-    internal static unsafe std.ListNode** GetNodeLeftLink(std.ListNode* node)
+    internal static unsafe std.RedBlackNode** GetNodeLeftLink(std.RedBlackNode* node)
     {
-        return (std.ListNode**)node;
+        return (std.RedBlackNode**)node;
     }
 
-    internal static unsafe std.ListNode** GetNodeParentLink(std.ListNode* node)
+    internal static unsafe std.RedBlackNode** GetNodeParentLink(std.RedBlackNode* node)
     {
-        return (std.ListNode**)((byte*)node + 8);
+        return (std.RedBlackNode**)((byte*)node + 8);
     }
 
-    internal static unsafe std.ListNode** GetNodeRightLink(std.ListNode* node)
+    internal static unsafe std.RedBlackNode** GetNodeRightLink(std.RedBlackNode* node)
     {
-        return (std.ListNode**)((byte*)node + 16);
+        return (std.RedBlackNode**)((byte*)node + 16);
     }
 
-    internal static unsafe sbyte* GetNodeNilFlag(std.ListNode* node)
+    internal static unsafe sbyte* GetNodeNilFlag(std.RedBlackNode* node)
     {
         return (sbyte*)node + 25;
     }
 
     internal static unsafe sbyte* GetNodeNilFlag(long node)
     {
-        return GetNodeNilFlag((std.ListNode*)node);
+        return GetNodeNilFlag((std.RedBlackNode*)node);
     }
 
-    internal static unsafe std.ListNode** GetNodeRightLink(long node)
+    internal static unsafe std.RedBlackNode** GetNodeRightLink(long node)
     {
-        return GetNodeRightLink((std.ListNode*)node);
+        return GetNodeRightLink((std.RedBlackNode*)node);
     }
 
-    internal static unsafe std.ListNode** GetNodeParentLink(long node)
+    internal static unsafe std.RedBlackNode** GetNodeParentLink(long node)
     {
-        return GetNodeParentLink((std.ListNode*)node);
+        return GetNodeParentLink((std.RedBlackNode*)node);
     }
 
-    internal static unsafe std.ListNode** GetNodeLeftLinkAlt(long node)
+    internal static unsafe std.RedBlackNode** GetNodeLeftLinkAlt(long node)
     {
-        return GetNodeLeftLink((std.ListNode*)node);
+        return GetNodeLeftLink((std.RedBlackNode*)node);
     }
 
-    internal static unsafe std.ListNode** GetNodeLeftLinkAlt(std.ListNode* node)
+    internal static unsafe std.RedBlackNode** GetNodeLeftLinkAlt(std.RedBlackNode* node)
     {
         return GetNodeLeftLink(node);
     }
 
-    internal static unsafe std.ListNode* FindSubtreeRightmost(long node)
+    internal static unsafe std.RedBlackNode* FindSubtreeRightmost(long node)
     {
-        std.ListNode* rightmost = (std.ListNode*)node;
+        std.RedBlackNode* rightmost = (std.RedBlackNode*)node;
         while (*GetNodeNilFlag(*GetNodeRightLink(rightmost)) == 0) { rightmost = *GetNodeRightLink(rightmost); }
         return rightmost;
     }
@@ -1222,14 +1222,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe ulong* GetTreeSizeSlot(std.ListHeaderBase* header)
+    internal static unsafe ulong* GetTreeSizeSlot(std.ErrorInfoTreeBase* header)
     {
         return (ulong*)((byte*)header + 8);
     }
 
-    internal static unsafe std.ListContainerCore* CastToContainerCore(std.ListContainerBase* container)
+    internal static unsafe std.ErrorInfoContainerCore* CastToContainerCore(std.ErrorInfoContainerBase* container)
     {
-        return (std.ListContainerCore*)container;
+        return (std.ErrorInfoContainerCore*)container;
     }
 
     internal static unsafe std.ConstPointerHolder* InsertStringChars(std.ConstPointerHolder* target, ulong _Off, sbyte* _Ptr, ulong _Count)
@@ -1273,7 +1273,7 @@ internal partial class Module1
         if (memory != (void*)0) { *memory = *source; }
     }
 
-    internal static unsafe void AllocateAndConstructPiecewiseBuffer(std.ListNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
+    internal static unsafe void AllocateAndConstructPiecewiseBuffer(std.ErrorInfoNodeAllocator* _Al, std.TypeInfoNode* _Ptr, std.piecewise_construct_t* tag, std.TypeInfoKeyTuple* keyArgs, std.EmptyValueTuple* valueArgs)
     {
         std.TypeInfoNode* memory = (std.TypeInfoNode*)@new(24ul, (void*)_Ptr);
         if (memory != (void*)0) { ConstructBufferFromPiecewise(memory, *tag, keyArgs, valueArgs); }
@@ -1351,17 +1351,17 @@ internal partial class Module1
     internal static unsafe void DestroyTreeBlock(void* tree)
     {
         // A tree is its head pointer (0) and size (8); every node and then the head are freed, and the tree is left without a head.
-        std.ListNode* head = *(std.ListNode**)tree;
+        std.RedBlackNode* head = *(std.RedBlackNode**)tree;
         if (head != null) { FreeTreeNodes(*GetNodeParentLink(head)); delete((void*)head); }
         *(long*)tree = 0L; *((long*)tree + 1) = 0L;
     }
 
-    internal static unsafe void FreeTreeNodes(std.ListNode* node)
+    internal static unsafe void FreeTreeNodes(std.RedBlackNode* node)
     {
         while (*GetNodeNilFlag(node) == 0)
         {
             FreeTreeNodes(*GetNodeRightLink(node));
-            std.ListNode* left = *GetNodeLeftLink(node); delete((void*)node); node = left;
+            std.RedBlackNode* left = *GetNodeLeftLink(node); delete((void*)node); node = left;
         }
     }
 

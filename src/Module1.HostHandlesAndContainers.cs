@@ -363,7 +363,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards the element pointer and count unchanged to DeallocateAttributeDefBlock through a recast of self.
   /// </summary>
-  internal static unsafe void FillAttributeDefs(std.AttributeDefAllocator* self, FreeAttributeDef* _Ptr, ulong _Count) => DeallocateAttributeDefBlock((std.AttributeDefBlockAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateAttributeDefs(std.AttributeDefAllocator* self, FreeAttributeDef* _Ptr, ulong _Count) => DeallocateAttributeDefBlock((std.AttributeDefBlockAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Reinterprets what GetAttributeDefVectorBase returns as the slot holding the first FreeAttributeDef pointer.
@@ -371,19 +371,19 @@ internal partial class Module1
   internal static unsafe FreeAttributeDef** GetAttributeDefVectorFirst(std.AttributeDefVectorData* self) => (FreeAttributeDef**) GetAttributeDefVectorBase(self);
 
   /// <summary>
-  /// Proxy used by AssignAttributeRange as the third argument for the range call.
+  /// Proxy used by DestroyAttributeDefVectorRange as the third argument for the range call.
   /// </summary>
   internal static unsafe std.AttributeDefAllocator* GetAttributeDefVectorProxy(std.AttributeDefVectorData* self) => CastToAttributeDefAllocator((std.NodeBase*) self);
 
   /// <summary>
   /// Resets the container base found through GetAttributeDefVectorBase; the element pointers are not touched here.
   /// </summary>
-  internal static unsafe void ClearAttributeDefVectorData(std.AttributeDefVectorData* self) => ResetContainerBase0((std._Container_base0*) GetAttributeDefVectorBase(self));
+  internal static unsafe void OrphanAttributeDefVectorIterators(std.AttributeDefVectorData* self) => ResetContainerBase0((std._Container_base0*) GetAttributeDefVectorBase(self));
 
   /// <summary>
   /// Forwards pointer and count unchanged to DeallocateElementPointerBlock through the storage view.
   /// </summary>
-  internal static unsafe void FillElementPointerItems(std.TableCoreBase* self, ElementPointer* _Ptr, ulong _Count) => DeallocateElementPointerBlock((std.TableCoreStorage*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateElementPointerItems(std.TableCoreBase* self, ElementPointer* _Ptr, ulong _Count) => DeallocateElementPointerBlock((std.TableCoreStorage*) self, _Ptr, _Count);
 
   /// <summary>
   /// Reinterprets what GetElementVectorBase returns as the slot holding the first ElementPointer pointer.
@@ -391,20 +391,20 @@ internal partial class Module1
   internal static unsafe ElementPointer** GetElementVectorFirst(std.TextBoxHandleVectorAllocBase* self) => (ElementPointer**) GetElementVectorBase(self);
 
   /// <summary>
-  /// Proxy used by AssignElementVectorRange for the range call.
+  /// Proxy used by DestroyElementVectorRange for the range call.
   /// </summary>
   internal static unsafe std.TableCoreBase* GetElementVectorProxy(std.TextBoxHandleVectorAllocBase* self) => CastToElementVectorAllocator((std.TableCore*) self);
 
   /// <summary>
   /// Resets the container base found through GetElementVectorBase.
   /// </summary>
-  internal static unsafe void ClearElementVectorData(std.TextBoxHandleVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetElementVectorBase(self));
+  internal static unsafe void OrphanElementVectorIterators(std.TextBoxHandleVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetElementVectorBase(self));
 
   /// <summary>
-  /// Passes the two element bounds to DeallocateRangeElementPointer together with the proxy that GetElementVectorProxy
+  /// Passes the two element bounds to DestroyElementPointerRange together with the proxy that GetElementVectorProxy
   /// returns for the same address.
   /// </summary>
-  internal static unsafe void AssignElementVectorRange(std.TextBoxHandleVector* self, ElementPointer* _First, ElementPointer* _Last) => DeallocateRangeElementPointer(_First, _Last, GetElementVectorProxy((std.TextBoxHandleVectorAllocBase*) self));
+  internal static unsafe void DestroyElementVectorRange(std.TextBoxHandleVector* self, ElementPointer* _First, ElementPointer* _Last) => DestroyElementPointerRange(_First, _Last, GetElementVectorProxy((std.TextBoxHandleVectorAllocBase*) self));
 
   /// <summary>
   /// Proxy view reached through GetElementBufferVectorData on the node storage.
@@ -445,7 +445,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateTableVectorBlock through the allocator recast.
   /// </summary>
-  internal static unsafe void FillTableVectorItems(std.TableVectorAllocator* self, TableVectorItem* _Ptr, ulong _Count) => DeallocateTableVectorBlock((std.TableVectorElementAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateTableVectorItems(std.TableVectorAllocator* self, TableVectorItem* _Ptr, ulong _Count) => DeallocateTableVectorBlock((std.TableVectorElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Forwards the count to AllocateTableVectorBlock and returns the TableVectorItem address it yields.
@@ -458,19 +458,19 @@ internal partial class Module1
   internal static unsafe std.TableVectorValue* GetTableVectorProxy(std.TableVectorStorage* self) => GetTableVectorData((std.TableVectorPair*) self);
 
   /// <summary>
-  /// Iterator-side view reached through GetTableVectorValue; ClearTableVectorStorage resets the container base found here.
+  /// Iterator-side view reached through GetTableVectorValue; OrphanTableVectorIterators resets the container base found here.
   /// </summary>
   internal static unsafe std.TableVectorValue* GetTableVectorIterator(std.TableVectorStorage* self) => GetTableVectorValue((std.TableVectorPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignTableVectorRange.
+  /// First-element view used by DestroyTableVectorRange.
   /// </summary>
   internal static unsafe std.TableVectorAllocator* GetTableVectorFirst(std.TableVectorStorage* self) => CastToTableVectorAllocator((std.TableVectorPair*) self);
 
   /// <summary>
   /// Resets the container base reached through GetTableVectorIterator.
   /// </summary>
-  internal static unsafe void ClearTableVectorStorage(std.TableVectorStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableVectorIterator(self));
+  internal static unsafe void OrphanTableVectorIterators(std.TableVectorStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableVectorIterator(self));
 
   internal static unsafe std.TableSetAllocator* CastToTableSetAllocator(std.TableSetPair* self) => (std.TableSetAllocator*) self;
 
@@ -497,7 +497,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateTableSetBlock.
   /// </summary>
-  internal static unsafe void FillTableSetItems(std.TableSetAllocator* self, TableSetItem* _Ptr, ulong _Count) => DeallocateTableSetBlock((std.TableSetElementAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateTableSetItems(std.TableSetAllocator* self, TableSetItem* _Ptr, ulong _Count) => DeallocateTableSetBlock((std.TableSetElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Forwards the count to AllocateTableSetBlock and returns the TableSetItem address it yields.
@@ -509,14 +509,14 @@ internal partial class Module1
   internal static unsafe std.TableSetValue* GetTableSetIterator(std.TableSetStorage* self) => GetTableSetValue((std.TableSetPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignTableSetRange.
+  /// First-element view used by DestroyTableSetRange.
   /// </summary>
   internal static unsafe std.TableSetAllocator* GetTableSetFirst(std.TableSetStorage* self) => CastToTableSetAllocator((std.TableSetPair*) self);
 
   /// <summary>
   /// Resets the container base reached through GetTableSetIterator.
   /// </summary>
-  internal static unsafe void ClearTableSetStorage(std.TableSetStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableSetIterator(self));
+  internal static unsafe void OrphanTableSetIterators(std.TableSetStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableSetIterator(self));
 
   internal static unsafe std.TableMapAllocator* CastToTableMapAllocator(std.TableMapPair* self) => (std.TableMapAllocator*) self;
 
@@ -539,7 +539,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateTableMapBlock.
   /// </summary>
-  internal static unsafe void FillTableMapItems(std.TableMapAllocator* self, TableMapItem* _Ptr, ulong _Count) => DeallocateTableMapBlock((std.TableMapElementAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateTableMapItems(std.TableMapAllocator* self, TableMapItem* _Ptr, ulong _Count) => DeallocateTableMapBlock((std.TableMapElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Forwards the count to AllocateTableMapBlock and returns the TableMapItem address it yields.
@@ -551,14 +551,14 @@ internal partial class Module1
   internal static unsafe std.TableMapValue* GetTableMapIterator(std.TableMapStorage* self) => GetTableMapValue((std.TableMapPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignTableMapRange.
+  /// First-element view used by DestroyTableMapRange.
   /// </summary>
   internal static unsafe std.TableMapAllocator* GetTableMapFirst(std.TableMapStorage* self) => CastToTableMapAllocator((std.TableMapPair*) self);
 
   /// <summary>
   /// Resets the container base reached through GetTableMapIterator.
   /// </summary>
-  internal static unsafe void ClearTableMapStorage(std.TableMapStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableMapIterator(self));
+  internal static unsafe void OrphanTableMapIterators(std.TableMapStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableMapIterator(self));
 
   internal static unsafe std.TableDequeAllocator* CastToTableDequeAllocator(std.TableDequePair* self) => (std.TableDequeAllocator*) self;
 
@@ -581,7 +581,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateTableDequeBlock.
   /// </summary>
-  internal static unsafe void FillTableDequeItems(std.TableDequeAllocator* self, TableDequeItem* _Ptr, ulong _Count) => DeallocateTableDequeBlock((std.TableDequeElementAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateTableDequeItems(std.TableDequeAllocator* self, TableDequeItem* _Ptr, ulong _Count) => DeallocateTableDequeBlock((std.TableDequeElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Forwards the count to AllocateTableDequeBlock and returns the TableDequeItem address it yields.
@@ -593,14 +593,14 @@ internal partial class Module1
   internal static unsafe std.TableDequeValue* GetTableDequeIterator(std.TableDequeStorage* self) => GetTableDequeValue((std.TableDequePair*) self);
 
   /// <summary>
-  /// First-element view used by AssignTableDequeRange.
+  /// First-element view used by DestroyTableDequeRange.
   /// </summary>
   internal static unsafe std.TableDequeAllocator* GetTableDequeFirst(std.TableDequeStorage* self) => CastToTableDequeAllocator((std.TableDequePair*) self);
 
   /// <summary>
   /// Resets the container base reached through GetTableDequeIterator.
   /// </summary>
-  internal static unsafe void ClearTableDequeStorage(std.TableDequeStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableDequeIterator(self));
+  internal static unsafe void OrphanTableDequeIterators(std.TableDequeStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableDequeIterator(self));
 
   internal static unsafe std.TableListAllocator* CastToTableListAllocator(std.TableListPair* self) => (std.TableListAllocator*) self;
 
@@ -623,7 +623,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateTableListBlock.
   /// </summary>
-  internal static unsafe void FillTableListItems(std.TableListAllocator* self, TableListItem* _Ptr, ulong _Count) => DeallocateTableListBlock((std.TableListElementAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateTableListItems(std.TableListAllocator* self, TableListItem* _Ptr, ulong _Count) => DeallocateTableListBlock((std.TableListElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Forwards the count to AllocateTableListBlock and returns the TableListItem address it yields.
@@ -635,24 +635,24 @@ internal partial class Module1
   internal static unsafe std.TableListValue* GetTableListIterator(std.TableListStorage* self) => GetTableListValue((std.TableListPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignTableListRange.
+  /// First-element view used by DestroyTableListRange.
   /// </summary>
   internal static unsafe std.TableListAllocator* GetTableListFirst(std.TableListStorage* self) => CastToTableListAllocator((std.TableListPair*) self);
 
   /// <summary>
   /// Resets the container base reached through GetTableListIterator.
   /// </summary>
-  internal static unsafe void ClearTableListStorage(std.TableListStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableListIterator(self));
+  internal static unsafe void OrphanTableListIterators(std.TableListStorage* self) => ResetContainerBase0((std._Container_base0*) GetTableListIterator(self));
 
   internal static unsafe std.MaterialVectorValue* GetMaterialStructVectorProxy(std.MaterialVectorAllocBase* self) => GetMaterialVectorData((std.MaterialVectorPair*) self);
 
   internal static unsafe std.MaterialVectorValue* GetMaterialStructVectorIterator(std.MaterialVectorAllocBase* self) => GetMaterialVectorValue((std.MaterialVectorPair*) self);
 
   /// <summary>
-  /// Passes the attribute bounds to DeallocateRangeAttributeDef with the proxy that GetAttributeDefVectorProxy
+  /// Passes the attribute bounds to DestroyAttributeDefRange with the proxy that GetAttributeDefVectorProxy
   /// returns for the same address.
   /// </summary>
-  internal static unsafe void AssignAttributeRange(std.FreeAttributeDefVector* self, FreeAttributeDef* _First, FreeAttributeDef* _Last) => DeallocateRangeAttributeDef(_First, _Last, GetAttributeDefVectorProxy((std.AttributeDefVectorData*) self));
+  internal static unsafe void DestroyAttributeDefVectorRange(std.FreeAttributeDefVector* self, FreeAttributeDef* _First, FreeAttributeDef* _Last) => DestroyAttributeDefRange(_First, _Last, GetAttributeDefVectorProxy((std.AttributeDefVectorData*) self));
 
   /// <summary>
   /// Material storage is viewed as an object array representation; the proxy comes from GetBuildingMaterialDefVectorData and the
@@ -701,35 +701,35 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to zib through the bon recast.
   /// </summary>
-  internal static unsafe void FillBnlItems(std.bnl* self, biw* _Ptr, ulong _Count) => zib((std.bon*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateBnlItems(std.bnl* self, biw* _Ptr, ulong _Count) => zib((std.bon*) self, _Ptr, _Count);
 
   internal static unsafe std.bnl* GetBlfProxy(std.HostObjectRefVectorAllocBase* self) => zia((std.bnk*) self);
 
   /// <summary>
   /// Resets the container base reached through GetHostObjectRefVectorNode.
   /// </summary>
-  internal static unsafe void ClearBlf(std.HostObjectRefVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetHostObjectRefVectorNode(self));
+  internal static unsafe void OrphanHostObjectRefVectorIterators(std.HostObjectRefVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetHostObjectRefVectorNode(self));
 
   /// <summary>
-  /// Passes the biw bounds to DeallocateRangeBiw with the proxy that GetBlfProxy returns.
+  /// Passes the biw bounds to DestroyHostObjectRefRange with the proxy that GetBlfProxy returns.
   /// </summary>
-  internal static unsafe void AssignBiyRange(std.HostObjectRefVector* self, biw* _First, biw* _Last) => DeallocateRangeBiw(_First, _Last, GetBlfProxy((std.HostObjectRefVectorAllocBase*) self));
+  internal static unsafe void DestroyHostObjectRefVectorRange(std.HostObjectRefVector* self, biw* _First, biw* _Last) => DestroyHostObjectRefRange(_First, _Last, GetBlfProxy((std.HostObjectRefVectorAllocBase*) self));
 
   /// <summary>
   /// Forwards pointer and count to DeallocateResourceAttributeBlock through the ResourceAttributeBlockAllocator recast.
   /// </summary>
-  internal static unsafe void FillResourceFreeAttributeItems(std.ResourceAttributeAllocator* self, ResourceFreeAttributeRef* _Ptr, ulong _Count) => DeallocateResourceAttributeBlock((std.ResourceAttributeBlockAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateResourceFreeAttributeItems(std.ResourceAttributeAllocator* self, ResourceFreeAttributeRef* _Ptr, ulong _Count) => DeallocateResourceAttributeBlock((std.ResourceAttributeBlockAllocator*) self, _Ptr, _Count);
 
   internal static unsafe std.ResourceAttributeVectorValue* GetResourceFreeAttributeListProxy(std.ResourceFreeAttributeRefVectorAllocBase* self) => GetResourceAttributeVectorData((std.ResourceAttributeVectorPair*) self);
 
   internal static unsafe std.ResourceAttributeVectorValue* GetResourceFreeAttributeListIterator(std.ResourceFreeAttributeRefVectorAllocBase* self) => GetResourceAttributeVectorValue((std.ResourceAttributeVectorPair*) self);
 
   /// <summary>
-  /// First-element view used by AssignResourceFreeAttributeListRange.
+  /// First-element view used by DestroyResourceFreeAttributeListRange.
   /// </summary>
   internal static unsafe std.ResourceAttributeAllocator* GetResourceFreeAttributeListFirst(std.ResourceFreeAttributeRefVectorAllocBase* self) => GetResourceAttributeAllocator((std.ResourceAttributeVectorPair*) self);
 
-  internal static unsafe void ClearResourceFreeAttributeListData(std.ResourceFreeAttributeRefVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetResourceFreeAttributeListIterator(self));
+  internal static unsafe void OrphanResourceFreeAttributeListIterators(std.ResourceFreeAttributeRefVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetResourceFreeAttributeListIterator(self));
 
   /// <summary>
   /// Compares only the node addresses stored at offset zero, so two positions are equal exactly
@@ -743,9 +743,9 @@ internal partial class Module1
 
   /// <summary>
   /// Lets ConstructWideStringSetConstIterator fill self from the node and its list through the WideStringSetConstIterator view, then returns self so
-  /// InsertWideStringSetKeyValue can return it as its result.
+  /// FindWideStringSetLowerBound can return it as its result.
   /// </summary>
-  internal static unsafe std.WideStringSetIterator* InsertWideStringSetIteratorNode(std.WideStringSetIterator* self, std.WideStringSetNode* _Pnode, std.WideStringSetValue* _Plist)
+  internal static unsafe std.WideStringSetIterator* ConstructWideStringSetIterator(std.WideStringSetIterator* self, std.WideStringSetNode* _Pnode, std.WideStringSetValue* _Plist)
   {
     ConstructWideStringSetConstIterator((std.WideStringSetConstIterator*) self, _Pnode, _Plist);
     return self;
@@ -759,7 +759,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe std.WideStringSetValue* GetWideStringSetHead(std.WideStringSetValuePair* self) => GetWideStringSetValue(GetWideStringSetValuePair((std.WideStringSetPair*) self));
 
-  internal static unsafe std.WideStringSetComparer* GetWideStringSetProxy(std.WideStringSetValuePair* self) => GetWideStringSetComparer((std.WideStringSetPair*) self);
+  internal static unsafe std.WideStringSetComparer* GetWideStringSetKeyComparer(std.WideStringSetValuePair* self) => GetWideStringSetComparer((std.WideStringSetPair*) self);
 
   /// <summary>
   /// Passes FreeWideStringSetHeadNode the value stored at GetWideStringSetHeadSlot.
@@ -769,7 +769,7 @@ internal partial class Module1
   /// <summary>
   /// Looks up the value GetWideStringSetNodeValue takes from the node and passes it to GetWideStringSetKey.
   /// </summary>
-  internal static unsafe std.CrElement* FindWideStringSetNode(std.WideStringSet* self, std.WideStringSetNode* _Pnode)
+  internal static unsafe std.CrElement* GetWideStringSetNodeKey(std.WideStringSet* self, std.WideStringSetNode* _Pnode)
   {
     return GetWideStringSetKey(self, GetWideStringSetNodeValue(_Pnode));
   }
@@ -778,9 +778,9 @@ internal partial class Module1
   /// Finds the lower-bound node for _Keyval, pairs it with the list head, and writes the outcome
   /// into the caller-supplied result.
   /// </summary>
-  internal static unsafe std.WideStringSetIterator* InsertWideStringSetKeyValue(std.WideStringSet* self, std.WideStringSetIterator* result, std.CrElement* _Keyval)
+  internal static unsafe std.WideStringSetIterator* FindWideStringSetLowerBound(std.WideStringSet* self, std.WideStringSetIterator* result, std.CrElement* _Keyval)
   {
-    InsertWideStringSetIteratorNode(result, FindLowerBoundNode(self, _Keyval), GetWideStringSetHead((std.WideStringSetValuePair*) self));
+    ConstructWideStringSetIterator(result, FindLowerBoundNode(self, _Keyval), GetWideStringSetHead((std.WideStringSetValuePair*) self));
     return result;
   }
 
@@ -799,25 +799,25 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Passes the ResourceFreeAttributeRef bounds to DeallocateRangeResourceFreeAttribute with the first-element view from GetResourceFreeAttributeListFirst.
+  /// Passes the ResourceFreeAttributeRef bounds to DestroyResourceFreeAttributeRange with the first-element view from GetResourceFreeAttributeListFirst.
   /// </summary>
-  internal static unsafe void AssignResourceFreeAttributeListRange(std.ResourceFreeAttributeRefVector* self, ResourceFreeAttributeRef* _First, ResourceFreeAttributeRef* _Last) => DeallocateRangeResourceFreeAttribute(_First, _Last, GetResourceFreeAttributeListFirst((std.ResourceFreeAttributeRefVectorAllocBase*) self));
+  internal static unsafe void DestroyResourceFreeAttributeListRange(std.ResourceFreeAttributeRefVector* self, ResourceFreeAttributeRef* _First, ResourceFreeAttributeRef* _Last) => DestroyResourceFreeAttributeRange(_First, _Last, GetResourceFreeAttributeListFirst((std.ResourceFreeAttributeRefVectorAllocBase*) self));
 
   internal static unsafe std.UIntVectorAllocator* GetUIntVectorAllocator(std.UIntVectorAllocBase* self) => GetUIntVectorAllocator((std.UIntVectorPair*) self);
 
-  internal static unsafe void ClearUIntVectorData(std.UIntVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetBlockProxy(self));
+  internal static unsafe void OrphanUIntVectorIterators(std.UIntVectorAllocBase* self) => ResetContainerBase0((std._Container_base0*) GetBlockProxy(self));
 
   /// <summary>
-  /// Passes the uint bounds to DeallocateRangeUInt with the proxy from GetUIntVectorAllocator.
+  /// Passes the uint bounds to DestroyUIntRange with the proxy from GetUIntVectorAllocator.
   /// </summary>
-  internal static unsafe void AssignUIntVectorRange(std.UIntVector* self, uint* _First, uint* _Last) => DeallocateRangeUInt(_First, _Last, GetUIntVectorAllocator((std.UIntVectorAllocBase*) self));
+  internal static unsafe void DestroyUIntVectorRange(std.UIntVector* self, uint* _First, uint* _Last) => DestroyUIntRange(_First, _Last, GetUIntVectorAllocator((std.UIntVectorAllocBase*) self));
 
   internal static unsafe std.CompositeRecordAllocator* CastToCompositeRecordAllocator(std.CompositeVectorPair* self) => (std.CompositeRecordAllocator*) self;
 
   /// <summary>
   /// Forwards pointer and count to DeallocateCompositeBlock through the AllocatorBase recast.
   /// </summary>
-  internal static unsafe void FillCompositeRecordItems(std.CompositeRecordAllocator* self, CompositeRecord* _Ptr, ulong _Count) => DeallocateCompositeBlock((std.AllocatorBase*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateCompositeRecordItems(std.CompositeRecordAllocator* self, CompositeRecord* _Ptr, ulong _Count) => DeallocateCompositeBlock((std.AllocatorBase*) self, _Ptr, _Count);
 
   internal static unsafe std.CompositeVectorValue* GetCompositeRecordVectorProxy(std.CompositeRecordVectorData* self) => GetCompositeVectorData((std.CompositeVectorPair*) self);
 
@@ -826,7 +826,7 @@ internal partial class Module1
   /// <summary>
   /// Resets the container base reached through GetCompositeRecordVectorIterator.
   /// </summary>
-  internal static unsafe void ClearCompositeRecordVectorData(std.CompositeRecordVectorData* self) => ResetContainerBase0((std._Container_base0*) GetCompositeRecordVectorIterator(self));
+  internal static unsafe void OrphanCompositeRecordVectorIterators(std.CompositeRecordVectorData* self) => ResetContainerBase0((std._Container_base0*) GetCompositeRecordVectorIterator(self));
 
   internal static unsafe std.blp* CastToBlp(std.bnw* self) => (std.blp*) self;
 
@@ -858,14 +858,14 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to ziy through the bou recast.
   /// </summary>
-  internal static unsafe void FillBlqItems(std.blq* self, bjk* _Ptr, ulong _Count) => ziy((std.bou*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateBlqItems(std.blq* self, bjk* _Ptr, ulong _Count) => ziy((std.bou*) self, _Ptr, _Count);
 
   internal static unsafe std.blp* GetBloFirst(std.WideNativeRecord03* self) => CastToBlp((std.bnw*) self);
 
-  internal static unsafe void ClearBlo(std.WideNativeRecord03* self) => ResetContainerBase0((std._Container_base0*) GetDequeProxy(self));
+  internal static unsafe void OrphanBloIterators(std.WideNativeRecord03* self) => ResetContainerBase0((std._Container_base0*) GetEightByteVectorContainerBase(self));
 
   /// <summary>
-  /// Grows by half the value GetCompositeVectorCurrentCapacity returns, but never below _Count; GetCompositeRecordVectorCapacity serves as the
+  /// Grows by half the value GetCompositeVectorCurrentCapacity returns, but never below _Count; GetCompositeRecordVectorMaxSize serves as the
   /// upper limit. Example: GetCompositeVectorCurrentCapacity 10 gives 15, and with _Count 20 the result is 20.
   /// </summary>
   internal static unsafe ulong GrowCompositeVectorCapacity(std.CompositeRecordVector* self, ulong _Count)
@@ -873,22 +873,22 @@ internal partial class Module1
     ulong oldCapacity = GetCompositeVectorCurrentCapacity(self);
     // The limit check is done as a subtraction so that adding half never wraps; past the limit the
     // candidate is 0, and the next step then falls back to _Count.
-    ulong newCapacity = oldCapacity > GetCompositeRecordVectorCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    ulong newCapacity = oldCapacity > GetCompositeRecordVectorMaxSize(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
     if (newCapacity < _Count)
       newCapacity = _Count;
     return newCapacity;
   }
 
   /// <summary>
-  /// Passes the CompositeRecord bounds to DeallocateRangeCompositeRecord with the proxy from GetVectorProxy.
+  /// Passes the CompositeRecord bounds to DestroyCompositeRecordRange with the proxy from GetVectorProxy.
   /// </summary>
-  internal static unsafe void AssignCompositeRecordVectorRange(std.CompositeRecordVector* self, CompositeRecord* _First, CompositeRecord* _Last) => DeallocateRangeCompositeRecord(_First, _Last, GetVectorProxy((std.CompositeRecordVectorData*) self));
+  internal static unsafe void DestroyCompositeRecordVectorRange(std.CompositeRecordVector* self, CompositeRecord* _First, CompositeRecord* _Last) => DestroyCompositeRecordRange(_First, _Last, GetVectorProxy((std.CompositeRecordVectorData*) self));
 
   /// <summary>
   /// Returns what GetCompositeAllocatorMaxSize yields for the GetCompositeVectorAllocator field; the default _Nil value is the second argument GetCompositeAllocatorMaxSize
   /// takes.
   /// </summary>
-  internal static unsafe ulong GetCompositeRecordVectorCapacity(std.CompositeRecordVector* self)
+  internal static unsafe ulong GetCompositeRecordVectorMaxSize(std.CompositeRecordVector* self)
   {
     std._Nil _At_least_one_param = default;
     return GetCompositeAllocatorMaxSize(GetCompositeVectorAllocator((std.CompositeRecordVectorData*) self), _At_least_one_param);
@@ -915,7 +915,7 @@ internal partial class Module1
     *(long*)GetCompositeVectorEndRaw((std.CompositeRecordVectorData*) _Right) = 0L;
   }
 
-  internal static unsafe void AssignBgxRange(std.bgx* self, bjk* _First, bjk* _Last) => DeallocateRangeBjk(_First, _Last, GetDequeMapProxy((std.WideNativeRecord03*) self));
+  internal static unsafe void DestroyBgxRange(std.bgx* self, bjk* _First, bjk* _Last) => DestroyBjkRange(_First, _Last, GetEightByteVectorAllocator((std.WideNativeRecord03*) self));
 
   /// <summary>
   /// Ordering depends only on IsLessThan of the two elements; self is not read.
@@ -931,21 +931,21 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateMaterialHandleBlock through the AllocatorBov recast.
   /// </summary>
-  internal static unsafe void FillMaterialHandleItems(std.MaterialHandleAllocator* self, MaterialHandle* _Ptr, ulong _Count) => DeallocateMaterialHandleBlock((std.AllocatorBov*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateMaterialHandleItems(std.MaterialHandleAllocator* self, MaterialHandle* _Ptr, ulong _Count) => DeallocateMaterialHandleBlock((std.AllocatorBov*) self, _Ptr, _Count);
 
   internal static unsafe std.MaterialHandleVectorValue* GetMaterialHandleVectorProxy(std.MaterialHandleVectorData* self) => GetMaterialHandleVectorData((std.MaterialHandleVectorPair*) self);
 
   internal static unsafe std.MaterialHandleVectorValue* GetMaterialHandleVectorIterator(std.MaterialHandleVectorData* self) => GetMaterialHandleVectorValue((std.MaterialHandleVectorPair*) self);
 
   /// <summary>
-  /// Same growth rule as GrowCompositeVectorCapacity: GetMaterialHandleVectorCurrentCapacity's value plus half, limited by GetMaterialHandleVectorCapacity, and
+  /// Same growth rule as GrowCompositeVectorCapacity: GetMaterialHandleVectorCurrentCapacity's value plus half, limited by GetMaterialHandleVectorMaxSize, and
   /// never below _Count; 8 with _Count 3 gives 12.
   /// </summary>
   internal static unsafe ulong GrowMaterialHandleVectorCapacity(std.MaterialHandleVector* self, ulong _Count)
   {
     ulong oldCapacity = GetMaterialHandleVectorCurrentCapacity(self);
     // Past the limit the candidate is 0, so the result becomes _Count.
-    ulong newCapacity = oldCapacity > GetMaterialHandleVectorCapacity(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
+    ulong newCapacity = oldCapacity > GetMaterialHandleVectorMaxSize(self) - oldCapacity / 2UL ? 0UL : oldCapacity + oldCapacity / 2UL;
     if (newCapacity < _Count)
       newCapacity = _Count;
     return newCapacity;
@@ -954,7 +954,7 @@ internal partial class Module1
   /// <summary>
   /// Returns what GetMaterialHandleAllocatorMaxSize yields for the GetMaterialHandleVectorAllocator field.
   /// </summary>
-  internal static unsafe ulong GetMaterialHandleVectorCapacity(std.MaterialHandleVector* self)
+  internal static unsafe ulong GetMaterialHandleVectorMaxSize(std.MaterialHandleVector* self)
   {
     std._Nil _At_least_one_param = default;
     return GetMaterialHandleAllocatorMaxSize(GetMaterialHandleVectorAllocator((std.MaterialHandleVectorData*) self), _At_least_one_param);
@@ -966,58 +966,58 @@ internal partial class Module1
   internal static unsafe ulong GetMaterialHandleVectorSize(std.MaterialHandleVector* self) => (ulong) (*(long*)GetMaterialHandleVectorLast((std.MaterialHandleVectorData*) self) - *(long*)GetMaterialHandleVectorFirst((std.MaterialHandleVectorData*) self) >> 3);
 
   /// <summary>
-  /// Passes the TableDequeItem bounds to DeallocateRangeTableDequeItem with the first-element view from GetTableDequeFirst.
+  /// Passes the TableDequeItem bounds to DestroyTableDequeItemRange with the first-element view from GetTableDequeFirst.
   /// </summary>
-  internal static unsafe void AssignTableDequeRange(std.TableDequeBase* self, TableDequeItem* _First, TableDequeItem* _Last) => DeallocateRangeTableDequeItem(_First, _Last, GetTableDequeFirst((std.TableDequeStorage*) self));
+  internal static unsafe void DestroyTableDequeRange(std.TableDequeBase* self, TableDequeItem* _First, TableDequeItem* _Last) => DestroyTableDequeItemRange(_First, _Last, GetTableDequeFirst((std.TableDequeStorage*) self));
 
   /// <summary>
   /// Returns what GetTableDequeAllocatorMaxSize yields for the allocator view that GetTableDequeFirst returns.
   /// </summary>
-  internal static unsafe ulong GetTableDequeCapacity(std.TableDequeBase* self)
+  internal static unsafe ulong GetTableDequeMaxSize(std.TableDequeBase* self)
   {
     std._Nil _At_least_one_param = default;
     return GetTableDequeAllocatorMaxSize(GetTableDequeFirst((std.TableDequeStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the TableListItem bounds to DeallocateRangeTableListItem with the first-element view from GetTableListFirst.
+  /// Passes the TableListItem bounds to DestroyTableListItemRange with the first-element view from GetTableListFirst.
   /// </summary>
-  internal static unsafe void AssignTableListRange(std.TableListBase* self, TableListItem* _First, TableListItem* _Last) => DeallocateRangeTableListItem(_First, _Last, GetTableListFirst((std.TableListStorage*) self));
+  internal static unsafe void DestroyTableListRange(std.TableListBase* self, TableListItem* _First, TableListItem* _Last) => DestroyTableListItemRange(_First, _Last, GetTableListFirst((std.TableListStorage*) self));
 
-  internal static unsafe ulong GetTableListCapacity(std.TableListBase* self)
+  internal static unsafe ulong GetTableListMaxSize(std.TableListBase* self)
   {
     std._Nil _At_least_one_param = default;
     return GetTableListAllocatorMaxSize(GetTableListFirst((std.TableListStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the TableVectorItem bounds to DeallocateRangeTableVectorItem with the first-element view from GetTableVectorFirst.
+  /// Passes the TableVectorItem bounds to DestroyTableVectorItemRange with the first-element view from GetTableVectorFirst.
   /// </summary>
-  internal static unsafe void AssignTableVectorRange(std.TableVectorBase* self, TableVectorItem* _First, TableVectorItem* _Last) => DeallocateRangeTableVectorItem(_First, _Last, GetTableVectorFirst((std.TableVectorStorage*) self));
+  internal static unsafe void DestroyTableVectorRange(std.TableVectorBase* self, TableVectorItem* _First, TableVectorItem* _Last) => DestroyTableVectorItemRange(_First, _Last, GetTableVectorFirst((std.TableVectorStorage*) self));
 
-  internal static unsafe ulong GetTableVectorCapacity(std.TableVectorBase* self)
+  internal static unsafe ulong GetTableVectorMaxSize(std.TableVectorBase* self)
   {
     std._Nil _At_least_one_param = default;
     return GetTableVectorAllocatorMaxSize(GetTableVectorFirst((std.TableVectorStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the TableSetItem bounds to DeallocateRangeTableSetItem with the first-element view from GetTableSetFirst.
+  /// Passes the TableSetItem bounds to DestroyTableSetItemRange with the first-element view from GetTableSetFirst.
   /// </summary>
-  internal static unsafe void AssignTableSetRange(std.TableSetBase* self, TableSetItem* _First, TableSetItem* _Last) => DeallocateRangeTableSetItem(_First, _Last, GetTableSetFirst((std.TableSetStorage*) self));
+  internal static unsafe void DestroyTableSetRange(std.TableSetBase* self, TableSetItem* _First, TableSetItem* _Last) => DestroyTableSetItemRange(_First, _Last, GetTableSetFirst((std.TableSetStorage*) self));
 
-  internal static unsafe ulong GetTableSetCapacity(std.TableSetBase* self)
+  internal static unsafe ulong GetTableSetMaxSize(std.TableSetBase* self)
   {
     std._Nil _At_least_one_param = default;
     return GetTableSetAllocatorMaxSize(GetTableSetFirst((std.TableSetStorage*) self), _At_least_one_param);
   }
 
   /// <summary>
-  /// Passes the TableMapItem bounds to DeallocateRangeTableMapItem with the first-element view from GetTableMapFirst.
+  /// Passes the TableMapItem bounds to DestroyTableMapItemRange with the first-element view from GetTableMapFirst.
   /// </summary>
-  internal static unsafe void AssignTableMapRange(std.TableMapBase* self, TableMapItem* _First, TableMapItem* _Last) => DeallocateRangeTableMapItem(_First, _Last, GetTableMapFirst((std.TableMapStorage*) self));
+  internal static unsafe void DestroyTableMapRange(std.TableMapBase* self, TableMapItem* _First, TableMapItem* _Last) => DestroyTableMapItemRange(_First, _Last, GetTableMapFirst((std.TableMapStorage*) self));
 
-  internal static unsafe ulong GetTableMapCapacity(std.TableMapBase* self)
+  internal static unsafe ulong GetTableMapMaxSize(std.TableMapBase* self)
   {
     std._Nil _At_least_one_param = default;
     return GetTableMapAllocatorMaxSize(GetTableMapFirst((std.TableMapStorage*) self), _At_least_one_param);
@@ -1044,7 +1044,7 @@ internal partial class Module1
   /// <summary>
   /// Forwards pointer and count to DeallocateTableIteratorBlock.
   /// </summary>
-  internal static unsafe void FillElementBufferItems(std.ElementBufferAllocator* self, ElementBufferItem* _Ptr, ulong _Count) => DeallocateTableIteratorBlock((std.TableIteratorElementAllocator*) self, _Ptr, _Count);
+  internal static unsafe void DeallocateElementBufferItems(std.ElementBufferAllocator* self, ElementBufferItem* _Ptr, ulong _Count) => DeallocateTableIteratorBlock((std.TableIteratorElementAllocator*) self, _Ptr, _Count);
 
   /// <summary>
   /// Forwards the count to AllocateTableIteratorBlock and returns the ElementBufferItem address it yields.
@@ -1057,17 +1057,17 @@ internal partial class Module1
 
   internal static unsafe std.ElementBufferAllocator* GetBlxFirst(std.TableIteratorStorage* self) => CastToElementBufferAllocator((std.TableIteratorPair*) self);
 
-  internal static unsafe void ClearBlx(std.TableIteratorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlxIterator(self));
+  internal static unsafe void OrphanElementBufferIterators(std.TableIteratorStorage* self) => ResetContainerBase0((std._Container_base0*) GetBlxIterator(self));
 
   /// <summary>
-  /// Passes the ElementBufferItem bounds to DeallocateRangeElementBufferItem with the first-element view from GetBlxFirst.
+  /// Passes the ElementBufferItem bounds to DestroyElementBufferItemRange with the first-element view from GetBlxFirst.
   /// </summary>
-  internal static unsafe void AssignElementBufferRange(std.ElementBuffer* self, ElementBufferItem* _First, ElementBufferItem* _Last) => DeallocateRangeElementBufferItem(_First, _Last, GetBlxFirst((std.TableIteratorStorage*) self));
+  internal static unsafe void DestroyElementBufferRange(std.ElementBuffer* self, ElementBufferItem* _First, ElementBufferItem* _Last) => DestroyElementBufferItemRange(_First, _Last, GetBlxFirst((std.TableIteratorStorage*) self));
 
   /// <summary>
   /// Returns what GetTableIteratorAllocatorMaxSize yields for the allocator view that GetBlxFirst returns.
   /// </summary>
-  internal static unsafe ulong GetElementBufferCapacity(std.ElementBuffer* self)
+  internal static unsafe ulong GetElementBufferMaxSize(std.ElementBuffer* self)
   {
     std._Nil _At_least_one_param = default;
     return GetTableIteratorAllocatorMaxSize(GetBlxFirst((std.TableIteratorStorage*) self), _At_least_one_param);
@@ -1274,7 +1274,7 @@ internal partial class Module1
   /// <summary>
   /// Frees the GCHandle of each ElementPointer slot from _First up to _Last, stepping 8 bytes.
   /// </summary>
-  internal static unsafe void DeallocateRangeElementPointer(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al)
+  internal static unsafe void DestroyElementPointerRange(ElementPointer* _First, ElementPointer* _Last, std.TableCoreBase* _Al)
   {
     for (; _First != _Last; _First = (ElementPointer*)((byte*) _First + 8))
       FreeTextBoxHandle(_First);
@@ -1408,7 +1408,7 @@ internal partial class Module1
   /// <summary>
   /// A FreeAttributeDef is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeAttributeDef(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.AttributeDefAllocator* _Al)
+  internal static unsafe void DestroyAttributeDefRange(FreeAttributeDef* _First, FreeAttributeDef* _Last, std.AttributeDefAllocator* _Al)
   {
   }
 
@@ -1455,7 +1455,7 @@ internal partial class Module1
   /// <summary>
   /// Releases each biw handle from _First up to _Last, stepping 8 bytes at a time.
   /// </summary>
-  internal static unsafe void DeallocateRangeBiw(biw* _First, biw* _Last, std.bnl* _Al)
+  internal static unsafe void DestroyHostObjectRefRange(biw* _First, biw* _Last, std.bnl* _Al)
   {
     for (; _First != _Last; _First = (biw*)((byte*) _First + 8))
       ReleaseHostObjectRef(_First);
@@ -1538,7 +1538,7 @@ internal partial class Module1
     std.WideStringSetNode* node = *GetWideStringSetRoot(self);
     while (*((byte*) node + 25) == 0)
     {
-      if (CompareWideStringSetKeys(GetWideStringSetProxy((std.WideStringSetValuePair*) self), FindWideStringSetNode(self, node), _Keyval))
+      if (CompareWideStringSetKeys(GetWideStringSetKeyComparer((std.WideStringSetValuePair*) self), GetWideStringSetNodeKey(self, node), _Keyval))
         node = *(std.WideStringSetNode**) ((byte*) node + 16);
       else
       {
@@ -1589,7 +1589,7 @@ internal partial class Module1
   /// <summary>
   /// Releases each ResourceFreeAttributeRef handle from _First up to _Last, stepping 8 bytes at a time.
   /// </summary>
-  internal static unsafe void DeallocateRangeResourceFreeAttribute(ResourceFreeAttributeRef* _First, ResourceFreeAttributeRef* _Last, std.ResourceAttributeAllocator* _Al)
+  internal static unsafe void DestroyResourceFreeAttributeRange(ResourceFreeAttributeRef* _First, ResourceFreeAttributeRef* _Last, std.ResourceAttributeAllocator* _Al)
   {
     for (; _First != _Last; _First = (ResourceFreeAttributeRef*)((byte*) _First + 8))
       ReleaseResourceFreeAttributeRef(_First);
@@ -1608,7 +1608,7 @@ internal partial class Module1
   /// <summary>
   /// A uint is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeUInt(uint* _First, uint* _Last, std.UIntVectorAllocator* _Al)
+  internal static unsafe void DestroyUIntRange(uint* _First, uint* _Last, std.UIntVectorAllocator* _Al)
   {
   }
 
@@ -1635,12 +1635,12 @@ internal partial class Module1
   /// <summary>
   /// The vector value at the same address, read as the container base.
   /// </summary>
-  internal static unsafe std._Container_base0* GetDequeProxy(std.WideNativeRecord03* self) => (std._Container_base0*) self;
+  internal static unsafe std._Container_base0* GetEightByteVectorContainerBase(std.WideNativeRecord03* self) => (std._Container_base0*) self;
 
   /// <summary>
   /// Allocator view of the bjk storage, a plain recast through CastToBlq.
   /// </summary>
-  internal static unsafe std.blq* GetDequeMapProxy(std.WideNativeRecord03* self) => CastToBlq((std.bnw*) self);
+  internal static unsafe std.blq* GetEightByteVectorAllocator(std.WideNativeRecord03* self) => CastToBlq((std.bnw*) self);
 
   /// <summary>
   /// Capacity: byte distance from the first pointer to the end pointer, shifted right by 3.
@@ -1655,7 +1655,7 @@ internal partial class Module1
   /// <summary>
   /// A CompositeRecord is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeCompositeRecord(CompositeRecord* _First, CompositeRecord* _Last, std.CompositeRecordAllocator* _Al)
+  internal static unsafe void DestroyCompositeRecordRange(CompositeRecord* _First, CompositeRecord* _Last, std.CompositeRecordAllocator* _Al)
   {
   }
 
@@ -1702,7 +1702,7 @@ internal partial class Module1
   /// <summary>
   /// A bjk is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeBjk(bjk* _First, bjk* _Last, std.blq* _Al)
+  internal static unsafe void DestroyBjkRange(bjk* _First, bjk* _Last, std.blq* _Al)
   {
   }
 
@@ -1756,7 +1756,7 @@ internal partial class Module1
   /// <summary>
   /// A TableDequeItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeTableDequeItem(TableDequeItem* _First, TableDequeItem* _Last, std.TableDequeAllocator* _Al)
+  internal static unsafe void DestroyTableDequeItemRange(TableDequeItem* _First, TableDequeItem* _Last, std.TableDequeAllocator* _Al)
   {
   }
 
@@ -1768,7 +1768,7 @@ internal partial class Module1
   /// <summary>
   /// A TableListItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeTableListItem(TableListItem* _First, TableListItem* _Last, std.TableListAllocator* _Al)
+  internal static unsafe void DestroyTableListItemRange(TableListItem* _First, TableListItem* _Last, std.TableListAllocator* _Al)
   {
   }
 
@@ -1780,7 +1780,7 @@ internal partial class Module1
   /// <summary>
   /// A TableVectorItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeTableVectorItem(TableVectorItem* _First, TableVectorItem* _Last, std.TableVectorAllocator* _Al)
+  internal static unsafe void DestroyTableVectorItemRange(TableVectorItem* _First, TableVectorItem* _Last, std.TableVectorAllocator* _Al)
   {
   }
 
@@ -1792,7 +1792,7 @@ internal partial class Module1
   /// <summary>
   /// A TableSetItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeTableSetItem(TableSetItem* _First, TableSetItem* _Last, std.TableSetAllocator* _Al)
+  internal static unsafe void DestroyTableSetItemRange(TableSetItem* _First, TableSetItem* _Last, std.TableSetAllocator* _Al)
   {
   }
 
@@ -1804,7 +1804,7 @@ internal partial class Module1
   /// <summary>
   /// A TableMapItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeTableMapItem(TableMapItem* _First, TableMapItem* _Last, std.TableMapAllocator* _Al)
+  internal static unsafe void DestroyTableMapItemRange(TableMapItem* _First, TableMapItem* _Last, std.TableMapAllocator* _Al)
   {
   }
 
@@ -1836,7 +1836,7 @@ internal partial class Module1
   /// <summary>
   /// A ElementBufferItem is a plain value: the range from _First up to _Last has nothing to destroy.
   /// </summary>
-  internal static unsafe void DeallocateRangeElementBufferItem(ElementBufferItem* _First, ElementBufferItem* _Last, std.ElementBufferAllocator* _Al)
+  internal static unsafe void DestroyElementBufferItemRange(ElementBufferItem* _First, ElementBufferItem* _Last, std.ElementBufferAllocator* _Al)
   {
   }
 

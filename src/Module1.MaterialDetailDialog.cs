@@ -274,7 +274,7 @@ internal partial class Module1
         ReturnDialogFactoryToService(*(long*)a, GetDialogFactoryService());
     }
 
-    internal static unsafe DialogFactorySlot* ClearDialogFactory(DialogFactorySlot* a)
+    internal static unsafe DialogFactorySlot* InitDialogFactorySlot(DialogFactorySlot* a)
     {
         *(long*)a = 0L;
         CreateDialogFactoryInSlot((INemWpfDialogFactory**)a);
@@ -533,7 +533,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeToggleHandle(FillingComboBoxHandle* a)
+    internal static unsafe void FreeFillingComboBoxHandle(FillingComboBoxHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -543,7 +543,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeMenuHandle(FaceStyleTreeHandle* a)
+    internal static unsafe void FreeFaceStyleTreeHandle(FaceStyleTreeHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -553,7 +553,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeTimerHandle(PatternComboBoxHandle* a)
+    internal static unsafe void FreePatternComboBoxHandle(PatternComboBoxHandle* a)
     {
         System.IntPtr intPtr = new IntPtr(*(long*)a);
         var handle = (GCHandle)intPtr;
@@ -801,7 +801,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsTreeIteratorNotEqual(std.HostObjectRefConstIterator* a, std.HostObjectRefConstIterator* _Right)
+    internal static unsafe bool IsHostObjectRefIteratorNotEqual(std.HostObjectRefConstIterator* a, std.HostObjectRefConstIterator* _Right)
     {
         bool flag = default(bool);
         if (!IsHostObjectRefIteratorEqual(a, _Right))
@@ -816,13 +816,13 @@ internal partial class Module1
         return obj;
     }
 
-    internal static unsafe std.HostObjectRefIterator* IncrementTreeIterator(std.HostObjectRefIterator* a)
+    internal static unsafe std.HostObjectRefIterator* IncrementHostObjectRefIteratorAlt(std.HostObjectRefIterator* a)
     {
         IncrementHostObjectRefIterator((std.HostObjectRefConstIterator*)a);
         return a;
     }
 
-    internal static unsafe biw* GetTreeNode(std.HostObjectRefIterator* a)
+    internal static unsafe biw* GetHostObjectRefIteratorValueAlt(std.HostObjectRefIterator* a)
     {
         return GetHostObjectRefIteratorValue((std.HostObjectRefConstIterator*)a);
     }
@@ -835,19 +835,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.HostObjectRefIterator* CopyBeginTree(std.HostObjectRefVector* a, std.HostObjectRefIterator* b)
+    internal static unsafe std.HostObjectRefIterator* GetHostObjectRefVectorBegin(std.HostObjectRefVector* a, std.HostObjectRefIterator* b)
     {
         ConstructBiuFromPointer((std.HostObjectRefConstIterator*)b, *(biw**)GetHostObjectRefFirst((std.HostObjectRefVectorAllocBase*)a), (std._Container_base0*)GetHostObjectRefVectorNode((std.HostObjectRefVectorAllocBase*)a));
         return b;
     }
 
-    internal static unsafe std.HostObjectRefIterator* CopyEndTree(std.HostObjectRefVector* a, std.HostObjectRefIterator* b)
+    internal static unsafe std.HostObjectRefIterator* GetHostObjectRefVectorEnd(std.HostObjectRefVector* a, std.HostObjectRefIterator* b)
     {
         ConstructBiuFromPointer((std.HostObjectRefConstIterator*)b, *(biw**)GetHostObjectRefLast((std.HostObjectRefVectorAllocBase*)a), (std._Container_base0*)GetHostObjectRefVectorNode((std.HostObjectRefVectorAllocBase*)a));
         return b;
     }
 
-    internal static unsafe void ResetTree(std.HostObjectRefVector* a)
+    internal static unsafe void DestroyHostObjectRefVector(std.HostObjectRefVector* a)
     {
         ClearHostObjectRefVector(a);
     }
@@ -900,17 +900,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ResourceFreeAttributeRef* GetListItemAt(std.ResourceFreeAttributeRefVector* a, ulong _Pos)
+    internal static unsafe ResourceFreeAttributeRef* GetResourceFreeAttributeRefVectorAt(std.ResourceFreeAttributeRefVector* a, ulong _Pos)
     {
         return (ResourceFreeAttributeRef*)(*(long*)GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a) + (long)(_Pos * 8UL));
     }
 
-    internal static unsafe ulong GetListCount(std.ResourceFreeAttributeRefVector* a)
+    internal static unsafe ulong GetResourceFreeAttributeRefVectorCount(std.ResourceFreeAttributeRefVector* a)
     {
         return (ulong)((*(long*)GetResourceFreeAttributeRefLast((std.ResourceFreeAttributeRefVectorAllocBase*)a) - *(long*)GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a)) >> 3);
     }
 
-    internal static unsafe void ClearList(std.ResourceFreeAttributeRefVector* a)
+    internal static unsafe void DestroyResourceFreeAttributeRefVector(std.ResourceFreeAttributeRefVector* a)
     {
         ClearResourceFreeAttributeRefVector(a);
     }
@@ -1182,36 +1182,36 @@ internal partial class Module1
     // A vector's teardown: orphan its iterators, destroy its elements, free the block by capacity.
     internal static unsafe void ClearTextBoxHandleVector(std.TextBoxHandleVector* a)
     {
-        ClearElementVectorData((std.TextBoxHandleVectorAllocBase*)a);
-        AssignElementVectorRange(a, *GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)a), *GetVectorEnd((std.TextBoxHandleVectorAllocBase*)a));
+        OrphanElementVectorIterators((std.TextBoxHandleVectorAllocBase*)a);
+        DestroyElementVectorRange(a, *GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)a), *GetVectorEnd((std.TextBoxHandleVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearFreeAttributeDefVector(std.FreeAttributeDefVector* a)
     {
-        ClearAttributeDefVectorData((std.AttributeDefVectorData*)a);
-        AssignAttributeRange(a, *GetAttributeDefVectorFirst((std.AttributeDefVectorData*)a), *(GetAttributeDefVectorFirst((std.AttributeDefVectorData*)a) + 1));
+        OrphanAttributeDefVectorIterators((std.AttributeDefVectorData*)a);
+        DestroyAttributeDefVectorRange(a, *GetAttributeDefVectorFirst((std.AttributeDefVectorData*)a), *(GetAttributeDefVectorFirst((std.AttributeDefVectorData*)a) + 1));
         FreeVectorSlots(a, 136UL);
     }
 
     internal static unsafe void ClearHostObjectRefVector(std.HostObjectRefVector* a)
     {
-        ClearBlf((std.HostObjectRefVectorAllocBase*)a);
-        AssignBiyRange(a, *GetHostObjectRefFirst((std.HostObjectRefVectorAllocBase*)a), *GetHostObjectRefLast((std.HostObjectRefVectorAllocBase*)a));
+        OrphanHostObjectRefVectorIterators((std.HostObjectRefVectorAllocBase*)a);
+        DestroyHostObjectRefVectorRange(a, *GetHostObjectRefFirst((std.HostObjectRefVectorAllocBase*)a), *GetHostObjectRefLast((std.HostObjectRefVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearResourceFreeAttributeRefVector(std.ResourceFreeAttributeRefVector* a)
     {
-        ClearResourceFreeAttributeListData((std.ResourceFreeAttributeRefVectorAllocBase*)a);
-        AssignResourceFreeAttributeListRange(a, *GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a), *GetResourceFreeAttributeRefLast((std.ResourceFreeAttributeRefVectorAllocBase*)a));
+        OrphanResourceFreeAttributeListIterators((std.ResourceFreeAttributeRefVectorAllocBase*)a);
+        DestroyResourceFreeAttributeListRange(a, *GetResourceFreeAttributeRefFirst((std.ResourceFreeAttributeRefVectorAllocBase*)a), *GetResourceFreeAttributeRefLast((std.ResourceFreeAttributeRefVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 
     internal static unsafe void ClearUIntVector(std.UIntVector* a)
     {
-        ClearUIntVectorData((std.UIntVectorAllocBase*)a);
-        AssignUIntVectorRange(a, *GetUIntFirst((std.UIntVectorAllocBase*)a), *GetUIntLast((std.UIntVectorAllocBase*)a));
+        OrphanUIntVectorIterators((std.UIntVectorAllocBase*)a);
+        DestroyUIntVectorRange(a, *GetUIntFirst((std.UIntVectorAllocBase*)a), *GetUIntLast((std.UIntVectorAllocBase*)a));
         FreeVectorSlots(a, 4UL);
     }
 

@@ -780,7 +780,7 @@ internal partial class Module1
         *(System.Int64*)(GetSlotSize((std.SlotBase*)(a))) = (System.Int64)(0);
     }
 
-    internal static unsafe std.EntryRange* CopyObserverSlotTo(std.MapBase* a, std.EntryRange* b)
+    internal static unsafe std.EntryRange* GetObserverSlotEnd(std.MapBase* a, std.EntryRange* b)
     {
         std.EntryRange* _Retval;
 

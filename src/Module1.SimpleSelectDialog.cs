@@ -120,9 +120,9 @@ internal partial class Module1
     }
     internal static unsafe std.StringBuilderBase* BuildStringFromRange(std.CrElement* self, std.StringBuilderBase* output)
     {
-        std.ContainerHandle* container;
-        container = GetRangeContainer((std.RangeIteratorBase*)self);
-        ConstructStringBuilder(output, GetCharPointer(GetWideStringAllocator((std.RangeIteratorBase*)self), GetContainerData(container)), (std._Container_base0*)container);
+        std.WideStringValue* container;
+        container = GetRangeWideStringValue((std.RangeIteratorBase*)self);
+        ConstructStringBuilder(output, GetCharPointer(GetWideStringAllocator((std.RangeIteratorBase*)self), GetWideStringValueData(container)), (std._Container_base0*)container);
         return output;
     }
     internal static unsafe char* ForwardCharPointer(char* _Val)
@@ -276,7 +276,7 @@ internal partial class Module1
     }
     internal static unsafe ulong GetParamCount(std.SimpleSelectParamVector* self)
     {
-        return (ulong)((*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamEndPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L);
+        return (ulong)((*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamFirstPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L);
     }
     internal static unsafe void ClearParams(std.SimpleSelectParamVector* self)
     {
@@ -316,14 +316,14 @@ internal partial class Module1
     }
     internal static unsafe ulong CountCompositeElements(std.CompositeVectorRange* self)
     {
-        return (ulong)((*(long*)GetCompositeLastPtr((std.CompositeVectorAllocBase*)self) - *(long*)GetCompositeEndPtr((std.CompositeVectorAllocBase*)self)) / 472L);
+        return (ulong)((*(long*)GetCompositeLastPtr((std.CompositeVectorAllocBase*)self) - *(long*)GetCompositeFirstPtr((std.CompositeVectorAllocBase*)self)) / 472L);
     }
     internal static unsafe std.CompositeIterator* GetCompositeBegin(std.CompositeVectorRange* self, std.CompositeIterator* output)
     {
         std.CompositeVectorAllocBase* range;
         long position;
         range = (std.CompositeVectorAllocBase*)(self);
-        position = *(long*)GetCompositeEndPtr((std.CompositeVectorAllocBase*)self);
+        position = *(long*)GetCompositeFirstPtr((std.CompositeVectorAllocBase*)self);
         InitComposite(output, (CompositeStruct*)position, (std._Container_base0*)GetCompositeProxy(range));
         return output;
     }
@@ -376,14 +376,14 @@ internal partial class Module1
     }
     internal static unsafe ulong CountBuildingElements(std.BuildingVectorRange* self)
     {
-        return (ulong)((*(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self) - *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self)) / 392L);
+        return (ulong)((*(long*)GetBuildingLastPtr((std.BuildingVectorProxy*)self) - *(long*)GetBuildingFirstPtr((std.BuildingVectorProxy*)self)) / 392L);
     }
     internal static unsafe std.BuildingMaterialIterator* GetBuildingBegin(std.BuildingVectorRange* self, std.BuildingMaterialIterator* output)
     {
         std.BuildingVectorProxy* range;
         long position;
         range = (std.BuildingVectorProxy*)(self);
-        position = *(long*)GetBuildingEndPtr((std.BuildingVectorProxy*)self);
+        position = *(long*)GetBuildingFirstPtr((std.BuildingVectorProxy*)self);
         InitBuilding(output, (BuildingMaterialStruct*)position, (std._Container_base0*)GetBuildingProxy(range));
         return output;
     }
@@ -410,7 +410,7 @@ internal partial class Module1
         std.FillVectorAllocBase* range;
         long position;
         range = (std.FillVectorAllocBase*)(self);
-        position = *(long*)GetFillEndPtr((std.FillVectorAllocBase*)self);
+        position = *(long*)GetFillFirstPtr((std.FillVectorAllocBase*)self);
         InitFill(output, (FillStruct**)position, (std._Container_base0*)GetFillProxy(range));
         return output;
     }
@@ -428,7 +428,7 @@ internal partial class Module1
         DeallocateParams((std.AllocatorHandle*)self, _Ptr, _Count);
         return;
     }
-    internal static unsafe TSimpleSelectDialogParam** GetParamEndPtr(std.SimpleSelectParamVectorAllocBase* self)
+    internal static unsafe TSimpleSelectDialogParam** GetParamFirstPtr(std.SimpleSelectParamVectorAllocBase* self)
     {
         return (TSimpleSelectDialogParam**)GetParamProxy(self);
     }
@@ -438,7 +438,7 @@ internal partial class Module1
     }
     internal static unsafe std.ParamAllocatorBase* GetParamAlloc(std.SimpleSelectParamVectorAllocBase* self)
     {
-        return CastToParamVector((std.ParamVectorCore*)self);
+        return CastToParamAllocator((std.ParamVectorCore*)self);
     }
     internal static unsafe std.ParamAllocatorBase* GetParamAllocator(std.SimpleSelectParamVectorAllocBase* self)
     {
@@ -487,7 +487,7 @@ internal partial class Module1
         bool result;
         if (_Capacity != 0ul)
         {
-            if (GetParamCapacity(self) < _Capacity)
+            if (GetParamVectorMaxSize(self) < _Capacity)
             {
                 RaiseLengthError(self);
             }
@@ -515,12 +515,12 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ParamsEmpty(std.SimpleSelectParamVector* self)
     {
-        int isEmpty = *(long*)GetParamEndPtr((std.SimpleSelectParamVectorAllocBase*)self) == *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) ? 1 : 0;
+        int isEmpty = *(long*)GetParamFirstPtr((std.SimpleSelectParamVectorAllocBase*)self) == *(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) ? 1 : 0;
         return isEmpty == 1;
     }
     internal static unsafe ulong CountParams(std.SimpleSelectParamVector* self)
     {
-        return (ulong)((*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamEndPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L);
+        return (ulong)((*(long*)GetParamLastPtr((std.SimpleSelectParamVectorAllocBase*)self) - *(long*)GetParamFirstPtr((std.SimpleSelectParamVectorAllocBase*)self)) / 72L);
     }
     [return: global::System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CompositeEquals(std.CompositeIterator* self, std.CompositeIterator* _Right)
@@ -539,7 +539,7 @@ internal partial class Module1
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
         return self;
     }
-    internal static unsafe CompositeStruct** GetCompositeEndPtr(std.CompositeVectorAllocBase* self)
+    internal static unsafe CompositeStruct** GetCompositeFirstPtr(std.CompositeVectorAllocBase* self)
     {
         return (CompositeStruct**)GetCompositeProxy(self);
     }
@@ -564,7 +564,7 @@ internal partial class Module1
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
         return self;
     }
-    internal static unsafe BuildingMaterialStruct** GetBuildingEndPtr(std.BuildingVectorProxy* self)
+    internal static unsafe BuildingMaterialStruct** GetBuildingFirstPtr(std.BuildingVectorProxy* self)
     {
         return (BuildingMaterialStruct**)GetBuildingProxy(self);
     }
@@ -606,7 +606,7 @@ internal partial class Module1
         SetIteratorBase0((std._Iterator_base0*)self, _Pvector);
         return self;
     }
-    internal static unsafe FillStruct*** GetFillEndPtr(std.FillVectorAllocBase* self)
+    internal static unsafe FillStruct*** GetFillFirstPtr(std.FillVectorAllocBase* self)
     {
         return (FillStruct***)GetFillProxy(self);
     }
@@ -614,7 +614,7 @@ internal partial class Module1
     {
         return CastToFillBase((std.FillIteratorBase2*)self);
     }
-    internal static unsafe std.ParamAllocatorBase* CastToParamVector(std.ParamVectorCore* self)
+    internal static unsafe std.ParamAllocatorBase* CastToParamAllocator(std.ParamVectorCore* self)
     {
         return (std.ParamAllocatorBase*)(self);
     }
@@ -634,7 +634,7 @@ internal partial class Module1
     {
         return CastToParamRangeAlt((std.ParamVectorCore*)self);
     }
-    internal static unsafe ulong GetParamCapacity(std.SimpleSelectParamVector* self)
+    internal static unsafe ulong GetParamVectorMaxSize(std.SimpleSelectParamVector* self)
     {
         std._Nil nil;
         return GetParamMaxSize(GetParamAlloc((std.SimpleSelectParamVectorAllocBase*)self), nil);
@@ -803,17 +803,17 @@ internal partial class Module1
             keep((CNOI_BaseRefCount*)*(long*)_Ptr);
         }
     }
-    internal static unsafe std.ContainerHandle* GetRangeContainer(std.RangeIteratorBase* self)
+    internal static unsafe std.WideStringValue* GetRangeWideStringValue(std.RangeIteratorBase* self)
     {
-        return (std.ContainerHandle*)self;
+        return (std.WideStringValue*)self;
     }
-    internal static unsafe char* GetContainerData(std.ContainerHandle* self)
+    internal static unsafe char* GetWideStringValueData(std.WideStringValue* self)
     {
         return 8L <= *(long*)((byte*)self + 24) ? *(char**)self : (char*)self;
     }
     internal static unsafe char* GetRangeData(std.RangeIteratorBase* self)
     {
-        return GetContainerData(GetRangeContainer(self));
+        return GetWideStringValueData(GetRangeWideStringValue(self));
     }
     internal static unsafe long* GetRangeSize(std.RangeIteratorBase* self)
     {
@@ -845,15 +845,15 @@ internal partial class Module1
     }
     internal static unsafe CompositeStruct** GetCompositeLastPtr(std.CompositeVectorAllocBase* self)
     {
-        return GetCompositeEndPtr(self) + 1;
+        return GetCompositeFirstPtr(self) + 1;
     }
     internal static unsafe BuildingMaterialStruct** GetBuildingLastPtr(std.BuildingVectorProxy* self)
     {
-        return GetBuildingEndPtr(self) + 1;
+        return GetBuildingFirstPtr(self) + 1;
     }
     internal static unsafe FillStruct*** GetFillLastPtr(std.FillVectorAllocBase* self)
     {
-        return GetFillEndPtr(self) + 1;
+        return GetFillFirstPtr(self) + 1;
     }
     internal static unsafe std._Container_base0* GetMaterialProxy(std.MaterialVectorAllocBase* self)
     {
@@ -861,11 +861,11 @@ internal partial class Module1
     }
     internal static unsafe TSimpleSelectDialogParam** GetParamLastPtr(std.SimpleSelectParamVectorAllocBase* self)
     {
-        return GetParamEndPtr(self) + 1;
+        return GetParamFirstPtr(self) + 1;
     }
     internal static unsafe TSimpleSelectDialogParam** GetParamCapacityEnd(std.SimpleSelectParamVectorAllocBase* self)
     {
-        return GetParamEndPtr(self) + 2;
+        return GetParamFirstPtr(self) + 2;
     }
     internal static unsafe void InitParamStorage(std.ParamStorage* self)
     {

@@ -128,9 +128,9 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe AppendTarget* GetStringProxy(AppendResult* self)
+    internal static unsafe AppendTarget* GetStringAllocViewAlt(AppendResult* self)
     {
-        return CastToStringProxy((AppendTargetBase*)self);
+        return CastToStringAllocAlt((AppendTargetBase*)self);
     }
 
     internal static unsafe AppendTarget* GetStringAllocView(AppendResult* self)
@@ -167,7 +167,7 @@ internal partial class Module1
         SetStringSize(self, _Newsize);
     }
 
-    internal static unsafe AppendTarget* CastToStringProxy(AppendTargetBase* self)
+    internal static unsafe AppendTarget* CastToStringAllocAlt(AppendTargetBase* self)
     {
         return (AppendTarget*)self;
     }
@@ -258,7 +258,7 @@ internal partial class Module1
 
     internal static unsafe ulong GetStringMaxSize(ConstPointerHolder* self)
     {
-        ulong num = GetAllocatorMaxSize(GetStringProxy((AppendResult*)self), default(_Nil));
+        ulong num = GetAllocatorMaxSize(GetStringAllocViewAlt((AppendResult*)self), default(_Nil));
         return ((1 < num) ? (num - 1) : 1uL);
     }
 
@@ -342,7 +342,7 @@ internal partial class Module1
         SwapPointers((ValueWrapper*)self, _Ptr, CopyBytePtrArg(_Oldptr));
     }
 
-    internal static unsafe AppendSource._Bxty* CopyBxty(AppendSource._Bxty* self)
+    internal static unsafe AppendSource._Bxty* CopyBxtyPointer(AppendSource._Bxty* self)
     {
         return self;
     }
@@ -549,7 +549,7 @@ internal partial class Module1
         ClearPatternDataVector(self);
     }
 
-    internal static unsafe PatternDataVector* ResetPatternDataVector(PatternDataVector* self)
+    internal static unsafe PatternDataVector* InitEmptyPatternDataVector(PatternDataVector* self)
     {
         ConstructPatternDataVector((PatternDataVectorPointers*)self);
         return self;
@@ -567,7 +567,7 @@ internal partial class Module1
         ClearSubPathVector(self);
     }
 
-    internal static unsafe SubPathVector* ResetSubPathVector(SubPathVector* self)
+    internal static unsafe SubPathVector* InitEmptySubPathVector(SubPathVector* self)
     {
         ConstructSubPathVector((SubPathVectorPointers*)self);
         return self;
@@ -699,7 +699,7 @@ internal partial class Module1
         TidyPathVector(self);
     }
 
-    internal static unsafe PathVector* ResetPathVector(PathVector* self)
+    internal static unsafe PathVector* InitEmptyPathVector(PathVector* self)
     {
         ConstructPathVector((PathVectorPointers*)self);
         return self;
@@ -763,7 +763,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe PointVector* ResetPointVector(PointVector* self)
+    internal static unsafe PointVector* InitEmptyPointVector(PointVector* self)
     {
         ConstructPointVector((PointVectorPointers*)self);
         return self;
@@ -793,7 +793,7 @@ internal partial class Module1
     {
         if ((nint)self != (nint)_Right)
         {
-            WideStringNotEquals(GetStringAllocView((AppendResult*)self), GetStringProxy((AppendResult*)_Right));
+            WideStringNotEquals(GetStringAllocView((AppendResult*)self), GetStringAllocViewAlt((AppendResult*)_Right));
             CopyStringContents(self, _Right);
         }
         return self;
@@ -811,12 +811,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyWideStringBaseLayer(RangeIteratorLayer* self)
     {
-        DestroyWideStringBuffer((ContainerHandle*)self);
+        DestroyWideStringBuffer((WideStringValue*)self);
     }
 
-    internal static unsafe void DestroyWideStringBuffer(ContainerHandle* self)
+    internal static unsafe void DestroyWideStringBuffer(WideStringValue* self)
     {
-        DestroyWideStringBxty((ContainerHandle._Bxty*)self);
+        DestroyWideStringBxty((WideStringValue._Bxty*)self);
     }
 
     internal static unsafe Point3DBT* ClonePoint3D(Point3DBT* _Val)
@@ -842,7 +842,7 @@ internal partial class Module1
     internal static unsafe PatternDataVectorPointers* ConstructPatternDataVector(PatternDataVectorPointers* self)
     {
         _Zero_then_variadic_args_t tag = default(_Zero_then_variadic_args_t);
-        ResetNodeHeader((std.PatternDataVectorAllocPair*)self, tag);
+        ResetPatternDataAllocator((std.PatternDataVectorAllocPair*)self, tag);
         return self;
     }
 
@@ -1067,7 +1067,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsIteratorEqual(ValueIteratorBase* self, ValueIteratorBase* other) => *(long*)self == *(long*)other;
 
-    internal static unsafe void IncrementIterator(ValueIteratorBase* self) => CompressIteratorChain((MapTreeIteratorBase*)self);
+    internal static unsafe void IncrementIterator(ValueIteratorBase* self) => IncrementMapTreeIteratorBase((MapTreeIteratorBase*)self);
 
     internal static unsafe Value* DerefIterator(ValueIteratorBase* self) => (Value*)(*(byte**)self + 48);
 
@@ -1243,7 +1243,7 @@ internal partial class Module1
 
     internal static unsafe double** GetDoubleEnd(DoubleVectorPointers* self) => GetDoubleStorage(self) + 2;
 
-    internal static unsafe void DestroyWideStringBxty(ContainerHandle._Bxty* self)
+    internal static unsafe void DestroyWideStringBxty(WideStringValue._Bxty* self)
     {
     }
 

@@ -5,7 +5,7 @@
  * functions that return their argument unchanged, so only the few callees they reach change any
  * state. The tree code uses three links per node: its first pointer field, the slot from GetMapNodeRightLink and
  * the slot from GetMapNodeParentLink. A nonzero byte read through GetMapNodeNilFlag stops every walk. FindMinNode, FindMaxNode
- * and CompressIteratorChain walk these links, ClearTreeLinks frees every node through
+ * and IncrementMapTreeIteratorBase walk these links, ClearTreeLinks frees every node through
  * DestroyTreeRecursive and then resets the head, and an iterator keeps its node pointer in its
  * first eight bytes.
  */
@@ -91,7 +91,7 @@ internal unsafe partial class Module1
     /// Changes no tree links. It only sets self up as an iterator on _Pnode tied to _Plist, through
     /// InitIterator, and returns it.
     /// </summary>
-    internal static unsafe std.MapTreeOuterIterator* InsertTreeNode(std.MapTreeOuterIterator* self, std.MapTreeNode* _Pnode, std.MapTreeState* _Plist)
+    internal static unsafe std.MapTreeOuterIterator* InitMapTreeOuterIterator(std.MapTreeOuterIterator* self, std.MapTreeNode* _Pnode, std.MapTreeState* _Plist)
     {
         InitIterator((std.MapTreeIterator*)self, _Pnode, _Plist);
         return self;
@@ -121,13 +121,13 @@ internal unsafe partial class Module1
         DeallocateMapNodeBlock((std.MapNodeBlockAllocator*)self, _Ptr, _Count);
     }
 
-    internal static unsafe std.MapTreeState* GetListHeadNode(std.MapTreeCore* self)
+    internal static unsafe std.MapTreeState* GetMapTreeState(std.MapTreeCore* self)
     {
         // Every cast step keeps the address, so the result is self seen as std.MapTreeState.
         return CastToMapTreeState(CastToMapTreeAllocStatePair((std.MapTreeOuterPair*)self));
     }
 
-    internal static unsafe std.MapNodeAllocator* GetListSentinel(std.MapTreeCore* self)
+    internal static unsafe std.MapNodeAllocator* GetMapNodeAllocator(std.MapTreeCore* self)
     {
         // Same address as self seen as std.MapNodeAllocator; DestroyTreeRecursive uses this as the handle for
         // freeing both node values and node blocks.
@@ -138,7 +138,7 @@ internal unsafe partial class Module1
     /// Stores the value CreateMapHeadNode gives for self into the head pointer slot; ClearTreeLinks later
     /// copies that stored value into all three head links.
     /// </summary>
-    internal static unsafe void SetSizeField(std.MapTreeCore* self)
+    internal static unsafe void StoreNewMapHeadNode(std.MapTreeCore* self)
     {
         *(long*)GetHeadPointerSlot(self) = (long)CreateMapHeadNode(self);
     }
@@ -147,16 +147,16 @@ internal unsafe partial class Module1
     /// The slot comes from GetMapNodeRightLink; DestroyTreeRecursive recurses into this link and FindMaxNode
     /// follows it.
     /// </summary>
-    internal static unsafe std.MapTreeNode** GetLeftChildSlot(std.MapTreeNode* _Pnode)
+    internal static unsafe std.MapTreeNode** GetMapNodeRightSlot(std.MapTreeNode* _Pnode)
     {
         return GetMapNodeRightLink(_Pnode);
     }
 
     /// <summary>
-    /// The slot comes from GetMapNodeParentLink; CompressIteratorChain climbs through it, and on the head it holds
+    /// The slot comes from GetMapNodeParentLink; IncrementMapTreeIteratorBase climbs through it, and on the head it holds
     /// the node ClearTreeLinks hands to DestroyTreeRecursive.
     /// </summary>
-    internal static unsafe std.MapTreeNode** GetRightChildSlot(std.MapTreeNode* _Pnode)
+    internal static unsafe std.MapTreeNode** GetMapNodeParentSlot(std.MapTreeNode* _Pnode)
     {
         return GetMapNodeParentLink(_Pnode);
     }
@@ -165,7 +165,7 @@ internal unsafe partial class Module1
     /// CastToMapNodeLeftLink adds no offset, so this is the node's first pointer field, the link
     /// FindMinNode descends through and DestroyTreeRecursive iterates along.
     /// </summary>
-    internal static unsafe std.MapTreeNode** GetParentSlot(std.MapTreeNode* _Pnode)
+    internal static unsafe std.MapTreeNode** GetMapNodeLeftSlot(std.MapTreeNode* _Pnode)
     {
         return CastToMapNodeLeftLink(_Pnode);
     }
@@ -174,9 +174,9 @@ internal unsafe partial class Module1
     /// Reads the head node pointer stored at the start of self and returns that head's first
     /// pointer field.
     /// </summary>
-    internal static unsafe std.MapTreeNode** GetHeadParentSlot(std.MapTree* self)
+    internal static unsafe std.MapTreeNode** GetMapHeadLeftSlot(std.MapTree* self)
     {
-        return GetParentSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
+        return GetMapNodeLeftSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
     }
 
     internal static unsafe void ClearTreeLinks(std.MapTree* self)
@@ -184,10 +184,10 @@ internal unsafe partial class Module1
         // Teardown has to come first: it starts from the node in the head's GetMapNodeParentLink slot, and the
         // writes below overwrite that slot, after which the nodes could no longer be reached or
         // freed.
-        DestroyTreeRecursive(self, *GetHeadRightSlot(self));
-        *(long*)GetHeadRightSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
-        *(long*)GetHeadParentSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
-        *(long*)GetHeadLeftSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
+        DestroyTreeRecursive(self, *GetMapHeadParentSlot(self));
+        *(long*)GetMapHeadParentSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
+        *(long*)GetMapHeadLeftSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
+        *(long*)GetMapHeadRightSlot(self) = *(long*)GetHeadPointerSlot((std.MapTreeCore*)self);
         *(long*)GetMapTreeSizeSlot((std.MapTreeCore*)self) = 0L;
     }
 
@@ -304,9 +304,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static unsafe ContainerHandle* CastToWideStringValue(std.WideStringAllocPair* self)
+    internal static unsafe WideStringValue* CastToWideStringValue(std.WideStringAllocPair* self)
     {
-        return (ContainerHandle*)self;
+        return (WideStringValue*)self;
     }
 
     /// <summary>
@@ -368,11 +368,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Moves self in place to the node CompressIteratorChain selects and returns the same iterator.
+    /// Moves self in place to the node IncrementMapTreeIteratorBase selects and returns the same iterator.
     /// </summary>
-    internal static unsafe std.MapTreeIterator* NormalizeIterator(std.MapTreeIterator* self)
+    internal static unsafe std.MapTreeIterator* IncrementMapTreeIterator(std.MapTreeIterator* self)
     {
-        CompressIteratorChain((std.MapTreeIteratorBase*)self);
+        IncrementMapTreeIteratorBase((std.MapTreeIteratorBase*)self);
         return self;
     }
 
@@ -429,23 +429,23 @@ internal unsafe partial class Module1
         return GetMapNodeNilFlag(_Pnode);
     }
 
-    internal static unsafe sbyte* GetNilFlagPointerAlt(std.MapTreeNode* _Pnode)
+    internal static unsafe sbyte* GetMapNodeColorPointer(std.MapTreeNode* _Pnode)
     {
         // Goes through GetMapNodeColor instead of GetMapNodeNilFlag; none of the walks here read this byte.
         return GetMapNodeColor(_Pnode);
     }
 
-    internal static unsafe std.MapTreeNode** GetHeadRightSlot(std.MapTree* self)
+    internal static unsafe std.MapTreeNode** GetMapHeadParentSlot(std.MapTree* self)
     {
         // Gets the head from the container's first eight bytes and returns its GetMapNodeParentLink slot, which
         // ClearTreeLinks both reads and overwrites.
-        return GetRightChildSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
+        return GetMapNodeParentSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
     }
 
-    internal static unsafe std.MapTreeNode** GetHeadLeftSlot(std.MapTree* self)
+    internal static unsafe std.MapTreeNode** GetMapHeadRightSlot(std.MapTree* self)
     {
         // Returns the head's GetMapNodeRightLink slot, one of the three links ClearTreeLinks resets.
-        return GetLeftChildSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
+        return GetMapNodeRightSlot(*GetHeadPointerSlot((std.MapTreeCore*)self));
     }
 
     /// <summary>
@@ -461,14 +461,14 @@ internal unsafe partial class Module1
             // Recursion goes only into the GetMapNodeRightLink subtree and the loop handles the first-field
             // direction, so stack depth is bounded by the most GetMapNodeRightLink links on any path rather than
             // by the node count.
-            DestroyTreeRecursive(self, *GetLeftChildSlot(node));
+            DestroyTreeRecursive(self, *GetMapNodeRightSlot(node));
             // The next node is read before _Rootnode is released, because the node's links cannot
             // be read once its memory has gone back through DeallocateMapNodes.
-            node = *GetParentSlot(node);
+            node = *GetMapNodeLeftSlot(node);
             // The stored value is released through the sentinel handle before the node itself is
             // freed with a count of 1.
-            DeallocateNodeValue(GetListSentinel((std.MapTreeCore*)self), ReturnNodeValue(GetNodeValueSlot(_Rootnode)));
-            DeallocateMapNodes(GetListSentinel((std.MapTreeCore*)self), _Rootnode, 1ul);
+            DeallocateNodeValue(GetMapNodeAllocator((std.MapTreeCore*)self), ReturnNodeValue(GetNodeValueSlot(_Rootnode)));
+            DeallocateMapNodes(GetMapNodeAllocator((std.MapTreeCore*)self), _Rootnode, 1ul);
             _Rootnode = node;
         }
     }
@@ -512,7 +512,7 @@ internal unsafe partial class Module1
     /// Moves the node pointer in self's first eight bytes and returns self; a node whose GetMapNodeNilFlag byte
     /// is nonzero stays where it is.
     /// </summary>
-    internal static unsafe std.MapTreeIteratorBase* CompressIteratorChain(std.MapTreeIteratorBase* self)
+    internal static unsafe std.MapTreeIteratorBase* IncrementMapTreeIteratorBase(std.MapTreeIteratorBase* self)
     {
         std.MapTreeNode** current = (std.MapTreeNode**)self;
         if (*GetMapNodeNilFlag(*current) == 0)
@@ -750,7 +750,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void ConstructPathCopyAt(std.Path3DVectorAllocator* self, Path3D* _Ptr, Path3D* source)
     {
-        // Copy construction goes through AllocatePathCopy.
+        // Copy construction goes through ConstructPathCopyBytesAt.
         ConstructPathCopyAtAlt((std.Path3DBlockAllocator*)self, _Ptr, ReturnPathArg(source));
     }
 
@@ -837,7 +837,7 @@ internal unsafe partial class Module1
 
     internal static unsafe RangeIteratorBase* ConstructStringAllocator(RangeIteratorBase* self, CharProxy* _Al)
     {
-        // Assigns through AssignTokenBuffer and then InitEmptyWideStringValue, the step ResetStringAllocator also ends
+        // Assigns through AssignWideStringAllocator and then InitEmptyWideStringValue, the step ResetStringAllocator also ends
         // with.
         ConstructStringFromAllocator((std.WideStringAllocPair*)self, default(std._One_then_variadic_args_t), ReturnStringArgAlt(_Al));
         return self;
@@ -855,11 +855,11 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.PatternDataVectorAllocPair* ResetNodeHeader(std.PatternDataVectorAllocPair* self, std._Zero_then_variadic_args_t unused)
+    internal static unsafe std.PatternDataVectorAllocPair* ResetPatternDataAllocator(std.PatternDataVectorAllocPair* self, std._Zero_then_variadic_args_t unused)
     {
-        // ResetHeaderAllocator only returns through ReturnPatternAllocator and writes no memory,
+        // ResetPatternDataAllocatorBase only returns through ReturnPatternAllocator and writes no memory,
         // so any change here comes from ClearPatternDataPointerTriple.
-        ResetHeaderAllocator((std.PatternDataVectorAllocator*)self);
+        ResetPatternDataAllocatorBase((std.PatternDataVectorAllocator*)self);
         ClearPatternDataPointerTriple((std.PatternDataPointerTriple*)self);
         return self;
     }
@@ -973,7 +973,7 @@ internal unsafe partial class Module1
     {
         // ResetStringAllocatorBase only returns its argument, so InitEmptyWideStringValue does the work.
         ResetStringAllocatorBase((CharProxy*)self);
-        InitEmptyWideStringValue((ContainerHandle*)self);
+        InitEmptyWideStringValue((WideStringValue*)self);
         return self;
     }
 
@@ -1031,7 +1031,7 @@ internal unsafe partial class Module1
         ForwardDestroyPtrs((std.MapNodeBlockAllocator*)self, _Ptr);
     }
 
-    internal static unsafe std.MapTreeOuterPair* ConstructNodeFromValue(std.MapTreeOuterPair* self, std._One_then_variadic_args_t unused, PairIterator* _Val1, std._Zero_then_variadic_args_t* zeroTag)
+    internal static unsafe std.MapTreeOuterPair* ConstructMapTreeOuterPair(std.MapTreeOuterPair* self, std._One_then_variadic_args_t unused, PairIterator* _Val1, std._Zero_then_variadic_args_t* zeroTag)
     {
         ReturnNodeValueArg(_Val1);
         // Initialises the state block in self with the zero tag passed through PassZeroTag.
@@ -1073,11 +1073,11 @@ internal unsafe partial class Module1
     internal static unsafe void CopyNodeSlot(std.MapNodeAllocator* self, std.MapTreeNode** _Ptr, std.MapTreeNode** source)
     {
         // The source array passes through PassThroughPtrArray and is copied with
-        // CopyAllocatePtrArray.
-        CopyAllocatePtrArray((std.MapNodeBlockAllocator*)self, _Ptr, PassThroughPtrArray(source));
+        // CopyMapNodePointer.
+        CopyMapNodePointer((std.MapNodeBlockAllocator*)self, _Ptr, PassThroughPtrArray(source));
     }
 
-    internal static unsafe std.PatternDataVectorAllocator* ResetHeaderAllocator(std.PatternDataVectorAllocator* self)
+    internal static unsafe std.PatternDataVectorAllocator* ResetPatternDataAllocatorBase(std.PatternDataVectorAllocator* self)
     {
         // ReturnPatternAllocator only returns its argument, so this call changes nothing.
         ReturnPatternAllocator((std.PatternDataBlockAllocator*)self);
@@ -1139,7 +1139,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static unsafe ContainerHandle._Bxty* ReturnBxtyPointer(ContainerHandle._Bxty* self)
+    internal static unsafe WideStringValue._Bxty* ReturnBxtyPointer(WideStringValue._Bxty* self)
     {
         return self;
     }
@@ -1151,8 +1151,8 @@ internal unsafe partial class Module1
 
     internal static unsafe std.Edge3DVectorAllocPair* ConstructEdgeFromAllocator(std.Edge3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Edge3DVectorAllocator* _Val1)
     {
-        // Assigns from _Val1 through AssignEdgeBuffer before ClearEdge3DVectorPointers runs on the same object.
-        AssignEdgeBuffer((std.Edge3DVectorAllocator*)self, ReturnEdgeAllocatorArg(_Val1));
+        // Assigns from _Val1 through AssignEdgeVectorAllocator before ClearEdge3DVectorPointers runs on the same object.
+        AssignEdgeVectorAllocator((std.Edge3DVectorAllocator*)self, ReturnEdgeAllocatorArg(_Val1));
         ClearEdge3DVectorPointers((std.Edge3DVectorPointers*)self);
         return self;
     }
@@ -1179,8 +1179,8 @@ internal unsafe partial class Module1
 
     internal static unsafe std.Poly3DVectorAllocPair* ConstructPolyFromAllocator(std.Poly3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Poly3DVectorAllocator* _Val1)
     {
-        // Assigns through AssignPolyBuffer before ClearPoly3DVectorPointers runs.
-        AssignPolyBuffer((std.Poly3DVectorAllocator*)self, ReturnPolyAllocatorArg(_Val1));
+        // Assigns through AssignPolyVectorAllocator before ClearPoly3DVectorPointers runs.
+        AssignPolyVectorAllocator((std.Poly3DVectorAllocator*)self, ReturnPolyAllocatorArg(_Val1));
         ClearPoly3DVectorPointers((std.Poly3DVectorPointers*)self);
         return self;
     }
@@ -1197,7 +1197,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void ConstructPathCopyAtAlt(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
     {
-        AllocatePathCopy(_Al, _Ptr, ReturnPathArg(source));
+        ConstructPathCopyBytesAt(_Al, _Ptr, ReturnPathArg(source));
     }
 
     internal static unsafe std.Path3DVectorAllocator* ReturnPathAllocatorArg(std.Path3DVectorAllocator* _Arg)
@@ -1207,8 +1207,8 @@ internal unsafe partial class Module1
 
     internal static unsafe std.Path3DVectorAllocPair* ConstructPathFromAllocator(std.Path3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Path3DVectorAllocator* _Val1)
     {
-        // Assigns through AssignPathBuffer before ClearPath3DVectorPointers runs.
-        AssignPathBuffer((std.Path3DVectorAllocator*)self, ReturnPathAllocatorArg(_Val1));
+        // Assigns through AssignPathVectorAllocator before ClearPath3DVectorPointers runs.
+        AssignPathVectorAllocator((std.Path3DVectorAllocator*)self, ReturnPathAllocatorArg(_Val1));
         ClearPath3DVectorPointers((std.Path3DVectorPointers*)self);
         return self;
     }
@@ -1241,8 +1241,8 @@ internal unsafe partial class Module1
 
     internal static unsafe std.Point3DVectorAllocPair* ConstructPointFromAllocator(std.Point3DVectorAllocPair* self, std._One_then_variadic_args_t unused, std.Point3DVectorAllocator* _Val1)
     {
-        // Assigns through AssignFlagBuffer before ClearPoint3DVectorPointers runs.
-        AssignFlagBuffer((std.Point3DVectorAllocator*)self, ReturnPointAllocatorArg(_Val1));
+        // Assigns through AssignPointVectorAllocator before ClearPoint3DVectorPointers runs.
+        AssignPointVectorAllocator((std.Point3DVectorAllocator*)self, ReturnPointAllocatorArg(_Val1));
         ClearPoint3DVectorPointers((std.Point3DVectorPointers*)self);
         return self;
     }
@@ -1250,9 +1250,9 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringEquals(CharProxy* _Left, CharProxy* _Right)
     {
-        // Compares both sides as std.WideCharBlockAllocator through AlwaysEqualIterators; StringNotEquals returns the
+        // Compares both sides as std.WideCharBlockAllocator through AlwaysEqualCharAllocators; StringNotEquals returns the
         // negation.
-        return AlwaysEqualIterators((std.WideCharBlockAllocator*)_Left, (std.WideCharBlockAllocator*)_Right);
+        return AlwaysEqualCharAllocators((std.WideCharBlockAllocator*)_Left, (std.WideCharBlockAllocator*)_Right);
     }
 
     internal static unsafe CharProxy* ReturnStringArgAlt(CharProxy* _Arg)
@@ -1262,9 +1262,9 @@ internal unsafe partial class Module1
 
     internal static unsafe std.WideStringAllocPair* ConstructStringFromAllocator(std.WideStringAllocPair* self, std._One_then_variadic_args_t unused, CharProxy* _Val1)
     {
-        // Assigns through AssignTokenBuffer before InitEmptyWideStringValue runs on the same object.
-        AssignTokenBuffer((CharProxy*)self, ReturnStringArgAlt(_Val1));
-        InitEmptyWideStringValue((ContainerHandle*)self);
+        // Assigns through AssignWideStringAllocator before InitEmptyWideStringValue runs on the same object.
+        AssignWideStringAllocator((CharProxy*)self, ReturnStringArgAlt(_Val1));
+        InitEmptyWideStringValue((WideStringValue*)self);
         return self;
     }
 
@@ -1444,16 +1444,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe std.MapTreeNode* CreateMapHeadNode(std.MapTreeCore* self)
     {
-        std.MapTreeNode* head = AllocateMapNodes(GetListSentinel(self), 1ul);
-        CopyNodeSlot(GetListSentinel(self), GetParentSlot(head), &head);
-        CopyNodeSlot(GetListSentinel(self), GetRightChildSlot(head), &head);
-        CopyNodeSlot(GetListSentinel(self), GetLeftChildSlot(head), &head);
+        std.MapTreeNode* head = AllocateMapNodes(GetMapNodeAllocator(self), 1ul);
+        CopyNodeSlot(GetMapNodeAllocator(self), GetMapNodeLeftSlot(head), &head);
+        CopyNodeSlot(GetMapNodeAllocator(self), GetMapNodeParentSlot(head), &head);
+        CopyNodeSlot(GetMapNodeAllocator(self), GetMapNodeRightSlot(head), &head);
         *GetMapNodeColor(head) = 1;
         *GetMapNodeNilFlag(head) = 1;
         return head;
     }
 
-    internal static unsafe void CopyAllocatePtrArray(std.MapNodeBlockAllocator* self, std.MapTreeNode** _Ptr, std.MapTreeNode** source)
+    internal static unsafe void CopyMapNodePointer(std.MapNodeBlockAllocator* self, std.MapTreeNode** _Ptr, std.MapTreeNode** source)
     {
         *_Ptr = *source;
     }
@@ -1552,7 +1552,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static unsafe ContainerHandle* InitEmptyWideStringValue(ContainerHandle* self)
+    internal static unsafe WideStringValue* InitEmptyWideStringValue(WideStringValue* self)
     {
         // A new wide string value: empty, held in the inline buffer of 7 characters and a terminator.
         NativeMemory.Clear(self, 32);
@@ -1563,33 +1563,33 @@ internal unsafe partial class Module1
     /// <summary>
     /// The allocators are stateless: constructing one from another copies nothing.
     /// </summary>
-    internal static unsafe std.Edge3DVectorAllocator* AssignEdgeBuffer(std.Edge3DVectorAllocator* self, std.Edge3DVectorAllocator* _Right)
+    internal static unsafe std.Edge3DVectorAllocator* AssignEdgeVectorAllocator(std.Edge3DVectorAllocator* self, std.Edge3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.Poly3DVectorAllocator* AssignPolyBuffer(std.Poly3DVectorAllocator* self, std.Poly3DVectorAllocator* _Right)
+    internal static unsafe std.Poly3DVectorAllocator* AssignPolyVectorAllocator(std.Poly3DVectorAllocator* self, std.Poly3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.Path3DVectorAllocator* AssignPathBuffer(std.Path3DVectorAllocator* self, std.Path3DVectorAllocator* _Right)
+    internal static unsafe std.Path3DVectorAllocator* AssignPathVectorAllocator(std.Path3DVectorAllocator* self, std.Path3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.Point3DVectorAllocator* AssignFlagBuffer(std.Point3DVectorAllocator* self, std.Point3DVectorAllocator* _Right)
+    internal static unsafe std.Point3DVectorAllocator* AssignPointVectorAllocator(std.Point3DVectorAllocator* self, std.Point3DVectorAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe CharProxy* AssignTokenBuffer(CharProxy* self, CharProxy* _Right)
+    internal static unsafe CharProxy* AssignWideStringAllocator(CharProxy* self, CharProxy* _Right)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AlwaysEqualIterators(std.WideCharBlockAllocator* _Left, std.WideCharBlockAllocator* _Right)
+    internal static unsafe bool AlwaysEqualCharAllocators(std.WideCharBlockAllocator* _Left, std.WideCharBlockAllocator* _Right)
     {
         // Stateless allocators always compare equal.
         return true;
@@ -1673,7 +1673,7 @@ internal unsafe partial class Module1
         memcpy((void*)_Ptr, (void*)source, 88ul);
     }
 
-    internal static unsafe void AllocatePathCopy(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
+    internal static unsafe void ConstructPathCopyBytesAt(std.Path3DBlockAllocator* _Al, Path3D* _Ptr, Path3D* source)
     {
         memcpy((void*)_Ptr, (void*)source, 88ul);
     }

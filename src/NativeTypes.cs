@@ -23,7 +23,7 @@ internal struct CompositeRecord { }
 internal struct CompositeStruct { }
 internal struct CompositeStructDefinition { }
 internal struct CompositeStructWrapper { }
-internal struct CountAccessor { }
+internal struct HostRefVectorAlt { }
 internal struct DoubleAllocator { }
 internal struct DoubleVectorBase { }
 internal struct Edge3D { }
@@ -83,7 +83,7 @@ internal struct RefHandleBvd { }
 internal struct RefHandleBve { }
 internal struct HostRefVectorItem { }
 internal struct RefHandleBvh { }
-internal struct CountAccessorItem { }
+internal struct HostRefVectorAltItem { }
 internal struct RefHandleBvk { }
 internal struct RefHandleBvl { }
 internal struct RefHandleBvm { }
@@ -130,7 +130,7 @@ internal struct TiXmlString { }
 internal struct TiXmlText { }
 internal struct TiXmlUnknown { }
 internal struct TriangleVector { }
-internal struct CountAccessorData { }
+internal struct HostRefVectorAltData { }
 internal struct HostRefVectorData { }
 internal struct EdgeVectorPointers { }
 internal struct PathVectorPointers { }
@@ -251,7 +251,7 @@ namespace std
     internal struct CompositeVectorRange { }
     internal struct ConstPointerHolder { }
     internal struct ContainerBase { }
-    internal struct ContainerHandle
+    internal struct WideStringValue
     {
         internal struct _Bxty { }
     }
@@ -273,15 +273,15 @@ namespace std
     internal struct FreeAttributeCore { }
     internal struct FreeAttributeSet { }
     internal struct IteratorTag { }
-    internal struct ListContainerBase { }
-    internal struct ListContainerCore { }
-    internal struct ListHeaderBase { }
-    internal struct ListIteratorBase { }
-    internal struct ListIteratorState { }
-    internal struct ListNode { }
-    internal struct ListNodeAllocator { }
-    internal struct ListNodeAllocatorBase { }
-    internal struct ListValueArg { }
+    internal struct ErrorInfoContainerBase { }
+    internal struct ErrorInfoContainerCore { }
+    internal struct ErrorInfoTreeBase { }
+    internal struct ErrorInfoIteratorBase { }
+    internal struct ErrorInfoIterator { }
+    internal struct RedBlackNode { }
+    internal struct ErrorInfoNodeAllocator { }
+    internal struct ErrorInfoNodeAllocatorBase { }
+    internal struct ErrorInfoTreeState { }
     internal struct MapBase { }
     internal struct MaterialCore { }
     internal struct MaterialMap { }
@@ -352,8 +352,8 @@ namespace std
     internal struct TreeNode { }
     internal struct TreeNodeAllocator { }
     internal struct TreeNodeAllocatorBase { }
-    internal struct TreeNodeHeader { }
-    internal struct TreeNodeList { }
+    internal struct PointerVectorPointers { }
+    internal struct ExceptionContextVectorPointers { }
     internal struct TypeInfoKey { }
     internal struct TypeInfoNode { }
     internal struct UuidSlot { }

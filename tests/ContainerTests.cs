@@ -151,7 +151,7 @@ public unsafe class ContainerTests
         Assert.Equal(0L, *(long*)GetParamAt(v, 1));
         Assert.Equal(q[0] + 216, q[2]);
         ClearParams(v); Null(v);
-        Assert.Equal(256204778801521550ul, GetParamCapacity(v));
+        Assert.Equal(256204778801521550ul, GetParamVectorMaxSize(v));
         var ex = Assert.Throws<InvalidOperationException>(() => ReserveParams(v, 256204778801521551ul));
         Assert.Equal("vector too long", ex.Message);
     }
@@ -192,11 +192,11 @@ public unsafe class ContainerTests
     private static long[] Links(long* n) => new[] { n[0], n[1], n[2] };
     private static long[] Three(long* n) => new[] { (long)n, (long)n, (long)n };
 
-    // The map 40 (20 (10, 30), 60), head made by SetSizeField; head pointer at 0, size at 8.
+    // The map 40 (20 (10, 30), 60), head made by StoreNewMapHeadNode; head pointer at 0, size at 8.
     private static MapTreeCore* Map(out long* head)
     {
         var t = Native.Alloc<MapTreeCore>(16);
-        SetSizeField(t);
+        StoreNewMapHeadNode(t);
         head = *(long**)t;
         var root = Node(head, head, 0, 40);
         var l = Node(head, root, 0, 20);
@@ -215,13 +215,13 @@ public unsafe class ContainerTests
         Assert.Equal(60, Key((long)FindMaxNode(root)));
         long it = (long)FindMinNode(root), end = (long)head;
         var keys = new List<long>();
-        for (; IteratorNotEquals((MapTreeIterator*)&it, (MapTreeIterator*)&end); NormalizeIterator((MapTreeIterator*)&it)) keys.Add(Key(it));
+        for (; IteratorNotEquals((MapTreeIterator*)&it, (MapTreeIterator*)&end); IncrementMapTreeIterator((MapTreeIterator*)&it)) keys.Add(Key(it));
         Assert.Equal(new long[] { 10, 20, 30, 40, 60 }, keys);
-        NormalizeIterator((MapTreeIterator*)&it);
+        IncrementMapTreeIterator((MapTreeIterator*)&it);
         Assert.True(IteratorEquals((MapTreeIterator*)&it, (MapTreeIterator*)&end));
         // Stepping back from the end: the right-most key, then each one before it.
         keys.Clear();
-        for (it = end; keys.Count < 5; keys.Add(Key(it))) ResetNodeHead((ListIteratorBase*)&it);
+        for (it = end; keys.Count < 5; keys.Add(Key(it))) DecrementErrorInfoIteratorBase((ErrorInfoIteratorBase*)&it);
         Assert.Equal(new long[] { 60, 40, 30, 20, 10 }, keys);
     }
 
@@ -235,7 +235,7 @@ public unsafe class ContainerTests
         Assert.Equal(1, ((byte*)head)[25]);
 
         var e = Native.Alloc<MapTreeCore>(16);
-        SetSizeField(e);
+        StoreNewMapHeadNode(e);
         var eh = *(long**)e;
         Assert.Equal(Three(eh), Links(eh));
         Assert.Equal(new long[] { 1, 1 }, new long[] { ((byte*)eh)[24], ((byte*)eh)[25] });
@@ -249,7 +249,7 @@ public unsafe class ContainerTests
         var typeInfo = Native.Alloc<long>(8); *typeInfo = key;
         var keyArgs = Native.Alloc<TypeInfoKeyTuple>(8); *(long**)keyArgs = typeInfo;
         long result;
-        InsertNodeWithArgs((TreeContainerBase*)map, (ListIteratorState*)&result, default, Native.Alloc<piecewise_construct_t>(8), keyArgs, Native.Alloc<EmptyValueTuple>(8));
+        InsertNodeWithArgs((TreeContainerBase*)map, (ErrorInfoIterator*)&result, default, Native.Alloc<piecewise_construct_t>(8), keyArgs, Native.Alloc<EmptyValueTuple>(8));
         return result;
     }
 
@@ -269,7 +269,7 @@ public unsafe class ContainerTests
         Assert.Equal(3L, map[1]);
         var key = Native.Alloc<long>(8); *key = 15;
         long bound;
-        AssignNodeValue((TreeContainerBase*)map, (ListIteratorState*)&bound, (boost.exception_detail.type_info_*)key);
+        GetErrorInfoLowerBoundIterator((TreeContainerBase*)map, (ErrorInfoIterator*)&bound, (boost.exception_detail.type_info_*)key);
         Assert.Equal(n20, bound);
     }
 
@@ -284,7 +284,7 @@ public unsafe class ContainerTests
     private static long Lower(long* set, string key)
     {
         long r;
-        InsertWideStringSetKeyValue((WideStringSet*)set, (WideStringSetIterator*)&r, (CrElement*)WStr(Native.Alloc<long>(32), key));
+        FindWideStringSetLowerBound((WideStringSet*)set, (WideStringSetIterator*)&r, (CrElement*)WStr(Native.Alloc<long>(32), key));
         return r;
     }
 

@@ -141,11 +141,11 @@ public unsafe class HandleTests
         var list = Native.Vector<std.ResourceFreeAttributeRefVector>(2, 8);
         (*(long**)list)[0] = (long)p;
         (*(long**)list)[1] = 0;
-        Module1.ClearList(list);
+        Module1.DestroyResourceFreeAttributeRefVector(list);
         Assert.Equal((2L, 0L, 0L), (p[1], ((long*)list)[0], ((long*)list)[2]));
         var tree = Native.Vector<std.HostObjectRefVector>(1, 8);
         **(long**)tree = (long)p;
-        Module1.ResetTree(tree);
+        Module1.DestroyHostObjectRefVector(tree);
         Assert.Equal((1L, 0L), (p[1], *(long*)tree));
     }
 
