@@ -2,7 +2,6 @@ using AllplanWpfControls;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 
 internal class MaterialListDialogEventHandlerHelper
 {
@@ -47,15 +46,14 @@ internal class MaterialListDialogEventHandlerHelper
 
     public unsafe void ButtonSettingsClick(Object sender, RoutedEventArgs eventArgs)
     {
-      AllplanButton allplanButton = (AllplanButton) null;
-      allplanButton = sender as AllplanButton;
+      AllplanButton allplanButton = sender as AllplanButton;
       if (allplanButton == null)
         return;
       string str2 = allplanButton.Name.Substring(1);
       int num = int.Parse(str2);
       HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
       int nId = Module1.GetSelectedMaterialIndex(m_Dlg);
-      Module1.SendMessage(hwnd, 1101U, (ulong) nId, (long) num);
+      Module1.SendMessage(hwnd, 1101U, (ulong) nId, num);
     }
 
     public unsafe void OnPenComboBoxSelectionChanged(Object sender, SelectionChangedEventArgs eventArgs)
@@ -77,12 +75,11 @@ internal class MaterialListDialogEventHandlerHelper
       Object sender,
       SelectionChangedEventArgs eventArgs)
     {
-      AllplanHatchingComboBox hatchingComboBox = (AllplanHatchingComboBox) null;
-      hatchingComboBox = sender as AllplanHatchingComboBox;
+      AllplanHatchingComboBox hatchingComboBox = sender as AllplanHatchingComboBox;
       if (hatchingComboBox == null)
         return;
-      Type type = ((Selector) hatchingComboBox).SelectedValue.GetType();
-      int selectedValue = (int) ((Selector) hatchingComboBox).SelectedValue;
+      Type type = hatchingComboBox.SelectedValue.GetType();
+      int selectedValue = (int) hatchingComboBox.SelectedValue;
       Module1.SetHatching(m_Dlg, selectedValue);
     }
 
@@ -90,34 +87,31 @@ internal class MaterialListDialogEventHandlerHelper
       Object sender,
       SelectionChangedEventArgs eventArgs)
     {
-      AllplanPatternComboBox patternComboBox = (AllplanPatternComboBox) null;
-      patternComboBox = sender as AllplanPatternComboBox;
+      AllplanPatternComboBox patternComboBox = sender as AllplanPatternComboBox;
       if (patternComboBox == null)
         return;
-      Type type = ((Selector) patternComboBox).SelectedValue.GetType();
-      int selectedValue = (int) ((Selector) patternComboBox).SelectedValue;
+      Type type = patternComboBox.SelectedValue.GetType();
+      int selectedValue = (int) patternComboBox.SelectedValue;
       Module1.SetPattern(m_Dlg, selectedValue);
     }
 
     public unsafe void OnStyleComboBoxSelectionChanged(Object sender, SelectionChangedEventArgs eventArgs)
     {
-      AllplanFaceStyleTreeControl styleTreeControl = (AllplanFaceStyleTreeControl) null;
-      styleTreeControl = sender as AllplanFaceStyleTreeControl;
+      AllplanFaceStyleTreeControl styleTreeControl = sender as AllplanFaceStyleTreeControl;
       if (styleTreeControl == null)
         return;
-      Type type = ((Selector) styleTreeControl).SelectedValue.GetType();
-      int selectedValue = (int) ((Selector) styleTreeControl).SelectedValue;
+      Type type = styleTreeControl.SelectedValue.GetType();
+      int selectedValue = (int) styleTreeControl.SelectedValue;
       Module1.SetFaceStyle(m_Dlg, selectedValue);
     }
 
     public unsafe void OnFillingComboBoxSelectionChanged(Object sender, SelectionChangedEventArgs eventArgs)
     {
-      AllplanFillingComboBox fillingComboBox = (AllplanFillingComboBox) null;
-      fillingComboBox = sender as AllplanFillingComboBox;
+      AllplanFillingComboBox fillingComboBox = sender as AllplanFillingComboBox;
       if (fillingComboBox == null)
         return;
-      Type type = ((Selector) fillingComboBox).SelectedValue.GetType();
-      int selectedValue = (int) ((Selector) fillingComboBox).SelectedValue;
+      Type type = fillingComboBox.SelectedValue.GetType();
+      int selectedValue = (int) fillingComboBox.SelectedValue;
       Module1.SetFilling(m_Dlg, selectedValue);
     }
 

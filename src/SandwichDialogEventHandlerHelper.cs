@@ -16,9 +16,8 @@ internal class SandwichDialogEventHandlerHelper
            Object sender,
            RoutedEventArgs eventArgs)
          {
-                 AllplanButton allplanButton = (AllplanButton) null;
-                 allplanButton = sender as AllplanButton;
-                 int int32 = (int) ((FrameworkElement) allplanButton).Tag;
+                 AllplanButton allplanButton = sender as AllplanButton;
+                 int int32 = (int) allplanButton.Tag;
                  HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
                  Module1.SendMessage(hwnd, 1104U, (ulong) int32, 0L);
          }
@@ -72,45 +71,42 @@ internal class SandwichDialogEventHandlerHelper
            Object sender,
            RoutedEventArgs eventArgs)
          {
-                 AllplanButton allplanButton = (AllplanButton) null;
-                 allplanButton = sender as AllplanButton;
+                 AllplanButton allplanButton = sender as AllplanButton;
                  if (allplanButton == null)
                          return;
-                 string str2 = ((FrameworkElement) allplanButton).Name.Substring(1);
+                 string str2 = allplanButton.Name.Substring(1);
                  int num = int.Parse(str2);
                  HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
                  int nId = Module1.GetSelectedSandwichIndex(m_Dlg);
-                 Module1.SendMessage(hwnd, 1101U, (ulong) nId, (long) num);
+                 Module1.SendMessage(hwnd, 1101U, (ulong) nId, num);
          }
 
          public unsafe void ButtonMaterialEditClick(
            Object sender,
            RoutedEventArgs eventArgs)
          {
-                 AllplanButton allplanButton = (AllplanButton) null;
-                 allplanButton = sender as AllplanButton;
+                 AllplanButton allplanButton = sender as AllplanButton;
                  if (allplanButton == null)
                          return;
-                 string str2 = ((FrameworkElement) allplanButton).Name.Substring(1);
+                 string str2 = allplanButton.Name.Substring(1);
                  int num = int.Parse(str2);
                  HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
                  int nId = Module1.GetSelectedSandwichIndex(m_Dlg);
-                 Module1.SendMessage(hwnd, 1108U, (ulong) nId, (long) num);
+                 Module1.SendMessage(hwnd, 1108U, (ulong) nId, num);
          }
 
          public unsafe void ButtonRemoveLayerClick(
            Object sender,
            RoutedEventArgs eventArgs)
          {
-                 AllplanButton allplanButton = (AllplanButton) null;
-                 allplanButton = sender as AllplanButton;
+                 AllplanButton allplanButton = sender as AllplanButton;
                  if (allplanButton == null)
                          return;
-                 string str2 = ((FrameworkElement) allplanButton).Name.Substring(1);
+                 string str2 = allplanButton.Name.Substring(1);
                  int num = int.Parse(str2);
                  HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
                  int nId = Module1.GetSelectedSandwichIndex(m_Dlg);
-                 Module1.SendMessage(hwnd, 1109U, (ulong) nId, (long) num);
+                 Module1.SendMessage(hwnd, 1109U, (ulong) nId, num);
          }
 
          public unsafe void OnSandwichComboBoxSelectionChanged(
@@ -122,8 +118,8 @@ internal class SandwichDialogEventHandlerHelper
 
          public unsafe void OnThicknessTextChanged(Object sender, TextChangedEventArgs eventArgs)
          {
-      string input = (string) null;
-      TextBox textBox = (TextBox) null;
+      string input = null;
+      TextBox textBox = null;
       double result = 0.0;
       textBox = sender as TextBox;
       if (textBox == null)

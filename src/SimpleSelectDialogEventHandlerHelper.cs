@@ -14,9 +14,8 @@ internal class SimpleSelectDialogEventHandlerHelper
 
     public unsafe void ButtonChoiceClick(Object sender, RoutedEventArgs eventArgs)
     {
-      AllplanButton allplanButton = (AllplanButton) null;
-      allplanButton = sender as AllplanButton;
-      int int32 = (int) ((FrameworkElement) allplanButton).Tag;
+      AllplanButton allplanButton = sender as AllplanButton;
+      int int32 = (int) allplanButton.Tag;
       HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
       Module1.SendMessage(hwnd, 1101U, (ulong) int32, 0L);
     }
@@ -29,10 +28,10 @@ internal class SimpleSelectDialogEventHandlerHelper
 
     public unsafe void OnStringEditBoxTextChanged(Object sender, TextChangedEventArgs eventArgs)
     {
-      AllplanEditBox allplanEditBox = (AllplanEditBox) null;
-      string text = (string) null;
+      AllplanEditBox allplanEditBox = null;
+      string text = null;
       allplanEditBox = sender as AllplanEditBox;
-      text = ((TextBox) allplanEditBox).Text;
+      text = allplanEditBox.Text;
       HWND__* hwnd = Module1.GetSafeHwnd((CWnd*) m_Dlg);
     }
 }
