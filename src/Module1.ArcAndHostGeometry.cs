@@ -97,7 +97,7 @@ internal partial class Module1 {
     internal static unsafe CObject* GetObjectSelf(CObject* self) { return self; }
     internal static unsafe void DestroyObject(CObject* self) { }
     internal static unsafe long ForwardWindowMessage(CWnd* window, uint message, ulong wParam, long lParam) { return CallDefaultWindowProc(window, message, wParam, lParam); }
-    internal static unsafe void HandleCommand(CWnd* window, uint nID, long lParam) { DefaultOnCreate(window); }
+    internal static unsafe void HandleCommand(CWnd* window, uint nID, long lParam) { Default(window); }
     internal static unsafe int ShowMessageBox(CWnd* window, char* lpszText, char* lpszCaption, uint nType) { return ShowWindowMessageBox(window, lpszText, lpszCaption, nType); }
     internal static int GetQuadrant(double pX, double pY, double c_x, double c_y) { var quadrant = 1; if (pX < c_x) { if (pY < c_y) { quadrant = 3; } else { quadrant = 2; }; } else { if (pY < c_y) { quadrant = 4; } else { quadrant = 1; }; }; return quadrant; }
     internal static double AdjustAngleForQuadrant(double angle, int quadrant) { var adjusted = angle; if (quadrant == 2 || quadrant == 4) { adjusted = 1.570796326795 * quadrant - angle; } else if (quadrant == 3) { adjusted = angle + 1.570796326795 * (quadrant - 1); }; return adjusted; }

@@ -1183,7 +1183,7 @@ internal partial class Module1
     internal static unsafe void ClearTextBoxHandleVector(std.TextBoxHandleVector* a)
     {
         OrphanElementVectorIterators((std.TextBoxHandleVectorAllocBase*)a);
-        DestroyElementVectorRange(a, *GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)a), *GetVectorEnd((std.TextBoxHandleVectorAllocBase*)a));
+        DestroyElementVectorRange(a, *GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)a), *GetElementVectorLast((std.TextBoxHandleVectorAllocBase*)a));
         FreeVectorSlots(a, 8UL);
     }
 

@@ -771,7 +771,7 @@ internal partial class Module1
         return _Retval;
     }
 
-    internal static unsafe void MoveObserverSlotFields(std.MapBase* a)
+    internal static unsafe void ResetObserverSlotStorage(std.MapBase* a)
     {
         FreeMapStorage(a, *(System.Int64*)(GetMapFirst(a)));
         *(System.Int64*)(GetMapFirst(a)) = *(System.Int64*)(GetSlotHead((std.SlotBase*)(a)));
@@ -927,7 +927,7 @@ internal partial class Module1
     {
         ulong _Retval;
 
-        _Retval = (System.UInt64)(*(System.Int64*)(GetVectorEnd((std.TextBoxHandleVectorAllocBase*)(a))) - *(System.Int64*)(GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)(a))) >> 3);
+        _Retval = (System.UInt64)(*(System.Int64*)(GetElementVectorLast((std.TextBoxHandleVectorAllocBase*)(a))) - *(System.Int64*)(GetElementVectorFirst((std.TextBoxHandleVectorAllocBase*)(a))) >> 3);
 
         return _Retval;
     }
@@ -1409,7 +1409,7 @@ internal partial class Module1
         global::System.Runtime.InteropServices.NativeMemory.Clear(a, 24);
     }
 
-    internal static unsafe ElementPointer** GetVectorEnd(std.TextBoxHandleVectorAllocBase* a)
+    internal static unsafe ElementPointer** GetElementVectorLast(std.TextBoxHandleVectorAllocBase* a)
     {
         return (ElementPointer**)(a) + 1;
     }

@@ -94,7 +94,7 @@ internal partial class Module1
     }
     internal static unsafe int HandleCreate(CWnd* self, tagCREATESTRUCTW* lpCreateStruct)
     {
-        return (int)DefaultOnCreate(self);
+        return (int)Default(self);
     }
     internal static unsafe void DeleteRaw(void* p)
     {

@@ -1072,9 +1072,9 @@ internal unsafe partial class Module1
 
     internal static unsafe void CopyNodeSlot(std.MapNodeAllocator* self, std.MapTreeNode** _Ptr, std.MapTreeNode** source)
     {
-        // The source array passes through PassThroughPtrArray and is copied with
+        // The source array passes through ReturnMapNodeSlotArg and is copied with
         // CopyMapNodePointer.
-        CopyMapNodePointer((std.MapNodeBlockAllocator*)self, _Ptr, PassThroughPtrArray(source));
+        CopyMapNodePointer((std.MapNodeBlockAllocator*)self, _Ptr, ReturnMapNodeSlotArg(source));
     }
 
     internal static unsafe std.PatternDataVectorAllocator* ResetPatternDataAllocatorBase(std.PatternDataVectorAllocator* self)
@@ -1458,7 +1458,7 @@ internal unsafe partial class Module1
         *_Ptr = *source;
     }
 
-    internal static unsafe std.MapTreeNode** PassThroughPtrArray(std.MapTreeNode** _Arg)
+    internal static unsafe std.MapTreeNode** ReturnMapNodeSlotArg(std.MapTreeNode** _Arg)
     {
         return _Arg;
     }

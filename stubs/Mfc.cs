@@ -37,7 +37,7 @@ internal partial class Module1
 
     // CWnd::Default: the default window procedure on the message being handled, which for these
     // windows has no work but to answer whether the window exists.
-    internal static unsafe long DefaultOnCreate(CWnd* self)
+    internal static unsafe long Default(CWnd* self)
     {
         return Desktop.FindOwned((nint)self) != null ? 0L : -1L;
     }
