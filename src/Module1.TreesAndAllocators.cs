@@ -16,7 +16,7 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Applies uni and then SetWideStringEnd to the same object with the same offset, always in that order, and
+    /// Applies CheckWideStringOffset and then SetWideStringEnd to the same object with the same offset, always in that order, and
     /// returns self so the call can be chained.
     /// </summary>
     internal static unsafe CrElement* TruncateWideStringAt(CrElement* self, ulong _Off)
