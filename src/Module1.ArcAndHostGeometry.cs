@@ -7,7 +7,7 @@ internal partial class Module1 {
     internal static unsafe void* DestroyGCHandleHolder(GCHandleHolder* self, uint flags) { FreeGCHandle(self); if ((flags & 1u) != 0u) { delete(self, 8ul); }; return self; }
     internal static unsafe void* DestroyCompositeStructWrapper(CompositeStructWrapper* self, uint flags) { DestructCompositeStructWrapper(self); if ((flags & 1u) != 0u) { delete(self, 72ul); }; return self; }
     [System.Diagnostics.DebuggerStepThrough][System.Security.SecurityCritical]internal static unsafe void FreeGCHandle(GCHandleHolder* holder) { var pointer = new System.IntPtr(*(long*)holder); var handle = (System.Runtime.InteropServices.GCHandle)pointer; handle.Free(); *(long*)holder = 0; }
-    internal static unsafe FreeAttributeNode* CopyFreeAttributeNode(FreeAttributeNode* self, FreeAttributeNode* _Right) { var result = self; MoveAssignFreeAttributeStorage((FreeAttributeStorage*)result, (FreeAttributeStorage*)ForwardVoidPointer(_Right)); return result; }
+    internal static unsafe FreeAttributeNode* CopyFreeAttributeNode(FreeAttributeNode* self, FreeAttributeNode* _Right) { MoveAssignFreeAttributeStorage((FreeAttributeStorage*)self, (FreeAttributeStorage*)ForwardVoidPointer(_Right)); return self; }
     internal static unsafe SkinFaceLineStruct* ForwardSkinFaceLine(SkinFaceLineStruct* _Arg) { return _Arg; }
     internal static unsafe void ConstructSkinFaceLine(SkinFaceLineStorage* _Al, SkinFaceLineStruct* _Ptr, SkinFaceLineStruct* source) { ConstructSkinFaceLineAt(_Al, _Ptr, ForwardSkinFaceLine(source)); }
     internal static unsafe SkinStruct* ForwardSkin(SkinStruct* _Arg) { return _Arg; }
